@@ -1,0 +1,9 @@
+namespace Honeywell.Zenvefen.PKPackage.CommunicationConventional
+{
+	internal class CommunicationManagerUSB
+	{
+		public CommunicationManagerUSB()
+		{
+		}
+	}
+}

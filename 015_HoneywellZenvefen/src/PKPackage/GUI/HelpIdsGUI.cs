@@ -1,0 +1,103 @@
+namespace Honeywell.Zenvefen.PKPackage.GUI
+{
+    internal class HelpIdsGUI
+    {
+        public enum HelpID
+        {
+            SystemRequirements = 1,
+            CompleteversusCustomSetup = 2,
+            InstallingPSTools = 3,
+            RemovingPSTools = 4,
+            RemovingPSToolsusingSetup = 5,
+            RemovingPSToolsusingControlPanel = 6,
+            UserProfile = 7,
+            LoggingOn = 8,
+            ChangingDownloadPassword = 9,
+            Quitting = 10,
+            AddingCustomers = 11,
+            AddingNewCustomer = 12,
+            DuplicatingCustomer = 92,
+            FindingCustomer = 14,
+            ConfiguringFirePanelforCustomer = 15,
+            EditingCustomerDetails = 16,
+            DeletingCustomer = 17,
+            ConfiguringFirePanels = 18,
+            SelectingConfigurationType = 19,
+            ConfiguringInput_Output = 20,
+            Zones = 21,
+            NACs = 22,
+            Relay = 23,
+            ConfiguringOptionModules = 24,
+            Reporting = 25,
+            CentralStation = 26,
+            PrimaryCS = 27,
+            PrimaryCentralStationContinued = 28,
+            SSecondaryCentralStation = 29,
+            ConfiguringANNBUS = 30,
+            ANNBUSOptions = 31,
+            ANNSPG = 31,
+            ANNRLY = 32,
+            ANN80 = 33,
+            ConfiguringSystemSetup = 34,
+            ClockFormat = 35,
+            Banner = 36,
+            Timers = 37,
+            DayLightSavings = 38,
+            Others = 39,
+            SavetoDB = 40,
+            SaveasTemplate = 41,
+            UploadedData = 42,
+            HistoryData = 43,
+            WalkTestData = 44,
+            TroubleshootData = 45,
+            SystemStatus = 46,
+            TimeDateInformation =47,
+            CompareConfiguration = 50,
+            DatabaseBackup = 51,
+            ExportConfiguration = 52,
+            ImportConfiguration = 53,    
+            DeleteTemplate = 54,
+            UploadDownloadConfigData = 72,
+            ConnectionSettings = 73,
+            ModemSettings = 74,
+            ConnectDisconnecttoFirePanel = 75,
+            DownloadConfigDatatoFirePanel = 76,
+            UploadConfigInfofromFirePanel = 77,
+            GenerateReport = 55,
+            Troubleshooting = 56,
+            UnabletoDetectPanelUSBDevice = 57,
+            PanelConnectionLost = 58,
+        
+            PSToolsFailedtoDownloadDatatoPanel = 59,
+            RequestDeniedforVerifySecretCode = 60,
+            ZonesinOpenCircuit = 61,
+            ZonesinShort = 62,
+            DownloadCannotbePerformed = 63,
+            NACsinOpenCircuit = 64,
+            NACsinShort = 65,
+            OtherFireAlarmSystemEvents = 66,
+            Appendix = 67,
+            ZoneTypesandActionWhenActivated = 68,
+            CodingSelection = 69,
+            TwoStageOperation = 70,
+            Synchronization = 71,
+
+            //Added for point Count error
+            ingCountError = 78,
+
+            USBSettings = 79,
+
+            ModifyingCustomerDetails = 80,
+            DBRestore = 81,
+
+            ServiceTerminal = 82,
+            ANNAudio_25_50ZS = 83,
+            Viewing_Last_Configuration_date=94,
+            Import_all_configuration=95,
+
+
+
+        }
+    }
+
+}
