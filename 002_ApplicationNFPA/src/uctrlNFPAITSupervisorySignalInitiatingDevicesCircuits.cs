@@ -1,4 +1,3 @@
-using System.ComponentModel;
 using System.Windows.Forms;
 
 namespace ApplicationNFPA
@@ -66,15 +65,5 @@ namespace ApplicationNFPA
         public ComboBox cmbCircuitStyleSiteWaterTemp;
         public ComboBox cmbCircuitStyleBuildingTemp;
         private TextBox txtOtherSupervisingInitiatingDesc;
-        private IContainer components = null;
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
     }
 }

@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using Utilities;
 
 
 using Honeywell.Zenvefen.PKPackage.Data.DataAccess;

@@ -1,10 +1,6 @@
 using System;
 using System.Linq;
-using Honeywell.Zenvefen.PKPackage.Data.Managers;
-using Honeywell.Zenvefen.PKPackage.UtilityClasses;
-using Honeywell.Zenvefen.PKPlus.IO.DetectorManager;
 using System.Data;
-using Honeywell.Zenvefen.PKPlus.IO.RelayManager;
 using Honeywell.Zenvefen.PKPackage.Data;
 
 using Honeywell.Zenvefen.PKPackage.Data.DataAccess;

@@ -1,9 +1,6 @@
 using System;
 using System.Collections;
 using System.Linq;
-using Honeywell.Zenvefen.PKPlus.Address;
-using Honeywell.Zenvefen.PKPlus.Output;
-using Honeywell.Zenvefen.PKPlus.Utilities;
 
 namespace Honeywell.Zenvefen.PKPlus.Panel
 {

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Collections;
-using DataAccess;
-using Misc;
 using Honeywell.Zenvefen.PKPlus.Panel;
 
 namespace Honeywell.Zenvefen.PKPlus.Panel

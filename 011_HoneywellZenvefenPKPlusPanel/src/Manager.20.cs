@@ -2,9 +2,6 @@ using System;
 using System.Linq;
 using System.Data.SqlClient;
 using Honeywell.Zenvefen.PKPlus.Panel;
-using Honeywell.Zenvefen.PKPlus.InputOutput;
-using Honeywell.Zenvefen.PKPlus.Optional_Modules;
-using Honeywell.Zenvefen.DataAccess;
 
 namespace Honeywell.Zenvefen.PKPlus.Panel
 {

@@ -6,10 +6,8 @@ using Honeywell.Zenvefen.PKPackage.Data.DataAccess;
 
 namespace Honeywell.Zenvefen.PKPlus.Panel
 {
-    public class Manager
+    public partial class Manager
     {
-        internal string strConnectionStringConfigureDB;
-
         public bool configFilesExists(int iCustomerId, string strConfigurationType)
         {
             try

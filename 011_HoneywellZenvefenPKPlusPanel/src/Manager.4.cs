@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Honeywell.Zenvefen.NFPA;
-using Honeywell.Zenvefen.Utilities;
 
 namespace Honeywell.Zenvefen.PKPlus.Panel
 {

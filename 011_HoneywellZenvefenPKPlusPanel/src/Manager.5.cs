@@ -7,7 +7,6 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
     using System.Data;
     using System.Data.SqlClient;
 
-    using Utils = Honeywell.Zenvefen.PKPlus.Panel.Utility;
     using Honeywell.Zenvefen.PKPackage.Data.DataAccess;
     using Honeywell.Zenvefen.PKPlus.Application;
 

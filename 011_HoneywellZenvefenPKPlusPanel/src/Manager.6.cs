@@ -5,7 +5,6 @@ using System.Collections.Generic;
 
 using Honeywell.Zenvefen.PKPlus.Application;
 using Honeywell.Zenvefen.PKPackage.Data.DataAccess;
-using Honeywell.Zenvefen.PKPlus.Comparers;
 
 namespace Honeywell.Zenvefen.PKPlus.Panel
 {

@@ -1,9 +1,6 @@
 using System;
 using Honeywell.Zenvefen.PKPlus.Panel;
-using Utilities;
-using Honeywell.Zenvefen.Entity;
 using System.Collections;
-using Honeywell.Zenvefen.PKPlus.InputOutput;
 
 
 namespace Honeywell.Zenvefen.PKPlus.Panel

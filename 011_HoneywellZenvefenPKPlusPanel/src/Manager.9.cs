@@ -1,10 +1,7 @@
 using System;
 using System.IO;
 using System.Collections;
-using Honeywell.Zenvefen.PKPlus.CTypes;
-using Honeywell.Zenvefen.PKPlus.Addressable;
 using System.Net.Sockets;
-using Honeywell.Zenvefen.PKPlus.Common;
 
 namespace Honeywell.Zenvefen.PKPlus.Panel
 {

@@ -1,14 +1,8 @@
 namespace Honeywell.Zenvefen.PKPlus.Panel
 {
     using System.Data;
-    using Honeywell.Zenvefen.PKPackage.Utilities;
     using Honeywell.Zenvefen.PKPackage.Data.DataAccess;
-    using Honeywell.Zenvefen.PKPackage.Data.DataAccess.Constant;
-    using Honeywell.Zenvefen.PKPackage.Data.DataAccess.QueryBuilder;
     using Honeywell.Zenvefen.PKPackage.Panel;
-    using Honeywell.Zenvefen.PKPackage.Panel.IOAddressable;
-    using Honeywell.Zenvefen.PKPackage.Panel.FACPAddressable;
-    using Honeywell.Zenvefen.PKPackage.Data.DataAccess.Constant.CES;
 
     public partial class Manager
     {

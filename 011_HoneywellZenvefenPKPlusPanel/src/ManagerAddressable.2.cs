@@ -5,10 +5,7 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Resources;
 
-using Honeywell.Zenvefen.PKPackage.Data.Model;
 using Honeywell.Zenvefen.PKPackage.Data.DataAccess;
-using Honeywell.Zenvefen.PKPackage.Data.DataAccess.Flag;
-using Honeywell.Zenvefen.PKPackage.Data.Panel;
 
 namespace Honeywell.Zenvefen.PKPlus.Panel
 {

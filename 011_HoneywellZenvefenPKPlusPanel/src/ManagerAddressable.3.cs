@@ -1,9 +1,5 @@
 using System;
-using Honeywell.Zenvefen.Enum.Addressable;
-using Honeywell.Zenvefen.Panel;
-using Honeywell.Zenvefen.FACPUtility;
 using Honeywell.Zenvefen.PKPlus.Panel;
-using Honeywell.Zenvefen.DataAccess;
 using Honeywell.Zenvefen.PKPlus;
 
 namespace Honeywell.Zenvefen.PKPlus.Panel

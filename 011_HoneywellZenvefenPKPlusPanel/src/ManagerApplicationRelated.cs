@@ -8,10 +8,7 @@ using System.Xml.XPath;
 
 using Honeywell.Zenvefen.PKPackage.Data.DataAccess;
 using Honeywell.Zenvefen.PKPlus.Panel;
-using Honeywell.Zenvefen.PKPackage.CommonObjects;
 
-using Honeywell.Zenvefen.PKPackage.Utilities;
-using Honeywell.Zenvefen.PKPlus.Locator;
 #endregion
 
 namespace Honeywell.Zenvefen.PKPlus.Panel

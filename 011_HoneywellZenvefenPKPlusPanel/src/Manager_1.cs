@@ -2,14 +2,11 @@ using System;
 using System.Text;
 using Honeywell.Zenvefen.PKPackage.Data.DataAccess;
 using Honeywell.Zenvefen.PKPlus.Application;
-using Honeywell.Zenvefen.PKPackage.Data.FileSystem;
 using System.Data;
 using System.Data.OleDb;
-using Honeywell.Zenvefen.PKPlus.DataAccessLayer;
 using FACPNFPA;
 using System.IO;
 using System.Collections;
-using Honeywell.Zenvefen.PKTools.Utilities;
 using System.Configuration;
 using System.Xml.Serialization;
 

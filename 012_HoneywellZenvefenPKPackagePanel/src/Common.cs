@@ -3,12 +3,7 @@ using System.Configuration;
 using System.Data;
 using System.Data.OleDb;
 using Honeywell.Zenvefen.PKPackage.Data;
-using Honeywell.Zenvefen.PKPackage.Data.CommandHandler;
 using Honeywell.Zenvefen.PKPackage.Data.DataAccess;
-using Honeywell.Zenvefen.PKPackage.FACP;
-using Honeywell.Zenvefen.PKPackage.FACPNFPA.FSM3030;
-using Honeywell.Zenvefen.PKPackage.Panel.NFPA.FSM3030;
-using Honeywell.Zenvefen.PKPackage.Utilities;
 
 namespace Honeywell.Zenvefen.PKPackage.Panel
 

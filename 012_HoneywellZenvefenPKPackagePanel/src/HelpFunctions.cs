@@ -4,7 +4,11 @@ namespace Honeywell.Zenvefen.PKPackage.Panel
     using System.Configuration;
 
     public enum FACPType
-    { Template, Configuration };
+    { Template, Configuration,
+      // the names the screens use: the factory default and templates come from Template, the rest from Configuration
+      FACTORY = Template, SMFACP = Template, SENT_FACP_DATA = Template,
+      CONVENTIONAL = Configuration, CONVENTIONALPANEL = Configuration, CONVIIONAL = Configuration, ZENVEFEN_ALARM = Configuration,
+      DownloadFromPanel = Configuration, INSTALLED_FACP_DATA = Configuration, StandAlone = Configuration, Manual = Configuration };
 
     public struct DiffUpldDownld
     {

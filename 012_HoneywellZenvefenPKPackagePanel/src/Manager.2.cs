@@ -16,7 +16,7 @@ namespace Honeywell.Zenvefen.PKPackage.Panel
             return value == null ? null : value.Replace("'", "''");
         }
 
-        private void FillNFPAZonesAnnunciators(ref Honeywell.Zenvefen.NFPA.FACP objPanelObject)
+        private void FillNFPAZonesAnnunciators(ref FACP objPanelObject)
         {
 
             try
@@ -67,7 +67,7 @@ namespace Honeywell.Zenvefen.PKPackage.Panel
         /// <summary>
         /// This function fills the NFPA data via the object blob or object byte array.
         /// </summary>
-        public int fillNFPAData(ref Honeywell.Zenvefen.NFPA.FACP objPanelObject, int intCustomerID, int intPanelRevID, FACPType enmFACPType, string strConfigTypeOrTemplateName)
+        public int fillNFPAData(ref FACP objPanelObject, int intCustomerID, int intPanelRevID, FACPType enmFACPType, string strConfigTypeOrTemplateName)
         {
             IDataReader readerRecord = null;
             string colTemplateRecordOfCompletion;
@@ -138,7 +138,7 @@ namespace Honeywell.Zenvefen.PKPackage.Panel
         /// <summary>
         /// This function saves the Configuration data via the object blob or object byte array.
         /// </summary>
-        public int saveConfigurationData(int intCustomerID, int intRevisionId, string strConfigType, ref Honeywell.Zenvefen.NFPA.FACP objPanelObject)
+        public int saveConfigurationData(int intCustomerID, int intRevisionId, string strConfigType, ref FACP objPanelObject)
         {
             try
             {
@@ -167,7 +167,7 @@ namespace Honeywell.Zenvefen.PKPackage.Panel
         /// <summary>
         /// This function gets the configuration data via the object blob or object byte array.
         /// </summary>
-        public int getConfigurationData(int intCustomerID, string strConfigType, ref Honeywell.Zenvefen.NFPA.FACP objPanelObject)
+        public int getConfigurationData(int intCustomerID, string strConfigType, ref FACP objPanelObject)
         {
             try
             {
@@ -182,7 +182,7 @@ namespace Honeywell.Zenvefen.PKPackage.Panel
         /// <summary>
         /// This function adds configuraiton data via the object blob or object byte array.
         /// </summary>
-        public int addConfigurationData(int intCustomerID, string strConfigType, ref Honeywell.Zenvefen.NFPA.FACP objPanelObject)
+        public int addConfigurationData(int intCustomerID, string strConfigType, ref FACP objPanelObject)
         {
             try
             {
@@ -208,7 +208,7 @@ namespace Honeywell.Zenvefen.PKPackage.Panel
             }
         }
 
-        public int fillFACPwithEventCodes(ref Honeywell.Zenvefen.NFPA.FACP ObjPanel, string strComFmt, int intRevId, string strEventType)
+        public int fillFACPwithEventCodes(ref FACP ObjPanel, string strComFmt, int intRevId, string strEventType)
         {
             try
             {

@@ -1,5 +1,4 @@
 using System;
-using Honeywell.ZenveFen.Utilities.Controls;
 using System.Windows;
 using Honeywell.Zenvefen.PKPackage.Data.DataAccess;
 using System.Data;

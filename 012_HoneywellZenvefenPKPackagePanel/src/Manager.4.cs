@@ -339,7 +339,7 @@ namespace Honeywell.Zenvefen.PKPackage.Panel
                 {
                     if (objPanelObject.strPanelSecretCode == null)
                         objPanelObject.strPanelSecretCode = "0000";
-                    sbInsertQuery = "INSERT INTO Configuration ( lngCustomerID, lngPanelRevisionID, strConfigData, strConfigType, dtmLastModified,  strPanelSecretCode,strPrgrammingPassword,strMaintenancePassword) ";
+                    sbInsertQuery = "INSERT INTO Configuration ( lngCustomerID, lngPanelRevisionID, strConfigData, strConfigType, dtmLastModified,  strPanelSecretCode,strProgrammingPassword,strMaintenancePassword) ";
                   sbInsertQuery += "Values(" + intCustomerID + "," + objPanelObject.intRevisionID + ",@strConfigData"
                         + ",@strConfigType"
                         + ",#" + System.DateTime.Now + "#,@strPanelSecretCode"

@@ -1,13 +1,7 @@
 using System;
 using System.Data.OleDb;
 using System.Reflection;
-using Commander.Common;
-using Commander.Entity;
-using Commander.Helper;
-using Honeywell.Zenvefen.PKPackage.Error;
-using FACPConventional;
 using FACPNFPA;
-using Event = FACPConventional.Event;
 
 namespace Honeywell.Zenvefen.PKPackage.Panel
 {

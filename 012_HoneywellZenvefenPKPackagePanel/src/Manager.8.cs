@@ -1,7 +1,6 @@
 using System;
 using Honeywell.Zenvefen.PKPackage.Data.DataAccess;
 using System.Data;
-using Utilities;
 	
 namespace Honeywell.Zenvefen.PKPackage.Panel
 {
@@ -661,18 +660,6 @@ namespace Honeywell.Zenvefen.PKPackage.Panel
 				strErrorMsg = ex.Message.ToString();
 				return null;
 			}
-		}
-
-		/// <summary>
-		/// Doubles single quotes so the value can stand inside a SQL string literal.
-		/// </summary>
-		/// <param name="strValue">Value to be escaped</param>
-		/// <returns>Escaped value</returns>
-		private string escapeSqlValue(string strValue)
-		{
-			if(strValue == null) return null;
-
-			return strValue.Replace("'", "''");
 		}
 
 		/// <summary>

@@ -188,11 +188,6 @@ namespace Honeywell.Zenvefen.PKPackage.Panel
             }
         }
 
-        private static string EscapeSqlText(string strValue)
-        {
-            return strValue == null ? null : strValue.Replace("'", "''");
-        }
-
         #endregion WalkTest
 
     }

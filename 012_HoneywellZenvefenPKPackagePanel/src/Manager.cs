@@ -27,11 +27,11 @@ namespace Honeywell.Zenvefen.PKPackage.Panel
         public ArrayList udtPropFeatureList = new ArrayList();
         public PanelRevision udtPanelRevision = new PanelRevision();
 
-        #region Database Properties
-        internal static string strConnectionStringFixedDB;
-        internal static string strConnectionStringDownloadDB;
-        #endregion
         private bool bUpdateEventCodeFlg = false;
+
+        // Return codes of addConfigurationData, as the screens name them.
+        public enum ePanelManager { kiFAILURE = -1, kiManagerConfigurationSaved = 0, kiManagerConfigSettingsExists = 4 }
+        public enum ERROR_CODES { ID_ALREADY_EXIST = 4 }
         Honeywell.Zenvefen.PKPlus.Application.BlobManager objBlob = new BlobManager();
 
         public Manager()
@@ -232,6 +232,62 @@ namespace Honeywell.Zenvefen.PKPackage.Panel
             return 1;
         }
 
+        // The NFPA record titles are the same for both panel families: the addressable manager fills them.
+        public int FillNFPAROC(ref FACP objFACP)
+        {
+            Honeywell.Zenvefen.PKPlus.Panel.FACP objNFPA = new Honeywell.Zenvefen.PKPlus.Panel.FACP();
+            objNFPA.recordOfCompletion = objFACP.recordOfCompletion;
+            return new Honeywell.Zenvefen.PKPlus.Panel.Manager().FillNFPAROC(ref objNFPA);
+        }
+
+        public int FillNFPAIT(ref FACP objFACP)
+        {
+            Honeywell.Zenvefen.PKPlus.Panel.FACP objNFPA = new Honeywell.Zenvefen.PKPlus.Panel.FACP();
+            objNFPA.inspectionTesting = objFACP.inspectionTesting;
+            return new Honeywell.Zenvefen.PKPlus.Panel.Manager().FillNFPAIT(ref objNFPA);
+        }
+
+        /// <summary>
+        /// Compares two configurations feature by feature.
+        /// </summary>
+        /// <param name="arlDifferences">Filled with a ComparedResult for each feature whose values differ.</param>
+        /// <returns>0 if they are equal, 1 if arlDifferences lists differences, 2 if the panel revisions differ, -1 on error.</returns>
+        public int compareConfiguration(FACP objFirst, FACP objSecond, ref ArrayList arlDifferences)
+        {
+            try
+            {
+                arlDifferences.Clear();
+                if (objFirst.intRevisionID != objSecond.intRevisionID)
+                    return 2;
+                if (getConfigurationMap(objFirst.intRevisionID) != 0 || updateFeatureValFromFACP(ref objFirst) != 0)
+                    return -1;
+                ArrayList arlFirst = new ArrayList(udtPropFeatureList);
+                if (getConfigurationMap(objSecond.intRevisionID) != 0 || updateFeatureValFromFACP(ref objSecond) != 0)
+                    return -1;
+                for (int i = 0; i < arlFirst.Count && i < udtPropFeatureList.Count; i++)
+                {
+                    FeatureMap udtFirst = (FeatureMap)arlFirst[i];
+                    FeatureMap udtSecond = (FeatureMap)udtPropFeatureList[i];
+                    if (udtFirst.strFeatureValue != udtSecond.strFeatureValue)
+                    {
+                        ComparedResult udtResult = new ComparedResult();
+                        udtResult.intFeatureID = udtFirst.intFeatureID;
+                        udtResult.strFeatureDesc = udtFirst.strFeatureDesc;
+                        udtResult.strFeatureVal1 = udtFirst.strFeatureValue;
+                        udtResult.strFeatureValDesc1 = udtFirst.strFeatureValueDesc;
+                        udtResult.strFeatureVal2 = udtSecond.strFeatureValue;
+                        udtResult.strFeatureValDesc2 = udtSecond.strFeatureValueDesc;
+                        arlDifferences.Add(udtResult);
+                    }
+                }
+                return arlDifferences.Count == 0 ? 0 : 1;
+            }
+            catch (Exception)
+            {
+                return -1;
+            }
+        }
+
         public int getFeatureDiffDownload(ref ArrayList arrData, FACP objFacp)
         {
             try
@@ -373,7 +429,7 @@ namespace Honeywell.Zenvefen.PKPackage.Panel
                                 "( lngCustomerID, lngPanelRevisionID, " +
                                 "strConfigData, strConfigType, " +
                                 "dtmLastModified, " +
-                                " strPanelSecretCode,strPrgrammingPassword,strMaintenancePassword) ";
+                                " strPanelSecretCode,strProgrammingPassword,strMaintenancePassword) ";
                             IDataParameter[] configParameters = null;
 
                             try

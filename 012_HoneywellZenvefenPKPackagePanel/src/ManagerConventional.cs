@@ -640,10 +640,6 @@ namespace Honeywell.Zenvefen.PKPackage.Panel
             catch (Exception e) { strErrorMsg = e.Message.ToString(); return -1; }
         }
 
-        private static string EscapeSqlText(string strValue)
-        {
-            return (strValue == null) ? null : strValue.Replace("\\", "\\\\").Replace("'", "''");
-        }
         #endregion
 
         #endregion

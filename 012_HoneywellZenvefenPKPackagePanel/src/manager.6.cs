@@ -1,8 +1,6 @@
 using System;
-using Utilities;
 using System.Resources;
 using System.Threading;
-using DataAccess;
 
 namespace Honeywell.Zenvefen.PKPackage.Panel
 {

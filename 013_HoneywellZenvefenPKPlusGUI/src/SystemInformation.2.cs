@@ -6,9 +6,6 @@ using System.Xml.XPath;
 using System.Resources;
 
 using Honeywell.Zenvefen.Encryption;
-using Decoder = Honeywell.Zenvefen.PKPlus.Panel.Decoder;
-using FacpPanelAddr = Honeywell.Zenvefen.PKPlus.Panel.FacpPanelAddr;
-using FacpObjectAddr = Honeywell.Zenvefen.PKPlus.Panel.FacpObjectAddr;
 using Honeywell.Zenvefen.PKPlus.Panel;
 using Honeywell.Zenvefen.PKPackage.Panel;
 using Honeywell.Zenvefen.PKPackage.GUI;

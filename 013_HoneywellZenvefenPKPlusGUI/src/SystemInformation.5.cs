@@ -721,7 +721,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             lblCustomerName.Text = "Customer: " + strSelectedCustomerName;
             lbPhone.Text = "Contact No.: " + strPhoneNumberOfSelectedCustomer;
             lblConfigType.Text = "Configuration: " + strSelectedConfiguration;
-            this.iCustomerId = iCustId;
+            iCustomerId = iCustId;
             this.strSelectedConfig = strSelectedConfiguration;
             this.iVersionID = iRevisionId;
 

@@ -8,7 +8,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
     /// <summary>
     /// Holds the panel and customer used by PS-Tools and generates the printable reports.
     /// </summary>
-    public class SystemInformation : System.Windows.Forms.Form
+    public partial class SystemInformation : System.Windows.Forms.Form
     {
         #region "Private Const"
         private const string strPS_Tools = "PS-Tools";

@@ -21,7 +21,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
         private uctrlNAC4 uctrlNAC41;
         private uctrlNAC3 uctrlNAC31;
         private uctrlNAC2 uctrlNAC21;
-        private btnPrevious uctrlNAC11;
+        private uctrlNAC1 uctrlNAC11;
         private uctrlSystemSettings uctrlSystemSettings1;
         public uctrlOptionalModules uctrlOptionalModules1;
         private System.Windows.Forms.Panel panel2;
@@ -112,8 +112,6 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
         private ToolStripMenuItem exitToolStripMenuItem1;
         private TreeView treeViewRecordofCompletion;
         private TreeView treeViewInspectionAndTesting;
-        public static Honeywell.Zenvefen.PKPlus.Panel.FACP objFacp;
-        public static Honeywell.Zenvefen.PKPlus.Panel.FACP objFacpForUploadFiles;
 
         private uctrlLiteConnect uctrlLiteConnect1;
 
@@ -127,11 +125,9 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
         private uctrlprimaryANNBUSCap uctrlprimaryANNBUSCap1;
         private uctrlSecondaryANNBusCap uctrlSecondaryANNBusCap1;
         private System.Windows.Forms.ToolTip toolTip1;
-        private System.ComponentModel.IContainer components;
         private const string strErrorMessage = "PS-Tools unable to load customer data. Please try again.";
         private const string strNFPAUploadRequiste = "PS-Tools already connected to fire panel for upload/download operations, please make sure to disconnect PS-Tools from fire panel before you perform NFPA requisite uploads.";
         private const string strSystemMessage = "System Status Data is not present.";
-        private const string strPS_Tools = "PS-Tools";
         #endregion
 
         #region Constructor and Destructors

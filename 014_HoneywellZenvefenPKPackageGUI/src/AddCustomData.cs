@@ -14,7 +14,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 
 using Honeywell.Zenvefen.PKPackage.Panel;
-using Check = Honeywell.Zenvefen.Utility.CheckApplicationRunning;
 
 namespace Honeywell.Zenvefen.PKPackage.GUI
 {

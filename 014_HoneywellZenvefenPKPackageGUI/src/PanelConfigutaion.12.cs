@@ -6,9 +6,7 @@ using System.Windows.Forms;
 using System.Xml.XPath;
 using System.Xml.Schema;
 using System.Drawing.Printing;
-using Zenvefen.PanelConfiguration.Report;
 
-using ProgressBarBorder;
 
 
 
@@ -18,8 +16,6 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
     using System.Drawing;
     using System.Runtime.InteropServices;
     using System.Windows.Forms;
-    using Honeywell.Zenvefen.PKPackage.GUI.Support;
-    using Honeywell.Zenvefen.PKPackage.GUI.Report;
 
     public partial class PanelConfigutaion : Form
     {

@@ -1,7 +1,5 @@
 using System.Windows.Forms;
-using Honeywell.Zenvefen.Manager_Panel;
 using System.Drawing;
-using Honeywell.Zenvefen.ApplicationNFPA;
 using Honeywell.Zenvefen.PKPackage.Panel;
 using System.Resources;
 using Honeywell.Zenvefen.PKPackage.GUI;

@@ -9,14 +9,7 @@ using System.Diagnostics;
 using System.Media;
 
 using Honeywell.Zenvefen.PKPackage.Panel;
-using Honeywell.Zenvefen.PKPlus.Xml;
 using Honeywell.Zenvefen.PKPlus.GUI;
-using FACPGUIConventional;
-using Honeywell.Zenvefen.ASB.ASBClient;
-using Honeywell.Zenvefen.ASB.ASBUtility;
-using Honeywell.Security.WirelessCommon;
-using Honeywell.Zenvefen.ASB.Wireless;
-using Honeywell.Zenvefen.PKPackage.GUI.Panel;
 
 //This form used for Fire Panel Ceonfiguration screens
 

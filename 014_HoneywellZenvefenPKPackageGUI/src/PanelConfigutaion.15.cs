@@ -1,7 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Honeywell.Zenvefen.PKPackage.FACP;
-using Honeywell.Zenvefen.PKPackage.Tools;
 using Honeywell.Zenvefen.PKPackage.Panel;
 
 

@@ -4,16 +4,10 @@ using System.Windows.Forms;
 using System.Drawing;
 
 #if ManagerConventional
-using ManagerConventional;
 #else
-using FACPConventional;
 #endif
 #if ApplicationNFPA
-using LogikSysTool;
 #endif
-using PackageCommunication;
-using Honeywell.Zenvefen.Instruments.PSTools;
-using Honeywell.VF.Core.Report;
 
 namespace Honeywell.Zenvefen.PKPackage.GUI
 {

@@ -4,9 +4,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Timers;
 using System.IO.Compression;
-using FACPConventional;
 using ApplicationNFPA;
-using NFS2_640Parser;
 
 namespace Honeywell.Zenvefen.PKPackage.GUI
 {
@@ -139,14 +137,14 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                                 {
                                     udtFACPForDataPopulation.ConfigData.inputOutput.nACs[0].nACSilenceInhibit.strFeatureValueDesc = gridNacIpOp.Rows[intRowNumber].Cells["Silence_Inhibit1"].Value.ToString();
 
-                                    gridNacIpOp.Rows[intRowNumber + 1].Cells["Silence_Inhibit1"].Value = this.udtFACPForDataPopulation.ConfigData.inputOutput.nACs[0].nACSilenceInhibit.strFeatureValueDesc;
-                                    udtFACPForDataPopulation.ConfigData.inputOutput.nACs[1].nACSilenceInhibit.strFeatureValueDesc = this.udtFACPForDataPopulation.ConfigData.inputOutput.nACs[0].nACSilenceInhibit.strFeatureValueDesc;
+                                    gridNacIpOp.Rows[intRowNumber + 1].Cells["Silence_Inhibit1"].Value = udtFACPForDataPopulation.ConfigData.inputOutput.nACs[0].nACSilenceInhibit.strFeatureValueDesc;
+                                    udtFACPForDataPopulation.ConfigData.inputOutput.nACs[1].nACSilenceInhibit.strFeatureValueDesc = udtFACPForDataPopulation.ConfigData.inputOutput.nACs[0].nACSilenceInhibit.strFeatureValueDesc;
 
-                                    gridNacIpOp.Rows[intRowNumber + 2].Cells["Silence_Inhibit1"].Value = this.udtFACPForDataPopulation.ConfigData.inputOutput.nACs[0].nACSilenceInhibit.strFeatureValueDesc;
-                                    udtFACPForDataPopulation.ConfigData.inputOutput.nACs[2].nACSilenceInhibit.strFeatureValueDesc = this.udtFACPForDataPopulation.ConfigData.inputOutput.nACs[0].nACSilenceInhibit.strFeatureValueDesc;
+                                    gridNacIpOp.Rows[intRowNumber + 2].Cells["Silence_Inhibit1"].Value = udtFACPForDataPopulation.ConfigData.inputOutput.nACs[0].nACSilenceInhibit.strFeatureValueDesc;
+                                    udtFACPForDataPopulation.ConfigData.inputOutput.nACs[2].nACSilenceInhibit.strFeatureValueDesc = udtFACPForDataPopulation.ConfigData.inputOutput.nACs[0].nACSilenceInhibit.strFeatureValueDesc;
 
-                                    gridNacIpOp.Rows[intRowNumber + 3].Cells["Silence_Inhibit1"].Value = this.udtFACPForDataPopulation.ConfigData.inputOutput.nACs[0].nACSilenceInhibit.strFeatureValueDesc;
-                                    udtFACPForDataPopulation.ConfigData.inputOutput.nACs[3].nACSilenceInhibit.strFeatureValueDesc = this.udtFACPForDataPopulation.ConfigData.inputOutput.nACs[0].nACSilenceInhibit.strFeatureValueDesc;
+                                    gridNacIpOp.Rows[intRowNumber + 3].Cells["Silence_Inhibit1"].Value = udtFACPForDataPopulation.ConfigData.inputOutput.nACs[0].nACSilenceInhibit.strFeatureValueDesc;
+                                    udtFACPForDataPopulation.ConfigData.inputOutput.nACs[3].nACSilenceInhibit.strFeatureValueDesc = udtFACPForDataPopulation.ConfigData.inputOutput.nACs[0].nACSilenceInhibit.strFeatureValueDesc;
                                     FillStrFeatureValForSilenceInhibit();
                                 }
                                 else
@@ -283,14 +281,14 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                                 {
                                     udtFACPForDataPopulation.ConfigData.inputOutput.nACs[1].nACSilenceInhibit.strFeatureValueDesc = gridNacIpOp.Rows[intRowNumber].Cells["Silence_Inhibit1"].Value.ToString();
 
-                                    gridNacIpOp.Rows[intRowNumber - 1].Cells["Silence_Inhibit1"].Value = this.udtFACPForDataPopulation.ConfigData.inputOutput.nACs[1].nACSilenceInhibit.strFeatureValueDesc;
-                                    udtFACPForDataPopulation.ConfigData.inputOutput.nACs[0].nACSilenceInhibit.strFeatureValueDesc = this.udtFACPForDataPopulation.ConfigData.inputOutput.nACs[1].nACSilenceInhibit.strFeatureValueDesc;
+                                    gridNacIpOp.Rows[intRowNumber - 1].Cells["Silence_Inhibit1"].Value = udtFACPForDataPopulation.ConfigData.inputOutput.nACs[1].nACSilenceInhibit.strFeatureValueDesc;
+                                    udtFACPForDataPopulation.ConfigData.inputOutput.nACs[0].nACSilenceInhibit.strFeatureValueDesc = udtFACPForDataPopulation.ConfigData.inputOutput.nACs[1].nACSilenceInhibit.strFeatureValueDesc;
 
-                                    gridNacIpOp.Rows[intRowNumber + 1].Cells["Silence_Inhibit1"].Value = this.udtFACPForDataPopulation.ConfigData.inputOutput.nACs[1].nACSilenceInhibit.strFeatureValueDesc;
-                                    udtFACPForDataPopulation.ConfigData.inputOutput.nACs[2].nACSilenceInhibit.strFeatureValueDesc = this.udtFACPForDataPopulation.ConfigData.inputOutput.nACs[1].nACSilenceInhibit.strFeatureValueDesc;
+                                    gridNacIpOp.Rows[intRowNumber + 1].Cells["Silence_Inhibit1"].Value = udtFACPForDataPopulation.ConfigData.inputOutput.nACs[1].nACSilenceInhibit.strFeatureValueDesc;
+                                    udtFACPForDataPopulation.ConfigData.inputOutput.nACs[2].nACSilenceInhibit.strFeatureValueDesc = udtFACPForDataPopulation.ConfigData.inputOutput.nACs[1].nACSilenceInhibit.strFeatureValueDesc;
 
-                                    gridNacIpOp.Rows[intRowNumber + 2].Cells["Silence_Inhibit1"].Value = this.udtFACPForDataPopulation.ConfigData.inputOutput.nACs[1].nACSilenceInhibit.strFeatureValueDesc;
-                                    udtFACPForDataPopulation.ConfigData.inputOutput.nACs[3].nACSilenceInhibit.strFeatureValueDesc = this.udtFACPForDataPopulation.ConfigData.inputOutput.nACs[1].nACSilenceInhibit.strFeatureValueDesc;
+                                    gridNacIpOp.Rows[intRowNumber + 2].Cells["Silence_Inhibit1"].Value = udtFACPForDataPopulation.ConfigData.inputOutput.nACs[1].nACSilenceInhibit.strFeatureValueDesc;
+                                    udtFACPForDataPopulation.ConfigData.inputOutput.nACs[3].nACSilenceInhibit.strFeatureValueDesc = udtFACPForDataPopulation.ConfigData.inputOutput.nACs[1].nACSilenceInhibit.strFeatureValueDesc;
                                     FillStrFeatureValForSilenceInhibit();
                                 }
                                 else
@@ -426,14 +424,14 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                                 {
                                     udtFACPForDataPopulation.ConfigData.inputOutput.nACs[2].nACSilenceInhibit.strFeatureValueDesc = gridNacIpOp.Rows[intRowNumber].Cells["Silence_Inhibit1"].Value.ToString();
 
-                                    gridNacIpOp.Rows[intRowNumber - 2].Cells["Silence_Inhibit1"].Value = this.udtFACPForDataPopulation.ConfigData.inputOutput.nACs[2].nACSilenceInhibit.strFeatureValueDesc;
-                                    udtFACPForDataPopulation.ConfigData.inputOutput.nACs[0].nACSilenceInhibit.strFeatureValueDesc = this.udtFACPForDataPopulation.ConfigData.inputOutput.nACs[2].nACSilenceInhibit.strFeatureValueDesc;
+                                    gridNacIpOp.Rows[intRowNumber - 2].Cells["Silence_Inhibit1"].Value = udtFACPForDataPopulation.ConfigData.inputOutput.nACs[2].nACSilenceInhibit.strFeatureValueDesc;
+                                    udtFACPForDataPopulation.ConfigData.inputOutput.nACs[0].nACSilenceInhibit.strFeatureValueDesc = udtFACPForDataPopulation.ConfigData.inputOutput.nACs[2].nACSilenceInhibit.strFeatureValueDesc;
 
-                                    gridNacIpOp.Rows[intRowNumber - 1].Cells["Silence_Inhibit1"].Value = this.udtFACPForDataPopulation.ConfigData.inputOutput.nACs[2].nACSilenceInhibit.strFeatureValueDesc;
-                                    udtFACPForDataPopulation.ConfigData.inputOutput.nACs[1].nACSilenceInhibit.strFeatureValueDesc = this.udtFACPForDataPopulation.ConfigData.inputOutput.nACs[2].nACSilenceInhibit.strFeatureValueDesc;
+                                    gridNacIpOp.Rows[intRowNumber - 1].Cells["Silence_Inhibit1"].Value = udtFACPForDataPopulation.ConfigData.inputOutput.nACs[2].nACSilenceInhibit.strFeatureValueDesc;
+                                    udtFACPForDataPopulation.ConfigData.inputOutput.nACs[1].nACSilenceInhibit.strFeatureValueDesc = udtFACPForDataPopulation.ConfigData.inputOutput.nACs[2].nACSilenceInhibit.strFeatureValueDesc;
 
-                                    gridNacIpOp.Rows[intRowNumber + 1].Cells["Silence_Inhibit1"].Value = this.udtFACPForDataPopulation.ConfigData.inputOutput.nACs[2].nACSilenceInhibit.strFeatureValueDesc;
-                                    udtFACPForDataPopulation.ConfigData.inputOutput.nACs[3].nACSilenceInhibit.strFeatureValueDesc = this.udtFACPForDataPopulation.ConfigData.inputOutput.nACs[2].nACSilenceInhibit.strFeatureValueDesc;
+                                    gridNacIpOp.Rows[intRowNumber + 1].Cells["Silence_Inhibit1"].Value = udtFACPForDataPopulation.ConfigData.inputOutput.nACs[2].nACSilenceInhibit.strFeatureValueDesc;
+                                    udtFACPForDataPopulation.ConfigData.inputOutput.nACs[3].nACSilenceInhibit.strFeatureValueDesc = udtFACPForDataPopulation.ConfigData.inputOutput.nACs[2].nACSilenceInhibit.strFeatureValueDesc;
                                     FillStrFeatureValForSilenceInhibit();
                                 }
                                 else
@@ -568,14 +566,14 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                                 {
                                     udtFACPForDataPopulation.ConfigData.inputOutput.nACs[3].nACSilenceInhibit.strFeatureValueDesc = gridNacIpOp.Rows[intRowNumber].Cells["Silence_Inhibit1"].Value.ToString();
 
-                                    gridNacIpOp.Rows[intRowNumber - 3].Cells["Silence_Inhibit1"].Value = this.udtFACPForDataPopulation.ConfigData.inputOutput.nACs[3].nACSilenceInhibit.strFeatureValueDesc;
-                                    udtFACPForDataPopulation.ConfigData.inputOutput.nACs[0].nACSilenceInhibit.strFeatureValueDesc = this.udtFACPForDataPopulation.ConfigData.inputOutput.nACs[3].nACSilenceInhibit.strFeatureValueDesc;
+                                    gridNacIpOp.Rows[intRowNumber - 3].Cells["Silence_Inhibit1"].Value = udtFACPForDataPopulation.ConfigData.inputOutput.nACs[3].nACSilenceInhibit.strFeatureValueDesc;
+                                    udtFACPForDataPopulation.ConfigData.inputOutput.nACs[0].nACSilenceInhibit.strFeatureValueDesc = udtFACPForDataPopulation.ConfigData.inputOutput.nACs[3].nACSilenceInhibit.strFeatureValueDesc;
 
-                                    gridNacIpOp.Rows[intRowNumber - 2].Cells["Silence_Inhibit1"].Value = this.udtFACPForDataPopulation.ConfigData.inputOutput.nACs[3].nACSilenceInhibit.strFeatureValueDesc;
-                                    udtFACPForDataPopulation.ConfigData.inputOutput.nACs[1].nACSilenceInhibit.strFeatureValueDesc = this.udtFACPForDataPopulation.ConfigData.inputOutput.nACs[3].nACSilenceInhibit.strFeatureValueDesc;
+                                    gridNacIpOp.Rows[intRowNumber - 2].Cells["Silence_Inhibit1"].Value = udtFACPForDataPopulation.ConfigData.inputOutput.nACs[3].nACSilenceInhibit.strFeatureValueDesc;
+                                    udtFACPForDataPopulation.ConfigData.inputOutput.nACs[1].nACSilenceInhibit.strFeatureValueDesc = udtFACPForDataPopulation.ConfigData.inputOutput.nACs[3].nACSilenceInhibit.strFeatureValueDesc;
 
-                                    gridNacIpOp.Rows[intRowNumber - 1].Cells["Silence_Inhibit1"].Value = this.udtFACPForDataPopulation.ConfigData.inputOutput.nACs[3].nACSilenceInhibit.strFeatureValueDesc;
-                                    udtFACPForDataPopulation.ConfigData.inputOutput.nACs[2].nACSilenceInhibit.strFeatureValueDesc = this.udtFACPForDataPopulation.ConfigData.inputOutput.nACs[3].nACSilenceInhibit.strFeatureValueDesc;
+                                    gridNacIpOp.Rows[intRowNumber - 1].Cells["Silence_Inhibit1"].Value = udtFACPForDataPopulation.ConfigData.inputOutput.nACs[3].nACSilenceInhibit.strFeatureValueDesc;
+                                    udtFACPForDataPopulation.ConfigData.inputOutput.nACs[2].nACSilenceInhibit.strFeatureValueDesc = udtFACPForDataPopulation.ConfigData.inputOutput.nACs[3].nACSilenceInhibit.strFeatureValueDesc;
                                     FillStrFeatureValForSilenceInhibit();
                                 }
                                 else

@@ -1,9 +1,6 @@
 using System.Windows.Forms;
 using System;
 using Honeywell.Zenvefen.PKPackage.Panel;
-using Honeywell.Zenvefen.Manager;
-using Honeywell.Zenvefen.Type;
-using Honeywell.Zenvefen.PKPackage.Report;
 using System.Text;
 using System.Xml.Serialization;
 
@@ -106,7 +103,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                                 row.Cells["ColTimeOnHistory"].Value = strTime.ToString();
                                 row.Cells["ColDateOnHistory"].Value = strDateTime.ToString();
                                 row.Cells["ColZoneType"].Value = udtFACPForDataPopulation.historyData[0].historyEvents[intIndex].historyEventZoneType.strFeatureValueDesc;
-                                SHistoryPrnt sHistory = new SHistoryPrnt();
+                                FACP.SHistoryPrnt sHistory = new FACP.SHistoryPrnt();
                                 sHistory.strEventNum = intRow.ToString();
                                 sHistory.strEventDesc = strHistory.ToString();
                                 sHistory.strEventType = udtFACPForDataPopulation.historyData[0].historyEvents[intIndex].historyEventNumber.strFeatureValue;
@@ -185,7 +182,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                                 gridHistory.Rows[intIndex3].Cells["ColEventOnHistory"].Value = udtFACPForDataPopulation.historyData[1].historyEvents[intIndex2].historyEventNumber.strFeatureValue;
                                 gridHistory.Rows[intIndex3].Cells["ColZoneType"].Value = udtFACPForDataPopulation.historyData[1].historyEvents[intIndex2].historyEventZoneType.strFeatureValueDesc;
 
-                                SHistoryPrnt sHistory = new SHistoryPrnt();
+                                FACP.SHistoryPrnt sHistory = new FACP.SHistoryPrnt();
                                 sHistory.strEventNum = intRow2.ToString();
                                 sHistory.strEventDesc = strHistory.ToString();
                                 sHistory.strEventType = udtFACPForDataPopulation.historyData[1].historyEvents[intIndex2].historyEventNumber.strFeatureValue;
@@ -259,7 +256,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                                 gridHistory.Rows[intIndex5].Cells["ColEventOnHistory"].Value = udtFACPForDataPopulation.historyData[2].historyEvents[intIndex4].historyEventNumber.strFeatureValue;
                                 gridHistory.Rows[intIndex5].Cells["ColZoneType"].Value = udtFACPForDataPopulation.historyData[2].historyEvents[intIndex4].historyEventZoneType.strFeatureValueDesc;
 
-                                SHistoryPrnt sHistory = new SHistoryPrnt();
+                                FACP.SHistoryPrnt sHistory = new FACP.SHistoryPrnt();
                                 sHistory.strEventNum = intRow3.ToString();
                                 sHistory.strEventDesc = strHistory.ToString();
                                 sHistory.strEventType = udtFACPForDataPopulation.historyData[2].historyEvents[intIndex4].historyEventNumber.strFeatureValue;
@@ -332,7 +329,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                                 gridHistory.Rows[intIndex7].Cells["ColEventOnHistory"].Value = udtFACPForDataPopulation.historyData[3].historyEvents[intIndex6].historyEventNumber.strFeatureValue;
                                 gridHistory.Rows[intIndex7].Cells["ColZoneType"].Value = udtFACPForDataPopulation.historyData[3].historyEvents[intIndex6].historyEventZoneType.strFeatureValueDesc;
 
-                                SHistoryPrnt sHistory = new SHistoryPrnt();
+                                FACP.SHistoryPrnt sHistory = new FACP.SHistoryPrnt();
                                 sHistory.strEventNum = intRow4.ToString();
                                 sHistory.strEventDesc = strHistory.ToString();
                                 sHistory.strEventType = udtFACPForDataPopulation.historyData[3].historyEvents[intIndex6].historyEventNumber.strFeatureValue;
@@ -442,7 +439,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                                 gridWalkTest.Rows[intIndex].Cells["ColEventWalkTest"].Value = udtFACPForDataPopulation.walktestData[0].walktestEvents[intWalkEvent].walktestEventNumber.strFeatureValue;
                                 gridWalkTest.Rows[intIndex].Cells["ColDateOnWalkTest"].Value = strWalkDateTime.ToString();
 
-                                SWalktestPrnt sWalktest = new SWalktestPrnt();
+                                FACP.SWalktestPrnt sWalktest = new FACP.SWalktestPrnt();
                                 sWalktest.strEventNum = intRow.ToString();
                                 sWalktest.strEventDesc = strWalkTest.ToString();
                                 sWalktest.strTime = strWalkTime.ToString();
@@ -514,7 +511,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                                 gridWalkTest.Rows[intIndex].Cells["ColEventWalkTest"].Value = udtFACPForDataPopulation.walktestData[1].walktestEvents[intWalkEvent2nd].walktestEventNumber.strFeatureValue;
                                 gridWalkTest.Rows[intIndex].Cells["ColDateOnWalkTest"].Value = strWalkDateTime.ToString();
 
-                                SWalktestPrnt sWalktest = new SWalktestPrnt();
+                                FACP.SWalktestPrnt sWalktest = new FACP.SWalktestPrnt();
                                 sWalktest.strEventNum = int2ndRow.ToString();
                                 sWalktest.strEventDesc = strWalkTest.ToString();
                                 sWalktest.strTime = strWalkTime.ToString();
@@ -581,7 +578,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                                 gridWalkTest.Rows[intIndex].Cells["ColEventWalkTest"].Value = udtFACPForDataPopulation.walktestData[2].walktestEvents[intWalkEvent3rd].walktestEventNumber.strFeatureValue;
                                 gridWalkTest.Rows[intIndex].Cells["ColDateOnWalkTest"].Value = strWalkDateTime.ToString();
 
-                                SWalktestPrnt sWalktest = new SWalktestPrnt();
+                                FACP.SWalktestPrnt sWalktest = new FACP.SWalktestPrnt();
                                 sWalktest.strEventNum = int3rdRow.ToString();
                                 sWalktest.strEventDesc = strWalkTest.ToString();
                                 sWalktest.strTime = strWalkTime.ToString();
@@ -651,7 +648,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                                 gridWalkTest.Rows[intIndex].Cells["ColEventWalkTest"].Value = udtFACPForDataPopulation.walktestData[3].walktestEvents[intWalkEventLast].walktestEventNumber.strFeatureValue;
                                 gridWalkTest.Rows[intIndex].Cells["ColDateOnWalkTest"].Value = strWalkDateTime.ToString();
 
-                                SWalktestPrnt sWalktest = new SWalktestPrnt();
+                                FACP.SWalktestPrnt sWalktest = new FACP.SWalktestPrnt();
                                 sWalktest.strEventNum = intRowLast.ToString();
                                 sWalktest.strEventDesc = strWalkTest.ToString();
                                 sWalktest.strTime = strWalkTime.ToString();
@@ -783,7 +780,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                             gridPanelFault.Rows[56].Cells["ColFault"].Value = "Off Normal Message";
 
                             arrPanelFaultPrnt.Clear();
-                            SPanelFaultsPrnt[] sPnlFaults = new SPanelFaultsPrnt[57];
+                            FACP.SPanelFaultsPrnt[] sPnlFaults = new FACP.SPanelFaultsPrnt[57];
                             sPnlFaults[0].strFault = "Drill";
                             sPnlFaults[1].strFault = "AC Fault";
                             sPnlFaults[2].strFault = "Zone 1 Open";
@@ -860,7 +857,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
 
                         #region Append Panel Buttons Status to Grid for Printing
                             arrOthersStatusPrnt.Clear();
-                            SOthersStatusPrnt[] sOthrStatus = new SOthersStatusPrnt[9];
+                            FACP.SOthersStatusPrnt[] sOthrStatus = new FACP.SOthersStatusPrnt[9];
 
                             gridOthersStatus.Rows[0].Cells["ColOthers"].Value = "Relay 1";
                             gridOthersStatus.Rows[1].Cells["ColOthers"].Value = "Relay 2";
@@ -911,7 +908,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                             gridZoneStatus.Rows.Add(udtFACPForDataPopulation.ConfigData.inputOutput.zone.Length);
                             int intPnt = 1;
                             arrZoneStatusPrnt.Clear();
-                            SZoneStatusPrnt[] sZoneStats = new SZoneStatusPrnt[udtFACPForDataPopulation.ConfigData.inputOutput.zone.Length];
+                            FACP.SZoneStatusPrnt[] sZoneStats = new FACP.SZoneStatusPrnt[udtFACPForDataPopulation.ConfigData.inputOutput.zone.Length];
                             foreach (DataGridViewRow row in gridZoneStatus.Rows)
                             {
                                 row.Cells[0].Value = "Zone " + intPnt.ToString();
@@ -945,7 +942,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                                     row.Cells[1].Value = "Off";
                                 }
                                 row.Cells[3].Value = udtFACPForDataPopulation.SystemStatusData.panelStatus.nacStatus[intPnt2].nACSilenceInhibited.strFeatureValueDesc;
-                                SNACStatusPrnt sNACStat = new SNACStatusPrnt();
+                                FACP.SNACStatusPrnt sNACStat = new FACP.SNACStatusPrnt();
                                 sNACStat.strNAC = "NAC " + intPnt.ToString();
                                 sNACStat.strStatus = udtFACPForDataPopulation.SystemStatusData.panelStatus.nacStatus[intPnt2].nACOn.strFeatureValueDesc;
                                 sNACStat.strSilenced = udtFACPForDataPopulation.SystemStatusData.panelStatus.nacStatus[intPnt2].nACSilenced.strFeatureValueDesc;

@@ -4,11 +4,6 @@ using System.Windows.Forms;
 using System.Drawing;
 
 using Honeywell.Zenvefen.PKPackage.Panel;
-using Honeywell.Zenvefen.PKPackage.Panel.ModulesConfig;
-using Honeywell.Zenvefen.PKPackage.Report;
-using Honeywell.Zenvefen.PKPackage.Manager;
-using Honeywell.Zenvefen.PKPackage.Application.ApplicationNFPA;
-using Honeywell.Zenvefen.PKPackage.ErrorChecking.Managed;
 
 namespace Honeywell.Zenvefen.PKPackage.GUI
 {

@@ -1,10 +1,7 @@
 using System;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
-using Honeywell.Zenvefen.PKPackage.NFPA.Panel;
 using Honeywell.Zenvefen.PKPackage.Panel;
-using Honeywell.Zenvefen.PKPackage.ControlUtilities;
-using Honeywell.Zenvefen.PKPackage.Conventional.Panel;
 namespace Honeywell.Zenvefen.PKPackage.GUI
 {
     #region Panel Configuration Form

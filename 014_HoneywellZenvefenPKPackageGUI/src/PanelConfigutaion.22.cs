@@ -12,12 +12,6 @@ using System;
 using System.Windows.Forms;
 
 using Honeywell.Zenvefen.PKPackage;
-using Honeywell.Zenvefen.PKPackage.Manager;
-using Honeywell.Zenvefen.PKPackage.Utils;
-using Honeywell.Zenvefen.PKPackage.FACPManager;
-using Honeywell.Zenvefen.PKPackage.PSToolsManager;
-using Honeywell.Zenvefen.PKPackage.ManagerNFPA.Centralstation;
-using DB_WindowsApplication2;
 namespace Honeywell.Zenvefen.PKPackage.GUI
 {
 	public partial class PanelConfigutaion : System.Windows.Forms.Form

@@ -7,8 +7,6 @@ using System.Data;
 
 
 using Honeywell.Zenvefen.PKPackage.Panel;
-using Honeywell.Zenvefen.PKPackage.ASPS;
-using Honeywell.Zenvefen.PKPackage.GUI.Configuration;
 using Honeywell.Zenvefen.PKPackage;
 #endregion
 

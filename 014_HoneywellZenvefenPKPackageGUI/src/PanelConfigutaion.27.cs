@@ -13,12 +13,6 @@ using System.Windows.Forms;
 using System.Xml.Serialization;
 
 
-using Honeywell.Zenvefen.PanelOption.OptionManager;
-using Honeywell.Zenvefen.FaultRelayBoard.FR;
-using Honeywell.Zenvefen.NAC.NACMgr;
-using Honeywell.AFP.Zenvefen.WizardApp.Lib;
-using Honeywell.OBLIB10.CS.IRLib;
-using Honeywell.AFP.DACT.IR;
 using Honeywell.Zenvefen.PKPackage;
 
 

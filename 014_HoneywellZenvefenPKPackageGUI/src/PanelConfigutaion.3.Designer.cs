@@ -9,7 +9,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
         /// second step for method is to fill Nac events on primary.
         /// then upload download events and system events on primary are filled.
         /// </summary>
-        private void fillEventCodesPrimaryNorvibex()
+        private void fillEventCodesPrimaryAdemco()
         {
             try
             {

@@ -2,8 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 using Honeywell.Zenvefen.PKPackage.Panel;
-using Honeywell.Zenvefen.Reporting;
-using Honeywell.Zenvefen.Manager;
 
 namespace Honeywell.Zenvefen.PKPackage.GUI
 {

@@ -1,16 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using ApplicationLayerNFPA;
-using Report;
-using ManagerLayer;
-using PanelApplicationReportConventional;
-using FACPConventional;
-using ApplicationLayerConventional;
-using pstoolsLibrary;
 using System.Diagnostics;
-using Honeywell.ZenveFen.Common;
-using Honeywell.ZenveFen.DataProvider;
 
 namespace Honeywell.Zenvefen.PKPackage.GUI
 {

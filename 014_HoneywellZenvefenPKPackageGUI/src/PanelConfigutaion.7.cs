@@ -6,8 +6,6 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
 {
   public partial class PanelConfigutaion : Form
   {
-    public DataGridView gridSystemEventsSecondary;
-    public static Honeywell.Zenvefen.PKPackage.Panel.FACP udtFACPForDataPopulation;
 
     private void gridSystemEventsSecondary_CellMouseDoubleClick(object sender, DataGridViewCellMouseEventArgs e)
     {

@@ -4,10 +4,6 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
     using Honeywell.Zenvefen.PKPackage.Panel;
     using System.Drawing;
     using System.Windows.Forms;
-    using Manager.PSTools;
-    using Honeywell.Zenvefen.PKPackage.PSTools;
-    using Manager;
-    using Honeywell.Zenvefen.PKPackage.Reports;
 
     public partial class PanelConfigutaion : Form
     {

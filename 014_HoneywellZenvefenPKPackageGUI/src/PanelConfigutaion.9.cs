@@ -6,21 +6,13 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
     using System.Linq;
     using System.Windows.Forms;
     using System.Xml.Serialization;
-    using Honeywell.Zenvefen.Config;
-    using Honeywell.Zenvefen.CPM.Panel;
     using Honeywell.Zenvefen.PKPackage.Panel;
-    using Honeywell.Zenvefen.PKPackage.Reports;
-    using Honeywell.Zenvefen.Serial;
-    using Honeywell.Zenvefen.PKPackage.Serial;
-    using Honeywell.Help;
 
     /// <summary>
     /// Panel Config Form
     /// </summary>
     public partial class PanelConfigutaion : Form
     {
-        public DataGridView gridSystemEvents;
-
         //Added FACP as a public member to be accessible from other classes as well
         public static FACP udtFACPForDataPopulation;
 

@@ -159,7 +159,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                     // as well, but its struct has no event type.
                     case (int)FACP.REPORT_TYPE.HISTORY:
                         FACP.arrHistoryData.Clear();
-                        foreach (SHistoryPrnt s in arrHistoryPrnt)
+                        foreach (FACP.SHistoryPrnt s in arrHistoryPrnt)
                         {
                             FACP.SHistoryPrnt objHistoryPrnt = new FACP.SHistoryPrnt();
                             objHistoryPrnt.strEventNum = s.strEventNum;
@@ -174,7 +174,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                         break;
                     case (int)FACP.REPORT_TYPE.WALK_TEST:
                         FACP.arrWalktestPrnt.Clear();
-                        foreach (SWalktestPrnt swalkTestPrnt in arrWalktestPrnt)
+                        foreach (FACP.SWalktestPrnt swalkTestPrnt in arrWalktestPrnt)
                         {
                             FACP.SWalktestPrnt objWalkTestPrnt = new FACP.SWalktestPrnt();
                             objWalkTestPrnt.strEventNum = swalkTestPrnt.strEventNum;
@@ -193,7 +193,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                         // rows. The break after each inner loop means only the first array in each
                         // list is flattened into the FACP list.
                         FACP.arrPanelFaultPrnt.Clear();
-                        foreach (SPanelFaultsPrnt[] strPanelFaults in arrPanelFaultPrnt)
+                        foreach (FACP.SPanelFaultsPrnt[] strPanelFaults in arrPanelFaultPrnt)
                         {
                             for (int inT = 0; inT < strPanelFaults.Length; inT++)
                             {
@@ -209,7 +209,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                         }
 
                         FACP.arrZoneStatusPrnt.Clear();
-                        foreach (SZoneStatusPrnt[] strZonestatusPrnt in arrZoneStatusPrnt)
+                        foreach (FACP.SZoneStatusPrnt[] strZonestatusPrnt in arrZoneStatusPrnt)
                         {
                             for (int inT = 0; inT < strZonestatusPrnt.Length; inT++)
                             {
@@ -224,7 +224,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                         }
 
                         FACP.arrOthersStatusPrnt.Clear();
-                        foreach (SOthersStatusPrnt[] objOtherStatusPrnt in arrOthersStatusPrnt)
+                        foreach (FACP.SOthersStatusPrnt[] objOtherStatusPrnt in arrOthersStatusPrnt)
                         {
                             for (int inT = 0; inT < objOtherStatusPrnt.Length; inT++)
                             {
@@ -240,7 +240,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                         // The NAC status source holds single rows rather than arrays, so every
                         // entry is copied.
                         FACP.arrNACStatusPrnt.Clear();
-                        foreach (SNACStatusPrnt objNACStatusPrnt in arrNACStatusPrnt)
+                        foreach (FACP.SNACStatusPrnt objNACStatusPrnt in arrNACStatusPrnt)
                         {
                             FACP.SNACStatusPrnt obNACStatusPrnt = new FACP.SNACStatusPrnt();
                             obNACStatusPrnt.strNAC = objNACStatusPrnt.strNAC;

@@ -18,6 +18,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            Honeywell.Zenvefen.PKPackage.Data.DataAccess.DataAccessLayerFactory.CreateMissingDatabases();
             Application.Run(new CustomerDetail());
         }
     }

@@ -1,0 +1,127 @@
+// Stand-in for System.Data.OleDb.OleDbCommand and OleDbDataAdapter (Microsoft Jet OLE DB): the members the
+// data access layer calls. The Jet SQL that the program sends is turned into SQLite's where the two differ
+// (DELETE * FROM, #date# literals, @@IDENTITY, a number run into a keyword), and its parameters, marked
+// by ? or @name, are bound in the order they are given, as OLE DB does.
+using System.Collections.Generic;
+using System.Globalization;
+using System.Text;
+using System.Text.RegularExpressions;
+using Mono.Data.Sqlite;
+
+namespace System.Data.OleDb
+{
+    public class OleDbCommand : IDisposable
+    {
+        public OleDbCommand(string commandText, OleDbConnection connection)
+        {
+            CommandText = commandText;
+            Connection = connection;
+        }
+
+        public string CommandText { get; set; }
+        public OleDbConnection Connection { get; set; }
+        public List<IDataParameter> Parameters { get; } = new List<IDataParameter>();
+
+        public int ExecuteNonQuery()
+        {
+            using (SqliteCommand command = ToSqlite())
+                return command.ExecuteNonQuery();
+        }
+
+        public object ExecuteScalar()
+        {
+            using (SqliteCommand command = ToSqlite())
+                return command.ExecuteScalar();
+        }
+
+        public void Dispose()
+        {
+        }
+
+        internal SqliteCommand ToSqlite()
+        {
+            SqliteCommand command = new SqliteCommand(Connection.Sqlite);
+            StringBuilder sql = new StringBuilder();
+            string text = CommandText;
+            int index = 0;
+            while (index < text.Length)
+            {
+                char c = text[index];
+                if (c == '\'' || c == '"' || c == '[')
+                {
+                    int end = text.IndexOf(c == '[' ? ']' : c, index + 1);
+                    while (c != '[' && end > 0 && end + 1 < text.Length && text[end + 1] == c)
+                        end = text.IndexOf(c, end + 2);
+                    end = end < 0 ? text.Length - 1 : end;
+                    sql.Append(text, index, end - index + 1);
+                    index = end + 1;
+                }
+                else if (c == '#' && text.IndexOf('#', index + 1) > index)
+                {
+                    int end = text.IndexOf('#', index + 1);
+                    DateTime date = DateTime.Parse(text.Substring(index + 1, end - index - 1), CultureInfo.CurrentCulture);
+                    sql.Append('\'').Append(date.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture)).Append('\'');
+                    index = end + 1;
+                }
+                else if (c == '@' && index + 1 < text.Length && text[index + 1] == '@')
+                {
+                    Match identity = Regex.Match(text.Substring(index), @"^@@IDENTITY", RegexOptions.IgnoreCase);
+                    sql.Append(identity.Success ? "last_insert_rowid()" : "@@");
+                    index += identity.Success ? identity.Length : 2;
+                }
+                else if (c == '?' || (c == '@' && index + 1 < text.Length && (char.IsLetterOrDigit(text[index + 1]) || text[index + 1] == '_')))
+                {
+                    int end = index + 1;
+                    while (c == '@' && end < text.Length && (char.IsLetterOrDigit(text[end]) || text[end] == '_'))
+                        end++;
+                    int position = command.Parameters.Count;
+                    IDataParameter given = Parameters[position];
+                    SqliteParameter parameter = new SqliteParameter("@p" + position, given.DbType);
+                    parameter.Value = given.Value ?? DBNull.Value;
+                    command.Parameters.Add(parameter);
+                    sql.Append("@p").Append(position);
+                    index = end;
+                }
+                else
+                {
+                    int end = index;
+                    while (end < text.Length && "'\"[#@?".IndexOf(text[end]) < 0)
+                        end++;
+                    sql.Append(Plain(text.Substring(index, Math.Max(end, index + 1) - index)));
+                    index = Math.Max(end, index + 1);
+                }
+            }
+            command.CommandText = sql.ToString();
+            return command;
+        }
+
+        /// <summary>SQL outside literals and names: Jet's DELETE * FROM, and a number run into AND or OR.</summary>
+        static string Plain(string sql)
+        {
+            sql = Regex.Replace(sql, @"\bDELETE\s+\*\s+FROM\b", "DELETE FROM", RegexOptions.IgnoreCase);
+            return Regex.Replace(sql, @"(?<![\w.])(\d+)(AND|OR)\b", "$1 $2", RegexOptions.IgnoreCase);
+        }
+    }
+
+    public class OleDbDataAdapter
+    {
+        readonly OleDbCommand selectCommand;
+
+        public OleDbDataAdapter(OleDbCommand selectCommand)
+        {
+            this.selectCommand = selectCommand;
+        }
+
+        public int Fill(DataSet dataSet)
+        {
+            using (SqliteCommand command = selectCommand.ToSqlite())
+                return new SqliteDataAdapter(command).Fill(dataSet);
+        }
+
+        public int Fill(DataTable dataTable)
+        {
+            using (SqliteCommand command = selectCommand.ToSqlite())
+                return new SqliteDataAdapter(command).Fill(dataTable);
+        }
+    }
+}
