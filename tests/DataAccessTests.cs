@@ -19,13 +19,15 @@ namespace Zenvefen.Tests
         [Fact]
         public void Missing_databases_are_created_with_their_reference_rows()
         {
-            Assert.Equal(@"Data\ConventionalDownload.mdb", ConfigurationManager.AppSettings["DownloadDBPathConventional"]);
+            Assert.Equal(@"Data Source=Data\ConventionalDownload.mdb;", ConfigurationManager.AppSettings["DownloadDBPathConventional"]);
             string fixedPath = OleDbConnection.DataSourcePath(ConnectionString("FixedDBPathConventional"));
-            File.Delete(fixedPath);
+            if (Directory.Exists(Path.GetDirectoryName(fixedPath)))
+                Directory.Delete(Path.GetDirectoryName(fixedPath), true);
 
             DataAccessLayerFactory.CreateMissingDatabases();
 
-            Assert.True(File.Exists(fixedPath));
+            foreach (string key in new[] { "DownloadDBPathConventional", "FixedDBPathConventional", "DownloadDBPathAddressable", "FixedDBPathAddressable" })
+                Assert.True(File.Exists(OleDbConnection.DataSourcePath(ConnectionString(key))));
             DataAccessLayerBaseClass fixedDB = DataAccessLayerFactory.GetDataAccessLayer(DataProviderType.MSAccess, ConnectionString("FixedDBPathConventional"));
             Assert.Equal("5/10 Zones Conv.", fixedDB.ExecuteScalar("SELECT strpanelRevisiontext FROM PanelRevision", CommandType.Text));
             Assert.ThrowsAny<Exception>(() =>
@@ -67,6 +69,15 @@ namespace Zenvefen.Tests
 
             Assert.Equal("2025-12-31 23:00:00", db.ExecuteScalar("SELECT strftime('%Y-%m-%d %H:%M:%S', dtmLastModified) FROM Configuration WHERE lngCustomerID = " + id, CommandType.Text));
             Assert.Equal(1L, db.ExecuteScalar("SELECT COUNT(*) FROM ModemSettings WHERE ysnSelected = " + true, CommandType.Text));
+            db.ExecuteQuery("INSERT INTO Customer (lngCustomerID, strPanelSecretCode) VALUES (" + id + ", 'c1')");
+            db.ExecuteQuery("UPDATE Configuration SET strPanelSecretCode = 'k2' WHERE lngCustomerID = " + id);
+            DataRow joined = db.ExecuteDataSet("select * from Customer cust,Configuration config where cust.lngCustomerID=config.lngCustomerID and cust.lngCustomerID = " + id).Tables[0].Rows[0];
+            Assert.Equal("c1", joined["cust.strPanelSecretCode"]);
+            Assert.Equal("k2", joined["config.strPanelSecretCode"]);
+            Assert.Equal("Uploaded", joined["strConfigType"]);
+            db.ExecuteQuery("DELETE FROM Customer WHERE lngCustomerID = " + id);
+            Assert.Equal(1, db.ExecuteQuery("UPDATE Configuration SET Configuration.strConfigData = '@x', strMaintenancePassword = '1' WHERE Configuration.lngCustomerID = " + id));
+            Assert.Equal("@x", db.ExecuteScalar("SELECT strConfigData FROM [Configuration] WHERE lngCustomerID = " + id, CommandType.Text));
             Assert.Equal(1, db.ExecuteQuery("DELETE * FROM Configuration where lngCustomerID = " + id + "and strConfigType = 'Uploaded'"));
         }
 

@@ -19,6 +19,7 @@ using Honeywell.Zenvefen.PKPlus.Panel;
 using Honeywell.Zenvefen.PKPackage.GUI;
 using Honeywell.Zenvefen.NFPA;
 using Honeywell.Zenvefen.PKPackage.Panel;
+using SystemInformation = Honeywell.Zenvefen.PKPlus.GUI.SystemInformation;
 
 namespace ApplicationNFPA
 {

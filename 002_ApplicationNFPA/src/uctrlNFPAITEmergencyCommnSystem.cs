@@ -15,7 +15,6 @@ using System.Windows.Forms;
 using System.IO;
 using Honeywell.Zenvefen.PKPackage.Panel;
 using Honeywell.Zenvefen.PKPackage.GUI;
-using Honeywell.Zenvefen.PS_Tools.Common_Files;
 using Honeywell.Zenvefen.PKPlus.GUI;
 using Honeywell.Zenvefen.PKPlus.Panel;
 using SystemInformation = Honeywell.Zenvefen.PKPlus.GUI.SystemInformation;

@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using Honeywell.Zenvefen.PKPlus.GUI;
 using Honeywell.Zenvefen.NFPA;
 using Honeywell.Zenvefen.PKPackage.GUI;
+using SystemInformation = Honeywell.Zenvefen.PKPlus.GUI.SystemInformation;
 
 
 namespace ApplicationNFPA

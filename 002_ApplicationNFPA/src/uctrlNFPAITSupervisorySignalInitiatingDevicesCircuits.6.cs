@@ -21,6 +21,7 @@ using Honeywell.Zenvefen.PKPlus.GUI;
 using Honeywell.Zenvefen.PKPlus.Panel;
 
 using Honeywell.Zenvefen.NFPA;
+using SystemInformation = Honeywell.Zenvefen.PKPlus.GUI.SystemInformation;
 
 
 namespace ApplicationNFPA

@@ -15,7 +15,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using Honeywell.Zenvefen.PKPackage.GUI;
-using Honeywell.Zenvefen.PKPlus.Systems;
 using Honeywell.Zenvefen.PKPlus.GUI;
 using Honeywell.Zenvefen.PKPlus.Panel;
 using System.IO;

@@ -17,6 +17,7 @@ using System.Drawing.Drawing2D;
 using Honeywell.Zenvefen.PKPlus.GUI;
 using Honeywell.Zenvefen.PKPackage.GUI;
 using SystemInformation = Honeywell.Zenvefen.PKPlus.GUI.SystemInformation;
+using MessageBox = System.Windows.Forms.MessageBox;
 
 
 

@@ -13,7 +13,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using Honeywell.Zenvefen.PKPlus.GUI;
 using Honeywell.Zenvefen.PKPlus.Panel;
-using Honeywell.Zenvefen.Utilities.FieldValidations;
 using FACPCommon = Honeywell.Zenvefen.PKPlus.Panel;
 using Panel = Honeywell.Zenvefen.PKPackage.GUI;
 using SystemInformation = Honeywell.Zenvefen.PKPlus.GUI.SystemInformation;

@@ -1,9 +1,6 @@
 using System;
 using System.Windows.Forms;
 
-using Honeywell.Zenvefen.ErrorProcessing;
-using Honeywell.Zenvefen.Comparers;
-using Honeywell.Zenvefen.Controls;
 using Honeywell.Zenvefen.NFPA;
 using Honeywell.Zenvefen.PKPlus.Panel;
 

@@ -1,11 +1,7 @@
 using System;
 using System.Windows.Forms;
 
-using FACPCommon;
-using PanelCommon;
 using Honeywell.Zenvefen.PKPackage.Panel;
-using Honeywell.Zenvefen.PMWS;
-using Honeywell.Zenvefen.PS_Tools;
 using Honeywell.Zenvefen.NFPA;
 
 namespace ApplicationNFPA

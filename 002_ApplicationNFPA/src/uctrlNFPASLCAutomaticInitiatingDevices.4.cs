@@ -5,10 +5,6 @@ using Honeywell.Zenvefen.PKPackage.GUI;
 using Honeywell.Zenvefen.PKPlus.Panel;
 using Honeywell.Zenvefen.PKPackage.Panel;
 using Honeywell.Zenvefen.NFPA;
-using Honeywell.Zenvefen.Conventional;
-using Honeywell.Zenvefen.XML;	
-using Honeywell.Zenvefen.PKPackage.Utility;
-using Honeywell.Zenvefen.PKPlus.Utility;
 using SystemInformation = Honeywell.Zenvefen.PKPlus.GUI.SystemInformation;
 
 namespace ApplicationNFPA

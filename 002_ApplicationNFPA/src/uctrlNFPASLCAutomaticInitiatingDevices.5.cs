@@ -1,12 +1,11 @@
-using FACPConventional;
 using System;
 using System.Data;
 using System.Windows.Forms;
 using Honeywell.Zenvefen.NFPA;
 using Honeywell.Zenvefen.PKPackage.GUI;
-using FACPAddressable;
 using Honeywell.Zenvefen.PKPlus.GUI;
 using Honeywell.Zenvefen.PKPlus;
+using SystemInformation = Honeywell.Zenvefen.PKPlus.GUI.SystemInformation;
 
 namespace ApplicationNFPA
 {

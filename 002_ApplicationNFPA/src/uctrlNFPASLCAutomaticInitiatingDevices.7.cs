@@ -12,9 +12,7 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using System.Data;
-using Honeywell.Zenvefen.PKPlus.Device;
 using Honeywell.Zenvefen.PKPackage.GUI;
-using Honeywell.Zenvefen.PKPlus.I_O_Port;
 namespace ApplicationNFPA
 {
     public partial class uctrlNFPASLCAutomaticInitiatingDevices : UserControl

@@ -7,7 +7,6 @@ namespace ApplicationNFPA
 {
     public partial class uctrlNFPASLCAutomaticInitiatingDevices : UserControl
     {
-        private IContainer components = null;
         private string strMessageInvChar = "Entered input has some invalid characters.";
         private string strMessage = "Unable to find PS-Tools Help file, Please reinstall the application for launching the application.";
         private bool bIsAddressable = true;

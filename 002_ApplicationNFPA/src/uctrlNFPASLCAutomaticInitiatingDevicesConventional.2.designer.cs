@@ -6,9 +6,6 @@ namespace ApplicationNFPA
     using Honeywell.Zenvefen.NFPA;
     using Honeywell.Zenvefen.PKPlus.GUI;
     using Honeywell.Zenvefen.PKPackage.GUI;
-    using FACPLibrary;
-    using PanelBuilder;
-    using PanelApplicationAddressable;
     using SystemInformation = Honeywell.Zenvefen.PKPlus.GUI.SystemInformation;
 
     partial class uctrlNFPASLCAutomaticInitiatingDevicesConventional

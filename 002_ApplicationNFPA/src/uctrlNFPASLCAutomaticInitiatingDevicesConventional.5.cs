@@ -8,6 +8,7 @@ using System.Resources;
 using Honeywell.Zenvefen.PKPlus.GUI;
 using Honeywell.Zenvefen.NFPA;
 using Honeywell.Zenvefen.PKPackage.GUI;
+using SystemInformation = Honeywell.Zenvefen.PKPlus.GUI.SystemInformation;
 
 namespace ApplicationNFPA
 {

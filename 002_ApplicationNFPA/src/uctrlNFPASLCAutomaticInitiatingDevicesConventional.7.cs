@@ -14,7 +14,6 @@ using System.Windows.Forms;
 using System.Resources;
 using Honeywell.Zenvefen.PKPlus.GUI;
 using Honeywell.Zenvefen.PKPlus.Panel;
-using PanelApplication.Common;
 using Honeywell.Zenvefen.PKPackage.GUI;
 using Honeywell.Zenvefen.NFPA;
 using SystemInformation = Honeywell.Zenvefen.PKPlus.GUI.SystemInformation;

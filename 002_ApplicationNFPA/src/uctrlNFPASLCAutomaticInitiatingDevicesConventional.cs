@@ -1,8 +1,5 @@
 using System.Windows.Forms;
 using FACPNFPA;
-using FACPAddressable;
-using NFPAModelDevice.NFPAModelDevicePropUser;
-using Tools;
 
 namespace ApplicationNFPA
 {

@@ -13,7 +13,6 @@ using System;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using Honeywell.Zenvefen.FeatureList;
 using Honeywell.Zenvefen.NFPA;
 using Honeywell.Zenvefen.PKPlus.GUI;
 using Honeywell.Zenvefen.PKPackage.GUI;

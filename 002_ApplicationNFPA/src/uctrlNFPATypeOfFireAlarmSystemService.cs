@@ -23,9 +23,6 @@ using Honeywell.Zenvefen.PKPlus.Panel;
 
 using Honeywell.Zenvefen.NFPA;
 
-using Honeywell.Zenvefen.PKPackage.Database;
-using Honeywell.Zenvefen.PKPackage.Interface.NFPA;
-using Honeywell.Zenvefen.PKPlus.Database;
 
 using PKPlus = Honeywell.Zenvefen.PKPlus;
 using PKPackage = Honeywell.Zenvefen.PKPackage;

@@ -1,4 +1,7 @@
 using System;
+using System.Collections;
+using System.Globalization;
+using System.Reflection;
 
 
 using Honeywell.Zenvefen.NFPA;
@@ -124,6 +127,152 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
 
         public void ReadXml(System.Xml.XmlReader r)
         {
+            ReadFields(r, this);
+        }
+
+        public void WriteXml(System.Xml.XmlWriter w)
+        {
+            WriteFields(w, this, BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static | BindingFlags.FlattenHierarchy);
+        }
+
+        /// <summary>
+        /// Writes each public field of o, the static ones too at the top level, as an element
+        /// named after it. Both panel models (and their report lists) are written this way.
+        /// </summary>
+        internal static void WriteFields(System.Xml.XmlWriter w, object o, BindingFlags flags)
+        {
+            foreach (FieldInfo f in o.GetType().GetFields(flags))
+            {
+                if (!f.IsNotSerialized && !f.IsLiteral)
+                {
+                    WriteValue(w, f.Name, f.FieldType, f.GetValue(o));
+                }
+            }
+        }
+
+        private static void WriteValue(System.Xml.XmlWriter w, string strName, Type declared, object value)
+        {
+            w.WriteStartElement(strName);
+            if (value == null)
+            {
+                w.WriteAttributeString("nil", "true");
+            }
+            else
+            {
+                Type t = value.GetType();
+                if (t != declared)
+                {
+                    w.WriteAttributeString("type", t.FullName);
+                }
+                if (t.IsPrimitive || t.IsEnum || value is string || value is decimal || value is DateTime)
+                {
+                    w.WriteString(Convert.ToString(value, CultureInfo.InvariantCulture));
+                }
+                else if (value is System.Xml.Serialization.IXmlSerializable)
+                {
+                    ((System.Xml.Serialization.IXmlSerializable)value).WriteXml(w);
+                }
+                else if (value is IList)
+                {
+                    Type item = t.IsArray ? t.GetElementType() : (t.IsGenericType ? t.GetGenericArguments()[0] : typeof(object));
+                    w.WriteAttributeString("count", ((IList)value).Count.ToString());
+                    foreach (object o in (IList)value)
+                    {
+                        WriteValue(w, "Item", item, o);
+                    }
+                }
+                else
+                {
+                    WriteFields(w, value, BindingFlags.Public | BindingFlags.Instance);
+                }
+            }
+            w.WriteEndElement();
+        }
+
+        /// <summary>
+        /// Reads what WriteFields wrote into o; the reader stands on o's element and ends past it.
+        /// </summary>
+        internal static void ReadFields(System.Xml.XmlReader r, object o)
+        {
+            bool isEmpty = r.IsEmptyElement;
+            r.ReadStartElement();
+            if (isEmpty)
+            {
+                return;
+            }
+            while (r.MoveToContent() == System.Xml.XmlNodeType.Element)
+            {
+                FieldInfo f = o.GetType().GetField(r.LocalName, BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static | BindingFlags.FlattenHierarchy);
+                if (f == null)
+                {
+                    r.Skip();
+                }
+                else
+                {
+                    f.SetValue(o, ReadValue(r, f.FieldType, f.GetValue(o)));
+                }
+            }
+            r.ReadEndElement();
+        }
+
+        private static object ReadValue(System.Xml.XmlReader r, Type t, object current)
+        {
+            if (r.GetAttribute("nil") != null)
+            {
+                r.Skip();
+                return null;
+            }
+            if (r.GetAttribute("type") != null)
+            {
+                t = Type.GetType(r.GetAttribute("type"), true);
+            }
+            if (t.IsPrimitive || t.IsEnum || t == typeof(string) || t == typeof(decimal) || t == typeof(DateTime))
+            {
+                string strValue = r.ReadElementContentAsString();
+                return t.IsEnum ? Enum.Parse(t, strValue) : Convert.ChangeType(strValue, t, CultureInfo.InvariantCulture);
+            }
+            object value = (current != null && current.GetType() == t && !t.IsArray) ? current : Activator.CreateInstance(t, t.IsArray ? new object[] { int.Parse(r.GetAttribute("count")) } : null);
+            if (value is System.Xml.Serialization.IXmlSerializable)
+            {
+                using (System.Xml.XmlReader sub = r.ReadSubtree())
+                {
+                    sub.MoveToContent();
+                    ((System.Xml.Serialization.IXmlSerializable)value).ReadXml(sub);
+                }
+                r.Read();
+            }
+            else if (value is IList)
+            {
+                IList list = (IList)value;
+                Type item = t.IsArray ? t.GetElementType() : (t.IsGenericType ? t.GetGenericArguments()[0] : typeof(object));
+                if (!t.IsArray)
+                {
+                    list.Clear();
+                }
+                bool isEmpty = r.IsEmptyElement;
+                r.ReadStartElement();
+                for (int i = 0; !isEmpty && r.MoveToContent() == System.Xml.XmlNodeType.Element; i++)
+                {
+                    object o = ReadValue(r, item, null);
+                    if (t.IsArray)
+                    {
+                        list[i] = o;
+                    }
+                    else
+                    {
+                        list.Add(o);
+                    }
+                }
+                if (!isEmpty)
+                {
+                    r.ReadEndElement();
+                }
+            }
+            else
+            {
+                ReadFields(r, value);
+            }
+            return value;
         }
 
         public System.Xml.Schema.XmlSchema GetSchema()

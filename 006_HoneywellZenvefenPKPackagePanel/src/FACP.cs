@@ -654,6 +654,15 @@ namespace Honeywell.Zenvefen.PKPackage.Panel
             public string strHistory3;
             public string strHistory4;
         }
+        /// <summary>
+        /// Report types the print handlers set in iReportType.
+        /// </summary>
+        public enum REPORT_TYPE
+        {
+            HISTORY = 2,
+            WALK_TEST = 3,
+            SYSTEM_STATUS = 4
+        }
         // Used for differences between 2 configurations 
         public static int iReportType = 0;
         public static System.Collections.ArrayList arrDiffData = new System.Collections.ArrayList();
@@ -756,7 +765,11 @@ namespace Honeywell.Zenvefen.PKPackage.Panel
         }
         public void ReadXml(System.Xml.XmlReader r)
         {
-
+            Honeywell.Zenvefen.PKPlus.Panel.FACP.ReadFields(r, this);
+        }
+        public void WriteXml(System.Xml.XmlWriter w)
+        {
+            Honeywell.Zenvefen.PKPlus.Panel.FACP.WriteFields(w, this, System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Static);
         }
         public System.Xml.Schema.XmlSchema GetSchema()
         {

@@ -1,11 +1,9 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Honeywell.Zenvefen.Utility.Security;
 using System.Xml.XPath;
 using System.Resources;
 
-using Honeywell.Zenvefen.Encryption;
 using Honeywell.Zenvefen.PKPlus.Panel;
 using Honeywell.Zenvefen.PKPackage.Panel;
 using Honeywell.Zenvefen.PKPackage.GUI;

@@ -4,11 +4,8 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
     using System.Linq;
     using System.Windows.Forms;
     using System.Collections;
-    using Honeywell.Zenvefen.PKPackage.BLL;
     using Honeywell.Zenvefen.PKPackage.GUI;
     using Honeywell.Zenvefen.PKPlus.Panel;
-    using Honeywell.Zenvefen.PKPlus.DAL.Source;
-    using Honeywell.Zenvefen.PKPlus.BLL.Transactions;
 
     /// <summary>
     /// SystemInformation Class

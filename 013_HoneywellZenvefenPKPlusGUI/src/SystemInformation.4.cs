@@ -1,10 +1,7 @@
 using System;
 using System.Windows.Forms;
 using System.Data.OleDb;
-using Honeywell.Zenvefen.PkPlusReports.Reports;
-using Honeywell.Zenvefen.PKPlus.Controls;
 using Honeywell.Zenvefen.PKPlus.Panel;
-using Honeywell.Zenvefen.PKPlus.Address;
 using Honeywell.Zenvefen.PKPackage.GUI;
 
 

@@ -47,7 +47,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 {
                     try
                     {
-                        returnValue = objManager.getCustomerInfoAndGenerateXml(strType, iCustomerId, objFacpForUploadFiles, out strXMLFileName, out objCustomer);
+                        returnValue = objManager.getCustomerInfoAndGenerateXml(strType, iCustomerId, objFacpForUploadFiles, ref strXMLFileName, ref objCustomer);
 
                         if (returnValue != 0)
                         {
@@ -161,7 +161,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 {
                     try
                     {
-                        returnValue = objManager.getCustomerInfoAndGenerateXmlVerifySetup(strType, iCustomerId, objFacp, out arrPanelList, out strXMLFileName, out objCustomer);
+                        returnValue = objManager.getCustomerInfoAndGenerateXmlVerifySetup(strType, iCustomerId, objFacp, ref arrPanelList, ref strXMLFileName, ref objCustomer);
 
 
                         if (returnValue != 0)

@@ -15,15 +15,10 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.Drawing.Drawing2D;
 
-using ExceptionHandling;
 using FACPNFPA;
-using Manager;
-using ManagerAddressable;
 using Honeywell.Zenvefen.PKPlus.Communication;
-using Honeywell.Zenvefen.PKPlus.Upload;
 using Honeywell.Zenvefen.PKPlus.Panel;
 using Honeywell.Zenvefen.PKPackage.GUI;
-using PkPlus.Report;
 
 
 
@@ -143,7 +138,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 btnSaveasTemplate.AutoSize = true;
                 // From here the child controls run their own DPI routines, after the form-level
                 // scaling has already been applied to them.
-                uctrlCentralStation1.checkDpi();
+                uctrlCentralStation1.checkDPI();
                 uctrlPrimaryCentralStation1.checkDPI();
                 uctrlSecondaryCentralStation1.checkDPI();
 
@@ -155,7 +150,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 uctrlSystemSettings1.checkDPI();
                 uctrlOptionalModules1.checkDPI();
 
-                uctrlAnnBusCap1.CheckDPI();
+                uctrlAnnBusCap1.checkDPI();
                 // The annunciator control switches to DPI auto-scaling only after its own CheckDPI
                 // has run.
                 uctrlAnnBusCap1.AutoScaleMode = AutoScaleMode.Dpi;

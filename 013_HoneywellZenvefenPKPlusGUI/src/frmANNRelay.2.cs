@@ -10,9 +10,6 @@
  */
 using System.Drawing;
 using System.Windows.Forms;
-using PkPlusReports;
-using FormsManager;
-using ManagerAddressable.Definitions;
 
 namespace Honeywell.Zenvefen.PKPlus.GUI
 {

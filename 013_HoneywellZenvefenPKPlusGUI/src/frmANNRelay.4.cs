@@ -1,9 +1,6 @@
 namespace Honeywell.Zenvefen.PKPlus.GUI
 {
   using System.Windows.Forms;
-  using Honeywell.Zenvefen.PKPlus.Extended;
-  using Honeywell.Zenvefen.PKPlus.Utilities;
-  using Honeywell.Zenvefen.PKPlus.Operating;
 
   public partial class frmANNRelay : Form
   {

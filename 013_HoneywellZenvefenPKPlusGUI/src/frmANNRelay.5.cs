@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using Honeywell.Zenvefen.PKPlus.PkPlusReports;
 
 namespace Honeywell.Zenvefen.PKPlus.GUI
 {

@@ -1,15 +1,11 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using Honeywell.Zenvefen.MaintenanceApplication.PS_Tools;
-using Honeywell.Zenvefen.FACPData.NFPA;
-using Honeywell.Zenvefen.FirePanelManager.PS_Tools;
 
 
 
 
 
-using Honeywell.Zenvefen.MaintenanceApplication.ApplicationLog;
 
 
 

@@ -10,7 +10,6 @@ using System;
 using System.Windows.Forms;
 using Honeywell.Zenvefen.PKPlus.Panel;
 using Honeywell.Zenvefen.PKPackage.GUI;
-using Honeywell.Zenvefen.PS_Tools;
 using Honeywell.Zenvefen.PKPlus.GUI;
 
 namespace Honeywell.Zenvefen.PKPlus.GUI
@@ -174,7 +173,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             {
                 // The panel type is tested on the static panel object, not on the one passed to
                 // FillValues; for other panel types the request does nothing.
-                if (Honeywell.Zenvefen.PKPlus.SystemInformation.objFacp is Honeywell.Zenvefen.PKPlus.Panel.Facp9050)
+                if (SystemInformation.objFacp is Honeywell.Zenvefen.PKPlus.Panel.Facp9050)
                 {
                     this.Refresh();
                     // A return of -1 means the help file was not found. The user sees a warning

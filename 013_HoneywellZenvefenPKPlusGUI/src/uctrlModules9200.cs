@@ -2,11 +2,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using Honeywell.Zenvefen.PKPlus.BO;
 
-using Honeywell.AFP;
-using Honeywell.Zenvefen.PKPlus.BSI;
-using Honeywell.Zenvefen.PKPlus.UserControl;
 namespace Honeywell.Zenvefen.PKPlus.GUI
 {
     public class uctrlModules9200 : uctrlModules

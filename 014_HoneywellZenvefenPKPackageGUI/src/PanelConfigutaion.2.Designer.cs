@@ -1,8 +1,10 @@
 using System.Windows.Forms;
 using System;
 using Honeywell.Zenvefen.PKPackage.Panel;
+using static Honeywell.Zenvefen.PKPackage.Panel.FACP;
 using System.Text;
 using System.Xml.Serialization;
+using UploadDownload = Honeywell.Zenvefen.PKPackage.GUI.Upload_Download_Conventional;
 
 namespace Honeywell.Zenvefen.PKPackage.GUI
 {

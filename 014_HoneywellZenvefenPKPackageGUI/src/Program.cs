@@ -21,7 +21,7 @@ using Microsoft.Win32;
 using System.Text;
 
 using Honeywell.Zenvefen.PKPackage.Panel;
-using HelpIds;
+using static Honeywell.Zenvefen.PKPackage.Panel.FACP;
 
 namespace Honeywell.Zenvefen.PKPackage.GUI
 {
@@ -564,6 +564,56 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             if (radNoSecAnnEnable.Checked == true && radANNEnableNo.Checked == true)
             {
                 gridANNBUS.Enabled = false;
+            }
+        }
+
+        /// <summary>
+        /// Each record-of-completion page's Next and Previous buttons select the page after or
+        /// before it in treeViewRecordofCompletion, whose AfterSelect brings that page forward.
+        /// </summary>
+        private void createEventHandlersNextPrevROC()
+        {
+            Button[] btnNext = { uctrlNFPAProtectedSiteInfn1.btnNextProtectedSiteInfn, uctrlNFPAFireAlarmSystemInfn1.btnFireAlarmSystemInfn, uctrlNFPATypeOfFireAlarmSystemService1.btnNextTypeOfFireAlarmSystem, uctrlNFPASystemSoftware1.btnNextSystemSoftware, uctrlNFPASLCAutomaticInitiatingDevicesConventional1.btnNextNFPASLCAutomaticInitiatingDevices, uctrlNFPASupervisorySignalInitiating1.btnNextSupervisorySignalInitiatingDevices, uctrlNFPAAnnunciators1.btnNextAnnunciators, uctrlNFPAAlarmNotificationDevicesandCircuits1.btnNextAlarmNotificationDevicesandCircuits, uctrlNFPASystemPowerSupply1.btnNextSystemPowerSupply, uctrlNFPARecordOfSystemInstllnOprn1.btnNextRecordOfSystemInstllnOprn };
+            Button[] btnPrev = { uctrlNFPAFireAlarmSystemInfn1.btnPrevFireAlarm, uctrlNFPATypeOfFireAlarmSystemService1.btnPrevTypeOfFireAlarmSystem, uctrlNFPASystemSoftware1.btnPrevSystemSoftware, uctrlNFPASLCAutomaticInitiatingDevicesConventional1.btnPrevNFPASLCAutomaticInitiatingDevices, uctrlNFPASupervisorySignalInitiating1.btnPrevSupervisorySignalInitiatingDevices, uctrlNFPAAnnunciators1.btnPrevAnnunciators, uctrlNFPAAlarmNotificationDevicesandCircuits1.btnPrevAlarmNotificationDevicesandCircuits, uctrlNFPASystemPowerSupply1.btnPrevSystemPowerSupply, uctrlNFPARecordOfSystemInstllnOprn1.btnPrevRecordOfSystemInstllnOprn, uctrlNFPACertificationApprovals1.btnPrevCertificationApprovals };
+            foreach (Button btn in btnNext)
+                btn.Click += delegate { selectNodeBeside(treeViewRecordofCompletion, 1); };
+            foreach (Button btn in btnPrev)
+                btn.Click += delegate { selectNodeBeside(treeViewRecordofCompletion, -1); };
+        }
+
+        /// <summary>
+        /// The same for the inspection-and-testing pages and treeViewInspectionAndTesting.
+        /// </summary>
+        private void createEventHandlersNextPrevIT()
+        {
+            Button[] btnNext = { uctrlNFPAITGeneralDetails1.btnNextITGeneralInformation, uctrlNFPAITTypeTransmission1.btnNextTypeTransmission, uctrlNFPAITAlarmInitiatingDeviceCircuitInfnConvn1.btnNextAlarmInitiatingDevicesAndCircuits, uctrlNFPAITAlarmNotificationApplianceCircuitInfn1.btnNextITAlarmNotificationDevices, uctrlNFPAITSupervisorySignalInitiatingDevicesCircuits1.btnNextSupervisorySignalInitiatingDevices, uctrlNFPAITSystemPowerSupplies1.btnNextSystemPowerSupplies, uctrlNFPAITNotificationPriorToAnyTesting1.btnNextNotificationPriorToTesting, uctrlNFPAITSystemTestsInspection1.btnNextSystemTestsInspections, uctrlNFPAITSecondaryPower1.btnNextSecondaryPower, uctrlNFPAITCombinationSystems1.btnNextCombinationSystems, uctrlNFPAITEmergencyCommnSystem1.btnNextEmergencyCommunicationEquipment, uctrlNFPAITSupervisingStstionMonitoring1.btnNextSupervisingStationMonitoring };
+            Button[] btnPrev = { uctrlNFPAITTypeTransmission1.btnPrevTypeTransmission, uctrlNFPAITAlarmInitiatingDeviceCircuitInfnConvn1.btnPrevAlarmInitiatingDevicesAndCircuits, uctrlNFPAITAlarmNotificationApplianceCircuitInfn1.btnPrevITAlarmNotificationDevices, uctrlNFPAITSupervisorySignalInitiatingDevicesCircuits1.btnPrevSupervisorySignalInitiatingDevices, uctrlNFPAITSystemPowerSupplies1.btnPrevSystemPowerSupplies, uctrlNFPAITNotificationPriorToAnyTesting1.btnPrevNotificationPriorToTesting, uctrlNFPAITSystemTestsInspection1.btnPrevSystemTestsInspections, uctrlNFPAITSecondaryPower1.btnPrevSecondaryPower, uctrlNFPAITCombinationSystems1.btnPrevCombinationSystems, uctrlNFPAITEmergencyCommnSystem1.btnPrevEmergencyCommunicationEquipment, uctrlNFPAITSupervisingStstionMonitoring1.btnPrevSupervisingStationMonitoring, uctrlNFPAITNotificationsApprovals1.btnPrevNotificationApprovals };
+            foreach (Button btn in btnNext)
+                btn.Click += delegate { selectNodeBeside(treeViewInspectionAndTesting, 1); };
+            foreach (Button btn in btnPrev)
+                btn.Click += delegate { selectNodeBeside(treeViewInspectionAndTesting, -1); };
+        }
+
+        /// <summary>
+        /// Selects the page node intStep places after the selected one, counting the tree's
+        /// pages (the nodes without children) in order.
+        /// </summary>
+        private void selectNodeBeside(TreeView treeView, int intStep)
+        {
+            ArrayList arlPages = new ArrayList();
+            Stack stkNodes = new Stack();
+            for (int i = treeView.Nodes.Count - 1; i >= 0; i--) stkNodes.Push(treeView.Nodes[i]);
+            while (stkNodes.Count > 0)
+            {
+                TreeNode node = (TreeNode)stkNodes.Pop();
+                if (node.Nodes.Count == 0) arlPages.Add(node);
+                for (int i = node.Nodes.Count - 1; i >= 0; i--) stkNodes.Push(node.Nodes[i]);
+            }
+            int intIndex = arlPages.IndexOf(treeView.SelectedNode) + intStep;
+            if (intIndex >= 0 && intIndex < arlPages.Count)
+            {
+                treeView.Focus();
+                treeView.SelectedNode = (TreeNode)arlPages[intIndex];
             }
         }
 

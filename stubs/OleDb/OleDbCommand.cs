@@ -1,6 +1,6 @@
 // Stand-in for System.Data.OleDb.OleDbCommand and OleDbDataAdapter (Microsoft Jet OLE DB): the members the
 // data access layer calls. The Jet SQL that the program sends is turned into SQLite's where the two differ
-// (DELETE * FROM, #date# literals, @@IDENTITY, a number run into a keyword), and its parameters, marked
+// (DELETE * FROM, SET Table.column, #date# literals, @@IDENTITY, a number run into a keyword), and its parameters, marked
 // by ? or @name, are bound in the order they are given, as OLE DB does.
 using System.Collections.Generic;
 using System.Globalization;
@@ -43,6 +43,7 @@ namespace System.Data.OleDb
             SqliteCommand command = new SqliteCommand(Connection.Sqlite);
             StringBuilder sql = new StringBuilder();
             string text = CommandText;
+            bool update = text.TrimStart().StartsWith("UPDATE", StringComparison.OrdinalIgnoreCase);
             int index = 0;
             while (index < text.Length)
             {
@@ -87,7 +88,7 @@ namespace System.Data.OleDb
                     int end = index;
                     while (end < text.Length && "'\"[#@?".IndexOf(text[end]) < 0)
                         end++;
-                    sql.Append(Plain(text.Substring(index, Math.Max(end, index + 1) - index)));
+                    sql.Append(Plain(text.Substring(index, Math.Max(end, index + 1) - index), update));
                     index = Math.Max(end, index + 1);
                 }
             }
@@ -95,10 +96,16 @@ namespace System.Data.OleDb
             return command;
         }
 
-        /// <summary>SQL outside literals and names: Jet's DELETE * FROM, and a number run into AND or OR.</summary>
-        static string Plain(string sql)
+        /// <summary>
+        /// SQL outside literals and names: Jet's DELETE * FROM, an UPDATE's SET Table.column =, the values Yes
+        /// and No, and a number run into AND or OR.
+        /// </summary>
+        static string Plain(string sql, bool update)
         {
             sql = Regex.Replace(sql, @"\bDELETE\s+\*\s+FROM\b", "DELETE FROM", RegexOptions.IgnoreCase);
+            if (update)
+                sql = Regex.Replace(sql, @"(?<=(\bSET|,)\s*)\w+\.(?=\w+\s*=)", "", RegexOptions.IgnoreCase);
+            sql = Regex.Replace(sql, @"(?<=[=,(]\s*)(Yes|No)(?=\s*([,)]|$))", m => m.Value.Equals("Yes", StringComparison.OrdinalIgnoreCase) ? "1" : "0", RegexOptions.IgnoreCase);
             return Regex.Replace(sql, @"(?<![\w.])(\d+)(AND|OR)\b", "$1 $2", RegexOptions.IgnoreCase);
         }
     }
@@ -114,8 +121,40 @@ namespace System.Data.OleDb
 
         public int Fill(DataSet dataSet)
         {
+            int rows;
             using (SqliteCommand command = selectCommand.ToSqlite())
-                return new SqliteDataAdapter(command).Fill(dataSet);
+                rows = new SqliteDataAdapter(command).Fill(dataSet);
+            if (dataSet.Tables.Count > 0)
+                NameSharedColumns(dataSet.Tables[dataSet.Tables.Count - 1]);
+            return rows;
+        }
+
+        /// <summary>
+        /// Jet names a column that two tables of SELECT * FROM Table alias, Table alias share alias.column.
+        /// </summary>
+        void NameSharedColumns(DataTable table)
+        {
+            Match from = Regex.Match(selectCommand.CommandText, @"^\s*SELECT\s+\*\s+FROM\s+(\w+\s+\w+(\s*,\s*\w+\s+\w+)+)\s+WHERE\b", RegexOptions.IgnoreCase);
+            if (!from.Success)
+                return;
+            List<string> names = new List<string>();
+            List<string> qualified = new List<string>();
+            foreach (string item in from.Groups[1].Value.Split(','))
+            {
+                string[] parts = item.Trim().Split((char[])null, StringSplitOptions.RemoveEmptyEntries);
+                using (SqliteCommand command = new SqliteCommand("PRAGMA table_info([" + parts[0] + "])", selectCommand.Connection.Sqlite))
+                using (SqliteDataReader reader = command.ExecuteReader())
+                    while (reader.Read())
+                    {
+                        names.Add(reader.GetString(1));
+                        qualified.Add(parts[1] + "." + reader.GetString(1));
+                    }
+            }
+            if (names.Count != table.Columns.Count)
+                return;
+            for (int i = 0; i < names.Count; i++)
+                if (names.FindAll(name => name.Equals(names[i], StringComparison.OrdinalIgnoreCase)).Count > 1)
+                    table.Columns[i].ColumnName = qualified[i];
         }
 
         public int Fill(DataTable dataTable)

@@ -11,7 +11,7 @@ namespace Honeywell.Zenvefen.PKPackage.Data.DataAccess
     /// </summary>
     public static class DataAccessLayerFactory
     {
-        /// <summary>The appSettings keys of the databases the program ships, each created from Schema\key.sql.</summary>
+        /// <summary>The appSettings keys of the databases' Data Source, each database created from Schema\key.sql.</summary>
         static readonly string[] databaseKeys = { "DownloadDBPathConventional", "FixedDBPathConventional", "DownloadDBPathAddressable", "FixedDBPathAddressable" };
 
         public static DataAccessLayerBaseClass GetDataAccessLayer(DataProviderType dataProviderType, string connectionString)
@@ -24,7 +24,8 @@ namespace Honeywell.Zenvefen.PKPackage.Data.DataAccess
         {
             foreach (string key in databaseKeys)
             {
-                string path = OleDbConnection.DataSourcePath("Data Source=" + ConfigurationManager.AppSettings[key]);
+                string path = OleDbConnection.DataSourcePath(ConfigurationManager.AppSettings["ConnectionString"] +
+                    ConfigurationManager.AppSettings[key] + ConfigurationManager.AppSettings["Credentials"]);
                 if (File.Exists(path))
                     continue;
                 Directory.CreateDirectory(Path.GetDirectoryName(path));

@@ -21,6 +21,8 @@ CREATE TABLE SerialPort (ID INTEGER PRIMARY KEY, strBaudRate TEXT, strDataBits T
   strStopBits TEXT, strPort TEXT);
 CREATE TABLE AppSettings (strUserPassword TEXT, ysnToggleFlag BIT);
 CREATE TABLE AppEventLog (lngEventID INTEGER PRIMARY KEY AUTOINCREMENT, strEvent TEXT, dtmDateTimeModified DATETIME);
+-- Read by the upgrade at start: empty, no earlier version's upgrade is due.
+CREATE TABLE VersionInfoConv (Version TEXT);
 
 INSERT INTO ModemSettings (strModemName, strModemInitializationString, ysnStandard, ysnSelected) VALUES
   ('Standard Modem', 'AT&F', 1, 1),

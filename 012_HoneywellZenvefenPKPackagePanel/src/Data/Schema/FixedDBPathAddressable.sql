@@ -6,7 +6,7 @@ CREATE TABLE FeatureCategory (FeatureCategoryId INTEGER PRIMARY KEY, FeatureCate
 CREATE TABLE Features (FeatureId INTEGER PRIMARY KEY, RevisionId INTEGER, FeatureCategoryId INTEGER,
   FeatureName TEXT, Value MEMO);
 CREATE TABLE DeviceTypes (PanelRevisionId INTEGER, DeviceTypeCode INTEGER, DeviceTypeDescription TEXT,
-  DeviceType TEXT, Type TEXT, IsExists BIT);
+  DeviceType INTEGER, InputOrOutputType INTEGER, CustomType INTEGER, IsExists BIT);
 CREATE TABLE ZoneTypesDescription (PanelRevisionId INTEGER, TypeCode INTEGER, Description TEXT);
 CREATE TABLE FeaturesDiffDownload (FeatureID INTEGER, PanelFirmwareId INTEGER, FeatureCategoryId INTEGER,
   FeatureCategoryName TEXT, FeatureName TEXT, Value MEMO);
@@ -18,9 +18,124 @@ CREATE TABLE EventCodes (PanelRevisionId INTEGER, Description TEXT, Contact_Id_F
   SIA_RESTORAL TEXT, One_Char_Format_Active TEXT, One_Char_Format_Restoral TEXT, Two_Char_Format_Active TEXT,
   Two_Char_Format_Restoral TEXT);
 CREATE TABLE Faults (PanelRevisionId INTEGER, FaultNumber INTEGER, FaultName TEXT);
-CREATE TABLE UploadTypeMaster (UploadTypeId INTEGER PRIMARY KEY, UploadTypeDescription TEXT);
 CREATE TABLE Messages (MessageId INTEGER PRIMARY KEY, Message_English TEXT);
 
-INSERT INTO PanelInfo VALUES (1, '9600'), (2, '9200'), (3, '636');
-INSERT INTO PanelRevisionInfo VALUES (5, 1, '1.0', '9600 Addressable', '9600'),
-  (6, 2, '1.0', '9200 Addressable', '9200'), (4, 3, '1.0', '636 Addressable', '636');
+-- Revisions 5, 6 and 4: the three panels whose factory default templates the upgrade at start builds.
+INSERT INTO PanelInfo VALUES (1, '9600'), (2, '9200'), (3, '9050');
+INSERT INTO PanelRevisionInfo VALUES (5, 1, '40', '636 Point Addressable', '9600'),
+  (6, 2, '40', '198 Point Addressable', '9200'), (4, 3, '30', '50 Point Addressable', '9050');
+-- Device types (DeviceType 0 a detector, 1 a module; InputOrOutputType 0 an input, 1 an output), zone types,
+-- event codes, faults and messages of each revision.
+WITH v(code, d, t, io) AS (VALUES
+  (0, 'Photo', 0, 0), (1, 'Ion', 0, 0), (2, 'Heat', 0, 0), (3, 'Beam', 0, 0), (16, 'Monitor', 1, 0),
+  (17, 'Pull Station', 1, 0), (18, 'Waterflow', 1, 0), (32, 'Control', 1, 1), (33, 'Relay', 1, 1))
+INSERT INTO DeviceTypes SELECT PanelRevisionId, code, d, t, io, 0, 1 FROM PanelRevisionInfo, v;
+WITH v(code, d) AS (VALUES
+  (0, 'Fire'), (1, 'Pull Station'), (2, 'Waterflow'), (10, 'Supervisory'))
+INSERT INTO ZoneTypesDescription SELECT PanelRevisionId, code, d FROM PanelRevisionInfo, v;
+WITH v(d, cid, sa, sr) AS (VALUES
+  ('Fire Alarm', '110', 'FA', 'FH'), ('Supervisory', '200', 'SS', 'SR'), ('Trouble', '300', 'FT', 'FJ'),
+  ('AC Loss', '301', 'AT', 'AR'), ('Low Battery', '302', 'YT', 'YR'))
+INSERT INTO EventCodes SELECT PanelRevisionId, d, cid, sa, sr, '0', '0', '00', '00' FROM PanelRevisionInfo, v;
+WITH v(n, d) AS (VALUES
+  (1, 'AC Loss'), (2, 'Low Battery'), (3, 'Ground Fault'), (4, 'Loop Fault'))
+INSERT INTO Faults SELECT PanelRevisionId, n, d FROM PanelRevisionInfo, v;
+INSERT INTO Messages VALUES (1, 'Fire alarm'), (2, 'Supervisory'), (3, 'Trouble');
+
+-- The features of each revision, by category: Value lists text:value;... (the first is the default; a
+-- single value is a free entry).
+CREATE TEMP TABLE N (c TEXT, n TEXT);
+INSERT INTO N VALUES ('CentralStation', 'Central station Backup reporting'),
+  ('CentralStation', 'Secondary Phone Line Supervision'), ('CentralStation', 'Communicator enabled'),
+  ('CentralStation', 'Trouble Call Limit'), ('CentralStation', 'Reporting Style'),
+  ('CentralStation', 'Central Station reporting enabled'), ('CentralStation', 'Panel Identification Number'),
+  ('CentralStation', 'Number of Rings To answer Online'), ('CentralStation', 'Service Terminal 1 Number'),
+  ('CentralStation', 'Service Terminal 2 Number'), ('PrimaryCentralStation', 'Phone number'),
+  ('PrimaryCentralStation', 'communication format'), ('PrimaryCentralStation', 'Account code'),
+  ('PrimaryCentralStation', 'Test time interval'), ('PrimaryCentralStation', 'Test start time'),
+  ('PrimaryCentralStation', 'Phone Line 1'), ('PrimaryCentralStation', 'Beeper Number'),
+  ('PrimaryCentralStation', 'Line Shared'), ('SecondaryCentralStation', 'Phone number'),
+  ('SecondaryCentralStation', 'communication format'), ('SecondaryCentralStation', 'Account code'),
+  ('SecondaryCentralStation', 'Test time interval'), ('SecondaryCentralStation', 'Test start time'),
+  ('SecondaryCentralStation', 'Phone Line 2'), ('SecondaryCentralStation', 'Beeper Number'),
+  ('SecondaryCentralStation', 'Line Shared'), ('ThirdCentralStation', 'Phone number'),
+  ('ThirdCentralStation', 'communication format'), ('ThirdCentralStation', 'Account code'),
+  ('ThirdCentralStation', 'Test time interval'), ('ThirdCentralStation', 'Test start time'),
+  ('ThirdCentralStation', 'Phone Line 1'), ('ThirdCentralStation', 'Beeper Number'),
+  ('ThirdCentralStation', 'Line Shared'), ('Relays', 'Relay 1 Type'), ('Relays', 'Relay 2 Type'),
+  ('Relays', 'Relay 3 Type'), ('NAC1', 'NAC1Enable'), ('NAC1', 'NAC1SilenceInhibit'),
+  ('NAC1', 'NAC1Silenceable'), ('NAC1', 'NAC1Type'), ('NAC1', 'NAC1AutoSilence'), ('NAC1', 'NAC1Coding'),
+  ('NAC1', 'NAC1Zone1'), ('NAC1', 'NAC1Zone2'), ('NAC1', 'NAC1Zone3'), ('NAC1', 'NAC1Zone4'),
+  ('NAC1', 'NAC1Zone5'), ('NAC1', 'NAC1SyncType'), ('NAC1', 'NAC1MNSOverride'), ('NAC1', 'NAC1MNSActivate'),
+  ('NAC2', 'NAC2Enable'), ('NAC2', 'NAC2SilenceInhibit'), ('NAC2', 'NAC2Silenceable'), ('NAC2', 'NAC2Type'),
+  ('NAC2', 'NAC2AutoSilence'), ('NAC2', 'NAC2Coding'), ('NAC2', 'NAC2Zone1'), ('NAC2', 'NAC2Zone2'),
+  ('NAC2', 'NAC2Zone3'), ('NAC2', 'NAC2Zone4'), ('NAC2', 'NAC2Zone5'), ('NAC2', 'NAC2SyncType'),
+  ('NAC2', 'NAC2MNSOverride'), ('NAC2', 'NAC2MNSActivate'), ('NAC3', 'NAC3Enable'),
+  ('NAC3', 'NAC3SilenceInhibit'), ('NAC3', 'NAC3Silenceable'), ('NAC3', 'NAC3Type'),
+  ('NAC3', 'NAC3AutoSilence'), ('NAC3', 'NAC3Coding'), ('NAC3', 'NAC3Zone1'), ('NAC3', 'NAC3Zone2'),
+  ('NAC3', 'NAC3Zone3'), ('NAC3', 'NAC3Zone4'), ('NAC3', 'NAC3Zone5'), ('NAC3', 'NAC3SyncType'),
+  ('NAC3', 'NAC3MNSOverride'), ('NAC3', 'NAC3MNSActivate'), ('NAC4', 'NAC4Enable'),
+  ('NAC4', 'NAC4SilenceInhibit'), ('NAC4', 'NAC4Silenceable'), ('NAC4', 'NAC4Type'),
+  ('NAC4', 'NAC4AutoSilence'), ('NAC4', 'NAC4Coding'), ('NAC4', 'NAC4Zone1'), ('NAC4', 'NAC4Zone2'),
+  ('NAC4', 'NAC4Zone3'), ('NAC4', 'NAC4Zone4'), ('NAC4', 'NAC4Zone5'), ('NAC4', 'NAC4SyncType'),
+  ('NAC4', 'NAC4MNSOverride'), ('NAC4', 'NAC4MNSActivate'), ('GeneralSystemSetting', 'PCPrinterInstalled'),
+  ('GeneralSystemSetting', 'Canadian Option'), ('GeneralSystemSetting', 'Banner Display'),
+  ('GeneralSystemSetting', 'Banner Text1'), ('GeneralSystemSetting', 'Banner Text2'),
+  ('GeneralSystemSetting', 'Printer Baud'), ('GeneralSystemSetting', 'Trouble Reminder'),
+  ('GeneralSystemSetting', 'Water Flow Device Silenceable'), ('GeneralSystemSetting', 'PAS Timer'),
+  ('GeneralSystemSetting', 'PRE Signal Timer'), ('GeneralSystemSetting', 'Water Flow Retard Timer'),
+  ('GeneralSystemSetting', 'ACLoss Delay'), ('GeneralSystemSetting', 'Clock Format'),
+  ('GeneralSystemSetting', 'Day Light EnableDisable'),
+  ('GeneralSystemSetting', 'Day Light Saving Start Month'),
+  ('GeneralSystemSetting', 'Day Light Savings Start Week'),
+  ('GeneralSystemSetting', 'Day Light Savings End Month'),
+  ('GeneralSystemSetting', 'Day Light Savings End Week'), ('GeneralSystemSetting', 'Loop1Style'),
+  ('GeneralSystemSetting', 'Loop2Style'), ('GeneralSystemSetting', 'Master Password'),
+  ('GeneralSystemSetting', 'Programming Password'), ('GeneralSystemSetting', 'Loop1Protocol'),
+  ('GeneralSystemSetting', 'Loop2Protocol'), ('GeneralSystemSetting', 'MNS Override'),
+  ('Zones', 'Zone 97 PAS'), ('Zones', 'Zone 98 Pre'), ('Zones', 'Special Zone 99 -Two-Stage'),
+  ('Zones', 'ZoneTypeDescription'), ('Zones', 'ZoneStatus'), ('Zones', 'ZoneMessage'),
+  ('AdjectivesNouns', 'Adjectives'), ('AdjectivesNouns', 'Nouns'), ('OptionalModules', 'UDACT Installed'),
+  ('OptionalModules', 'ACS Mode'), ('OptionalModules', 'Terminal Mode'), ('Annunciators', 'Installed'),
+  ('Annunciators', 'Ann Bus Enabled'), ('Annunciators', 'Secondary Ann Bus Enabled'),
+  ('ANN BUS Printer Options', 'Ann Serial Baud'), ('ANN BUS Printer Options', 'Ann Serial Bits'),
+  ('ANN BUS Printer Options', 'Ann Parity Bits'), ('ANN BUS Printer Options', 'Ann Stop Bits'),
+  ('ANN BUS Printer Options', 'Ann SPG Timer'), ('ANN BUS Printer Options', 'Ann Printer Supervision'),
+  ('ANN BUS Printer Options', 'Ann Printer Options'), ('ANN 80 Options', 'Piezo Enable'),
+  ('ANN 80 Options', 'Lock Enable'), ('ANN 80 Options', 'Ack Enable'), ('ANN 80 Options', 'Silence Enable'),
+  ('ANN 80 Options', 'Reset Enable'), ('ANN 80 Options', 'Drill Enable'),
+  ('ANN Global Settings', 'Primary Ann Address'), ('ANN Global Settings', 'Primary Ann Relay 1'),
+  ('ANN Global Settings', 'Primary Ann Relay 2'), ('ANN Global Settings', 'Primary Ann Relay 3'),
+  ('ANN Global Settings', 'Primary Ann Relay 4'), ('ANN Global Settings', 'Primary Ann Relay 5'),
+  ('ANN Global Settings', 'Primary Ann Relay 6'), ('ANN Global Settings', 'Primary Ann Relay 7'),
+  ('ANN Global Settings', 'Primary Ann Relay 8'), ('ANN Global Settings', 'Primary Ann Relay 9'),
+  ('ANN Global Settings', 'Primary Ann Relay 10'), ('ANN Global Settings', 'Primary Ann IO Options'),
+  ('ANN Global Settings', 'Primary Ann LED'), ('ANN Global Settings', 'Secondary Ann Address'),
+  ('ANN Global Settings', 'Secondary Ann Relay 1'), ('ANN Global Settings', 'Secondary Ann Relay 2'),
+  ('ANN Global Settings', 'Secondary Ann Relay 3'), ('ANN Global Settings', 'Secondary Ann Relay 4'),
+  ('ANN Global Settings', 'Secondary Ann Relay 5'), ('ANN Global Settings', 'Secondary Ann Relay 6'),
+  ('ANN Global Settings', 'Secondary Ann Relay 7'), ('ANN Global Settings', 'Secondary Ann Relay 8'),
+  ('ANN Global Settings', 'Secondary Ann Relay 9'), ('ANN Global Settings', 'Secondary Ann Relay 10'),
+  ('ANN Global Settings', 'Secondary Ann IO Options'), ('ANN Global Settings', 'Secondary Ann LED'),
+  ('ANN LED Options', 'Lamp Test Enable'), ('ANN LED Options', 'Silence Button Enable'),
+  ('ANN LED Options', 'Piezo Enable'), ('Lite Connect', 'LiteConnectEnable'),
+  ('Lite Connect', 'NodeModeEnable'), ('Lite Connect', 'NodeModeAddress'), ('Lite Connect', 'ClassAEnable'),
+  ('Lite Connect', 'HubModeEnabled'), ('Lite Connect', 'HubModeAddress'), ('Lite Connect', 'HubModePanelType'),
+  ('Lite Connect', 'HubModeCentralStation1AccountNumber'),
+  ('Lite Connect', 'HubModeCentralStation2AccountNumber'), ('Lite Connect', 'HubModeAddressEnable');
+INSERT INTO FeatureCategory (FeatureCategoryName) SELECT c FROM N GROUP BY c ORDER BY MIN(rowid);
+INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureName, Value)
+  SELECT PanelRevisionId, FeatureCategoryId, n, CASE
+    WHEN n = 'Adjectives' THEN 'North;South;East;West;Upper;Lower;Front;Rear;Main;Second'
+    WHEN n = 'Nouns' THEN 'Lobby;Hallway;Office;Stairway;Basement;Attic;Kitchen;Garage;Elevator;Corridor'
+    WHEN n = 'ZoneTypeDescription' THEN 'Fire:8;Pull Station:1;Waterflow:2;Waterflow NS:3;Combo:4;Supervisory:10;AR Supervisory:11;Tamper:9;Process Mon:15;Medical Alert:12;Hazard Alert:13;Tornado Alert:14'
+    WHEN n = 'communication format' THEN 'ADEMCO CONTACT ID:2;SIA DCS 20:1;SIA DCS 8:0'
+    WHEN n LIKE '%Phone number%' OR n LIKE '%Beeper%' OR n LIKE '%Account%' OR n LIKE '%Password%'
+      OR n LIKE 'Banner Text%' OR n LIKE 'Service Terminal%' OR n LIKE '%Identification%' THEN ''
+    WHEN n LIKE '%Enable%' OR n LIKE '%Installed%' OR n LIKE '%Silence%' OR n LIKE '%Inhibit%'
+      OR n LIKE '%Option' OR n LIKE '%Reminder%' OR n LIKE '%Shared%' OR n LIKE '%Display%' OR n LIKE '%reporting%'
+      OR n LIKE '%Supervision%' OR n LIKE '%MNS%' OR n LIKE '%Mode' OR n = 'ZoneStatus' OR n LIKE '%Zone 9%'
+      THEN 'Disabled:0;Enabled:1'
+    ELSE '0' END
+  FROM PanelRevisionInfo, N JOIN FeatureCategory ON FeatureCategoryName = c ORDER BY PanelRevisionId, N.rowid;
+DROP TABLE N;

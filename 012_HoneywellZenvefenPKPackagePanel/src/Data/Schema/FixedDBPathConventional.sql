@@ -21,3 +21,129 @@ INSERT INTO Panel VALUES (1, '5/10 Zones Conv.', 10, 4);
 INSERT INTO PanelRevision VALUES (1, 1, 'Conventional', '5/10 Zones Conv.');
 INSERT INTO UploadType VALUES (1, 'History1'), (2, 'History2'), (3, 'History3'), (4, 'History4'),
   (5, 'Walktest1'), (6, 'Walktest2'), (7, 'Walktest3'), (8, 'Walktest4');
+INSERT INTO UploadType1 VALUES
+  (1, 'North;South;East;West;Upper;Lower;Front;Rear;Main;Second'),
+  (2, 'Lobby;Hallway;Office;Stairway;Basement;Attic;Kitchen;Garage;Elevator;Corridor');
+INSERT INTO Messages VALUES (1, 'Fire alarm'), (2, 'Supervisory'), (3, 'Trouble');
+
+-- The panel's features, a row each: group, description, values (value:text;... the first is the
+-- default; a single value is a free entry), data type, length and range. The map of revision 1 follows.
+CREATE TEMP TABLE F (g TEXT, d TEXT, v TEXT, t TEXT, len INTEGER, lo TEXT, hi TEXT);
+INSERT INTO F VALUES ('Input Output', 'Custom Noun', '', 'Text', 10, '', ''),
+  ('Input Output', 'Custom Adjective', '', 'Text', 10, '', '');
+WITH RECURSIVE n(i) AS (SELECT 1 UNION ALL SELECT i + 1 FROM n WHERE i < 10),
+  k(s, v, t, len, lo, hi) AS (VALUES
+  (' Function Select', '6:2-Wire Det;7:N O Contact;8:Fire;1:Pull Station;2:Waterflow;3:Waterflow NS;4:Combo;5:Combo AR Supervisory;9:Tamper;10:Supervisory;11:AR Supervisory;12:Medical Alert;13:Hazard Alert;14:Tornado Alert;15:Process Mon;16:Procmon AR;17:AC Loss Monitor;18:Ack Switch;19:Silence Switch;20:Drill Switch;21:Reset Switch;22:PAS Bypass Switch;23:Drill Switch AR', 'Numeric', 2, '1', '23'),
+  (' enable/disable', '1:Enabled;0:Disabled', 'Numeric', 1, '0', '1'),
+  (' immediate/pre-signal/pas/delay', '0:Immediate;1:Pre-signal;2:PAS;3:Delay', 'Numeric', 1, '0', '3'),
+  (' detector verification', '0:No;1:Yes', 'Numeric', 1, '0', '1'),
+  (' noun', '          ;Lobby;Hallway;Office;Stairway;Basement;Attic;Kitchen;Garage;Elevator;Corridor', 'Text', 10, '', ''),
+  (' adjective', '          ;North;South;East;West;Upper;Lower;Front;Rear;Main;Second', 'Text', 10, '', ''),
+  (' description', '', 'Text', 20, '', ''),
+  (' Freeze Supervision', '0:No;1:Yes', 'Numeric', 1, '0', '1'),
+  (' Message', '0', 'Numeric', 3, '0', '255'))
+INSERT INTO F SELECT 'IO Zones', 'IDC Zone ' || i || s, v, t, len, lo, hi FROM n, k;
+WITH RECURSIVE n(i) AS (SELECT 1 UNION ALL SELECT i + 1 FROM n WHERE i < 4),
+  k(p, s, v, len, hi) AS (VALUES
+  ('Notification Appliance Circuit ', ' Enable', '1:Enabled;0:Disabled', 1, '1'),
+  ('Notification Appliance Circuit ', ' Silence', '1:Silenceable;0:Non-Silenceable;2:Sync-Mute', 1, '2'),
+  ('Silence Inhibit Notification Appliance Circuit ', '', '0:No;1:Yes', 1, '1'),
+  ('Auto Silence Notification Appliance Circuit ', '', '0:Disabled;5:5 Minutes;10:10 Minutes;15:15 Minutes;20:20 Minutes;30:30 Minutes', 2, '30'),
+  ('Notification Appliance Circuit ', ' Coding', '0:Steady;1:March Time;2:Temporal;3:California', 1, '3'))
+INSERT INTO F SELECT 'IO NACs', p || i || s, v, 'Numeric', len, '0', hi FROM n, k;
+WITH RECURSIVE n(i) AS (SELECT 1 UNION ALL SELECT i + 1 FROM n WHERE i < 3)
+INSERT INTO F SELECT 'IO Relays', 'Programmable Relay ' || i, '0:Alarm;1:Trouble;2:Supervisory', 'Numeric', 1, '0', '2' FROM n;
+-- Central station event codes, primary then secondary.
+CREATE TEMP TABLE S (e TEXT);
+INSERT INTO S VALUES ('GROUND_FAULT'), ('TELCO_LINE_1'), ('NO_BAT_FAULT'), ('LO_BAT_FAULT'), ('OPTION_CARD1_FAULT'),
+  ('DRILL_ACTIVE'), ('AC_FAULT'), ('COMM_FAULT_1'), ('COMM_FAULT_2'), ('TOTAL_COMM_FAULT'), ('FUTURE1'), ('MEMORY_FAULT'),
+  ('PWR_SUPPLY_SYNC_FAULT'), ('RESET_IN_SYS'), ('VOICE_EVAC_FAULT'), ('ACKNOWLEDGE'), ('OFF_NORMAL_MESSAGE'),
+  ('SYSTEM_RESTORAL'), ('24_HOUR_TEST'), ('24_HOUR_ABNORMAL_TEST'), ('TELCO_LINE_2'), ('CHARGER_FAULT'), ('PRINTER_FAULT'), ('SBUS_FAULT');
+CREATE TEMP TABLE U (e TEXT);
+INSERT INTO U VALUES ('UPLOAD_SUCCESS'), ('DOWNLOAD_SUCCESS'), ('UPDOWN_FAILURE'), ('UPDOWN_REQUEST');
+WITH c(w) AS (VALUES ('Primary'), ('Secondary')), r(x) AS (VALUES (''), (' RESTORAL')),
+  z(i) AS (WITH RECURSIVE n(i) AS (SELECT 1 UNION ALL SELECT i + 1 FROM n WHERE i < 10) SELECT i FROM n),
+  zk(s) AS (VALUES ('_ALARM'), ('_DISABLE'), ('_FAULT'), ('_DIRTY')),
+  nk(s) AS (VALUES ('_FAULT'), ('_DISABLE'))
+INSERT INTO F SELECT g, d, '00000', 'Text', 5, '', '' FROM (
+  SELECT 1 o, w, w || ' Central Station Zone Event Codes' g, w || ' # ZONE_' || i || s || x d FROM c, z, zk, r
+  UNION ALL SELECT 2, w, w || ' Central Station NAC Event Codes', w || ' # NAC_' || i || s || x FROM c, z, nk, r WHERE i <= 4
+  UNION ALL SELECT 3, w, w || ' Central Station System Event Codes', w || ' # ' || e || x FROM c, S, r
+  UNION ALL SELECT 4, w, w || ' Central Station Upload Download Event Codes', w || ' # ' || e || x FROM c, U, r)
+  ORDER BY w, o;
+INSERT INTO F VALUES ('DACT', 'Dact Enabled', '1:Enabled;0:Disabled', 'Numeric', 1, '0', '1'),
+  ('Central Station', 'Trouble Call Limiting', '0', 'Numeric', 2, '0', '99'),
+  ('Central Station', 'Backup Reporting', '0:Disabled;1:Enabled', 'Numeric', 1, '0', '1'),
+  ('Central Station', 'Reporting Disabled', '0:No;1:Yes', 'Numeric', 1, '0', '1'),
+  ('Central Station', 'Phone Line Two Supervision', '0:Disabled;1:Enabled', 'Numeric', 1, '0', '1');
+WITH c(w) AS (VALUES ('Primary'), ('Secondary'))
+INSERT INTO F SELECT g, d, v, t, len, lo, hi FROM (
+  SELECT w, 1 o, w || ' Central Station Phone' g, w || ' Central Station Phone number' d, '' v, 'Text' t, 20 len, '' lo, '' hi FROM c
+  UNION ALL SELECT w, 2, w || ' Central Station Phone', w || ' Central Station Number Communication Format', '2:ADEMCO CONTACT ID;1:SIA DCS 20;0:SIA DCS 8', 'Numeric', 1, '0', '2' FROM c
+  UNION ALL SELECT w, 3, w || ' Central Station Phone', w || ' Central Station Account Code', 'FFFF', 'Hex', 4, '0000', 'FFFF' FROM c
+  UNION ALL SELECT w, 4, w || ' Central Station Phone', w || ' Central Station Number 24 Hour Test Time', '0000', 'Numeric', 4, '0000', '2359' FROM c
+  UNION ALL SELECT w, 5, w || ' Central Station Phone', w || ' Central Station Number 24/12/8/6 Hour Test', '24:24 Hours;12:12 Hours;8:8 Hours;6:6 Hours', 'Numeric', 2, '6', '24' FROM c
+  UNION ALL SELECT w, 6, w || ' Central Station Phone Line', 'Touch-tone/Rotary Select for ' || w || ' Phone', '2:Touch-tone;1:Rotary', 'Numeric', 1, '1', '2' FROM c
+  UNION ALL SELECT w, 7, w || ' Central Station Phone Line', 'Make/Break ratio for ' || w || ' Phone', '4:67/33;3:62/38', 'Numeric', 1, '3', '4' FROM c)
+  ORDER BY w, o;
+INSERT INTO F VALUES ('Service Terminal', 'Ring Count on Primary Phone Line', '0', 'Numeric', 2, '0', '15'),
+  ('Service Terminal', 'Service Terminal Number 1 Phone Number', '', 'Text', 20, '', ''),
+  ('Service Terminal', 'Service Terminal Number 2 Phone Number', '', 'Text', 20, '', ''),
+  ('Service Terminal', 'Panel Identification No', '0000', 'Hex', 4, '0000', 'FFFF'),
+  ('Ann Bus', 'Ann-Bus Enabled', '0:Disabled;1:Enabled', 'Numeric', 1, '0', '1'),
+  ('Ann Bus', 'ACC Zone All Call', '0:Disabled;1:Enabled', 'Numeric', 1, '0', '1'),
+  ('Ann Bus', 'Secondary Ann-Bus Enabled', '0:Disabled;1:Enabled', 'Numeric', 1, '0', '1'),
+  ('Ann Bus Address', 'Ann-Bus Module Type', '0:None;1:LCD Annunciator;2:LED Annunciator;3:Relay Module;4:Printer Module', 'Numeric', 1, '0', '4');
+WITH RECURSIVE n(i) AS (SELECT 1 UNION ALL SELECT i + 1 FROM n WHERE i < 32)
+INSERT INTO F SELECT 'Secondary Ann Bus Address', 'Secondary Ann-Bus Module Type' || i, '0:None;1:LCD Annunciator;2:LED Annunciator;3:Relay Module;4:Printer Module', 'Numeric', 1, '0', '4' FROM n;
+INSERT INTO F VALUES ('80 Module', 'Ann-Bus LCD piezo enabled', '1:Enabled;0:Disabled', 'Numeric', 1, '0', '1'),
+  ('80 Module', 'Ann-Bus LCD lock enabled', '1:Enabled;0:Disabled', 'Numeric', 1, '0', '1'),
+  ('80 Module', 'Ann-Bus LCD ACK button enabled', '1:Enabled;0:Disabled', 'Numeric', 1, '0', '1'),
+  ('80 Module', 'Ann-Bus LCD Silence button enabled', '1:Enabled;0:Disabled', 'Numeric', 1, '0', '1'),
+  ('80 Module', 'Ann-Bus LCD Reset button enabled', '1:Enabled;0:Disabled', 'Numeric', 1, '0', '1'),
+  ('80 Module', 'Ann-Bus LCD Drill button enabled', '1:Enabled;0:Disabled', 'Numeric', 1, '0', '1'),
+  ('ANN IO LED', 'Ann-Bus I/O LED piezo enabled', '1:Enabled;0:Disabled', 'Numeric', 1, '0', '1'),
+  ('Ann Bus Relays', 'Ann-Bus Relay Type', '0:Alarm;1:Trouble;2:Supervisory', 'Numeric', 1, '0', '2'),
+  ('Ann Bus Printer', 'Ann-Bus Printer Port Type', '0:Printer;1:PC', 'Numeric', 1, '0', '1'),
+  ('Ann Bus Printer', 'Ann-Bus Printer supervision', '0:Disabled;1:Enabled', 'Numeric', 1, '0', '1'),
+  ('Ann Bus Printer', 'Ann-Bus Printer baud rate', '2:9600;1:4800;0:2400', 'Numeric', 1, '0', '2'),
+  ('Ann Bus Printer', 'Ann-Bus Printer parity', '0:None;1:Even;2:Odd', 'Numeric', 1, '0', '2'),
+  ('Ann Bus Printer', 'Ann-Bus Printer data bits', '1:8;0:7', 'Numeric', 1, '0', '1'),
+  ('Ann Bus Printer', 'Ann-Bus Printer stop bits', '0:1;1:2', 'Numeric', 1, '0', '1'),
+  ('Ann Bus Printer', 'Ann-Bus Printer offline timer', '60', 'Numeric', 3, '0', '255'),
+  ('Clock Format', 'Clock Format', '0:12 Hour;1:24 Hour', 'Numeric', 1, '0', '1'),
+  ('Banner', 'Banner Display', '0:Default;1:User Programmed', 'Numeric', 1, '0', '1'),
+  ('Banner', 'User Programmable Banner text', '', 'Text', 40, '', ''),
+  ('Timers', 'Positive Alarm Sequence Delay Timer', '180', 'Numeric', 3, '0', '180'),
+  ('Timers', 'Alarm Presignal Delay Timer', '60', 'Numeric', 3, '0', '180'),
+  ('Timers', 'Waterflow Retard timer', '0', 'Numeric', 2, '0', '90'),
+  ('Timers', 'AC Loss Reporting Delay', '2', 'Numeric', 2, '0', '24'),
+  ('Day Light Savings', 'Daylight Savings Enable', '1:Enabled;0:Disabled', 'Numeric', 1, '0', '1'),
+  ('Day Light Savings', 'Daylight Savings Start Month', '3', 'Numeric', 2, '1', '12'),
+  ('Day Light Savings', 'Daylight Savings Start Week', '2', 'Numeric', 1, '1', '5'),
+  ('Day Light Savings', 'Daylight Savings End Month', '11', 'Numeric', 2, '1', '12'),
+  ('Day Light Savings', 'Daylight Savings End Week', '1', 'Numeric', 1, '1', '5'),
+  ('Others', 'Trouble Reminder', '0:Disabled;1:Enabled', 'Numeric', 1, '0', '1'),
+  ('Others', 'Charger', '1:Enabled;0:Disabled', 'Numeric', 1, '0', '1'),
+  ('Others', 'Printer Supervisory', '0:Disabled;1:Enabled', 'Numeric', 1, '0', '1'),
+  ('Others', 'Canadian Option', '0:No;1:Yes', 'Numeric', 1, '0', '1'),
+  ('Others', 'Panel Firmware', '', 'Text', 10, '', '');
+
+INSERT INTO GlobalGroup (strGroupDesc, lngRepeatationCount) SELECT g, CASE g WHEN 'Ann Bus Address' THEN 32
+  WHEN 'Ann Bus Relays' THEN 10 ELSE 1 END FROM F GROUP BY g ORDER BY MIN(rowid);
+INSERT INTO Feature (strPanelFeatureDesc) SELECT d FROM F ORDER BY rowid;
+INSERT INTO RevisionFeatureValuesUIControlMap (lngPanelRevisionID, lngFeatureID, lngGroupID, strValueContent,
+  strValueDatatype, lngValueLength, strStartRange, strEndRange, lngStartBit, strValueContentFormat, lngSequenceNo,
+  lngUIControlID, strUIControlDesc, strTooltips)
+  SELECT 1, Feature.lngFeatureID, lngGroupID, v, t, len, lo, hi, 0, '', F.rowid, CASE WHEN instr(v, ';') THEN 1 ELSE 2 END,
+    CASE WHEN instr(v, ';') THEN 'ComboBox' ELSE 'TextBox' END, ''
+  FROM F JOIN Feature ON strPanelFeatureDesc = d JOIN GlobalGroup ON strGroupDesc = g ORDER BY F.rowid;
+-- Each communication format's event codes.
+INSERT INTO EventCodeFeatureMap (lngPanelRevisionID, lngFeatureID, strEventCodeValue, lngEventCodeValueLength,
+  strStartRange, strEndRange, strEventType, strCommFormatValue)
+  SELECT 1, lngFeatureID, '00000', 5, '', '', substr(d, 1, instr(d, ' ') - 1), c.f
+  FROM F JOIN Feature ON strPanelFeatureDesc = d, (SELECT '0' f UNION ALL SELECT '1' UNION ALL SELECT '2') c
+  WHERE d LIKE '% # %';
+DROP TABLE F;
+DROP TABLE S;
+DROP TABLE U;

@@ -463,7 +463,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                 // Opens the help file at the download-password topic, passed as the numeric id in
                 // string form.
                 Help.ShowHelp(this, CustomerDetail.strStaticHelpFile, HelpNavigator.TopicId
-                    , Convert.ToInt32(HelpIdsGUI.HelpID.ChangingDownloadPassword).ToString());
+                    , Convert.ToInt32(HelpIds.HelpID.ChangingDownloadPassword).ToString());
             }
             catch (Exception)
             {

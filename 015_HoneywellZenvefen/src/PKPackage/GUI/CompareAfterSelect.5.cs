@@ -339,7 +339,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             try
             {
                 this.Refresh(); //Issue 46 - to refresh all panels
-                System.Windows.Forms.Help.ShowHelp(this, CustomerDetail.strStaticHelpFile, HelpNavigator.TopicId, Convert.ToInt32(HelpIdsGUI.HelpID.CompareConfiguration).ToString()); /* Added for help */
+                System.Windows.Forms.Help.ShowHelp(this, CustomerDetail.strStaticHelpFile, HelpNavigator.TopicId, Convert.ToInt32(HelpIds.HelpID.CompareConfiguration).ToString()); /* Added for help */
             }
             catch (Exception)
             { }

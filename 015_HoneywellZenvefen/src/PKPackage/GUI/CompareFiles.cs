@@ -868,7 +868,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
 				}
 				else
 				{
-					// Conventional panels always use the general help file with the HelpIdsGUI
+					// Conventional panels always use the general help file with the HelpIds
 					// topic.
 					this.Refresh();
 
@@ -881,7 +881,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
 						return;
 					}
 
-					Help.ShowHelp(this, CustomerDetail.strStaticHelpFile, HelpNavigator.TopicId,Convert.ToInt32(HelpIdsGUI.HelpID.CompareConfiguration).ToString());
+					Help.ShowHelp(this, CustomerDetail.strStaticHelpFile, HelpNavigator.TopicId,Convert.ToInt32(HelpIds.HelpID.CompareConfiguration).ToString());
 
 				}
 

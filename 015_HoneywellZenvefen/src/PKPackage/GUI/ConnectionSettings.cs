@@ -2705,7 +2705,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                     // Conventional panels share one help file, opened at the same
                     // ConnectionSettings topic.
                     Help.ShowHelp(this, CustomerDetail.strStaticHelpFile, HelpNavigator.TopicId,
-                        Convert.ToInt32(HelpIdsGUI.HelpID.ConnectionSettings).ToString());
+                        Convert.ToInt32(HelpIds.HelpID.ConnectionSettings).ToString());
                 }
             }
             catch (Exception exc)

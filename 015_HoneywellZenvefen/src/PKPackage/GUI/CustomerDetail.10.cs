@@ -201,7 +201,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                     MessageBox.Show(strMessage, udtMessages[12].ToString(), MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
                 }
-                Help.ShowHelp(this, strHelpFile, HelpNavigator.TopicId, Convert.ToInt32(Zenvefen.PKPackage.GUI.HelpIdsGUI.HelpID.AddingCustomers).ToString());
+                Help.ShowHelp(this, strHelpFile, HelpNavigator.TopicId, Convert.ToInt32(Zenvefen.PKPackage.GUI.HelpIds.HelpID.AddingCustomers).ToString());
             }
             catch (Exception)
             {
@@ -225,7 +225,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                     MessageBox.Show(strMessage, udtMessages[12].ToString(), MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
                 }
-                Help.ShowHelp(this, strHelpFile, HelpNavigator.TopicId, Convert.ToInt32(Zenvefen.PKPackage.GUI.HelpIdsGUI.HelpID.FindingCustomer).ToString());
+                Help.ShowHelp(this, strHelpFile, HelpNavigator.TopicId, Convert.ToInt32(Zenvefen.PKPackage.GUI.HelpIds.HelpID.FindingCustomer).ToString());
             }
             catch (Exception)
             {
@@ -250,7 +250,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                     MessageBox.Show(strMessage, udtMessages[12].ToString(), MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
                 }
-                Help.ShowHelp(this, strHelpFile, HelpNavigator.TopicId, Convert.ToInt32(Zenvefen.PKPackage.GUI.HelpIdsGUI.HelpID.DeletingCustomer).ToString());
+                Help.ShowHelp(this, strHelpFile, HelpNavigator.TopicId, Convert.ToInt32(Zenvefen.PKPackage.GUI.HelpIds.HelpID.DeletingCustomer).ToString());
             }
             catch (Exception)
             {
@@ -275,7 +275,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                     MessageBox.Show(strMessage, udtMessages[12].ToString(), MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
                 }
-                Help.ShowHelp(this, strHelpFile, HelpNavigator.TopicId, Convert.ToInt32(Zenvefen.PKPackage.GUI.HelpIdsGUI.HelpID.ConfiguringFirePanelforCustomer).ToString());
+                Help.ShowHelp(this, strHelpFile, HelpNavigator.TopicId, Convert.ToInt32(Zenvefen.PKPackage.GUI.HelpIds.HelpID.ConfiguringFirePanelforCustomer).ToString());
             }
             catch (Exception)
             {
@@ -300,7 +300,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                     MessageBox.Show(strMessage, udtMessages[12].ToString(), MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
                 }
-                Help.ShowHelp(this, strHelpFile, HelpNavigator.TopicId, Convert.ToInt32(Zenvefen.PKPackage.GUI.HelpIdsGUI.HelpID.DuplicatingCustomer).ToString());
+                Help.ShowHelp(this, strHelpFile, HelpNavigator.TopicId, Convert.ToInt32(Zenvefen.PKPackage.GUI.HelpIds.HelpID.DuplicatingCustomer).ToString());
             }
             catch (Exception)
             {
@@ -325,7 +325,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                     MessageBox.Show(strMessage, udtMessages[12].ToString(), MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
                 }
-                Help.ShowHelp(this, strHelpFile, HelpNavigator.TopicId, Convert.ToInt32(Zenvefen.PKPackage.GUI.HelpIdsGUI.HelpID.AddingCustomers).ToString());
+                Help.ShowHelp(this, strHelpFile, HelpNavigator.TopicId, Convert.ToInt32(Zenvefen.PKPackage.GUI.HelpIds.HelpID.AddingCustomers).ToString());
             }
             catch (Exception)
             {
@@ -349,7 +349,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                     MessageBox.Show(strMessage, udtMessages[12].ToString(), MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
                 }
-                Help.ShowHelp(this, strHelpFile, HelpNavigator.TopicId, Convert.ToInt32(Zenvefen.PKPackage.GUI.HelpIdsGUI.HelpID.EditingCustomerDetails).ToString());
+                Help.ShowHelp(this, strHelpFile, HelpNavigator.TopicId, Convert.ToInt32(Zenvefen.PKPackage.GUI.HelpIds.HelpID.EditingCustomerDetails).ToString());
             }
             catch (Exception)
             {

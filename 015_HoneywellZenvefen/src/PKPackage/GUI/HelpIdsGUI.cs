@@ -1,6 +1,6 @@
 namespace Honeywell.Zenvefen.PKPackage.GUI
 {
-    internal class HelpIdsGUI
+    internal class HelpIds
     {
         public enum HelpID
         {
@@ -94,6 +94,29 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             ANNAudio_25_50ZS = 83,
             Viewing_Last_Configuration_date=94,
             Import_all_configuration=95,
+            AUTOMATIC_INITIATING_DEVICES_ZONE_AND_QUANTITY = 96,
+            CombinationSystems_NFPA_Convential = 97,
+            E_HELP_ID_105 = 98,
+            FACP_Inspectiona_and_Testing_Report_Edit_Emergency_Communications_Equipment_Screen = 99,
+            HELPID_UCTRL_9101_SITE_INFO = 100,
+            HELP_RECORDOFCOMPLETION_RECORDOFSYSITRECORDOFSYSOPERATION = 101,
+            InspectionTestingGeneralInformation = 102,
+            MENU_490 = 103,
+            NFPATypeOFFireAlarmSystemService = 104,
+            NFPA_FIRE_ALARM_SYS_INFO = 105,
+            NFPA_IT_112_TYPE_OF_TRANSMISSION = 106,
+            PS_Tools_MxVisionApplication_Inspection_and_Testing_System_Power_Supplies = 107,
+            RECORD_COMP_CERTIFICATION = 108,
+            ROC_HELP = 109,
+            SIT_026 = 110,
+            SUPERVISORYSIGNALINITIATINGDEVICES = 111,
+            SUPERVISORYSIGNALINITIATINGDEVICESCIRCUITS = 112,
+            SY_FACILITY_INFORMATION = 113,
+            SecondaryPower_ITM = 114,
+            SupervisingStationMonitoring = 115,
+            eIFNALARMNOTIFCIRCUIT = 116,
+            mnu_NFPAIT_NotificationPriorToAnyTesting = 117,
+            notificationandapprovals = 118,
 
 
 

@@ -391,7 +391,7 @@ namespace  Honeywell.Zenvefen.PKPackage.GUI
             try
             {
                 this.Refresh();
-                Help.ShowHelp(this, CustomerDetail.strStaticHelpFile, HelpNavigator.TopicId, Convert.ToInt32(HelpIdsGUI.HelpID.SaveasTemplate).ToString());
+                Help.ShowHelp(this, CustomerDetail.strStaticHelpFile, HelpNavigator.TopicId, Convert.ToInt32(HelpIds.HelpID.SaveasTemplate).ToString());
             }
             catch (Exception)
             { }

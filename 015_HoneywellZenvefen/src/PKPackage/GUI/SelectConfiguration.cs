@@ -388,7 +388,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
 				// Repaints the form before the help window opens, then shows the topic whose id is
 				// the SelectingConfigurationType value, passed as a decimal string.
 				this.Refresh();
-				Help.ShowHelp(this, CustomerDetail.strStaticHelpFile, HelpNavigator.TopicId,Convert.ToInt32((HelpIdsGUI.HelpID.SelectingConfigurationType)).ToString());
+				Help.ShowHelp(this, CustomerDetail.strStaticHelpFile, HelpNavigator.TopicId,Convert.ToInt32((HelpIds.HelpID.SelectingConfigurationType)).ToString());
 			}
 			catch(Exception ex)
 			{

@@ -238,7 +238,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                     return;
                 }
 
-                Help.ShowHelp(this, CustomerDetail.strStaticHelpFile, HelpNavigator.TopicId, Convert.ToInt32(HelpIdsGUI.HelpID.UploadDownloadConfigData).ToString());
+                Help.ShowHelp(this, CustomerDetail.strStaticHelpFile, HelpNavigator.TopicId, Convert.ToInt32(HelpIds.HelpID.UploadDownloadConfigData).ToString());
             }
             catch (Exception) { }
         }
@@ -260,7 +260,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                 }
 
 
-                Help.ShowHelp(this, CustomerDetail.strStaticHelpFile, HelpNavigator.TopicId, Convert.ToInt32(HelpIdsGUI.HelpID.ConnectionSettings).ToString());
+                Help.ShowHelp(this, CustomerDetail.strStaticHelpFile, HelpNavigator.TopicId, Convert.ToInt32(HelpIds.HelpID.ConnectionSettings).ToString());
 
             }
             catch (Exception) { }
@@ -283,7 +283,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                 }
 
 
-                Help.ShowHelp(this, CustomerDetail.strStaticHelpFile, HelpNavigator.TopicId, Convert.ToInt32(HelpIdsGUI.HelpID.ConnectDisconnecttoFirePanel).ToString());
+                Help.ShowHelp(this, CustomerDetail.strStaticHelpFile, HelpNavigator.TopicId, Convert.ToInt32(HelpIds.HelpID.ConnectDisconnecttoFirePanel).ToString());
 
             }
             catch (Exception) { }
@@ -305,7 +305,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                     return;
                 }
 
-                Help.ShowHelp(this, CustomerDetail.strStaticHelpFile, HelpNavigator.TopicId, Convert.ToInt32(HelpIdsGUI.HelpID.UploadConfigInfofromFirePanel).ToString());
+                Help.ShowHelp(this, CustomerDetail.strStaticHelpFile, HelpNavigator.TopicId, Convert.ToInt32(HelpIds.HelpID.UploadConfigInfofromFirePanel).ToString());
 
             }
             catch (Exception) { }
@@ -328,7 +328,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                 }
 
 
-                Help.ShowHelp(this, CustomerDetail.strStaticHelpFile, HelpNavigator.TopicId, Convert.ToInt32(HelpIdsGUI.HelpID.DownloadConfigDatatoFirePanel).ToString());
+                Help.ShowHelp(this, CustomerDetail.strStaticHelpFile, HelpNavigator.TopicId, Convert.ToInt32(HelpIds.HelpID.DownloadConfigDatatoFirePanel).ToString());
 
             }
             catch (Exception) { }

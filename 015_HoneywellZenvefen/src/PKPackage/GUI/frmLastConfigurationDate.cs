@@ -188,7 +188,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
 				{
 					// The enum value is converted to an int and then to a string, because
 					// HelpNavigator.TopicId takes the topic id as a string parameter.
-					Help.ShowHelp(this, CustomerDetail.strStaticHelpFile, HelpNavigator.TopicId, Convert.ToInt32(HelpIdsGUI.HelpID.Viewing_Last_Configuration_date).ToString());
+					Help.ShowHelp(this, CustomerDetail.strStaticHelpFile, HelpNavigator.TopicId, Convert.ToInt32(HelpIds.HelpID.Viewing_Last_Configuration_date).ToString());
 				}
 			}
 			catch(Exception exp)
