@@ -3,8 +3,6 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
     using System;
     using System.Text;
     using Honeywell.Zenvefen.PKPlus.Panel;
-    using Honeywell.Zenvefen.PKPlus.Constants;
-    using Manager;
 
     /// <summary>
     /// Class to create packets for sending various data to the panel as per the 9050 panel protocol

@@ -1,7 +1,6 @@
 using System;
 using System.Text;
 using Honeywell.Zenvefen.PKPlus.Panel;
-using Honeywell.Zenvefen.Addressable;
 
 namespace Honeywell.Zenvefen.PKPlus.Communication
 {

@@ -6,7 +6,6 @@ using Honeywell.Zenvefen.PKPlus.Panel;
 
 using System.Xml.Serialization;
 using Honeywell.Zenvefen.PKPlus;
-using Honeywell.Zenvefen.PKPlus.Common;
 namespace Honeywell.Zenvefen.PKPlus.Communication
 {
     ///<summary>

@@ -2,7 +2,6 @@ using System;
 using System.Text;
 
 using Honeywell.Zenvefen.PKPlus.Panel;
-using Honeywell.Zenvefen.PKPlus.Admin;
 
 namespace Honeywell.Zenvefen.PKPlus.Communication
 {

@@ -2,10 +2,6 @@ using System;
 using System.Text;
 using System.Xml.XPath;
 using System.Windows.Forms;
-using Honeywell.Zenvefen.CrossCuttingManager;
-using Honeywell.Zenvefen.Entity;
-using Honeywell.Zenvefen.PKPlus.FACP;
-using Honeywell.Zenvefen.UserManagement;
 namespace Honeywell.Zenvefen.PKPlus.Communication
 {
     public class ProtocolManager9050 : ProtocolManager

@@ -2,7 +2,6 @@ using System;
 using System.Configuration;
 using Honeywell.Zenvefen;
 using Honeywell.Zenvefen.PKPlus.Panel;
-using Honeywell.Zenvefen.PKPlus.Device;
 using System.Xml.XPath;
 
 namespace Honeywell.Zenvefen.PKPlus.Communication

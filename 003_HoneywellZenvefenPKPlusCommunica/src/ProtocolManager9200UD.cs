@@ -3,7 +3,6 @@ using System.Text;
 using System.Xml.XPath;
 using Honeywell.Zenvefen.PKPlus.Panel;
 using System.IO;
-using CommonUtils;
 
 namespace Honeywell.Zenvefen.PKPlus.Communication
 {

@@ -6,18 +6,11 @@ using System.Text;
 using System.Windows.Forms;
 using System.Data;
 
-using Honeywell.Zenvefen.Manager;
 using Honeywell.Zenvefen;
 using Honeywell.Zenvefen.PKPlus.Panel;
 using Honeywell.Zenvefen.PKPlus;
-using Honeywell.Zenvefen.PKPlus.Manager;
 using System.Xml.XPath;
 
-using Honeywell.Zenvefen.PKPlus.Common;
-using Honeywell.Zenvefen.PKPlus.Option9200;
-using Honeywell.Zenvefen.AppLog;
-using Honeywell.Zenvefen.PKPlus.DemoMode;
-using Honeywell.AOM.Discovery;
 
 using System.Security.Cryptography;
 

@@ -3,14 +3,14 @@ using System.Text;
 using System.Xml.XPath;
 using System.Windows.Forms;
 using System.Collections;
-using PackageResource;
 using Honeywell.Zenvefen.PKPlus.Panel;
-using Honeywell.Zenvefen.PKPlus.Manager;
 
 namespace Honeywell.Zenvefen.PKPlus.Communication
 {
     public class ProtocolManager9200_6X : ProtocolManager9200_50
     {
+        private int intEventCodeOffset = 0;
+
         #region Public Functions
 
         public override Byte[] createPointProgrammingDataPacket(int intPacketNumber, int PointType, int intPacketNumber1)

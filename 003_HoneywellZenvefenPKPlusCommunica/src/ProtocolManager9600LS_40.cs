@@ -2,7 +2,6 @@ using System;
 using System.Text;
 using System.Xml.XPath;
 using System.Windows.Forms;
-using Honeywell.Zenvefen.PKPlus.Main;
 using Honeywell.Zenvefen.PKPlus.Communication;
 using System.Collections;
 

@@ -1,8 +1,6 @@
 using System;
 using System.Resources;
 using Honeywell.Zenvefen.PKPackage.Panel;
-using Honeywell.Zenvefen.PKPackage.Communication;
-using Honeywell.Zenvefen.PKPackage.Manager;
 
 namespace Honeywell.Zenvefen.PKPackage.CommunicationConventional
 {

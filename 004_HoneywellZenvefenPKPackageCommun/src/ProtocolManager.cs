@@ -2,7 +2,6 @@ using System;
 using System.Text;
 using Honeywell.Zenvefen.PKPackage.Panel;
 using Honeywell.Zenvefen.PKPackage.CommunicationConventional;
-using Honeywell.Zenvefen.PKPackage.General;
 
 namespace Honeywell.Zenvefen.PKPackage.CommunicationConventional
 {

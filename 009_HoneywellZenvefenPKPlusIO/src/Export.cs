@@ -12,6 +12,7 @@ using System.Runtime.Serialization.Formatters.Binary;
 using System.IO;
 using System.IO.Ports;
 using System.Threading;
+using Excel = Microsoft.Office.Interop.Excel;
 
 
 namespace Honeywell.Zenvefen.PKPlus.IO

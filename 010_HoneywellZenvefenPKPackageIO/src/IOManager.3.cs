@@ -1,5 +1,5 @@
 using System;
-using Excel;
+using Excel = Microsoft.Office.Interop.Excel;
 namespace Honeywell.Zenvefen.PKPackage.IO
 {
     public partial class IOManager

@@ -2,6 +2,7 @@ using System;
 using System.Xml.Schema;
 using System.Runtime.InteropServices;
 using Honeywell.Zenvefen.PKPackage.Panel;
+using Excel = Microsoft.Office.Interop.Excel;
 
 namespace Honeywell.Zenvefen.PKPackage.IO
 {

@@ -297,7 +297,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
             int returnVal = 0;
             switch (nPanelType)
             {
-                case (int)ZenveFenAPIs.PanelType.PK9055:
+                case (int)panel_Types.MS_9600:
                     {
                         try
                         {
@@ -331,7 +331,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                         }
                         break;
                     }
-                case (int)ZenveFenAPIs.PanelType.PK9126:
+                case (int)panel_Types.MS_9200:
                     {
                         try
                         {
@@ -364,7 +364,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                         }
                         break;
                     }
-                case (int)ZenveFenAPIs.PanelType.PKMelody:
+                case (int)panel_Types.MS_9050:
                     {
                         try
                         {

@@ -18,7 +18,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
 
                 string strProjectId = "";
 
-                SQLString = "Select * from System1" + strProjectId;
+                string SQLString = "Select * from System1" + strProjectId;
 
                 string connectionStrings = System.Configuration.ConfigurationManager.AppSettings["ConnectionString"] + "Data Source=" + strFileName;
 

@@ -60,8 +60,8 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                             continue;
                         }
 
-                        if (objPanelObject.intRevisionID == (int)PKPLUS.PanelRevision.P2UL ||
-                            objPanelObject.intRevisionID == (int)PKPLUS.PanelRevision.P2NL)
+                        if (objPanelObject.intRevisionID == (int)PanelRevision.P2UL ||
+                            objPanelObject.intRevisionID == (int)PanelRevision.P2NL)
                         {
                             if (currentFeatureMap.strFeatureName == "Secondary Phone Line Supervision")
                             {
@@ -835,15 +835,15 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                             }
                         }
                         if (objPanelObject is Facp9050 ||
-                            objPanelObject.PanelRevisionId == (int)PKPLUS.PanelRevision.P2UL ||
-                            objPanelObject.PanelRevisionId == (int)PKPLUS.PanelRevision.P2NL)
+                            objPanelObject.PanelRevisionId == (int)PanelRevision.P2UL ||
+                            objPanelObject.PanelRevisionId == (int)PanelRevision.P2NL)
                         {
                             if (currentFeatureMap.strFeatureName == "Ann Bus Enabled")
                             {
                                 objPanelObject.systemConfigData.annBus.AnnBusEnable = currentFeatureMap;
                             }
                         }
-                        if (objPanelObject.PanelRevisionId == (int)PKPLUS.PanelRevision.P2UL ||
+                        if (objPanelObject.PanelRevisionId == (int)PanelRevision.P2UL ||
                             objPanelObject is Facp9050)
                         {
                             if (currentFeatureMap.strFeatureName == "Secondary Ann Bus Enabled")
@@ -857,8 +857,8 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
 
 
                     if (objPanelObject is Facp9050 ||
-                        (objPanelObject.PanelRevisionId == (int)PKPLUS.PanelRevision.P2UL ||
-                        objPanelObject.PanelRevisionId == (int)PKPLUS.PanelRevision.P2NL))
+                        (objPanelObject.PanelRevisionId == (int)PanelRevision.P2UL ||
+                        objPanelObject.PanelRevisionId == (int)PanelRevision.P2NL))
                     {
                         if (currentFeatureMap.strGroupDesc == "ANN BUS Printer Options")
                         {
@@ -901,8 +901,8 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                     }
 
                     if (objPanelObject is Facp9050 ||
-                        (objPanelObject.PanelRevisionId == (int)PKPLUS.PanelRevision.P2UL ||
-                         objPanelObject.PanelRevisionId == (int)PKPLUS.PanelRevision.P2NL))
+                        (objPanelObject.PanelRevisionId == (int)PanelRevision.P2UL ||
+                         objPanelObject.PanelRevisionId == (int)PanelRevision.P2NL))
                     {
                         if (currentFeatureMap.strGroupDesc == "ANN 80 Options")
                         {
@@ -934,8 +934,8 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                     }
 
                     if (objPanelObject is Facp9050 ||
-                       (objPanelObject.PanelRevisionId == (int)PKPLUS.PanelRevision.P2UL ||
-                        objPanelObject.PanelRevisionId == (int)PKPLUS.PanelRevision.P2NL))
+                       (objPanelObject.PanelRevisionId == (int)PanelRevision.P2UL ||
+                        objPanelObject.PanelRevisionId == (int)PanelRevision.P2NL))
                     {
                         if (currentFeatureMap.strGroupDesc == "ANN Global Settings")
                         {
@@ -1134,9 +1134,9 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                         }
                     }
 
-                    if (objPanelObject.PanelRevisionId == (int)PKPLUS.PanelRevision.P2NL ||
-                        objPanelObject.PanelRevisionId == (int)PKPLUS.PanelRevision.P1Flex ||
-                        objPanelObject.PanelRevisionId == (int)PKPLUS.PanelRevision.P2UL)
+                    if (objPanelObject.PanelRevisionId == (int)PanelRevision.P2NL ||
+                        objPanelObject.PanelRevisionId == (int)PanelRevision.P1Flex ||
+                        objPanelObject.PanelRevisionId == (int)PanelRevision.P2UL)
                     {
                         if (currentFeatureMap.strGroupDesc == "ANN LED Options")
                         {
@@ -1269,7 +1269,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                 throw ex;
             }
 
-            if (objPanelObject.intRevisionID == (int)PKPLUS.PanelRevision.P1Flex)
+            if (objPanelObject.intRevisionID == (int)PanelRevision.P1Flex)
             {
                 getEventTypeCodesFromDB(objPanelObject.intRevisionID, (int)XMLSelect.Existing, "PrimaryCentralStation", ref objPanelObject);
 
@@ -1281,7 +1281,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
 
                 }
 
-                objPanelObject.intRevisionID = (int)PKPLUS.PanelRevision.P1Flex;
+                objPanelObject.intRevisionID = (int)PanelRevision.P1Flex;
             }
             else
             {

@@ -45,7 +45,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                                 }
                             } 
                         }
-                        else if (objPanelObject.intRevisionID == (int)PanelRevision.SeventyFourSixtyRev || objPanelObject.intRevisionID == (int)PanelRevision.SeventyFourSixtyRevMet) 
+                        else if (objPanelObject.intRevisionID == (int)PanelRevision.P2UL || objPanelObject.intRevisionID == (int)PanelRevision.P2NL) 
                         {
                             if (featureMapDiffDownload_1.strFeatureName == "Secondary Phone Line Supervision")
                             {
@@ -164,7 +164,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                                 }
                             }
                         }
-                        else if (objPanelObject.PanelRevisionId == PanelRevision.SeventyFourSixtyRev || objPanelObject.PanelRevisionId == PanelRevision.SeventyFourSixtyRevMet)
+                        else if (objPanelObject.PanelRevisionId == PanelRevision.P2UL || objPanelObject.PanelRevisionId == PanelRevision.P2NL)
                         {
                             string strFeatureName1 = "NAC1MNSOverride";
                             string strFeatureName2 = "NAC1MNSActivate";
@@ -216,7 +216,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                 }
             }
         }
-        else if (objPanelObject.PanelRevisionId == PanelRevision.SeventyFourSixtyRev || objPanelObject.PanelRevisionId == PanelRevision.SeventyFourSixtyRevMet)
+        else if (objPanelObject.PanelRevisionId == PanelRevision.P2UL || objPanelObject.PanelRevisionId == PanelRevision.P2NL)
         {
             string strFeatureName1 = "NAC2MNSOverride";
             string strFeatureName2 = "NAC2MNSActivate";
@@ -267,7 +267,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                 }
             }
         }
-        else if (objPanelObject.PanelRevisionId == PanelRevision.SeventyFourSixtyRev || objPanelObject.PanelRevisionId == PanelRevision.SeventyFourSixtyRevMet)
+        else if (objPanelObject.PanelRevisionId == PanelRevision.P2UL || objPanelObject.PanelRevisionId == PanelRevision.P2NL)
         {
             string strFeatureName1 = "NAC3MNSOverride";
             string strFeatureName2 = "NAC3MNSActivate";
@@ -318,7 +318,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                 }
             }
         }
-        else if (objPanelObject.PanelRevisionId == PanelRevision.SeventyFourSixtyRev || objPanelObject.PanelRevisionId == PanelRevision.SeventyFourSixtyRevMet)
+        else if (objPanelObject.PanelRevisionId == PanelRevision.P2UL || objPanelObject.PanelRevisionId == PanelRevision.P2NL)
         {
             string strFeatureName1 = "NAC4MNSOverride";
             string strFeatureName2 = "NAC4MNSActivate";
@@ -369,7 +369,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                 }
             }
         }
-        else if (objPanelObject.PanelRevisionId == PanelRevision.SeventyFourSixtyRev || objPanelObject.PanelRevisionId == PanelRevision.SeventyFourSixtyRevMet)
+        else if (objPanelObject.PanelRevisionId == PanelRevision.P2UL || objPanelObject.PanelRevisionId == PanelRevision.P2NL)
         {
 
             if (featureMapDiffDownload_1.strFeatureName == "MNS Override")
@@ -447,7 +447,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
             }
         }
     }
-    if (objPanelObject is Facp9050 || objPanelObject.PanelRevisionId == PanelRevision.SeventyFourSixtyRev || objPanelObject.PanelRevisionId == PanelRevision.SeventyFourSixtyRevMet)
+    if (objPanelObject is Facp9050 || objPanelObject.PanelRevisionId == PanelRevision.P2UL || objPanelObject.PanelRevisionId == PanelRevision.P2NL)
     {
         if (featureMapDiffDownload_1.strGroupDesc == "ANN BUS Printer Options")
         {
@@ -530,7 +530,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
             }
         }
     }
-    if (objPanelObject is Facp9050 || objPanelObject.PanelRevisionId == PanelRevision.SeventyFourSixtyRev || objPanelObject.PanelRevisionId == PanelRevision.SeventyFourSixtyRevMet)
+    if (objPanelObject is Facp9050 || objPanelObject.PanelRevisionId == PanelRevision.P2UL || objPanelObject.PanelRevisionId == PanelRevision.P2NL)
     {
         if (featureMapDiffDownload_1.strGroupDesc == "ANN 80 Options")
         {
@@ -644,7 +644,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
             }
         }
     }
-    if (objPanelObject.PanelRevisionId == PanelRevision.SeventyFourSixtyRev || objPanelObject.PanelRevisionId == PanelRevision.SeventyFourSixtyRevMet)
+    if (objPanelObject.PanelRevisionId == PanelRevision.P2UL || objPanelObject.PanelRevisionId == PanelRevision.P2NL)
     {
         if (featureMapDiffDownload_1.strGroupDesc == "ANN Global Settings")
         {
@@ -718,7 +718,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
             }
         }
     }
-    if (objPanelObject.PanelRevisionId == PanelRevision.SeventyFourSixtyRev || objPanelObject.PanelRevisionId == PanelRevision.SeventyFourSixtyRevMet || objPanelObject.PanelRevisionId == PanelRevision.SeventyFourSixtyRevPlus)
+    if (objPanelObject.PanelRevisionId == PanelRevision.P2UL || objPanelObject.PanelRevisionId == PanelRevision.P2NL || objPanelObject.PanelRevisionId == PanelRevision.P1Flex)
     {
         if (featureMapDiffDownload_1.strGroupDesc == "ANN LED Options")
         {

@@ -211,7 +211,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                 // Emergency Control Functions and Interfaces
                 objFACP.recordOfCompletion.emerCtrlFunActivated.holdOpendoorReleaseingDev.strFeatureName = FACPNFPA.TitleStrings.HoldopendoorReleasingDevice;
                 objFACP.recordOfCompletion.emerCtrlFunActivated.smokeMgmtSmokeCtrl.strFeatureName = FACPNFPA.TitleStrings.SmokeManagement;
-                objFACP.recordOfCompletion.emerCtrlFunActivated.doorUnlocking.strFeatureName = FACPNFPA.TitleStrings.DoorUnlocking;
+                objFACP.recordOfCompletion.emerCtrlFunActivated.doorUnlocking.strFeatureName = FACPNFPA.TitleStrings.DoorUnocking;
                 objFACP.recordOfCompletion.emerCtrlFunActivated.elevatorRecall.strFeatureName = FACPNFPA.TitleStrings.ElevatorRecall;
                 objFACP.recordOfCompletion.emerCtrlFunActivated.otherEmerCtrl.strFeatureName = FACPNFPA.TitleStrings.Other;
                 // System Power Supply Primary

@@ -364,7 +364,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
 
                 objFACP.recordOfCompletion.emerCtrlFunActivated.holdOpendoorReleaseingDev.strFeatureName= FACPNFPA.TitleStrings.HoldopendoorReleasingDevice;
                 objFACP.recordOfCompletion.emerCtrlFunActivated.smokeMgmtSmokeCtrl.strFeatureName= FACPNFPA.TitleStrings.SmokeManagement;
-                objFACP.recordOfCompletion.emerCtrlFunActivated.doorUnlocking.strFeatureName = FACPNFPA.TitleStrings.DoorUnlocking;
+                objFACP.recordOfCompletion.emerCtrlFunActivated.doorUnlocking.strFeatureName = FACPNFPA.TitleStrings.DoorUnocking;
                 objFACP.recordOfCompletion.emerCtrlFunActivated.elevatorRecall.strFeatureName= FACPNFPA.TitleStrings.ElevatorRecall;
                 objFACP.recordOfCompletion.emerCtrlFunActivated.otherEmerCtrl.strFeatureName = FACPNFPA.TitleStrings.Other;
 

@@ -321,6 +321,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             this.Name = "SystemInformation";
             this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "System Information";
+            this.WindowState = FormWindowState.Maximized;
             this.Load += new System.EventHandler(this.SystemInformation_Load);
             this.FormClosing += new FormClosingEventHandler(this.SystemInformation_FormClosing);
             this.DoubleClick += new System.EventHandler(this.SystemInformation_DoubleClick);

@@ -36,24 +36,25 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             this.lblTitle.Text = "System Info -> Communicator Settings -> Central Station";
             this.tblFields.Visible = false;
 
-            this.grpCommunicator = Group("Communicator", 29, 30, 324, 80);
-            this.chkCommunicatorEnabled = Put(this.grpCommunicator, new CheckBox(), "Communicator Enabled", 10, 20);
-            this.label28 = Put(this.grpCommunicator, new Label(), "Panel ID :", 10, 50);
-            this.txtPanelId = Put(this.grpCommunicator, new TextBox(), "", 195, 47);
+            this.chkCommunicatorEnabled = Put(this, new CheckBox(), "Communicator Enabled", 29, 30);
+            this.chkCommunicatorEnabled.Width = 250;
+            this.grpCommunicator = Group("Communicator", 29, 54, 324, 80);
+            this.label27 = Put(this.grpCommunicator, new Label(), "Number of Rings :", 6, 22);
+            this.txtNoOfRings = Put(this.grpCommunicator, new TextBox(), "", 195, 19);
+            Put(this.grpCommunicator, new Label(), "Trouble Call Limit :", 6, 52);
+            this.txtTroubleCallLimit = Put(this.grpCommunicator, new TextBox(), "", 195, 49);
             this.chkReportingEnabled = Put(this, new CheckBox(), "Central Station Reporting Enabled", 363, 30);
             this.chkReportingEnabled.Width = 250;
 
-            this.grpCentralStation = Group("Central Station", 363, 60, 324, 139);
-            this.label27 = Put(this.grpCentralStation, new Label(), "Number of Rings :", 6, 22);
-            this.txtNoOfRings = Put(this.grpCentralStation, new TextBox(), "", 195, 19);
-            Put(this.grpCentralStation, new Label(), "Trouble Call Limit :", 6, 52);
-            this.txtTroubleCallLimit = Put(this.grpCentralStation, new TextBox(), "", 195, 49);
-            Put(this.grpCentralStation, new Label(), "Reporting Style :", 6, 82);
-            this.cmbReportingStyle = Put(this.grpCentralStation, new ComboBox(), "", 150, 79);
-            Put(this.grpCentralStation, new Label(), "Backup Reporting :", 6, 110);
-            this.cmbBackupReporting = Put(this.grpCentralStation, new ComboBox(), "", 150, 107);
+            this.grpCentralStation = Group("Central Station", 363, 54, 324, 139);
+            this.label28 = Put(this.grpCentralStation, new Label(), "Panel ID :", 8, 22);
+            this.txtPanelId = Put(this.grpCentralStation, new TextBox(), "", 195, 19);
+            Put(this.grpCentralStation, new Label(), "Reporting Style :", 6, 52);
+            this.cmbReportingStyle = Put(this.grpCentralStation, new ComboBox(), "", 195, 49);
+            Put(this.grpCentralStation, new Label(), "Backup Reporting :", 6, 82);
+            this.cmbBackupReporting = Put(this.grpCentralStation, new ComboBox(), "", 195, 79);
 
-            this.gbxSecondarySupervision = Group("Secondary Phone Line Supervision", 29, 120, 324, 63);
+            this.gbxSecondarySupervision = Group("Secondary Phone Line Supervision", 29, 140, 324, 63);
             this.radPhoneLineEnabled = Put(this.gbxSecondarySupervision, new RadioButton(), "Enabled", 10, 25);
             this.radPhoneLineDisabled = Put(this.gbxSecondarySupervision, new RadioButton(), "Disabled", 150, 25);
 
@@ -107,7 +108,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             ctrl.Location = new System.Drawing.Point(x, y);
             if (ctrl is Label || ctrl is RadioButton || ctrl is CheckBox)
             {
-                ctrl.Width = 180;
+                ctrl.Width = 135;
             }
             else if (ctrl is TextBox || ctrl is ComboBox)
             {

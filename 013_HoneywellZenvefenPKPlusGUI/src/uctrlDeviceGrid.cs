@@ -1,6 +1,6 @@
 /*
  * Common ground of the "Detectors" and "Modules" pages: a grid of the SLC devices of one loop
- * (installed flag, type, label, five zones and the device options), a search panel that shows only
+ * (enabled flag, type, label, five zones and the device options), a search panel that shows only
  * the devices whose chosen field holds a value, and loop buttons. Each edit is written into the
  * device of deviceConfigData and raises SystemInformation.boolDataChange.
  */
@@ -48,17 +48,24 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             this.grpSearch.Controls.AddRange(new Control[] { this.lDeviceAddress, this.cmbFieldType, this.cmbValue, this.label2, this.cmbLoop, this.btnSearch });
             this.pnlSearch.Controls.Add(this.grpSearch);
 
-            this.pnlLoops = new Panel { Location = new System.Drawing.Point(6, 30), Size = new System.Drawing.Size(235, 122) };
+            this.pnlLoops = new Panel { Size = new System.Drawing.Size(535, 122) };
             this.rdbLoop1 = new RadioButton { Text = "Loop 1", Location = new System.Drawing.Point(33, 30), Checked = true };
             this.rdbLoop2 = new RadioButton { Text = "Loop 2", Location = new System.Drawing.Point(33, 60) };
 
-            this.grpView = new GroupBox { Text = "Devices", Location = new System.Drawing.Point(6, 160), Size = new System.Drawing.Size(780, 380) };
-            this.gridDevices = new DataGridView { Dock = DockStyle.Fill, AllowUserToAddRows = false, AllowUserToDeleteRows = false, RowHeadersVisible = false };
+            this.grpView = new GroupBox { Text = "View", Location = new System.Drawing.Point(6, 30), Size = new System.Drawing.Size(235, 122) };
+            RadioButton radByLoop = new RadioButton { Text = "By Loop", Location = new System.Drawing.Point(15, 30), Checked = true };
+            RadioButton radBySearch = new RadioButton { Text = "Search", Location = new System.Drawing.Point(15, 60) };
+            this.grpView.Controls.Add(radByLoop);
+            this.grpView.Controls.Add(radBySearch);
+            radByLoop.CheckedChanged += delegate { if (radByLoop.Checked) { this.pnlLoops.BringToFront(); this.ShowRows(0, ""); } };
+            radBySearch.CheckedChanged += delegate { if (radBySearch.Checked) this.pnlSearch.BringToFront(); };
+            this.pnlLoops.Location = new System.Drawing.Point(250, 30);
+            this.gridDevices = new DataGridView { Location = new System.Drawing.Point(6, 165), Size = new System.Drawing.Size(900, 420), Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Bottom | AnchorStyles.Right, AllowUserToAddRows = false, AllowUserToDeleteRows = false, RowHeadersVisible = false };
             foreach (string strHeader in new string[] { "Loop", "Address" })
             {
                 this.gridDevices.Columns.Add(new DataGridViewTextBoxColumn { HeaderText = strHeader, ReadOnly = true, Width = 45 });
             }
-            this.gridDevices.Columns.Add(new DataGridViewCheckBoxColumn { HeaderText = "Installed", Width = 55 });
+            this.gridDevices.Columns.Add(new DataGridViewCheckBoxColumn { HeaderText = "Enabled", Width = 55 });
             this.gridDevices.Columns.Add(new DataGridViewComboBoxColumn { HeaderText = "Type", Width = 160 });
             this.gridDevices.Columns.Add(new DataGridViewTextBoxColumn { HeaderText = "Label", Width = 140 });
             for (int i = 1; i <= 5; i++)
@@ -73,8 +80,8 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             this.gridDevices.CurrentCellDirtyStateChanged += delegate { this.gridDevices.CommitEdit(DataGridViewDataErrorContexts.Commit); };
             this.gridDevices.CellValueChanged += this.gridDevices_CellValueChanged;
             this.gridDevices.DataError += delegate(object sender, DataGridViewDataErrorEventArgs e) { e.ThrowException = false; };
-            this.grpView.Controls.Add(this.gridDevices);
-            this.Controls.AddRange(new Control[] { this.pnlSearch, this.pnlLoops, this.grpView });
+            this.Controls.AddRange(new Control[] { this.pnlSearch, this.pnlLoops, this.grpView, this.gridDevices });
+            this.pnlLoops.BringToFront();
 
             this.btnSearch.Click += delegate { this.ShowRows(this.cmbFieldType.SelectedIndex, this.cmbValue.Text); };
             this.rdbLoop1.CheckedChanged += delegate { if (this.rdbLoop1.Checked) this.FillRows(); };
@@ -99,7 +106,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
         public int fillControls(ref FACP objFacp)
         {
             this.objPageFacp = objFacp;
-            this.rdbLoop2.Enabled = !(objFacp is Facp9050);
+            this.rdbLoop2.Enabled = this.Devices(objFacp).Length > iDevicesPerLoop;
             DataGridViewComboBoxColumn colTypes = (DataGridViewComboBoxColumn)this.gridDevices.Columns[colType];
             colTypes.Items.Clear();
             colTypes.Items.Add("");
@@ -118,10 +125,9 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             {
                 Device[] arrDevices = this.Devices(this.objPageFacp);
                 int iFirst = this.rdbLoop2.Checked ? iDevicesPerLoop : 0;
-                int iCount = this.objPageFacp is Facp9050 ? (int)panel_9050_30X.NO_DETECTORS : iDevicesPerLoop;
                 DataGridViewComboBoxColumn colTypes = (DataGridViewComboBoxColumn)this.gridDevices.Columns[colType];
                 this.gridDevices.Rows.Clear();
-                for (int i = iFirst; i < iFirst + iCount && i < arrDevices.Length; i++)
+                for (int i = iFirst; i < iFirst + iDevicesPerLoop && i < arrDevices.Length; i++)
                 {
                     Device udtDevice = arrDevices[i];
                     string strType = DescriptionOf(udtDevice.DeviceTypeDescription, udtDevice.DeviceTypeDescription.strFeatureValueDesc ?? "");

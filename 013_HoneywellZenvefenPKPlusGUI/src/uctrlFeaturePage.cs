@@ -65,8 +65,11 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             lbl.Text = strCaption;
             lbl.AutoSize = true;
             lbl.Anchor = AnchorStyles.Left;
-            this.tblFields.Controls.Add(lbl);
-            this.tblFields.Controls.Add(ctrl);
+            int iRow = this.tblFields.RowStyles.Count;
+            this.tblFields.RowStyles.Add(new RowStyle(SizeType.AutoSize));
+            this.tblFields.RowCount = iRow + 2;
+            this.tblFields.Controls.Add(lbl, 0, iRow);
+            this.tblFields.Controls.Add(ctrl, 1, iRow);
             ctrl.Tag = lbl;
             return ctrl;
         }

@@ -60,7 +60,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 {
                     this.gridVoltages.Rows.Add(arrNames[i], arrVoltages[i].strFeatureValue);
                 }
-                foreach (detectormembers udtDetector in objFacp.detectorSensitivity.udtDetectorSensitivityMembers)
+                foreach (detectormembers udtDetector in objFacp.detectorSensitivity == null ? new detectormembers[0] : objFacp.detectorSensitivity.udtDetectorSensitivityMembers)
                 {
                     if (udtDetector.strDetectorNumber != "")
                     {

@@ -1,7 +1,7 @@
 // Stand-in for System.Data.OleDb.OleDbCommand and OleDbDataAdapter (Microsoft Jet OLE DB): the members the
 // data access layer calls. The Jet SQL that the program sends is turned into SQLite's where the two differ
-// (DELETE * FROM, SET Table.column, #date# literals, @@IDENTITY, a number run into a keyword), and its parameters, marked
-// by ? or @name, are bound in the order they are given, as OLE DB does.
+// (DELETE * FROM, SET Table.column, #date# literals, Yes and No, a number run into a keyword, the names of
+// shared columns), and its parameters, marked by ? or @name, are bound in the order given, as OLE DB does.
 using System.Collections.Generic;
 using System.Globalization;
 using System.Text;
@@ -10,7 +10,7 @@ using Mono.Data.Sqlite;
 
 namespace System.Data.OleDb
 {
-    public class OleDbCommand : IDisposable
+    public class OleDbCommand
     {
         public OleDbCommand(string commandText, OleDbConnection connection)
         {
@@ -32,10 +32,6 @@ namespace System.Data.OleDb
         {
             using (SqliteCommand command = ToSqlite())
                 return command.ExecuteScalar();
-        }
-
-        public void Dispose()
-        {
         }
 
         internal SqliteCommand ToSqlite()
@@ -63,12 +59,6 @@ namespace System.Data.OleDb
                     DateTime date = DateTime.Parse(text.Substring(index + 1, end - index - 1), CultureInfo.CurrentCulture);
                     sql.Append('\'').Append(date.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture)).Append('\'');
                     index = end + 1;
-                }
-                else if (c == '@' && index + 1 < text.Length && text[index + 1] == '@')
-                {
-                    Match identity = Regex.Match(text.Substring(index), @"^@@IDENTITY", RegexOptions.IgnoreCase);
-                    sql.Append(identity.Success ? "last_insert_rowid()" : "@@");
-                    index += identity.Success ? identity.Length : 2;
                 }
                 else if (c == '?' || (c == '@' && index + 1 < text.Length && (char.IsLetterOrDigit(text[index + 1]) || text[index + 1] == '_')))
                 {
@@ -126,6 +116,11 @@ namespace System.Data.OleDb
                 rows = new SqliteDataAdapter(command).Fill(dataSet);
             if (dataSet.Tables.Count > 0)
                 NameSharedColumns(dataSet.Tables[dataSet.Tables.Count - 1]);
+            // SQLite names a column taken out of a parenthesized join column:1, where Jet keeps its name.
+            foreach (DataTable table in dataSet.Tables)
+                foreach (DataColumn column in table.Columns)
+                    if (Regex.IsMatch(column.ColumnName, @":\d+$") && !table.Columns.Contains(column.ColumnName.Remove(column.ColumnName.LastIndexOf(':'))))
+                        column.ColumnName = column.ColumnName.Remove(column.ColumnName.LastIndexOf(':'));
             return rows;
         }
 

@@ -20,30 +20,17 @@ namespace System.Data.OleDb
         {
             ParameterName = name;
             OleDbType = dataType;
+            DbType = dataType == OleDbType.Boolean ? DbType.Boolean : dataType == OleDbType.Integer ? DbType.Int32
+                : dataType == OleDbType.Date ? DbType.DateTime : dataType == OleDbType.VarBinary ? DbType.Binary : DbType.String;
         }
 
         public OleDbType OleDbType { get; set; }
+        public DbType DbType { get; set; }
         public string ParameterName { get; set; }
         public object Value { get; set; }
         public ParameterDirection Direction { get; set; } = ParameterDirection.Input;
         public bool IsNullable { get { return true; } }
         public string SourceColumn { get; set; }
         public DataRowVersion SourceVersion { get; set; } = DataRowVersion.Current;
-
-        public DbType DbType
-        {
-            get
-            {
-                switch (OleDbType)
-                {
-                    case OleDbType.Boolean: return DbType.Boolean;
-                    case OleDbType.Integer: return DbType.Int32;
-                    case OleDbType.Date: return DbType.DateTime;
-                    case OleDbType.VarBinary: return DbType.Binary;
-                    default: return DbType.String;
-                }
-            }
-            set { }
-        }
     }
 }

@@ -1876,5 +1876,86 @@ namespace FACPNFPA {
                 return ResourceManager.GetString("Yes", resourceCulture);
             }
         }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to AHJ over This Property.
+        /// </summary>
+        internal static string AHJOverThisProperty {
+            get {
+                return ResourceManager.GetString("AHJOverThisProperty", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Comments.
+        /// </summary>
+        internal static string Comments {
+            get {
+                return ResourceManager.GetString("Comments", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Contracted Testing Company.
+        /// </summary>
+        internal static string ContractedTestingCompany {
+            get {
+                return ResourceManager.GetString("ContractedTestingCompany", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Documentation of Inspection and Testing Attached.
+        /// </summary>
+        internal static string DocumentationITAttached {
+            get {
+                return ResourceManager.GetString("DocumentationITAttached", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Engine.
+        /// </summary>
+        internal static string Engine {
+            get {
+                return ResourceManager.GetString("Engine", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Functional.
+        /// </summary>
+        internal static string Functional {
+            get {
+                return ResourceManager.GetString("Functional", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Installation Contractor.
+        /// </summary>
+        internal static string InstallationContractor {
+            get {
+                return ResourceManager.GetString("InstallationContractor", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Name of Property Representative.
+        /// </summary>
+        internal static string NameOfPropertyRepresentative {
+            get {
+                return ResourceManager.GetString("NameOfPropertyRepresentative", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Visual.
+        /// </summary>
+        internal static string Visual {
+            get {
+                return ResourceManager.GetString("Visual", resourceCulture);
+            }
+        }
     }
 }

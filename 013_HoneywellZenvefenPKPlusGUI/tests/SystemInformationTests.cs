@@ -1,0 +1,121 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Honeywell.Zenvefen.PKPackage.Data.DataAccess;
+using Honeywell.Zenvefen.PKPackage.GUI;
+using Honeywell.Zenvefen.PKPlus.GUI;
+using Honeywell.Zenvefen.PKPlus.Panel;
+using Xunit;
+
+namespace Zenvefen.Tests
+{
+    // The addressable configuration screen (part 013), opened as the main window opens it: a 9200
+    // revision 6 configuration is stored, shown by SystemInformation and saved by its button.
+    public class SystemInformationTests
+    {
+        const int iCustomerId = 913;
+
+        static SystemInformation OpenScreen()
+        {
+            DataAccessLayerFactory.CreateMissingDatabases();
+            new Manager().fetchMessages(ref CustomerDetail.arlMessages);
+            CustomerDetail.objPanelRevision = new PanelRevisionAddr { intPanelType = 2, strFirmwareVersionID = "40", lngPanelRevisionID = 6, strpanelRevisiontext = "9200UDLS V4" };
+            CustomerDetail.intCustomerIdForConfigure = iCustomerId;
+            CustomerDetail.intCustId = iCustomerId;
+            CustomerDetail.boolReadOnlyConfiguration = false;
+            SystemInformation.boolUploadedFilesExist = false;
+
+            SystemInformation form = new SystemInformation();
+            form.writeMessage("Test Customer", "555-0100", "Saved", iCustomerId, 6);
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
+        static FACP StoredConfiguration()
+        {
+            FACP objFacp = FacpObject.CreatePanelObject(2, 40);
+            objFacp.intRevisionID = 6;
+            Assert.Equal(0, new Manager().FillFACP(iCustomerId, "Saved", ref objFacp));
+            return objFacp;
+        }
+
+        static void StoreConfiguration(string strBanner)
+        {
+            DataAccessLayerFactory.CreateMissingDatabases();
+            FACP objFacp = FacpObject.CreatePanelObject(2, 40);
+            objFacp.intRevisionID = 6;
+            Manager manager = new Manager();
+            Assert.Equal(0, manager.FillFACP(iCustomerId, "Factory Default", ref objFacp));
+            objFacp.systemConfigData.generalSystemSettings.bannerText1.strFeatureValue = strBanner;
+            objFacp.systemConfigData.communicatorSettings.centralStation.noOfRings.strFeatureValue = "7";
+            if (manager.insertConfigurationData(iCustomerId, "Saved", (FACPType)1, null, ref objFacp) == 3)
+            {
+                Assert.Equal(0, manager.updateConfigurationData(iCustomerId, "Saved", ref objFacp));
+            }
+        }
+
+        static T[] All<T>(Control parent) where T : Control
+        {
+            return parent.Controls.Cast<Control>().SelectMany(c => (c is T ? new[] { (T)c } : new T[0]).Concat(All<T>(c))).ToArray();
+        }
+
+        // Presses the affirmative button (Yes or OK) of every message box the save asks.
+        static void SaveAnsweringYes(SystemInformation form)
+        {
+            Timer timer = new Timer { Interval = 200 };
+            timer.Tick += delegate
+            {
+                foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f != form).ToArray())
+                {
+                    Button yes = All<Button>(open).FirstOrDefault(b => b.Text.Replace("&", "") == "Yes" || b.Text == "OK");
+                    if (yes != null) yes.PerformClick();
+                }
+            };
+            timer.Start();
+            All<Button>(form).Single(b => b.Text == "Save To Database").PerformClick();
+            timer.Stop();
+        }
+
+        [Fact]
+        public void A_stored_configuration_is_shown_and_saved_back_unchanged()
+        {
+            StoreConfiguration("FIRE PANEL ONE");
+            SystemInformation form = OpenScreen();
+            try
+            {
+                Assert.Contains(All<TextBox>(form), t => t.Text == "FIRE PANEL ONE");
+                Assert.Contains(All<TextBox>(form), t => t.Text == "7");
+                Assert.False(SystemInformation.boolDataChange);
+                SaveAnsweringYes(form);
+            }
+            finally
+            {
+                form.Dispose();
+            }
+            FACP saved = StoredConfiguration();
+            Assert.Equal("FIRE PANEL ONE", saved.systemConfigData.generalSystemSettings.bannerText1.strFeatureValue);
+            Assert.Equal("7", saved.systemConfigData.communicatorSettings.centralStation.noOfRings.strFeatureValue);
+        }
+
+        [Fact]
+        public void An_edit_on_a_page_reaches_the_saved_configuration()
+        {
+            StoreConfiguration("FIRE PANEL ONE");
+            SystemInformation form = OpenScreen();
+            try
+            {
+                TextBox banner = All<TextBox>(form).First(t => t.Text == "FIRE PANEL ONE");
+                banner.Text = "LOBBY PANEL";
+                Assert.True(SystemInformation.boolDataChange);
+                SaveAnsweringYes(form);
+                Assert.False(SystemInformation.boolDataChange);
+            }
+            finally
+            {
+                form.Dispose();
+            }
+            Assert.Equal("LOBBY PANEL", StoredConfiguration().systemConfigData.generalSystemSettings.bannerText1.strFeatureValue);
+        }
+    }
+}
