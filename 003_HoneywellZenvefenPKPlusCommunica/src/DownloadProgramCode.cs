@@ -20,6 +20,11 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
         SILENCE_TROUBLE = 0X5030,
         POINT_MISC = 0X3021,
         PANEL_RESET = 0X5040,
-        ALARM_SILENCE = 0X5020
+        ALARM_SILENCE = 0X5020,
+        // Conventional panels
+        CUSTOM_NOUN_ADJ_DOWNLOAD = 0X30C0,
+        CLEAR_SECRET_CODE = 0X1070,
+        PASSWORD_UPLOAD = 0X20A0,
+        RESET_PANEL = PANEL_RESET
     }
 }

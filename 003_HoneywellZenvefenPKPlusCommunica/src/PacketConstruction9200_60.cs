@@ -439,7 +439,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                         bIsCloned4_0 = true;
                         bIsOneCharTwoChar = true;
                         udtFACP.systemConfigData.communicatorSettings.primaryCentralStation.communictaionFormat.strFeatureValue = 14.ToString();
-                        iRetVal = panelManager.getEventTypeCodesFromDB(udtFACP.intRevisionID, 1, "PrimaryCentralStation", ref udtFACP);
+                        panelManager.getEventTypeCodesFromDB(udtFACP.intRevisionID, 1, "PrimaryCentralStation", ref udtFACP);
                         iRetVal = createContactIDPacketPrimary(ref byteRequest, ref  udtFACP);
                         if (iRetVal != 0)
                         {
@@ -481,7 +481,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                         }
 
                         udtFACP.systemConfigData.communicatorSettings.secondaryCentralStation.communictaionFormat.strFeatureValue = 14.ToString();
-                        iRetVal = panelManager.getEventTypeCodesFromDB(udtFACP.intRevisionID, 1, "SecondaryCentralStation", ref udtFACP);
+                        panelManager.getEventTypeCodesFromDB(udtFACP.intRevisionID, 1, "SecondaryCentralStation", ref udtFACP);
                         iRetVal = createContactIDPacketSecondary(ref byteRequest, ref  udtFACP);
                         if (iRetVal != 0)
                         {

@@ -25,7 +25,17 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
         DETECTOR_SENSITIVITY_MAINTENANCE_UPLOAD = 0X2150,
         DACT_STATUS_UPLOAD = 0X2160,
         UPLOAD_SUCCESS_RESPONSE = 0x2200,
-        DETECTOR_SENSITIVITY = 0x20E0
+        DETECTOR_SENSITIVITY = 0x20E0,
+        // Conventional panels: history and walk test come in four groups, custom nouns and adjectives apart.
+        HISTORY_UPLOAD1 = 0X2081,
+        HISTORY_UPLOAD2 = 0X2082,
+        HISTORY_UPLOAD3 = 0X2083,
+        HISTORY_UPLOAD4 = 0X2084,
+        WALKTEST_UPLOAD1 = 0X2091,
+        WALKTEST_UPLOAD2 = 0X2092,
+        WALKTEST_UPLOAD3 = 0X2093,
+        WALKTEST_UPLOAD4 = 0X2094,
+        CUSTOM_NOUN_ADJ_UPLOAD = 0X20C0
 
     }
 }

@@ -4,6 +4,9 @@ using System.IO.Ports;
 using System.Collections;
 using System.Diagnostics;
 using Honeywell.Zenvefen.PKPackage.Panel;
+using DownloadProgramCode = Honeywell.Zenvefen.PKPlus.Communication.DownloadProgramCode;
+using InitializeProgramCode = Honeywell.Zenvefen.PKPlus.Communication.InitializeProgramCode;
+using UploadProgramCode = Honeywell.Zenvefen.PKPlus.Communication.UploadProgramCode;
 namespace Honeywell.Zenvefen.PKPackage.CommunicationConventional
 {
 	/// <summary>

@@ -1,3 +1,5 @@
+using STUtil = Honeywell.Zenvefen.PKPlus.Communication.ProtocolManager.STUtil;
+
 namespace Honeywell.Zenvefen.PKPackage.CommunicationConventional
 {
     using Honeywell.Zenvefen.PKPackage;
@@ -990,6 +992,84 @@ namespace Honeywell.Zenvefen.PKPackage.CommunicationConventional
                 strErrorMessage = ex.Message.ToString();
                 return null;
             }
+        }
+
+        /// <summary>
+        /// The secret code as the panel takes it: a digit gives its value, any other character its ASCII code.
+        /// </summary>
+        public byte[] FormSecretCode(string strSecreteCode)
+        {
+            return Utility.ConvertToByteArray(strSecreteCode);
+        }
+
+        /// <summary>
+        /// The time and date set by setDateTime, as ParseTimeDateData reads them back:
+        /// month, day, year of the century, hour, minute, second.
+        /// </summary>
+        public byte[] FormTimeDate()
+        {
+            byte[] bytTimeDate = new byte[6];
+            bytTimeDate[0] = System.Convert.ToByte(SystemDateTimeDownload.Month);
+            bytTimeDate[1] = System.Convert.ToByte(SystemDateTimeDownload.Day);
+            bytTimeDate[2] = System.Convert.ToByte(SystemDateTimeDownload.Year % 100);
+            bytTimeDate[3] = System.Convert.ToByte(SystemDateTimeDownload.Hour);
+            bytTimeDate[4] = System.Convert.ToByte(SystemDateTimeDownload.Minute);
+            bytTimeDate[5] = System.Convert.ToByte(SystemDateTimeDownload.Second);
+            return bytTimeDate;
+        }
+
+        /// <summary>
+        /// The selected custom adjectives and nouns, as the CUSTOM_NOUN_ADJ_UPLOAD case of
+        /// DecodeUploadRxPacket reads them: their counts, then each text padded to 10 characters.
+        /// </summary>
+        public byte[] FormCustomAdjectivesNoun(ref FACP facp)
+        {
+            ASCIIEncoding myAscii = new ASCIIEncoding();
+            System.Collections.ArrayList arrAdjectives = new System.Collections.ArrayList();
+            System.Collections.ArrayList arrNouns = new System.Collections.ArrayList();
+            try
+            {
+                mgr.getSelectedCustomData("adjective", ref arrAdjectives);
+                mgr.getSelectedCustomData("noun", ref arrNouns);
+                byte[] RxPacket = new byte[2 + 10 * (arrAdjectives.Count + arrNouns.Count)];
+                int j = 0;
+                RxPacket[j++] = System.Convert.ToByte(arrAdjectives.Count);
+                RxPacket[j++] = System.Convert.ToByte(arrNouns.Count);
+                foreach (string strCustom in arrAdjectives)
+                {
+                    myAscii.GetBytes(strCustom.PadRight(10).Substring(0, 10), 0, 10, RxPacket, j);
+                    j += 10;
+                }
+                foreach (string strCustom in arrNouns)
+                {
+                    myAscii.GetBytes(strCustom.PadRight(10).Substring(0, 10), 0, 10, RxPacket, j);
+                    j += 10;
+                }
+                return RxPacket;
+            }
+            catch (Exception ex)
+            {
+                strErrorMessage = ex.Message.ToString();
+                return null;
+            }
+        }
+
+        /// <summary>
+        /// The time and date of a history or walk test event, packed by the panel in four bytes,
+        /// most significant first: year of the century (6 bits), month (4), day (5), hour (5),
+        /// minute (6), second (6).
+        /// </summary>
+        public TimeDateData ParseLongWord(byte[] bytLongWord)
+        {
+            uint uLongWord = ((uint)bytLongWord[0] << 24) | ((uint)bytLongWord[1] << 16) | ((uint)bytLongWord[2] << 8) | bytLongWord[3];
+            TimeDateData timeDateData = new TimeDateData();
+            timeDateData.Year.strFeatureValue = ((uLongWord >> 26) & 0x3F).ToString();
+            timeDateData.Month.strFeatureValue = ((uLongWord >> 22) & 0x0F).ToString();
+            timeDateData.Day.strFeatureValue = ((uLongWord >> 17) & 0x1F).ToString();
+            timeDateData.Hour.strFeatureValue = ((uLongWord >> 12) & 0x1F).ToString();
+            timeDateData.Minute.strFeatureValue = ((uLongWord >> 6) & 0x3F).ToString();
+            timeDateData.Seconds.strFeatureValue = (uLongWord & 0x3F).ToString();
+            return timeDateData;
         }
 
         public byte[] FormZone(ref FACP facp)

@@ -2,6 +2,8 @@ using System;
 using System.Text;
 using Honeywell.Zenvefen.PKPackage.Panel;
 using Honeywell.Zenvefen.PKPackage.CommunicationConventional;
+using InitializeProgramCode = Honeywell.Zenvefen.PKPlus.Communication.InitializeProgramCode;
+using UploadProgramCode = Honeywell.Zenvefen.PKPlus.Communication.UploadProgramCode;
 
 namespace Honeywell.Zenvefen.PKPackage.CommunicationConventional
 {
@@ -24,6 +26,14 @@ namespace Honeywell.Zenvefen.PKPackage.CommunicationConventional
         public static bool blnInWalkTest = false;
         static DateTime SystemDateTimeDownload;
         private int communicationformat = 0;
+        /// <summary>1 over a modem, 2 over USB; other values mean a direct serial connection.</summary>
+        public static int intCommModeTest = 0;
+        private bool blnSecreteCodeCleared = false;
+        private bool blnSecreteCodeVerified = false;
+        private bool blnSecreteCodeChanged = false;
+        private bool blnPanelVersionRequested = false;
+        /// <summary>The panel configuration the upload screens read and fill.</summary>
+        public static FACP facp = new FACP();
         #endregion
 
         #region Properties

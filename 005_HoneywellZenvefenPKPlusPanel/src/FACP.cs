@@ -174,7 +174,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                 }
                 else if (value is IList)
                 {
-                    Type item = t.IsArray ? t.GetElementType() : (t.IsGenericType ? t.GetGenericArguments()[0] : typeof(object));
+                    Type item = ItemType(t);
                     w.WriteAttributeString("count", ((IList)value).Count.ToString());
                     foreach (object o in (IList)value)
                     {
@@ -187,6 +187,11 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                 }
             }
             w.WriteEndElement();
+        }
+
+        private static Type ItemType(Type t)
+        {
+            return t.IsArray ? t.GetElementType() : (t.IsGenericType ? t.GetGenericArguments()[0] : typeof(object));
         }
 
         /// <summary>
@@ -244,7 +249,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
             else if (value is IList)
             {
                 IList list = (IList)value;
-                Type item = t.IsArray ? t.GetElementType() : (t.IsGenericType ? t.GetGenericArguments()[0] : typeof(object));
+                Type item = ItemType(t);
                 if (!t.IsArray)
                 {
                     list.Clear();

@@ -33,6 +33,7 @@ namespace Honeywell.Zenvefen.PKPackage.Interfaces
         public IOZone[] getZoneData(int intCustomerID)
         {
             FACP facp = new FACP();
+            facp.intRevisionID = 1; // the conventional panel revision, as the other readers of a configuration set it
             Manager mgrDB = new Manager();
             try
             {

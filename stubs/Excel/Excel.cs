@@ -1,7 +1,7 @@
 // Stand-in for Microsoft Excel driven through Office interop (Microsoft.Office.Interop.Excel), a host
 // program that does not run here. It declares only the members the export code calls. A workbook
 // keeps the values written to its cells; SaveAs writes every sheet to the named file as plain text:
-// a "[sheet name]" line, then one line a row with the cells separated by tabs, then a blank line.
+// a "[sheet name]" line, then one line a row, from row 1, with the cells separated by tabs.
 // Formatting (colours, fonts, alignment, column widths) is accepted and dropped. Like the host, the
 // application runs as a process named Excel, which the calling code finds and ends once it is done.
 using System;
@@ -63,7 +63,8 @@ namespace Microsoft.Office.Interop.Excel
                 {
                     writer.WriteLine("[" + sheet.Name + "]");
                     int intColumns = sheet.Cells.Values.Keys.Select(cell => cell.Item2).DefaultIfEmpty(0).Max();
-                    foreach (int intRow in sheet.Cells.Values.Keys.Select(cell => cell.Item1).Distinct().OrderBy(row => row))
+                    int intRows = sheet.Cells.Values.Keys.Select(cell => cell.Item1).DefaultIfEmpty(0).Max();
+                    for (int intRow = 1; intRow <= intRows; intRow++)
                     {
                         writer.WriteLine(string.Join("\t", Enumerable.Range(1, intColumns).Select(column =>
                         {
@@ -71,7 +72,6 @@ namespace Microsoft.Office.Interop.Excel
                             return sheet.Cells.Values.TryGetValue(Tuple.Create(intRow, column), out value) ? Convert.ToString(value) : "";
                         })));
                     }
-                    writer.WriteLine();
                 }
             }
         }

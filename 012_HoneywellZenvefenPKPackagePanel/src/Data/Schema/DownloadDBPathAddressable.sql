@@ -14,10 +14,13 @@ CREATE TABLE UploadInfo (UploadId INTEGER PRIMARY KEY AUTOINCREMENT, CustomerId 
 CREATE TABLE AppSettings (ToggleFlag BIT, CommPort TEXT, CommMode TEXT);
 CREATE TABLE ConnectionSettings (Id INTEGER PRIMARY KEY, Port TEXT);
 CREATE TABLE UploadTypeMaster (UploadTypeId INTEGER PRIMARY KEY, UploadTypeDescription TEXT);
--- Empty: the upgrade at start (DatabaseUpgrade) then builds the factory default templates.
+-- Empty: the upgrade at start (DatabaseUpgrade) then runs.
 CREATE TABLE VersionInfoAddr (Version TEXT);
 
 INSERT INTO AppSettings (ToggleFlag, CommPort, CommMode) VALUES (0, 'COM1', 'Serial');
 INSERT INTO ConnectionSettings (Id, Port) VALUES (1, 'COM1');
 INSERT INTO UploadTypeMaster VALUES (1, 'SystemStatus'), (2, 'History'), (3, 'WalkTest'), (4, 'PointStatus'),
   (5, 'DetectorSensitivity');
+-- The factory default templates of revisions 5 and 6, which the upgrade at start (DatabaseUpgrade) builds anew.
+INSERT INTO Template (PanelRevisionId, FactoryDefault, TemplateName) VALUES (5, 'Yes', 'Factory Default'),
+  (6, 'Yes', 'Factory Default');

@@ -42,8 +42,8 @@ WITH v(n, d) AS (VALUES
 INSERT INTO Faults SELECT PanelRevisionId, n, d FROM PanelRevisionInfo, v;
 INSERT INTO Messages VALUES (1, 'Fire alarm'), (2, 'Supervisory'), (3, 'Trouble');
 
--- The features of each revision, by category: Value lists text:value;... (the first is the default; a
--- single value is a free entry).
+-- The features of each revision, by category (the 9050 has two NACs): Value lists text:value;... (the
+-- first is the default; a single value is a free entry).
 CREATE TEMP TABLE N (c TEXT, n TEXT);
 INSERT INTO N VALUES ('CentralStation', 'Central station Backup reporting'),
   ('CentralStation', 'Secondary Phone Line Supervision'), ('CentralStation', 'Communicator enabled'),
@@ -137,5 +137,6 @@ INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureName, Value)
       OR n LIKE '%Supervision%' OR n LIKE '%MNS%' OR n LIKE '%Mode' OR n = 'ZoneStatus' OR n LIKE '%Zone 9%'
       THEN 'Disabled:0;Enabled:1'
     ELSE '0' END
-  FROM PanelRevisionInfo, N JOIN FeatureCategory ON FeatureCategoryName = c ORDER BY PanelRevisionId, N.rowid;
+  FROM PanelRevisionInfo, N JOIN FeatureCategory ON FeatureCategoryName = c
+  WHERE NOT (PanelId = 3 AND c IN ('NAC3', 'NAC4')) ORDER BY PanelRevisionId, N.rowid;
 DROP TABLE N;

@@ -1,0 +1,176 @@
+using System.Collections;
+using System.Linq;
+using Honeywell.Zenvefen.PKPackage.Data.DataAccess;
+using Honeywell.Zenvefen.PKPlus.Panel;
+using Xunit;
+
+namespace Zenvefen.Tests
+{
+    // The addressable panel manager (part 011): customers, configurations, templates, comparisons,
+    // NFPA records and the database upgrade, over the program's addressable databases.
+    public class AddressableManagerTests
+    {
+        // A 9600 (revision 5) configuration holding the factory defaults of the fixed database.
+        static FACP FactoryDefaults(Manager manager)
+        {
+            DataAccessLayerFactory.CreateMissingDatabases();
+            FACP facp = FacpObject.CreatePanelObject(1, 40);
+            facp.intRevisionID = 5;
+            Assert.Equal(0, manager.getFeatureValueMap(5));
+            Assert.True(manager.fillFacpWithFactoryDefaults(ref facp));
+            return facp;
+        }
+
+        static int NewCustomer(string strLastName)
+        {
+            Customer customer = new Customer { FirstName = "Ann", LastName = strLastName, PanelType = "636 Point Addressable" };
+            Assert.Equal(0, customer.SaveCustomer());
+            return customer.CustomerID;
+        }
+
+        [Fact]
+        public void A_customer_is_added_updated_found_and_deleted()
+        {
+            DataAccessLayerFactory.CreateMissingDatabases();
+            Customer customer = new Customer { FirstName = "Jo", LastName = "O'Hara", City = "Austin", PanelType = "198 Point Addressable" };
+            Assert.Equal(0, customer.SaveCustomer());
+            int id = customer.CustomerID;
+            Assert.True(id > 0);
+
+            customer.City = "Dallas";
+            Assert.Equal(0, customer.UpdateCustomer(id));
+            Customer found = new Customer();
+            Assert.Equal(0, found.getCustomer(ref found, id));
+            Assert.Equal("O'Hara", found.LastName);
+            Assert.Equal("Dallas", found.City);
+            ArrayList same = new ArrayList();
+            Assert.Equal(0, found.getCustomerBasedOnRevision(ref same, "198"));
+            Assert.Contains(same.Cast<Customer>(), c => c.CustomerID == id);
+
+            Assert.Equal(0, found.DeleteCustomer(id));
+            Assert.Equal(1, found.getCustomer(ref found, id));
+            Assert.Equal(1, found.DeleteCustomer(id));
+            Assert.Equal(1, new Customer().SaveCustomer());
+        }
+
+        [Fact]
+        public void A_saved_configuration_loads_back_equal_and_is_not_saved_twice()
+        {
+            Manager manager = new Manager();
+            FACP facp = FactoryDefaults(manager);
+            int id = NewCustomer("Saved");
+            facp.systemConfigData.generalSystemSettings.bannerText1.strFeatureValue = "NORTH WING";
+            facp.systemConfigData.inputOutput.zone[3].zoneMessage.strFeatureValueDesc = "LOBBY";
+            facp.deviceConfigData.detector[10].CustomLabel.strFeatureValue = "ROOM 10";
+
+            Assert.Equal(0, manager.insertConfigurationData(id, "Saved", FACPType.Configuration, null, ref facp));
+            Assert.Equal(3, manager.insertConfigurationData(id, "Saved", FACPType.Configuration, null, ref facp));
+            Assert.True(manager.configFilesExists(id, "Saved"));
+            Assert.False(manager.configFilesExists(id, "Uploaded"));
+
+            FACP loaded = FacpObject.CreatePanelObject(1, 40);
+            loaded.intRevisionID = 5;
+            Assert.Equal(0, new Manager().FillFACP(id, "Saved", ref loaded));
+            Assert.Equal("NORTH WING", loaded.systemConfigData.generalSystemSettings.bannerText1.strFeatureValue);
+            Assert.Equal("LOBBY", loaded.systemConfigData.inputOutput.zone[3].zoneMessage.strFeatureValueDesc);
+            Assert.Equal("ROOM 10", loaded.deviceConfigData.detector[10].CustomLabel.strFeatureValue);
+            Assert.Equal(facp.systemConfigData.communicatorSettings.centralStation.noOfRings.strFeatureValue,
+                loaded.systemConfigData.communicatorSettings.centralStation.noOfRings.strFeatureValue);
+
+            loaded.systemConfigData.generalSystemSettings.bannerText1.strFeatureValue = "SOUTH WING";
+            Assert.Equal(0, manager.updateConfigurationData(id, "Saved", ref loaded));
+            FACP updated = FacpObject.CreatePanelObject(1, 40);
+            updated.intRevisionID = 5;
+            Assert.Equal(0, manager.FillFACP(id, "Saved", ref updated));
+            Assert.Equal("SOUTH WING", updated.systemConfigData.generalSystemSettings.bannerText1.strFeatureValue);
+        }
+
+        [Fact]
+        public void A_template_is_saved_listed_and_deleted()
+        {
+            Manager manager = new Manager();
+            FACP facp = FactoryDefaults(manager);
+            manager.deleteTemplateData("Mall", 5);
+            facp.systemConfigData.generalSystemSettings.bannerText1.strFeatureValue = "MALL";
+
+            Assert.Equal(0, manager.addTemplateData(0, 5, "Mall", ref facp));
+            Assert.Equal(1, manager.addTemplateData(0, 5, "Mall", ref facp));
+            string[] names = new string[manager.getTemplateCount(5)];
+            Assert.Equal(0, manager.getTemplateNames(ref names, 5));
+            Assert.Contains("Mall", names);
+            FACP loaded = FacpObject.CreatePanelObject(1, 40);
+            loaded.intRevisionID = 5;
+            Assert.Equal(0, manager.FillFACP(0, "Mall", ref loaded));
+            Assert.Equal("MALL", loaded.systemConfigData.generalSystemSettings.bannerText1.strFeatureValue);
+
+            Assert.Equal(0, manager.deleteTemplateData("Mall", 5));
+            Assert.Equal(1, manager.deleteTemplateData("Mall", 5));
+        }
+
+        [Fact]
+        public void Two_configurations_compare_with_one_zone_different_and_equal_settings()
+        {
+            Manager manager = new Manager();
+            FACP first = FactoryDefaults(manager);
+            FACP second = FactoryDefaults(manager);
+            second.systemConfigData.inputOutput.zone[7].zoneMessage.strFeatureValueDesc = "STAIR B";
+
+            ArrayList zones = new ArrayList();
+            Assert.Equal(0, manager.CompareZones(first, second, ref zones));
+            Assert.Equal(2, zones.Count);
+            Assert.Equal("File 1", ((Zones)zones[0]).strFile);
+            Assert.Equal("STAIR B", ((Zones)zones[1]).strZoneMessage);
+            Assert.Equal(first.systemConfigData.inputOutput.zone[7].zoneNumber.ToString(), ((Zones)zones[1]).strZoneNumber);
+
+            ArrayList settings = new ArrayList { "stale" };
+            Assert.Equal((int)FuncCompareSystemConfigurationReturnValues.Success, manager.compareSystemConfiguration(first, second, ref settings));
+            Assert.Empty(settings);
+
+            FACP other = FacpObject.CreatePanelObject(2, 40);
+            other.intRevisionID = 6;
+            Assert.Equal((int)FuncCompareSystemConfigurationReturnValues.Incompatible, manager.compareSystemConfiguration(first, other, ref settings));
+            Assert.Equal(2, manager.CompareZones(first, other, ref zones));
+        }
+
+        [Fact]
+        public void The_nfpa_records_are_stored_and_read_back()
+        {
+            Manager manager = new Manager();
+            FACP facp = FactoryDefaults(manager);
+            int id = NewCustomer("Nfpa");
+            facp.recordOfCompletion.protectedSiteInfn.sitename.strFeatureValue = "Central Library";
+            facp.inspectionTesting.supervisorySignalInitiatingDevice.firePumpPower.quantityDevInstlld.strFeatureValue = "2";
+            Assert.Equal(0, manager.insertConfigurationData(id, "Saved", FACPType.Configuration, null, ref facp));
+
+            FACP read = FacpObject.CreatePanelObject(1, 40);
+            read.intRevisionID = 5;
+            Assert.Equal(0, manager.getROCITDataFromDB(id, FACPType.Configuration, "Saved", ref read));
+            Assert.Equal("Central Library", read.recordOfCompletion.protectedSiteInfn.sitename.strFeatureValue);
+            Assert.Equal("2", read.inspectionTesting.supervisorySignalInitiatingDevice.firePumpPower.quantityDevInstlld.strFeatureValue);
+            Assert.Equal(5, manager.getROCITDataFromDB(id, FACPType.Configuration, "Uploaded", ref read));
+
+            Assert.Equal(0, manager.FillNFPAROC(ref read));
+            Assert.Equal("Site Name ", read.recordOfCompletion.protectedSiteInfn.sitename.strFeatureName);
+            Assert.Equal(0, manager.FillNFPAIT(ref read));
+            Assert.Equal("Visual", read.inspectionTesting.systemTestInspections.controlUnit.visual.strFeatureName);
+        }
+
+        [Fact]
+        public void The_database_upgrade_builds_the_factory_default_templates()
+        {
+            DataAccessLayerFactory.CreateMissingDatabases();
+            Manager manager = new Manager();
+            manager.SetVersionDetails("8.0.0");
+            foreach (int revision in new[] { 5, 6, 4 })
+                manager.deleteTemplateData("Factory Default", revision);
+
+            Assert.Equal(0, manager.InstallationUpgrade(5, 6, 4, "8.0.0"));
+            foreach (int revision in new[] { 5, 6, 4 })
+                Assert.True(manager.DefaultTemplateExists(revision));
+            FACP facp = FacpObject.CreatePanelObject(3, 30);
+            facp.intRevisionID = 4;
+            Assert.Equal(0, manager.FillFACP(0, "Factory Default", ref facp));
+            Assert.False(string.IsNullOrEmpty(facp.systemConfigData.communicatorSettings.centralStation.noOfRings.strFeatureValue));
+        }
+    }
+}
