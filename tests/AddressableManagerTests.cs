@@ -62,6 +62,7 @@ namespace Zenvefen.Tests
             facp.systemConfigData.generalSystemSettings.bannerText1.strFeatureValue = "NORTH WING";
             facp.systemConfigData.inputOutput.zone[3].zoneMessage.strFeatureValueDesc = "LOBBY";
             facp.deviceConfigData.detector[10].CustomLabel.strFeatureValue = "ROOM 10";
+            facp.systemConfigData.communicatorSettings.centralStation.noOfRings.strFeatureValue = "7";
 
             Assert.Equal(0, manager.insertConfigurationData(id, "Saved", FACPType.Configuration, null, ref facp));
             Assert.Equal(3, manager.insertConfigurationData(id, "Saved", FACPType.Configuration, null, ref facp));
@@ -74,8 +75,7 @@ namespace Zenvefen.Tests
             Assert.Equal("NORTH WING", loaded.systemConfigData.generalSystemSettings.bannerText1.strFeatureValue);
             Assert.Equal("LOBBY", loaded.systemConfigData.inputOutput.zone[3].zoneMessage.strFeatureValueDesc);
             Assert.Equal("ROOM 10", loaded.deviceConfigData.detector[10].CustomLabel.strFeatureValue);
-            Assert.Equal(facp.systemConfigData.communicatorSettings.centralStation.noOfRings.strFeatureValue,
-                loaded.systemConfigData.communicatorSettings.centralStation.noOfRings.strFeatureValue);
+            Assert.Equal("07", loaded.systemConfigData.communicatorSettings.centralStation.noOfRings.strFeatureValue);
 
             loaded.systemConfigData.generalSystemSettings.bannerText1.strFeatureValue = "SOUTH WING";
             Assert.Equal(0, manager.updateConfigurationData(id, "Saved", ref loaded));

@@ -94,7 +94,10 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
     public enum FACPType
     {
         Template,
-        Configuration
+        Configuration,
+        // the communication code's and the reports' names for a customer's own configuration
+        Actual = Configuration,
+        Manual = Configuration
     }
 
     //to Serial number and warning string needed for setup project

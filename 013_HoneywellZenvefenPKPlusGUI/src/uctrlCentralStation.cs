@@ -1,10 +1,10 @@
 /*
  * The "Central Station" page of the addressable configuration: the communicator and central
  * station reporting switches, the panel id, rings, trouble call limit, reporting style and backup
- * reporting, the dialing type of both phone lines and the secondary line supervision. FillValues
- * shows the stored values (uctrMS9050CentralStation overrides it); each edit is written back into
- * the panel object and raises SystemInformation.boolDataChange. iChecked tells SystemInformation
- * whether the communicator is enabled, which the primary and secondary station pages need.
+ * reporting, the dialing type of both phone lines and, for revisions 5 and 6, the secondary line
+ * supervision. FillValues shows the stored values (uctrMS9050CentralStation overrides it); each
+ * edit is written back into the panel object and raises SystemInformation.boolDataChange. iChecked
+ * tells SystemInformation whether the communicator is enabled, which the station pages need.
  */
 namespace Honeywell.Zenvefen.PKPlus.GUI
 {
@@ -130,6 +130,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 CentralStation udtCentralStation = objFacp.systemConfigData.communicatorSettings.centralStation;
                 FillChoices(this.cmbReportingStyle, udtCentralStation.reportingStyle);
                 FillChoices(this.cmbBackupReporting, udtCentralStation.csBackupReporting);
+                this.gbxSecondarySupervision.Visible = objFacp.intRevisionID == 5 || objFacp.intRevisionID == 6;
                 return this.FillValues(ref objFacp);
             }
             catch (Exception)

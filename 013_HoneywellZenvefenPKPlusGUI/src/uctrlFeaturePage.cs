@@ -37,7 +37,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
         /// <summary>The rows of captioned controls.</summary>
         protected TableLayoutPanel tblFields;
 
-        private readonly List<Action> lstLoaders = new List<Action>();
+        private readonly List<KeyValuePair<Control, Action>> lstLoaders = new List<KeyValuePair<Control, Action>>();
 
         public uctrlFeaturePage()
         {
@@ -64,9 +64,19 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             Label lbl = new Label();
             lbl.Text = strCaption;
             lbl.AutoSize = true;
-            lbl.Anchor = AnchorStyles.Left;
-            int iRow = this.tblFields.RowStyles.Count;
-            this.tblFields.RowStyles.Add(new RowStyle(SizeType.AutoSize));
+            lbl.Anchor = AnchorStyles.Left | AnchorStyles.Top;
+            lbl.Margin = new Padding(3, 6, 3, 3);
+            // The last row is an empty filler taking the free space, so the rows keep their size.
+            int iRow = Math.Max(this.tblFields.RowStyles.Count - 1, 0);
+            if (this.tblFields.RowStyles.Count > iRow)
+            {
+                this.tblFields.RowStyles[iRow] = new RowStyle(SizeType.AutoSize);
+            }
+            else
+            {
+                this.tblFields.RowStyles.Add(new RowStyle(SizeType.AutoSize));
+            }
+            this.tblFields.RowStyles.Add(new RowStyle(SizeType.Percent, 100F));
             this.tblFields.RowCount = iRow + 2;
             this.tblFields.Controls.Add(lbl, 0, iRow);
             this.tblFields.Controls.Add(ctrl, 1, iRow);
@@ -89,7 +99,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
         /// <summary>Binds an existing combo box to a feature.</summary>
         protected void BindCombo(ComboBox cmb, FeatureGetter get, FeatureSetter set)
         {
-            this.lstLoaders.Add(delegate
+            this.AddLoader(cmb, delegate
             {
                 FeatureMap udtFeature = get(this.objPageFacp);
                 cmb.Items.Clear();
@@ -142,7 +152,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
         /// <summary>Binds an existing text box to a feature.</summary>
         protected void BindText(TextBox txt, FeatureGetter get, FeatureSetter set)
         {
-            this.lstLoaders.Add(delegate { txt.Text = get(this.objPageFacp).strFeatureValue; });
+            this.AddLoader(txt, delegate { txt.Text = get(this.objPageFacp).strFeatureValue; });
             txt.TextChanged += delegate
             {
                 FeatureMap udtFeature = get(this.objPageFacp);
@@ -163,7 +173,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
         /// <summary>Binds an existing check box to a feature ("1" checked, "0" not).</summary>
         protected void BindCheck(CheckBox chk, FeatureGetter get, FeatureSetter set)
         {
-            this.lstLoaders.Add(delegate { chk.Checked = get(this.objPageFacp).strFeatureValue == "1"; });
+            this.AddLoader(chk, delegate { chk.Checked = get(this.objPageFacp).strFeatureValue == "1"; });
             chk.CheckedChanged += delegate
             {
                 FeatureMap udtFeature = get(this.objPageFacp);
@@ -179,7 +189,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
         /// </summary>
         protected void BindRadios(FeatureGetter get, FeatureSetter set, RadioButton[] arrRadios, string[] arrValues)
         {
-            this.lstLoaders.Add(delegate
+            this.AddLoader(arrRadios[0].Parent ?? arrRadios[0], delegate
             {
                 string strValue = get(this.objPageFacp).strFeatureValue;
                 for (int i = 0; i < arrRadios.Length; i++)
@@ -205,8 +215,14 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             }
         }
 
+        private void AddLoader(Control ctrl, Action load)
+        {
+            this.lstLoaders.Add(new KeyValuePair<Control, Action>(ctrl, load));
+        }
+
         /// <summary>
-        /// Shows the stored values of every bound control of the page.
+        /// Shows the stored values of every bound control of the page. A control whose feature
+        /// the panel object doesn't have (its part of the model is absent) is disabled.
         /// </summary>
         protected int LoadFeatures(FACP objFacp)
         {
@@ -214,15 +230,18 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             this.bLoading = true;
             try
             {
-                foreach (Action load in this.lstLoaders)
+                foreach (KeyValuePair<Control, Action> loader in this.lstLoaders)
                 {
-                    load();
+                    try
+                    {
+                        loader.Value();
+                    }
+                    catch (NullReferenceException)
+                    {
+                        loader.Key.Enabled = false;
+                    }
                 }
                 return 0;
-            }
-            catch (Exception)
-            {
-                return -1;
             }
             finally
             {

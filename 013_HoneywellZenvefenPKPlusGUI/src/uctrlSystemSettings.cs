@@ -101,8 +101,8 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
         /// </summary>
         public int FillControls(ref FACP objFacp)
         {
-            this.chkLiteConnect.Enabled = objFacp is Facp9200;
             int iStatus = this.LoadFeatures(objFacp);
+            this.chkLiteConnect.Enabled = objFacp is Facp9200;
             bCanadianOption = this.chkCanadianOption.Checked;
             this.grpPrinterBaud.Enabled = this.grpPcPrinter.Enabled && this.PrinterValue() != "2";
             return iStatus;

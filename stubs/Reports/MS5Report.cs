@@ -4,10 +4,6 @@
  * text listing of every value it read, one "element: value" line each. Only the members the
  * program calls are here.
  */
-using System.IO;
-using System.Text;
-using System.Xml;
-
 namespace MS5Report
 {
     public static class MS5ReportLib
@@ -18,28 +14,25 @@ namespace MS5Report
         /// </summary>
         public static bool GenerateReportForUploadDownload(string strXmlFile, string strOutputFile, int nReportType)
         {
-            try
-            {
-                XmlDocument doc = new XmlDocument();
-                doc.Load(strXmlFile);
-                StringBuilder report = new StringBuilder();
-                report.AppendLine("Report type: " + nReportType);
-                foreach (XmlNode node in doc.SelectNodes("//*[not(*)]"))
-                {
-                    if (node.InnerText.Length > 0)
-                        report.AppendLine(node.Name + ": " + node.InnerText);
-                }
-                File.WriteAllText(strOutputFile, report.ToString());
-                return true;
-            }
-            catch (IOException)
-            {
-                return false;
-            }
-            catch (XmlException)
-            {
-                return false;
-            }
+            return ReportStandIn.ReportListing.Write(strXmlFile, strOutputFile, "Report type: " + nReportType);
+        }
+
+        /// <summary>Writes the configuration report of strXmlFile into strOutputFile.</summary>
+        public static bool GenerateReport(string strXmlFile, string strOutputFile)
+        {
+            return ReportStandIn.ReportListing.Write(strXmlFile, strOutputFile, "Configuration report");
+        }
+
+        /// <summary>Writes the zone and event code map of strXmlFile into strOutputFile.</summary>
+        public static bool GenerateReportZoneEventCodMap(string strXmlFile, string strOutputFile)
+        {
+            return ReportStandIn.ReportListing.Write(strXmlFile, strOutputFile, "Zone and event code map");
+        }
+
+        /// <summary>Writes the differences between two configurations held in strXmlFile into strOutputFile.</summary>
+        public static bool GenerateReportDifference(string strXmlFile, string strOutputFile)
+        {
+            return ReportStandIn.ReportListing.Write(strXmlFile, strOutputFile, "Difference in configuration");
         }
     }
 }

@@ -25,7 +25,7 @@ INSERT INTO PanelInfo VALUES (1, '9600'), (2, '9200'), (3, '9050');
 INSERT INTO PanelRevisionInfo VALUES (5, 1, '40', '636 Point Addressable', '9600'),
   (6, 2, '40', '198 Point Addressable', '9200'), (4, 3, '30', '50 Point Addressable', '9050');
 -- Device types (DeviceType 0 a detector, 1 a module; InputOrOutputType 0 an input, 1 an output), zone types,
--- event codes, faults and messages of each revision.
+-- event codes and faults of each revision.
 WITH v(code, d, t, io) AS (VALUES
   (0, 'Photo', 0, 0), (1, 'Ion', 0, 0), (2, 'Heat', 0, 0), (3, 'Beam', 0, 0), (16, 'Monitor', 1, 0),
   (17, 'Pull Station', 1, 0), (18, 'Waterflow', 1, 0), (32, 'Control', 1, 1), (33, 'Relay', 1, 1))
@@ -40,7 +40,34 @@ INSERT INTO EventCodes SELECT PanelRevisionId, d, cid, sa, sr, '0', '0', '00', '
 WITH v(n, d) AS (VALUES
   (1, 'AC Loss'), (2, 'Low Battery'), (3, 'Ground Fault'), (4, 'Loop Fault'))
 INSERT INTO Faults SELECT PanelRevisionId, n, d FROM PanelRevisionInfo, v;
-INSERT INTO Messages VALUES (1, 'Fire alarm'), (2, 'Supervisory'), (3, 'Trouble');
+-- The texts the screens show, by number: every number up to the last is a row.
+WITH RECURSIVE n(i) AS (SELECT 0 UNION ALL SELECT i + 1 FROM n WHERE i < 189) INSERT INTO Messages SELECT i, '' FROM n;
+INSERT OR REPLACE INTO Messages VALUES (0, 'The configuration could not be loaded.'), (1, 'PS-Tools'), (2, 'Configuration Error'),
+  (9, 'Please select a customer.'), (10, 'Export'),
+  (11, 'Do you want to delete the customer record from the database?'), (12, 'Delete Customer'),
+  (13, 'The customer has been deleted.'), (14, 'Delete Customer'),
+  (15, 'The customer was not found and could not be deleted.'), (16, 'Delete Customer'),
+  (17, 'An error occurred while deleting the customer.'), (18, 'Delete Customer'), (19, 'Configure'),
+  (47, 'Please select a customer.'), (48, 'Compare Configurations'),
+  (49, 'Please select a configuration of each customer.'), (50, 'Compare Configurations'),
+  (51, 'Please select two configurations to compare.'), (52, 'Please select two different configurations.'),
+  (56, 'The customer was not found in the customer table.'), (60, 'Select Configuration'),
+  (88, 'Save Configuration'), (89, 'The configuration could not be loaded.'), (90, 'Load Configuration'),
+  (91, 'The selected configuration could not be loaded.'), (92, 'Load Configuration'),
+  (93, 'The NFPA forms of the configuration could not be loaded.'),
+  (94, 'Please select a central station option.'), (96, 'Do you want to save the configuration?'),
+  (97, 'The configuration has been saved.'), (98, 'A saved configuration already exists.'),
+  (99, 'Do you want to replace it?'), (100, 'The configuration could not be saved.'),
+  (129, 'Enter the central station phone number.'), (130, 'Select the communication format.'),
+  (131, 'Enter the central station account code.'), (132, 'Select the test time interval.'),
+  (133, 'Enter the test start time (HHMM).'), (134, 'Select the phone line used for this central station.'),
+  (135, 'Edit the event codes reported to this central station.'), (136, 'The call-back telephone number,'),
+  (138, 'the central station account number'), (140, 'and the event codes are user editable.'),
+  (141, 'For the 198 point panel these values must meet the limits stated in the help file;'),
+  (142, 'for the 636 point panel no limits apply.'), (143, 'Press F1 for help.'),
+  (177, 'Lite Connect settings of the panel.'), (178, 'No uploaded data exists for this customer.'),
+  (185, 'Select the test start time.'), (187, 'Simulation of the panel''s configuration.'),
+  (188, 'Troubleshooting data of the panel.'), (189, 'Upload data from the panel to view it here.');
 
 -- The features of each revision, by category (the 9050 has two NACs): Value lists text:value;... (the
 -- first is the default; a single value is a free entry).
@@ -129,7 +156,8 @@ INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureName, Value)
     WHEN n = 'Adjectives' THEN 'North;South;East;West;Upper;Lower;Front;Rear;Main;Second'
     WHEN n = 'Nouns' THEN 'Lobby;Hallway;Office;Stairway;Basement;Attic;Kitchen;Garage;Elevator;Corridor'
     WHEN n = 'ZoneTypeDescription' THEN 'Fire:8;Pull Station:1;Waterflow:2;Waterflow NS:3;Combo:4;Supervisory:10;AR Supervisory:11;Tamper:9;Process Mon:15;Medical Alert:12;Hazard Alert:13;Tornado Alert:14'
-    WHEN n = 'communication format' THEN 'ADEMCO CONTACT ID:2;SIA DCS 20:1;SIA DCS 8:0'
+    WHEN n = 'communication format' THEN 'ADEMCO CONTACT ID:14;SIA DCS 20:1;SIA DCS 8:0'
+    WHEN n = 'Test start time' THEN '0000'
     WHEN n LIKE '%Phone number%' OR n LIKE '%Beeper%' OR n LIKE '%Account%' OR n LIKE '%Password%'
       OR n LIKE 'Banner Text%' OR n LIKE 'Service Terminal%' OR n LIKE '%Identification%' THEN ''
     WHEN n LIKE '%Enable%' OR n LIKE '%Installed%' OR n LIKE '%Silence%' OR n LIKE '%Inhibit%'

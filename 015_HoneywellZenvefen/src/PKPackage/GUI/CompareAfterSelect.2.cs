@@ -220,7 +220,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                     {
                         #region FirstCustomerAtrributes
                         intResult = udtManager.getData(CompareFiles.intCustIdForFirstCustomer,
-                           Honeywell.Zenvefen.PKPackage.Panel.FACPType.StandAlone, CompareFiles.strFirstCustomerConfiguration, out udtObjectOne);
+                           Honeywell.Zenvefen.PKPackage.Panel.FACPType.StandAlone, CompareFiles.strFirstCustomerConfiguration, ref udtObjectOne);
 
                         if (intResult != 0)
                         {
@@ -237,7 +237,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                         #region FirstCustomerAtrributes
                         intResult = udtManager.getData(CompareFiles.intCustIdForFirstCustomer,
                             Honeywell.Zenvefen.PKPackage.Panel.FACPType.SMFACP, CompareFiles.strFirstCustomerConfiguration,
-                            out udtObjectOne);
+                            ref udtObjectOne);
                         // Numbers relays 0 to 9 with feature values "6" to "15" and descriptions
                         // "Input Zone 1" to "Input Zone 10"; for example c = 3 gives "9" and
                         // "Input Zone 4". This happens before intResult is checked.
@@ -269,7 +269,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                     {
                         #region SecondCustomerAttributes
                         intResult = udtManager.getData(CompareFiles.intCustIdForSecondCustomer,
-                            Honeywell.Zenvefen.PKPackage.Panel.FACPType.StandAlone, CompareFiles.strSecondCustomerConfiguration, out udtObjectTwo);
+                            Honeywell.Zenvefen.PKPackage.Panel.FACPType.StandAlone, CompareFiles.strSecondCustomerConfiguration, ref udtObjectTwo);
 
                         if (intResult != 0)
                         {
@@ -283,7 +283,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                     {
                         #region SecondCustomerAttributes
                         intResult = udtManager.getData(CompareFiles.intCustIdForSecondCustomer,
-                           Honeywell.Zenvefen.PKPackage.Panel.FACPType.SMFACP, CompareFiles.strSecondCustomerConfiguration, out udtObjectTwo);
+                           Honeywell.Zenvefen.PKPackage.Panel.FACPType.SMFACP, CompareFiles.strSecondCustomerConfiguration, ref udtObjectTwo);
 
                         // The same relay numbering as for the first side: values "6" to "15",
                         // zones 1 to 10.

@@ -2,14 +2,11 @@ using System;
 using System.Windows.Forms;
 
 using System.Drawing;
-using Honeywell.Zenvefen.PKPackage.ImportExport;
 
-using Honeywell.Zenvefen.PKPackage.UpgradePKData;
 
 
 using Honeywell.Zenvefen.PKPackage.Panel;
 
-using Honeywell.Zenvefen.PKPackage.Manager;
 namespace Honeywell.Zenvefen.PKPackage.GUI
 {
     public partial class CompareAfterSelect : Form

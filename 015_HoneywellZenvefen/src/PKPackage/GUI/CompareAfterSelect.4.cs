@@ -2,10 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 
-using Honeywell.Zenvefen.PK8000Plus_ProgBasic.GUI;
-using Honeywell.Zenvefen.PKPackage.Communicate;
 using Honeywell.Zenvefen.PKPackage.Panel;
-using Honeywell.Zenvefen.Comm;
 using System.Reflection;
 using Honeywell.Zenvefen.PKPackage;
 

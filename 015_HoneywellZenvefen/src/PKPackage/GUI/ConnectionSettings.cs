@@ -22,7 +22,6 @@ using System.Windows.Forms;
 using System.Collections;
 
 using Honeywell.Zenvefen.PKPackage.IO;
-using USBAccess = Honeywell.Zenvefen.PKPackage.Panel.USBAccess;
 using PanelSecurity = Honeywell.Zenvefen.PKPlus.Panel.Security;
 using Honeywell.Zenvefen.PKPackage.CommunicationConventional;
 using Honeywell.Zenvefen.PKPackage.Panel;

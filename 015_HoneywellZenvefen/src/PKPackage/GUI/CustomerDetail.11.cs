@@ -14,8 +14,6 @@ using System;
 using System.Windows.Forms;
 using System.IO;
 using Honeywell.Zenvefen.PKPackage.Panel;
-using Honeywell.Zenvefen.PKPackage.Communication;
-using Honeywell.Zenvefen.Portability;
 
 namespace Honeywell.Zenvefen.PKPackage.GUI
 {
@@ -57,7 +55,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                     // Forces the label and progress bar to paint now. The work that follows blocks
                     // the UI thread, so nothing else would be drawn until the method ends.
                     this.Refresh();
-                    Honeywell.Zenvefen.PKPackage.Panel.Report udtInTransferControl = new Report();
+                    Report udtInTransferControl = new Report();
                     int intCustId = 0;
                     // Takes the row of the first selected cell. If nothing is selected,
                     // SelectedCells[0] throws, and the general catch below shows the failure
@@ -248,7 +246,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                     progressBarMS5.Value = 0;
                     string strDateAndTimeOfSavedConfigOrLive = "";
                     this.Refresh();
-                    Honeywell.Zenvefen.PKPackage.Panel.Report udtInTransferControl = new Report();
+                    Report udtInTransferControl = new Report();
                     int intCustId = 0;
                     // With no selected cell this index throws, and the general catch reports it.
                     int intSelectedRowIndexGrid = gridCustomer.SelectedCells[0].RowIndex;
@@ -424,8 +422,8 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                     // Repaints the form so the wait message shows before the blocking lookup and
                     // generation begin.
                     this.Refresh();
-                    Honeywell.Zenvefen.PKPackage.Panel.Report udtInTransferControl = 
-                        new Honeywell.Zenvefen.PKPackage.Panel.Report();
+                    Report udtInTransferControl = 
+                        new Report();
                     int intCustId = 0;
                     // A missing selection or non-numeric ColCustomerId makes these lines throw
                     // into the general catch below.
@@ -670,7 +668,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
 
                     // Paints the wait message and the empty bar before the blocking work starts.
                     this.Refresh();
-                    Honeywell.Zenvefen.PKPackage.Panel.Report udtInTransferControl = new Honeywell.Zenvefen.PKPackage.Panel.Report();
+                    Report udtInTransferControl = new Report();
                     int intCustId = 0;
                     int intSelectedRowIndexGrid = gridCustomer.SelectedCells[0].RowIndex;
 

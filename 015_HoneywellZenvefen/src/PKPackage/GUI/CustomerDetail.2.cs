@@ -18,12 +18,9 @@ using System.IO;
 using System.Windows.Forms;
 using MS5Report;
 using Honeywell.Zenvefen.PKPackage.Panel;
-using Honeywell.Zenvefen.PKPackage.Common;
 using Honeywell.Zenvefen.PKPackage.GUI;
 using Honeywell.Zenvefen.PKPlus.Panel;
-using Honeywell.Zenvefen.PKPlus.Common;
 using System.Data.SqlClient;
-using DataAccess;
 
 #endregion
 

@@ -10,9 +10,7 @@ using Honeywell.Zenvefen.PKPackage.Panel;
 using Honeywell.Zenvefen.PKPackage.IO;
 using Honeywell.Zenvefen;
 
-using Honeywell.Zenvefen.PKPackage.Reports;
 using Honeywell.Zenvefen.PKPackage.GUI;
-using Honeywell.Zenvefen.PKPackage.PanelConfiguration;
 #endregion
 
 namespace Honeywell.Zenvefen.PKPackage.GUI

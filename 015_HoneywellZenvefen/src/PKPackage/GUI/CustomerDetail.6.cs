@@ -4,7 +4,6 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
 	using System.Windows.Forms;
 	using System.Data.OleDb;
 	using System.IO;
-	using Honeywell.Zenvefen.PKPackage.Report;
     using Honeywell.Zenvefen.PKPackage.IO;
 	
 
@@ -71,7 +70,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                         objFacp.objUploadFlags.bIsSavedConfig = false;
                     }
 
-                    int intUploadStatus = objManager.CheckUploadDatStatus(intCustId, out objUploadFlags);
+                    int intUploadStatus = objManager.CheckUploadDatStatus(intCustId, ref objUploadFlags);
                     if (iType == 1)
                     {
                         if (objUploadFlags.blnHistoryData == true || objUploadFlags.blnSystemStatusData == true || objUploadFlags.blnTimeData == true || objUploadFlags.blnVoltageData == true || objUploadFlags.blnWalkTestData == true || blnSavedConfig == true)

@@ -8,7 +8,6 @@ using Honeywell.Zenvefen.PKPackage.Panel;
 using PkPlusIO = Honeywell.Zenvefen.PKPlus.IO;
 using PkPlusPanel = Honeywell.Zenvefen.PKPlus.Panel;
 using PkPlusReport = Honeywell.Zenvefen.PKPlus.Report;
-using Honeywell.Zenvefen.PKPackage.Reports;
 
 namespace Honeywell.Zenvefen.PKPackage.GUI
 {

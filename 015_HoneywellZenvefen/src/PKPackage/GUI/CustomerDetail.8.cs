@@ -2,12 +2,7 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using System.Windows.Forms.VisualStyles;
-using Honeywell.Zenvefen.PKPackage.Properties;
-using Honeywell.Zenvefen.PkPackage.PSTools.Admin;
 
-using Honeywell.Zenvefen.PKPackage.Database;
-using Honeywell.Zenvefen.PKPackage.Reports;
-using Honeywell.Zenvefen.PkPackage.BusinessEntities.App;
 
 namespace Honeywell.Zenvefen.PKPackage.GUI
 {

@@ -1,21 +1,14 @@
 using System;
 using System.Windows.Forms;
 using Microsoft.Win32;
-using Honeywell.Zenvefen.PKPackage.Network;
 using Honeywell.Zenvefen.PKPackage.IO;
 using System.IO;
 using System.Configuration;
 using System.Data;
-using Honeywell.Zenvefen.PKPackage.GUI.Report;
 using Honeywell.Zenvefen.PKPackage.Panel;
 using Honeywell.Zenvefen.PKPlus.Panel;
-using Honeywell.Zenvefen.PKPlus.GUI.Report;
-using Honeywell.Zenvefen.PKPackage.Manager;
 using System.ComponentModel;
 using System.Text;
-using Honeywell.Zenvefen.PKPackage.Diagnostic;
-using Honeywell.Zenvefen.PKPackage.NFPA;
-using Honeywell.Zenvefen.PKPackage.Manager.Panel;
 
 namespace Honeywell.Zenvefen.PKPackage.GUI
 {

@@ -4,20 +4,9 @@ using System.Data;
 using System.IO.Ports;
 using System.Resources;
 using System.Windows.Forms;
-using Report;
-using Honeywell.Zenvefen.PKPackage.BLL.Validation;
-using Honeywell.Zenvefen.PKPackage.PkPlusReures.CsTypes;
-using Honeywell.Zenvefen.PKPackage.Comm.ModemCommunication;
-using Communication;
-using PanelApplication.iFAC.FACPPointConfigurationDetail;
-using PanelApplication.iFAC.FACPHistoryPoints;
 using System.Data.SqlClient;
 using System.Data.OleDb;
 using Microsoft.Win32;
-using Honeywell.Zenvefen.PKPackage.CommDLL;
-using CommunicationConventional;
-using Honeywell.Zenvefen.PKPackage.PkPlusReures.MessageConfigurationTypes;
-using Honeywell.Zenvefen.PKPackage.Utilities;
 using Honeywell.Zenvefen.PKPackage.Data.DataAccess;
 
 namespace Honeywell.Zenvefen.PKPackage.GUI

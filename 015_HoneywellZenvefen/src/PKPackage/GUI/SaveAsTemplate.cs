@@ -2,13 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 using Honeywell.Zenvefen.PKPackage.Panel;
-using Honeywell.ZenveFen;
-using Honeywell.ZenveFen.Analytics;
-using Honeywell.ZenveFen.InformationHandler;
-using Honeywell.ZenveFen.InformationHandlerEventArgs;
 using Honeywell.Zenvefen.PKPackage.IO;
-using Honeywell.Zenvefen.PKPackage.Localization;
-using Honeywell.ZenveFen.Localization;
 
 
 using System.ComponentModel;

@@ -13,10 +13,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Honeywell.Zenvefen.PKPackage.Panel;
-using Honeywell.Zenvefen.PKPackage.Entity;
-using Honeywell.Zenvefen.PKPlus.Entity;
 using Honeywell.Zenvefen.PKPlus.Panel;
-using Honeywell.Zenvefen.PKPlus.ReportGenerator; 
 
 namespace Honeywell.Zenvefen.PKPackage.GUI
 {

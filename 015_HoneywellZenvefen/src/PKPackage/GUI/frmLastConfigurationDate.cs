@@ -10,7 +10,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.ComponentModel;
 using System.Configuration;
-using Honeywell.Zenvefen.PKPlus.Comman;
 
 namespace Honeywell.Zenvefen.PKPackage.GUI
 {

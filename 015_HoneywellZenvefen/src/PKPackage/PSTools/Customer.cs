@@ -1,6 +1,5 @@
 using System.Data.SqlClient;
 using System.Windows.Forms;
-using Honeywell.Zenvefen.PKPackage.Database;
 
 namespace Honeywell.Zenvefen.PkPackage.PSTools
 {
