@@ -1,7 +1,9 @@
 extern alias Zenvefen;
+using System.Collections;
 using System.Configuration;
 using System.Data;
 using System.IO;
+using System.Linq;
 using Honeywell.Zenvefen.PKPackage.Data.DataAccess;
 using Zenvefen::System.Data.OleDb;
 using Xunit;
@@ -27,6 +29,9 @@ namespace Zenvefen.Tests
             Assert.Equal(0, read.getCustomer(ref read, customer.CustomerID));
             Assert.Equal("O'Neil", read.LastName);
             Assert.Equal("5/10 Zones Conv.", read.PanelType);
+            ArrayList listed = new ArrayList();
+            Assert.Equal(0, read.getCustomer(ref listed));
+            Assert.Contains(listed.Cast<Honeywell.Zenvefen.PKPackage.Panel.Customer>(), c => c.CustomerID == customer.CustomerID);
             string phone = "5559876";
             Assert.Equal(0, read.setPanelPhoneNo(customer.CustomerID, ref phone));
             string stored = null;

@@ -43,7 +43,7 @@ namespace Zenvefen.Tests
             DateTime modified = new DateTime(2026, 3, 4, 5, 6, 7);
             IDataParameter[] parameters =
             {
-                new OleDbParameter("@strConfigData", OleDbType.LongVarChar) { Value = "1;2;3" },
+                new OleDbParameter("@strConfigData", OleDbType.LongVarChar) { Value = "0012" },
                 new OleDbParameter("@dtmLastModified", OleDbType.Date) { Value = modified },
                 new OleDbParameter("@RecordOfCompletion", OleDbType.VarBinary) { Value = new byte[] { 1, 2, 250 } },
             };
@@ -52,11 +52,11 @@ namespace Zenvefen.Tests
                 "VALUES (77, 'Saved', @strConfigData, @dtmLastModified, @RecordOfCompletion)", parameters));
 
             DataRow row = db.ExecuteDataSet("SELECT * FROM Configuration WHERE lngCustomerID = 77 AND strConfigType = 'Saved'", CommandType.Text).Tables[0].Rows[0];
-            Assert.Equal("1;2;3", row["strConfigData"]);
+            Assert.Equal("0012", row["strConfigData"]);
             Assert.Equal(modified, row["dtmLastModified"]);
             Assert.Equal(new byte[] { 1, 2, 250 }, (byte[])row["oleRecordOfCompletion"]);
             using (IDataReader reader = db.ExecuteDataReader("SELECT strConfigData FROM Configuration WHERE lngCustomerID = 77", CommandType.Text))
-                Assert.True(reader.Read() && reader.GetString(0) == "1;2;3");
+                Assert.True(reader.Read() && reader.GetString(0) == "0012");
         }
 
         [Fact]

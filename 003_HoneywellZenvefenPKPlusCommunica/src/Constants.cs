@@ -20,7 +20,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
         /// <summary>The fault bit (0x80) of a panel fault byte.</summary>
         public enum ValueFormat { eightuconvinthex = 0x80 }
         /// <summary>The zone-enable byte of a zone the panel reports as disabled but programmed.</summary>
-        public enum DisableCode { DisableCode = 2 }
+        public enum DisableCode { DisableCode = 33 }
         public enum BooleanFlags { False = 0, True = 1 }
         /// <summary>Central station (communicator interface) 1 or 2.</summary>
         public enum Communication { Intf_1 = 1, Intf_2 = 2 }

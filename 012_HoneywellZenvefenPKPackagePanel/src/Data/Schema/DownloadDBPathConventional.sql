@@ -3,16 +3,16 @@ CREATE TABLE Customer (lngCustomerID INTEGER PRIMARY KEY AUTOINCREMENT, strFirst
   strStreet1 TEXT, strStreet2 TEXT, strCity TEXT, strState TEXT, strZipCode TEXT, strPhoneNumber TEXT,
   strInUse TEXT, strPanelType TEXT, strPanelPhoneNo TEXT, strPanelSecretCode TEXT);
 CREATE TABLE Configuration (lngConfigurationID INTEGER PRIMARY KEY AUTOINCREMENT, lngCustomerID INTEGER,
-  lngPanelRevisionID INTEGER, strConfigData MEMO, strConfigType TEXT, dtmLastModified DATETIME,
+  lngPanelRevisionID INTEGER, strConfigData LONGTEXT, strConfigType TEXT, dtmLastModified DATETIME,
   strPanelSecretCode TEXT, strProgrammingPassword TEXT, strMaintenancePassword TEXT,
   oleRecordOfCompletion OLEOBJECT, oleInspectionTesting OLEOBJECT);
 CREATE TABLE Template (lngTemplateID INTEGER PRIMARY KEY AUTOINCREMENT, lngPanelRevisionID INTEGER,
-  ysnFactoryDefaultFlg BIT, strTemplateName TEXT, strTemplateData MEMO,
+  ysnFactoryDefaultFlg BIT, strTemplateName TEXT, strTemplateData LONGTEXT,
   oleTemplateRecordOfCompletion OLEOBJECT, oleTemplateInspectionTesting OLEOBJECT);
 CREATE TABLE UploadedData (lngUploadedDataID INTEGER PRIMARY KEY AUTOINCREMENT, lngCustomerID INTEGER,
-  lngPanelRevisionID INTEGER, lngUploadedTypeID INTEGER, strUploadedData MEMO, dtmLastClearedDate TEXT,
+  lngPanelRevisionID INTEGER, lngUploadedTypeID INTEGER, strUploadedData LONGTEXT, dtmLastClearedDate TEXT,
   dtmUploadedDateTime TEXT);
-CREATE TABLE ANNBUSDescription (intCustomerID INTEGER, strANNBUSModuleDescription MEMO);
+CREATE TABLE ANNBUSDescription (intCustomerID INTEGER, strANNBUSModuleDescription LONGTEXT);
 CREATE TABLE CustomizedData (lngCustomizedDataID INTEGER PRIMARY KEY AUTOINCREMENT, strCustomizedDataType TEXT,
   strCustomData TEXT, ysnSelected BIT);
 CREATE TABLE ModemSettings (lngModemTypeID INTEGER PRIMARY KEY AUTOINCREMENT, strModemName TEXT,

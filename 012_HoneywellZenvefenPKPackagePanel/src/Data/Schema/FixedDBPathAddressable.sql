@@ -4,14 +4,14 @@ CREATE TABLE PanelRevisionInfo (PanelRevisionId INTEGER PRIMARY KEY, PanelId INT
   RevisionText TEXT, AssemblyName TEXT);
 CREATE TABLE FeatureCategory (FeatureCategoryId INTEGER PRIMARY KEY, FeatureCategoryName TEXT);
 CREATE TABLE Features (FeatureId INTEGER PRIMARY KEY, RevisionId INTEGER, FeatureCategoryId INTEGER,
-  FeatureName TEXT, Value MEMO);
+  FeatureName TEXT, Value LONGTEXT);
 CREATE TABLE DeviceTypes (PanelRevisionId INTEGER, DeviceTypeCode INTEGER, DeviceTypeDescription TEXT,
   DeviceType INTEGER, InputOrOutputType INTEGER, CustomType INTEGER, IsExists BIT);
 CREATE TABLE ZoneTypesDescription (PanelRevisionId INTEGER, TypeCode INTEGER, Description TEXT);
 CREATE TABLE FeaturesDiffDownload (FeatureID INTEGER, PanelFirmwareId INTEGER, FeatureCategoryId INTEGER,
-  FeatureCategoryName TEXT, FeatureName TEXT, Value MEMO);
+  FeatureCategoryName TEXT, FeatureName TEXT, Value LONGTEXT);
 CREATE TABLE FeatureDiffUpload (FeatureID INTEGER, PanelFirmwareId INTEGER, FeatureCategoryId INTEGER,
-  FeatureCategoryName TEXT, FeatureName TEXT, Value MEMO);
+  FeatureCategoryName TEXT, FeatureName TEXT, Value LONGTEXT);
 CREATE TABLE DeviceTypeDiffDownloaded (PanelFirmwareID INTEGER, DeviceTypeCode INTEGER, DeviceTypeDescription TEXT);
 CREATE TABLE EventCodeDiffDownload (PanelRevisionID INTEGER, [Index] INTEGER);
 CREATE TABLE EventCodes (PanelRevisionId INTEGER, Description TEXT, Contact_Id_Format TEXT, SIA_ACTIVE TEXT,

@@ -5,7 +5,7 @@ CREATE TABLE PanelRevision (lngPanelRevisionID INTEGER PRIMARY KEY, lngPanelID I
 CREATE TABLE GlobalGroup (lngGroupID INTEGER PRIMARY KEY, strGroupDesc TEXT, lngRepeatationCount INTEGER);
 CREATE TABLE Feature (lngFeatureID INTEGER PRIMARY KEY, strPanelFeatureDesc TEXT);
 CREATE TABLE RevisionFeatureValuesUIControlMap (lngRevisionFeatureValueControlMapID INTEGER PRIMARY KEY,
-  lngPanelRevisionID INTEGER, lngFeatureID INTEGER, lngGroupID INTEGER, strValueContent MEMO, strValueDatatype TEXT,
+  lngPanelRevisionID INTEGER, lngFeatureID INTEGER, lngGroupID INTEGER, strValueContent LONGTEXT, strValueDatatype TEXT,
   lngValueLength INTEGER, strStartRange TEXT, strEndRange TEXT, lngStartBit INTEGER, strValueContentFormat TEXT,
   lngSequenceNo INTEGER, lngUIControlID INTEGER, strUIControlDesc TEXT, strTooltips TEXT);
 CREATE TABLE EventCodeFeatureMap (lngEventCodeFeatureMapID INTEGER PRIMARY KEY, lngPanelRevisionID INTEGER,
@@ -14,7 +14,7 @@ CREATE TABLE EventCodeFeatureMap (lngEventCodeFeatureMapID INTEGER PRIMARY KEY, 
 CREATE TABLE UploadType (lngUploadTypeID INTEGER PRIMARY KEY, strUploadTypeDesc TEXT);
 CREATE TABLE UploadInterpretation (lngUploadInterpretationID INTEGER PRIMARY KEY, lngUploadTypeID INTEGER,
   strValueDesc TEXT);
-CREATE TABLE UploadType1 (lngID INTEGER PRIMARY KEY, strDescForPanelValues MEMO);
+CREATE TABLE UploadType1 (lngID INTEGER PRIMARY KEY, strDescForPanelValues LONGTEXT);
 CREATE TABLE Messages (intMessageId INTEGER PRIMARY KEY, strMessageEnglish TEXT);
 
 INSERT INTO Panel VALUES (1, '5/10 Zones Conv.', 10, 4);

@@ -59,6 +59,18 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
 
 		static int intKeyForSearchOperation = 1;
 
+		public const string strPS_Tools = "PS-Tools";
+
+		/// <summary>Set to reset the download password at start instead of opening the window.</summary>
+		public static bool bResetDownloadpassword = false;
+
+		/// <summary>The customer selected in the grid, the one being configured, its name and phone numbers.</summary>
+		public static int intCustId = 0;
+		public static int intCustomerIdForConfigure = 0;
+		public static string strCustomerNameForCommunication = null;
+		public static string strPhoneNumberForCommunication = "";
+		public static string strSelectedPhNo = "";
+
 		public static int iCustomerCount = 0;
 
 		public static System.Collections.ArrayList arlMessages = new System.Collections.ArrayList();

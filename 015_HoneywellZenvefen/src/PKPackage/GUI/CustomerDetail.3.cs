@@ -41,6 +41,55 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
         private bool boolSearchHelperAddressable = false;
 
         private System.ComponentModel.IContainer components = null;
+
+        // The state of the customer fields: what a field held on entering it, whether it or the
+        // customer was changed, and whether a new customer is being entered.
+        private bool IsUpdating = false;
+        private bool boolIsNewCustomer = false;
+        private bool updatedCustomer = false;
+        private bool boolCanceled = false;
+        private bool boolFirstNameUpdated = false, boolLastNameUpdated = false, boolStreet1Updated = false, boolStreet2Updated = false;
+        private bool boolCityUpdated = false, boolStateUpdated = false, boolZipCodeUpdated = false, boolPhoneUpdated = false, boolPanelTypeUpdated = false;
+        private string strFirstNameEnter = "", strLastNameEnter = "", strStreet1Enter = "", strStreet2Enter = "";
+        private string strCityEnter = "", strStateEnter = "", strZipCodeEnter = "", strPhoneNumberEnter = "", strPanelType = "";
+
+        // The search and the list shown.
+        private string strSearch = "";
+        private string strSelectedCustomer = "";
+        private bool boolIsImported = false;
+        private bool boolMatchedRecordDisplay = false;
+        private bool boolMatchOnlyDisplaying = false;
+        private bool bool218Fixed = false;
+        private bool IsCoumnHeaderClicked = false;
+        private bool boolCheckWriteAccess = false;
+        private int intLastConfiguredCustId = 0;
+
+        private Honeywell.Zenvefen.PKPackage.Data.DataAccess.DataAccessLayerBaseClass dataAccessDatabaseConfigure;
+
+        // Panel type names, as the panel tables hold them.
+        private const string str636Pt = "636 Point Addressable";
+        private const string str198Pt = "198 Point Addressable";
+        private const string str50Pt = "50 Point Addressable";
+        private const string str510Conv = "5/10 Zones Conv.";
+
+        // Messages of the form.
+        private const string strErrorExistingCustomer = "The customer could not be found in the database; it may have been deleted on another computer.";
+        private const string strMessagePanel = "Select the panel type of the customer.";
+        private const string strRequestDownloadPasswordReset = "The download password has been reset. Start the application again.";
+        private const string strRequestDownloadPasswordResetFailed = "The download password could not be reset.";
+        private const string strERROR = "The messages of the application could not be read.";
+
+        // Return codes of NetMessageBufferSend.
+        private const int ERROR_NOT_SUPPORTED = 50;
+        private const int ERROR_INVALID_PARAMETER = 87;
+        private const int NERR_NetworkError = 2136;
+        private const int NERR_NameNotFound = 2273;
+
+        /// <summary>Indexes of udtMessages the form shows.</summary>
+        private enum udtMessageCategory
+        {
+            SelectCheckPanelCustomerInformation = 735
+        }
         #endregion
 
         #region Constructor - Destructor
@@ -361,7 +410,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                     }
                     boolInLoading = false;
                     cbxFindOnCustomer.SelectedIndex = 0;
-                    intKeyForSearch = 1;
+                    intKeyForSearchOperation = 1;
                     ResolutionHelperForCustomer();
 
 

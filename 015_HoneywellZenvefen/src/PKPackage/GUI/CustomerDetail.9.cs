@@ -246,7 +246,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
 								this.btnNewCustomer.Focus();
 								IsUpdating=false;
 								updatedCustomer=true;
-								EnableDisableControlsOnCustomerDetails(this.iCustomerCount);
+								EnableDisableControlsOnCustomerDetails(iCustomerCount);
 								this.lblTotalNumberOfCustomers.Text = udtMessages[31].ToString() + " " +
 									Convert.ToString(iCustomerCount);
 								return;
@@ -419,7 +419,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
 									boolMatchedRecordDisplay=false;
 										try
 										{
-											this.tbxSearchOnCustomer.Text = strSearchFixed.Trim();
+											this.tbxSearchOnCustomer.Text = strSearch.Trim();
 											bool218Fixed = true;
 										}
 										catch(Exception exc)

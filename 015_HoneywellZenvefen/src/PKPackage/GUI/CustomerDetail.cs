@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Collections;
 using System.Data;
 using System.IO.Ports;
 using System.Resources;
@@ -715,5 +716,252 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                     break;
             }
         }
+
+        #region Customer list, search and field checks
+
+        [System.Runtime.InteropServices.DllImport("Netapi32.dll", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+        private static extern int NetMessageBufferSend(string strServerName, string strMsgName, string strFromName, string strBuffer, int intBufferLength);
+
+        /// <summary>
+        /// Reads the addressable (udtCustomerList2) and conventional (udtCustomerList1) customers
+        /// into the grid, in that order, and fills it up to ten rows.
+        /// </summary>
+        private void loadCustomerGridFromDatabase()
+        {
+            udtCustomerList1.Clear();
+            udtCustomerList2.Clear();
+            new PKPlus.Panel.Customer().getCustomer(ref udtCustomerList2);
+            new PKPackage.Panel.Customer().getCustomer(ref udtCustomerList1);
+            gridCustomer.Rows.Clear();
+            foreach (PKPlus.Panel.Customer customer in udtCustomerList2)
+            {
+                gridCustomer.Rows.Add(null, customer.FirstName, customer.LastName, customer.Street1, customer.Street2, customer.City,
+                    customer.State, customer.ZipCode, customer.PhoneNumber, customer.CustomerID.ToString(), customer.PanelType);
+            }
+            foreach (PKPackage.Panel.Customer customer in udtCustomerList1)
+            {
+                gridCustomer.Rows.Add(null, customer.FirstName, customer.LastName, customer.Street1, customer.Street2, customer.City,
+                    customer.State, customer.ZipCode, customer.PhoneNumber, customer.CustomerID.ToString(), customer.PanelType);
+            }
+            iCustomerCount = udtCustomerList1.Count + udtCustomerList2.Count;
+            if (iCustomerCount < 10)
+            {
+                gridCustomer.Rows.Add(10 - iCustomerCount);
+            }
+            gridCustomer_Sorted(gridCustomer, EventArgs.Empty);
+            lblTotalNumberOfCustomers.Text = udtMessages[31].ToString() + " " + iCustomerCount.ToString();
+            EnableDisableControlsOnCustomerDetails(iCustomerCount);
+        }
+
+        /// <summary>
+        /// Shows the customers whose field chosen in cbxFindOnCustomer contains the search text;
+        /// asks for the panel family when both hold matches.
+        /// </summary>
+        private void btnSearch_Click(object sender, EventArgs e)
+        {
+            string strKey = tbxSearchOnCustomer.Text.Trim().ToUpper();
+            if (strKey.Length == 0)
+                return;
+            intKeyForSearchOperation = cbxFindOnCustomer.SelectedIndex + 1;
+            ArrayList udtCustomerForSearchAddr = new ArrayList();
+            ArrayList udtCustomerForSearch = new ArrayList();
+            foreach (PKPlus.Panel.Customer customer in udtCustomerList2)
+            {
+                if (searchMatches(strKey, customer.FirstName, customer.LastName, customer.Street1, customer.Street2, customer.City, customer.State, customer.ZipCode, customer.PhoneNumber))
+                    udtCustomerForSearchAddr.Add(customer);
+            }
+            foreach (PKPackage.Panel.Customer customer in udtCustomerList1)
+            {
+                if (searchMatches(strKey, customer.FirstName, customer.LastName, customer.Street1, customer.Street2, customer.City, customer.State, customer.ZipCode, customer.PhoneNumber))
+                    udtCustomerForSearch.Add(customer);
+            }
+            if (udtCustomerForSearchAddr.Count > 0 && udtCustomerForSearch.Count > 0)
+            {
+                PopulateSearchedCustomers(ref udtCustomerForSearchAddr, ref udtCustomerForSearch);
+                return;
+            }
+            if (udtCustomerForSearchAddr.Count == 0 && udtCustomerForSearch.Count == 0)
+            {
+                MessageBox.Show(udtMessages[88].ToString(), udtMessages[ERROR_INVALID_PARAMETER].ToString(), MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
+            boolSearchHelperAddressable = udtCustomerForSearchAddr.Count > 0;
+            if (boolSearchHelperAddressable)
+                PopulateSelectedCustomer(ref udtCustomerForSearchAddr);
+            else
+                PopulateSelectedCustomer(ref udtCustomerForSearch);
+            btnShowAll.Enabled = true;
+            btnSearch.Enabled = false;
+        }
+
+        /// <summary>True when the field numbered intKeyForSearchOperation (1 = first name) contains strKey.</summary>
+        private static bool searchMatches(string strKey, params string[] strFields)
+        {
+            string strField = strFields[Math.Max(intKeyForSearchOperation, 1) - 1];
+            return strField != null && strField.ToUpper().Contains(strKey);
+        }
+
+        /// <summary>Shows all customers again after a search.</summary>
+        private void btnShowAll_Click(object sender, EventArgs e)
+        {
+            tbxSearchOnCustomer.Text = "";
+            boolMatchedRecordDisplay = false;
+            boolMatchOnlyDisplaying = false;
+            btnNewCustomer.Enabled = btnDuplicate.Enabled = btnDelete.Enabled = importAccountToolStripMenuItem.Enabled = true;
+            loadCustomerGridFromDatabase();
+            btnShowAll.Enabled = false;
+            if (iCustomerCount > 0)
+            {
+                gridCustomer.Rows[0].Selected = true;
+                gridCustomerCellClickHelper();
+            }
+        }
+
+        /// <summary>Sorts the customers (fewer than ten) on the column clicked, keeping the empty rows last.</summary>
+        private void SortHelper()
+        {
+            for (int i = gridCustomer.Rows.Count - 1; i >= 0; i--)
+            {
+                if (gridCustomer.Rows[i].Cells["ColCustomerId"].Value == null)
+                    gridCustomer.Rows.RemoveAt(i);
+            }
+            DataGridViewColumn column = gridCustomer.Columns[intColumnForSort];
+            ListSortDirection direction = (gridCustomer.SortedColumn == column && gridCustomer.SortOrder == SortOrder.Ascending)
+                ? ListSortDirection.Descending : ListSortDirection.Ascending;
+            gridCustomer.Sort(column, direction);
+            if (gridCustomer.Rows.Count < 10)
+                gridCustomer.Rows.Add(10 - gridCustomer.Rows.Count);
+            gridCustomer_Sorted(gridCustomer, EventArgs.Empty);
+        }
+
+        /// <summary>Clears the customer fields for a new customer.</summary>
+        private void helperForEnteringNewCustomer()
+        {
+            boolIsNewCustomer = true;
+            IsUpdating = false;
+            tbxFirstName.Text = tbxLastName.Text = tbxStreet1.Text = tbxStreet2.Text = "";
+            cbxCity.Text = cbxState.Text = tbxZipCode.Text = tbxPhone.Text = "";
+            toolStripLabelOnCustomerDetail.Text = "New Customer";
+            cmbPanelType.Enabled = true;
+            if (cmbPanelType.Items.Count > 0)
+                cmbPanelType.SelectedIndex = 0;
+            gridCustomer.Enabled = true;
+            if (gridCustomer.Rows.Count < 10)
+                gridCustomer.Rows.Add(10 - gridCustomer.Rows.Count);
+            btnSaveOnCustomer.Enabled = true;
+            btnCancelOnCustomer.Enabled = true;
+            lblHelperToDisplayMessage.Text = udtMessages[103].ToString();
+            tbxFirstName.Select();
+        }
+
+        /// <summary>True when a customer field differs from the customer selected in the grid.</summary>
+        private bool checkChangeInCustomer()
+        {
+            int i = gridCustomer.SelectedCells[0].RowIndex;
+            string[] strColumns = { "ColFirstNameGridCustomer", "ColLastNameGridCustomer", "ColStreet1GridCustomer", "ColStreet2GridCustomer",
+                "ColCityGridCustomer", "ColStrateGridCustomer", "ColZipCodeGridCustomer", "ColPhoneNumberGridCustomer" };
+            Control[] fields = { tbxFirstName, tbxLastName, tbxStreet1, tbxStreet2, cbxCity, cbxState, tbxZipCode, tbxPhone };
+            for (int k = 0; k < fields.Length; k++)
+            {
+                if (Convert.ToString(gridCustomer[strColumns[k], i].Value).Trim() != fields[k].Text.Trim())
+                    return true;
+            }
+            return false;
+        }
+
+        /// <summary>With a network database, offers write access when other computers use the customer.</summary>
+        internal void checkCustomerInNetwork(string strCustomerId)
+        {
+            if (boolNetworkDB)
+                setWriteAccess(strCustomerId);
+        }
+
+        /// <summary>True when the customer in the grid row has an addressable panel.</summary>
+        private bool checkPanelType(int intRowIndex)
+        {
+            string strTempPanelType = "";
+            GetPanelName(intRowIndex, ref strTempPanelType);
+            return objManagerAddressable.isAddressablePanel(strTempPanelType);
+        }
+
+        // The field checks: -1 when the text holds a character its field doesn't take, 0 otherwise.
+        private static int inputChecker(string strText)
+        {
+            return checkCharacters(strText, "");
+        }
+
+        private static int inputCheckerStreet(string strText)
+        {
+            return checkCharacters(strText, "-#/\\");
+        }
+
+        private static int inputCheckerDigit(string strText)
+        {
+            foreach (char c in strText)
+            {
+                if (!Char.IsDigit(c))
+                    return -1;
+            }
+            return 0;
+        }
+
+        private static int inputCheckerDigitHyphen(string strText)
+        {
+            foreach (char c in strText)
+            {
+                if (!Char.IsDigit(c) && c != '-' && c != '+')
+                    return -1;
+            }
+            return 0;
+        }
+
+        /// <summary>-1 unless every character is a letter, digit, blank or one of strAllowed.</summary>
+        private static int checkCharacters(string strText, string strAllowed)
+        {
+            foreach (char c in strText)
+            {
+                if (!Char.IsLetterOrDigit(c) && !Char.IsWhiteSpace(c) && strAllowed.IndexOf(c) < 0)
+                    return -1;
+            }
+            return 0;
+        }
+
+        /// <summary>The annunciator details of the configuration report; the report reads them from its XML.</summary>
+        private void FillANNInfo(ref PkPlusReports.PkPlusReportLib.AnnInfo sAnnInfo)
+        {
+            sAnnInfo = new PkPlusReports.PkPlusReportLib.AnnInfo();
+        }
+
+        /// <summary>Central station report: the zone and event code map of the selected customer.</summary>
+        private void centralStationReportToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (bIsAddressable)
+            {
+                PKPlus.Panel.FACP.iReportType = 8;
+                generatePkPlusReports("Saved");
+            }
+            else
+            {
+                generateZoneEventCodeMapReports("Saved");
+            }
+        }
+
+        /// <summary>Shows when the selected customer's configuration was last saved.</summary>
+        private void LastConfigurationtoolStripMenuItem1_Click(object sender, EventArgs e)
+        {
+            int i = gridCustomer.SelectedCells[0].RowIndex;
+            if (gridCustomer["ColCustomerId", i].Value == null)
+                return;
+            int intCustomerId = int.Parse(gridCustomer["ColCustomerId", i].Value.ToString());
+            string strDateTime = "";
+            if (bIsAddressable)
+                objManagerAddressable.getLastModifiedDate(intCustomerId, "Saved", ref strDateTime);
+            else
+                new PKPackage.Panel.Manager().getLastModifiedDate(intCustomerId, "Saved", ref strDateTime);
+            string strName = Convert.ToString(gridCustomer["ColFirstNameGridCustomer", i].Value) + " " + Convert.ToString(gridCustomer["ColLastNameGridCustomer", i].Value);
+            new frmLastConfigurationDate(strDateTime, strName.Trim()).ShowDialog(this);
+        }
+
+        #endregion
     }
 }
