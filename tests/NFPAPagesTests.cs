@@ -124,8 +124,8 @@ namespace Zenvefen.Tests
             Assert.True(SystemInformation.boolDataChange);
 
             // A 9050 holds 50 devices.
-            Type(page.txtQuantityInstlld[4], "51");
-            Assert.Equal("", facp.inspectionTesting.alarmInitiatingDevice.heatDetectors.quantityDevInstlld.strFeatureValue);
+            Type(page.txtQuantityTested[4], "51");
+            Assert.Equal("", facp.inspectionTesting.alarmInitiatingDevice.heatDetectors.quantityDevTested.strFeatureValue);
             Assert.True(KeyRefused(page.txtQuantityInstlld[4], '-'));
         }
 

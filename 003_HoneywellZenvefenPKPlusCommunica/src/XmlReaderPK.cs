@@ -186,15 +186,11 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
             return readValues("PanelStatus", ref intValues);
         }
 
-        /// <summary>intPosition: [0] first byte, [1] number of zones; intValues and strValues: the
-        /// numbers and texts of the zone layout.</summary>
+        /// <summary>intPosition: [0] first byte, [1] number of zones. The callers read nothing
+        /// from intValues and strValues; they stay as they are.</summary>
         public static int readXMLForZoneUpload(ref int[] intPosition, ref int[] intValues, ref string[] strValues)
         {
-            if (readValues("ZoneUpload", ref intPosition) == -1)
-                return -1;
-            if (readValues("ZoneUploadValues", ref intValues) == -1)
-                return -1;
-            return readValues("ZoneUploadTexts", ref strValues);
+            return readValues("ZoneUpload", ref intPosition);
         }
 
         /// <summary>[0] detector types + 2, [1] module types + 2, [2] text length, [3] first text byte,

@@ -95,9 +95,11 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
     {
         Template,
         Configuration,
-        // the communication code's and the reports' names for a customer's own configuration
+        // the names the communication code and the main window use: a customer's own configuration,
+        // and the factory default (a template)
         Actual = Configuration,
-        Manual = Configuration
+        Manual = Configuration, Addressable = Configuration, INSTALLED_FACP_DATA = Configuration, CUSTOM = Configuration,
+        SENT_FACP_DATA = Template
     }
 
     //to Serial number and warning string needed for setup project

@@ -52,14 +52,18 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 for (int i = 0; i < udtAddress.annRelay.Length; i++)
                 {
                     FeatureMap udtStatus = udtAddress.annRelay[i].annStatus;
+                    string strDesc = udtStatus.strFeatureValueDesc ?? "";
                     foreach (Default udtChoice in udtStatus.udtDefault ?? new Default[0])
                     {
                         if (!ColAnnRelayOption.Items.Contains(udtChoice.strDesc))
                         {
                             ColAnnRelayOption.Items.Add(udtChoice.strDesc);
                         }
+                        if (udtChoice.strVal == udtStatus.strFeatureValue)
+                        {
+                            strDesc = udtChoice.strDesc;
+                        }
                     }
-                    string strDesc = udtStatus.strFeatureValueDesc ?? "";
                     if (!ColAnnRelayOption.Items.Contains(strDesc))
                     {
                         ColAnnRelayOption.Items.Add(strDesc);

@@ -19,7 +19,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
         /// </summary>
         public void IsAnnBusEnabled(FACP objFacp)
         {
-            this.gridAnnAddress.Enabled = objFacp.systemConfigData.annBus.SecondaryAnnBusEnable.strFeatureValue == "1";
+            this.gridAnnAddress.Enabled = objFacp.systemConfigData.annBus != null && objFacp.systemConfigData.annBus.SecondaryAnnBusEnable.strFeatureValue == "1";
         }
     }
 }

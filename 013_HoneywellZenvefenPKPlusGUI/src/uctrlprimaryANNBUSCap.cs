@@ -136,11 +136,12 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
         }
 
         /// <summary>
-        /// The addresses can be set only while the primary ANN bus is in use.
+        /// The addresses can be set only while the primary ANN bus is in use (a panel without an ANN
+        /// bus has none).
         /// </summary>
         public void IsANNBusEnabled(FACP objFacp)
         {
-            this.gridAnnAddress.Enabled = objFacp.systemConfigData.annBus.AnnBusEnable.strFeatureValue == "1";
+            this.gridAnnAddress.Enabled = objFacp.systemConfigData.annBus != null && objFacp.systemConfigData.annBus.AnnBusEnable.strFeatureValue == "1";
         }
 
         /// <summary>

@@ -5,6 +5,7 @@ using Honeywell.Zenvefen.PKPackage.Data.DataAccess;
 using Honeywell.Zenvefen.PKPackage.GUI;
 using Honeywell.Zenvefen.PKPlus.GUI;
 using Honeywell.Zenvefen.PKPlus.Panel;
+using SystemInformation = Honeywell.Zenvefen.PKPlus.GUI.SystemInformation;
 using Xunit;
 
 namespace Zenvefen.Tests

@@ -673,7 +673,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
 
                 intCustId = Convert.ToInt32(strCustomerID);
                 bIsUplaodMain = true;
-                Honeywell.Zenvefen.PKPlus.GUI.Upload_Download objNetUpload_Download = new PKPlus.GUI.Upload_Download();
+                Honeywell.Zenvefen.PKPlus.GUI.UploadDownload objNetUpload_Download = new PKPlus.GUI.UploadDownload();
                 objNetUpload_Download.ShowDialog(this);
             }
         }

@@ -176,10 +176,10 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
 				string strDate1=sysDate.Replace("/","_");
 				string strDate=strDate1.Replace(":","_");
 				strTabPage.Replace(" ","_");
-				string strTargetMedia=IOMediaManager.getTargetMediaDetailsForExport();
+				IOMediaManager.getTargetMediaDetailsForExport();
 				string lastModDate="";
 				intCustomerIdForConfigure = int.Parse(gridCustomer.Rows[iSelectedRowIndex].Cells["ColCustomerId"].Value.ToString());
-				int intRetValLastModDate=objManager.getLastModifiedDate(intCustomerIdForConfigure,"Saved",out lastModDate);
+				int intRetValLastModDate=objManager.getLastModifiedDate(intCustomerIdForConfigure,"Saved",ref lastModDate);
 				if(lastModDate==null)
 				{
 					lastModDate="";
@@ -479,13 +479,13 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
 			string strDate1=sysDate.Replace("/","_");
 			string strDate=strDate1.Replace(":","_");
 			strTabPage.Replace(" ","_");
-			string strTargetMedia=IOMediaManager.getTargetMediaDetailsForExport();
+			IOMediaManager.getTargetMediaDetailsForExport();
 
 			string PanelType=gridCustomer.Rows[iSelectedRowIndex].Cells["colPanelTypes"].Value.ToString() ;
 			GetPanelName(iSelectedRowIndex,ref PanelType); 
 			string lastModDate="";
 			intCustomerIdForConfigure = int.Parse(gridCustomer.Rows[iSelectedRowIndex].Cells["ColCustomerId"].Value.ToString());
-			int intRetValLastModDate=objManager.getLastModifiedDate(intCustomerIdForConfigure,"Saved",out lastModDate);
+			int intRetValLastModDate=objManager.getLastModifiedDate(intCustomerIdForConfigure,"Saved",ref lastModDate);
 			
 			if(lastModDate==null)
 			{

@@ -7,7 +7,6 @@ using Honeywell.Zenvefen.PKPackage.IO;
 using Honeywell.Zenvefen.PKPackage.Panel;
 using PkPlusIO = Honeywell.Zenvefen.PKPlus.IO;
 using PkPlusPanel = Honeywell.Zenvefen.PKPlus.Panel;
-using PkPlusReport = Honeywell.Zenvefen.PKPlus.Report;
 
 namespace Honeywell.Zenvefen.PKPackage.GUI
 {

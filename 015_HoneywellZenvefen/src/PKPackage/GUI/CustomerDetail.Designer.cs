@@ -91,7 +91,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             this.label2 = new System.Windows.Forms.Label();
             this.btnSaveOnCustomer = new System.Windows.Forms.Button();
             this.btnCancelOnCustomer = new System.Windows.Forms.Button();
-            this.progressBarMS5 = new System.Windows.Forms.ProgressBar();
+            CustomerDetail.progressBarMS5 = new System.Windows.Forms.ProgressBar();
             CustomerDetail.lblHelperToDisplayMessage = new System.Windows.Forms.Label();
             this.colSerialNumberGridCustomer = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.ColFirstNameGridCustomer = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -322,17 +322,17 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             this.btnConfigureOnCustomer.HelpRequested += new System.Windows.Forms.HelpEventHandler(this.btnConfigureOnCustomer_HelpRequested);
             this.PanCustomerList.Controls.Add(this.btnConfigureOnCustomer);
             this.btnPrevious10.Name = "btnPrevious10";
-            this.btnPrevious10.Bounds = new System.Drawing.Rectangle(8, 435, 100, 25);
+            this.btnPrevious10.Bounds = new System.Drawing.Rectangle(8, 515, 100, 25);
             this.btnPrevious10.Text = "&Previous 10";
             this.btnPrevious10.Click += new System.EventHandler(this.btnPrevious10_Click);
             this.customerDetailsReslnSuprt1.Controls.Add(this.btnPrevious10);
             this.btnNext10.Name = "btnNext10";
-            this.btnNext10.Bounds = new System.Drawing.Rectangle(114, 435, 100, 25);
+            this.btnNext10.Bounds = new System.Drawing.Rectangle(114, 515, 100, 25);
             this.btnNext10.Text = "Ne&xt 10";
             this.btnNext10.Click += new System.EventHandler(this.btnNext10_Click);
             this.customerDetailsReslnSuprt1.Controls.Add(this.btnNext10);
             this.lblTotalNumberOfCustomers.Name = "lblTotalNumberOfCustomers";
-            this.lblTotalNumberOfCustomers.Bounds = new System.Drawing.Rectangle(224, 440, 300, 18);
+            this.lblTotalNumberOfCustomers.Bounds = new System.Drawing.Rectangle(224, 520, 300, 18);
             this.customerDetailsReslnSuprt1.Controls.Add(this.lblTotalNumberOfCustomers);
             this.panCustomer.Name = "panCustomer";
             this.panCustomer.Bounds = new System.Drawing.Rectangle(656, 30, 330, 480);
@@ -456,10 +456,10 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             this.btnCancelOnCustomer.Text = "Ca&ncel";
             this.btnCancelOnCustomer.Click += new System.EventHandler(this.btnCancelOnCustomer_Click);
             this.gbxCustomerDetail.Controls.Add(this.btnCancelOnCustomer);
-            this.progressBarMS5.Name = "progressBarMS5";
-            this.progressBarMS5.Bounds = new System.Drawing.Rectangle(8, 660, 300, 16);
-            this.progressBarMS5.Visible = false;
-            this.Controls.Add(this.progressBarMS5);
+            CustomerDetail.progressBarMS5.Name = "progressBarMS5";
+            CustomerDetail.progressBarMS5.Bounds = new System.Drawing.Rectangle(8, 660, 300, 16);
+            CustomerDetail.progressBarMS5.Visible = false;
+            this.Controls.Add(CustomerDetail.progressBarMS5);
             CustomerDetail.lblHelperToDisplayMessage.Name = "lblHelperToDisplayMessage";
             CustomerDetail.lblHelperToDisplayMessage.Bounds = new System.Drawing.Rectangle(316, 660, 670, 18);
             this.Controls.Add(CustomerDetail.lblHelperToDisplayMessage);
@@ -469,7 +469,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             this.ClientSize = new System.Drawing.Size(1000, 690);
             this.Name = "CustomerDetail";
             this.Text = strPS_Tools;
-            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
             this.Load += new System.EventHandler(this.CustomerDetail_Load);
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.CustomerDetail_FormClosing);
             ((System.ComponentModel.ISupportInitialize)(this.gridCustomer)).EndInit();
@@ -561,7 +561,8 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
         private System.Windows.Forms.Label label2;
         internal System.Windows.Forms.Button btnSaveOnCustomer;
         private System.Windows.Forms.Button btnCancelOnCustomer;
-        private System.Windows.Forms.ProgressBar progressBarMS5;
+        /// <summary>The progress of a report; static, as the difference reports run without the form.</summary>
+        public static System.Windows.Forms.ProgressBar progressBarMS5;
         /// <summary>The status line; static, as the compare screens write to it.</summary>
         public static System.Windows.Forms.Label lblHelperToDisplayMessage;
         private System.Windows.Forms.DataGridViewTextBoxColumn colSerialNumberGridCustomer;

@@ -826,7 +826,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                     gridCustomer.Rows.RemoveAt(i);
             }
             DataGridViewColumn column = gridCustomer.Columns[intColumnForSort];
-            ListSortDirection direction = (gridCustomer.SortedColumn == column && gridCustomer.SortOrder == SortOrder.Ascending)
+            ListSortDirection direction = (gridCustomer.SortedColumn == column && gridCustomer.SortOrder == System.Windows.Forms.SortOrder.Ascending)
                 ? ListSortDirection.Descending : ListSortDirection.Ascending;
             gridCustomer.Sort(column, direction);
             if (gridCustomer.Rows.Count < 10)

@@ -45,7 +45,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
 
         private void fillTemplateList()
         {
-            string[] strNames = new string[0];
+            string[] strNames = new string[Math.Max(udtTemplateManager.getTemplateCount(1), 0)];
             lstTemplates.Items.Clear();
             if (udtTemplateManager.getTemplateNames(ref strNames) == 0)
                 lstTemplates.Items.AddRange(strNames);

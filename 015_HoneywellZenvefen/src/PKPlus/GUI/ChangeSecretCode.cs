@@ -124,7 +124,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                      // together with the reply buffer.
                      bTempByte = pack.InitializePanel(Communication.InitializeProgramCode.ChangeSecretCode, 
                          strSetSecretCodeString);
-                     Upload_Download objUpldDwnld = new Upload_Download();
+                     UploadDownload objUpldDwnld = new UploadDownload();
                      btnOk.Enabled = false;
                      // Fills bReceivedBytes with the panel's reply; a nonzero status returns at
                      // once with no message, and the form stays open.

@@ -706,6 +706,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.UploadDownload_FormClosed);
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.UploadDownload_FormClosing);
             this.Load += new System.EventHandler(this.UploadDownload_Load);
+            this.InitializeNFPAComponent();
             this.gbxOnUpdown.ResumeLayout(false);
             this.gbxOnUpdown.PerformLayout();
             this.groupBox1.ResumeLayout(false);

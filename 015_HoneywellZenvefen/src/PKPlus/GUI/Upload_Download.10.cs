@@ -15,7 +15,7 @@ using System.Threading;
 
 namespace Honeywell.Zenvefen.PKPlus.GUI
 {
-    public partial class Upload_Download : System.Windows.Forms.Form
+    public partial class UploadDownload : System.Windows.Forms.Form
     {
         /// <summary>
         /// Customer Detail  

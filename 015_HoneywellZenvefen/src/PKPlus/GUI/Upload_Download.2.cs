@@ -12,7 +12,7 @@ using FACPAddressable=Honeywell.Zenvefen.PKPlus.Panel.AddressablePanel.FACP;
 using FACPConventional=Honeywell.Zenvefen.PKPlus.Panel.ConventionalPanel;
 namespace Honeywell.Zenvefen.PKPlus.GUI
 {
-	public partial class Upload_Download: System.Windows.Forms.Form
+	public partial class UploadDownload: System.Windows.Forms.Form
 	{
         #region Clear History
 
@@ -172,7 +172,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                         btnRestoralEvacuate.Enabled = false;
                         btnManual.Enabled = false;
                         btnConnectionSettings.Enabled = true;
-                        btnSetSecrePC.Enabled = true;
+                        btnSetSecretCodePC.Enabled = true;
                         if (boolFlagForCheckConfig)
                         {
                             btnViewConfigFile.Enabled = true;
@@ -348,7 +348,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                         btnRestoralEvacuate.Enabled = false;
                         btnManual.Enabled = false;
                         btnConnectionSettings.Enabled = true;
-                        btnSetSecrePC.Enabled = true;
+                        btnSetSecretCodePC.Enabled = true;
                         if (boolFlagForCheckConfig)
                         {
                             btnViewConfigFile.Enabled = true;
@@ -507,7 +507,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                         btnRestoralEvacuate.Enabled = false;
                         btnManual.Enabled = false;
                         btnConnectionSettings.Enabled = true;
-                        btnSetSecrePC.Enabled = true;
+                        btnSetSecretCodePC.Enabled = true;
                         if (boolFlagForCheckConfig)
                         {
                             btnViewConfigFile.Enabled = true;
@@ -663,7 +663,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                         btnRestoralEvacuate.Enabled = false;
                         btnManual.Enabled = false;
                         btnConnectionSettings.Enabled = true;
-                        btnSetSecrePC.Enabled = true;
+                        btnSetSecretCodePC.Enabled = true;
                         if (boolFlagForCheckConfig)
                         {
                             btnViewConfigFile.Enabled = true;

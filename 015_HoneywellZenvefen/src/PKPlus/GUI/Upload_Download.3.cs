@@ -27,7 +27,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
     using System.Threading;
     using System.Windows.Forms;
 
-    public partial class Upload_Download : System.Windows.Forms.Form
+    public partial class UploadDownload : System.Windows.Forms.Form
     {
         /// <summary>
         /// Every early return below still passes through the outer finally, which clears the
@@ -517,7 +517,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                         btnRestoralEvacuate.Enabled = false;
                         btnManual.Enabled = false;
                         btnConnectionSettings.Enabled = true;
-                        btnSetSecrePC.Enabled = true;
+                        btnSetSecretCodePC.Enabled = true;
                         if (boolFlagForCheckConfig)
                         {
                             btnViewConfigFile.Enabled = true;

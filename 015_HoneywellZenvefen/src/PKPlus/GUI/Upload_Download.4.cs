@@ -36,7 +36,7 @@ using Honeywell.Zenvefen.PKPlus.Utilities;
 namespace Honeywell.Zenvefen.PKPlus.GUI
 {
     #region Class Upload_Download Definition
-    public partial class Upload_Download : System.Windows.Forms.Form
+    public partial class UploadDownload : System.Windows.Forms.Form
     {
         #region Constructor for NFPA connections
 
@@ -75,20 +75,20 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
         }
 
         /// <summary>
-        /// Calls PerformClick on btnSetSecrePC, so the secret-code logic lives in that button's
+        /// Calls PerformClick on btnSetSecretCodePC, so the secret-code logic lives in that button's
         /// handler and this button only forwards to it.
         /// </summary>
         private void btnSetSecretCodeInPC_Click(object sender, System.EventArgs e)
         {
-            btnSetSecrePC.PerformClick();
+            btnSetSecretCodePC.PerformClick();
         }
 
         /// <summary>
-        /// Forwards to btnSetSecretCodeAtPanel's handler in the same way.
+        /// Forwards to btnChangeSecretCode's handler in the same way.
         /// </summary>
         private void btnSetSecretCodeInPanel_Click(object sender, System.EventArgs e)
         {
-            btnSetSecretCodeAtPanel.PerformClick();
+            btnChangeSecretCode.PerformClick();
         }
 
         /// <summary>
@@ -613,20 +613,6 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
         #endregion
 #region CLASS -VARIABLES -DEFINITION 
 
-        /// <summary>
-        /// Releases the designer's components container before the base Form dispose.
-        /// </summary>
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing)
-            {
-                if (!(components == null))
-                {
-                    components.Dispose();
-                }
-            }
-            base.Dispose(disposing);
-        }
 
 #endregion  // End of CLASS -VARIABLES -DEFINITION 
     }

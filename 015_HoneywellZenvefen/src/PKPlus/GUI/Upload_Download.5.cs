@@ -20,7 +20,7 @@ using Honeywell.Zenvefen.PKPlus.GUI;
 
 namespace Honeywell.Zenvefen.PKPlus.GUI
 {
-    public partial class Upload_Download : System.Windows.Forms.Form
+    public partial class UploadDownload : System.Windows.Forms.Form
     {
         private int Connection()
         {
@@ -283,7 +283,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     }
 
                     //If secret code request was denied, the user should be given an option to set the panel code.
-                    btnSetSecrePC.Enabled = true;
+                    btnSetSecretCodePC.Enabled = true;
                     
                     return -1;
                 }

@@ -22,7 +22,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 	/// <summary>
 	/// Summary description for Upload_Download.
 	/// </summary>
-	public partial class Upload_Download : System.Windows.Forms.Form
+	public partial class UploadDownload : System.Windows.Forms.Form
 	{
 
         private int uploadPointData()

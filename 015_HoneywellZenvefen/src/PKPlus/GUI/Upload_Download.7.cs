@@ -9,7 +9,7 @@ using Honeywell.Zenvefen.PKPlus.Communication;
 using Honeywell.Zenvefen.PKPackage.GUI;
 namespace Honeywell.Zenvefen.PKPlus.GUI
 {
-	public partial class Upload_Download:System.Windows.Forms.Form
+	public partial class UploadDownload:System.Windows.Forms.Form
 	{
 		private int uploadPointData_40()
 		{

@@ -13,7 +13,7 @@ using Component;
 
 namespace Honeywell.Zenvefen.PKPlus.GUI
 {
-    public partial class Upload_Download : Form
+    public partial class UploadDownload : Form
     {
 
         int downloadZoneData()

@@ -17,7 +17,7 @@ using System.Data.SqlTypes;
 
 namespace Honeywell.Zenvefen.PKPlus.GUI
 {
-    public partial class Upload_Download : Form
+    public partial class UploadDownload : Form
     {
         /// <summary>
         /// Upload the packets from panel
@@ -365,7 +365,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                         btnRestoralEvacuate.Enabled = false;
                         btnManual.Enabled = false;
                         btnConnectionSettings.Enabled = true;
-                        btnSetSecrePC.Enabled = true;
+                        btnSetSecretCodePC.Enabled = true;
                        
                         if(boolFlagForCheckConfig)
                         {
@@ -575,7 +575,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                         btnRestoralEvacuate.Enabled = false;
                         btnManual.Enabled = false;
                         btnConnectionSettings.Enabled = true;
-                        btnSetSecrePC.Enabled = true;
+                        btnSetSecretCodePC.Enabled = true;
 
                         if (boolFlagForCheckConfig)
                         {
@@ -797,7 +797,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                         btnRestoralEvacuate.Enabled = false;
                         btnManual.Enabled = false;
                         btnConnectionSettings.Enabled = true;
-                        btnSetSecrePC.Enabled = true;
+                        btnSetSecretCodePC.Enabled = true;
 
                         if (boolFlagForCheckConfig)
                         {

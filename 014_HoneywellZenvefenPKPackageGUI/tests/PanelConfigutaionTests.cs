@@ -1,0 +1,135 @@
+using System;
+using System.Collections;
+using System.Configuration;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Honeywell.Zenvefen.PKPackage.Data.DataAccess;
+using Honeywell.Zenvefen.PKPackage.GUI;
+using Honeywell.Zenvefen.PKPackage.Panel;
+using Xunit;
+
+namespace Zenvefen.Tests
+{
+    // The conventional configuration screen, opened as the main window opens it.
+    public class PanelConfigutaionTests
+    {
+        static int NewCustomer(string strFirstName)
+        {
+            DataAccessLayerFactory.CreateMissingDatabases();
+            Customer customer = new Customer { FirstName = strFirstName, LastName = "Test", PhoneNumber = "555" + Environment.TickCount % 100000, PanelType = "5/10 Zones Conv." };
+            Assert.Equal(0, customer.SaveCustomer());
+            return customer.CustomerID;
+        }
+
+        static FACP Stored(int intCustomerId, FACPType type, string strConfigType)
+        {
+            Manager manager = new Manager();
+            FACP facp = new FACP();
+            facp.intRevisionID = (int)manager.getPanelRevision("5/10 Zones Conv.").lngPanelRevisionID;
+            Assert.Equal(0, manager.getData(intCustomerId, type, strConfigType, ref facp));
+            return facp;
+        }
+
+        // As CustomerDetail does: the customer's ids and the chosen configuration, then the form.
+        static PanelConfigutaion Open(int intCustomerId, string strConfigType)
+        {
+            CustomerDetail.intCustId = CustomerDetail.intCustomerIdForConfigure = intCustomerId;
+            SelectConfiguration.strSelectedPanelObject = strConfigType;
+            PanelConfigutaion form = new PanelConfigutaion();
+            form.writeMessage("Ann Test", "5551234", strConfigType);
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
+        static T Control<T>(PanelConfigutaion form, string strName) =>
+            (T)typeof(PanelConfigutaion).GetField(strName, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public).GetValue(form);
+
+        // Clicks a button; the message boxes it opens are answered OK or Yes, and their texts kept.
+        static ArrayList Click(Button button)
+        {
+            ArrayList arlShown = new ArrayList();
+            Timer answer = new Timer { Interval = 200 };
+            answer.Tick += delegate
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToArray())
+                {
+                    arlShown.Add(box.Text);
+                    box.Controls.OfType<Button>().First(b => b.Text.Contains("OK") || b.Text.Contains("Yes")).PerformClick();
+                }
+            };
+            answer.Start();
+            button.PerformClick();
+            answer.Stop();
+            return arlShown;
+        }
+
+        [Fact]
+        public void A_saved_configuration_opens_with_its_values_and_saves_back_unchanged()
+        {
+            int id = NewCustomer("Saved");
+            FACP facp = Stored(id, FACPType.FACTORY, "Factory Default");
+            facp.ConfigData.inputOutput.zone[2].zoneFunction.strFeatureValue = "1";
+            facp.ConfigData.inputOutput.zone[2].zoneFunction.strFeatureValueDesc = "Pull Station";
+            facp.ConfigData.optionModules.dact.centralStation.primaryPhone.phoneNumber.strFeatureValue = "5550100";
+            Assert.Equal(0, new Manager().addConfigurationData(id, "Saved", ref facp));
+
+            PanelConfigutaion form = Open(id, "Saved");
+            DataGridView gridZones = Control<DataGridView>(form, "gridZoneFirstFive");
+            Assert.Equal("Pull Station", gridZones["ColumnType", 2].Value);
+            Assert.Equal("5550100", Control<TextBox>(form, "tbxPhoneprimaryCentral").Text);
+            ArrayList arlShown = Click(Control<Button>(form, "btnSaveToDatabase"));
+            form.Dispose();
+
+            Assert.Contains("Save Configuration", arlShown.Cast<string>());
+            ArrayList arlDifferences = new ArrayList();
+            Assert.Equal(0, new Manager().compareConfiguration(facp, Stored(id, FACPType.CONVENTIONAL, "Saved"), ref arlDifferences));
+        }
+
+        [Fact]
+        public void A_zone_type_edit_sets_its_dependent_cells_and_reaches_the_saved_configuration()
+        {
+            int id = NewCustomer("Zone");
+            PanelConfigutaion form = Open(id, "Factory Default");
+            DataGridView gridZones = Control<DataGridView>(form, "gridZoneFirstFive");
+
+            gridZones["ColumnType", 0].Value = "Waterflow";
+
+            Assert.True(gridZones["ColumnPassPreDelay", 0].ReadOnly);
+            Assert.True(gridZones["ColumnAlarmVerification", 0].ReadOnly);
+            Assert.True(PanelConfigutaion.boolValueUpdated);
+            Click(Control<Button>(form, "btnSaveToDatabase"));
+            form.Dispose();
+            FACP saved = Stored(id, FACPType.CONVENTIONAL, "Saved");
+            Assert.Equal("2", saved.ConfigData.inputOutput.zone[0].zoneFunction.strFeatureValue);
+            Assert.Equal("6", saved.ConfigData.inputOutput.zone[1].zoneFunction.strFeatureValue);
+        }
+
+        [Fact]
+        public void Printing_an_uploaded_walk_test_writes_the_rows_shown()
+        {
+            int id = NewCustomer("Walk");
+            DataAccessLayerFactory.GetDataAccessLayer(DataProviderType.OleDb, ConfigurationManager.AppSettings["ConnectionString"] + ConfigurationManager.AppSettings["DownloadDBPathConventional"] + ConfigurationManager.AppSettings["Credentials"])
+                .ExecuteQuery("INSERT INTO UploadedData (lngCustomerID, lngPanelRevisionID, lngUploadedTypeID, strUploadedData) VALUES (" + id + ", 1, 5, '2,1,10,30,12,18,26;3,8,11,5,12,19,26;')");
+            Upload_Download_Conventional.udtUploadedFlags.blnWalkTestData = true;
+            PanelConfigutaion.boolDisableUploaded = true;
+            string strReports = Path.Combine(Path.GetPathRoot(Environment.CurrentDirectory), "PS-Tools", "ConventionalReports", "PDFs");
+            DateTime started = DateTime.Now.AddSeconds(-1);
+
+            PanelConfigutaion form = Open(id, "Upload Files");
+            DataGridView gridWalkTest = Control<DataGridView>(form, "gridWalkTest");
+            Click(Control<Button>(form, "btnPrint_Walktest"));
+            form.Dispose();
+            Upload_Download_Conventional.udtUploadedFlags.blnWalkTestData = false;
+            PanelConfigutaion.boolDisableUploaded = false;
+
+            Assert.Equal("Zone 3 Active", gridWalkTest["ColEventWalkTest", 0].Value);
+            Assert.Equal("Zone 4 Active", gridWalkTest["ColEventWalkTest", 1].Value);
+            string report = File.ReadAllText(new DirectoryInfo(strReports).GetFiles("Walk_Walktest_*").Where(f => f.LastWriteTime >= started).Single().FullName);
+            Assert.Contains("strEventDesc: Pull Station", report);
+            Assert.Contains("strZone: Zone 4 Active", report);
+            Assert.Contains("strDate: 12/19/2026", report);
+        }
+    }
+}
