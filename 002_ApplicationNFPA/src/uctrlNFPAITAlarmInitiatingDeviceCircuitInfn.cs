@@ -97,10 +97,13 @@ namespace ApplicationNFPA
             this.gbxAlarmInitiatingDevices.Name = "gbxAlarmInitiatingDevices";
             this.gbxAlarmInitiatingDevices.Size = new System.Drawing.Size(800, 360);
             this.gbxAlarmInitiatingDevices.Text = "Alarm-Initiating Devices and Circuit Information";
+            this.lblQuantityOfDevicesIndtlld.AutoSize = true;
             this.lblQuantityOfDevicesIndtlld.Bounds = new System.Drawing.Rectangle(190, 22, 130, 13);
             this.lblQuantityOfDevicesIndtlld.Text = "Quantity Installed";
+            this.lblCircuitStyle.AutoSize = true;
             this.lblCircuitStyle.Bounds = new System.Drawing.Rectangle(340, 22, 130, 13);
             this.lblCircuitStyle.Text = "Circuit Style";
+            this.lblQuantityDevicesTested.AutoSize = true;
             this.lblQuantityDevicesTested.Bounds = new System.Drawing.Rectangle(540, 22, 130, 13);
             this.lblQuantityDevicesTested.Text = "Quantity Tested";
             this.gbxAlarmInitiatingDevices.Controls.AddRange(new System.Windows.Forms.Control[] { this.lblQuantityOfDevicesIndtlld, this.lblCircuitStyle, this.lblQuantityDevicesTested });
@@ -108,7 +111,8 @@ namespace ApplicationNFPA
             {
                 int y = 45 + i * 35;
                 System.Windows.Forms.Label lblDevice = new System.Windows.Forms.Label();
-                lblDevice.Bounds = new System.Drawing.Rectangle(12, y + 3, 170, 13);
+                lblDevice.AutoSize = true;
+                lblDevice.Location = new System.Drawing.Point(12, y + 3);
                 lblDevice.Text = strDeviceNames[i];
                 this.txtQuantityInstlld[i] = new System.Windows.Forms.TextBox();
                 this.txtQuantityInstlld[i].Bounds = new System.Drawing.Rectangle(190, y, 100, 20);
@@ -143,10 +147,12 @@ namespace ApplicationNFPA
             // 
             this.gbxAlarmVerification.Bounds = new System.Drawing.Rectangle(8, 405, 300, 50);
             this.gbxAlarmVerification.Text = "Alarm Verification";
+            this.radEnabledAlarmVerification.AutoSize = true;
             this.radEnabledAlarmVerification.Bounds = new System.Drawing.Rectangle(15, 20, 100, 20);
             this.radEnabledAlarmVerification.Name = "radEnabledAlarmVerification";
             this.radEnabledAlarmVerification.Text = "Enabled";
             this.radEnabledAlarmVerification.CheckedChanged += new System.EventHandler(this.radAlarmVerification_CheckedChanged);
+            this.radDisabledAlarmVerification.AutoSize = true;
             this.radDisabledAlarmVerification.Bounds = new System.Drawing.Rectangle(150, 20, 100, 20);
             this.radDisabledAlarmVerification.Name = "radDisabledAlarmVerification";
             this.radDisabledAlarmVerification.Text = "Disabled";

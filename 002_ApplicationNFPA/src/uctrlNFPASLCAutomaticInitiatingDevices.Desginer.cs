@@ -247,7 +247,7 @@ namespace ApplicationNFPA
 			this.chkConvManualPullStation.CheckedChanged += new EventHandler(this.chkConvManualPullStation_CheckedChanged);
 			this.chkAddrManualPullStation = Place(new CheckBox(), this.gpxTypeOfDevice, "chkAddrManualPullStation", "Addressable", 93, 20, 84, 17);
 			this.chkAddrManualPullStation.CheckedChanged += new EventHandler(this.chkAddrManualPullStation_CheckedChanged);
-			this.lblNumOfManualPullStation = Place(new Label(), this.gpxManualInitiatingDevices, "lblNumOfManualPullStation", "Number of Manual Pull Stations :", 18, 22, 94, 26);
+			this.lblNumOfManualPullStation = Place(new Label(), this.gpxManualInitiatingDevices, "lblNumOfManualPullStation", "Number of Manual\r\nPull Stations :", 18, 22, 94, 26);
 			// gpxAutomaticInitiatingDevices
 			this.gpxAutomaticInitiatingDevices = Place(new GroupBox(), this, "gpxAutomaticInitiatingDevices", "Automatic Initiating Devices - Duct Smoke Detectors", 26, 426, 824, 243);
 			this.gpxTypeOfSmokeSensingTechnology = Place(new GroupBox(), this.gpxAutomaticInitiatingDevices, "gpxTypeOfSmokeSensingTechnology", "Type of smoke detector sensing technology", 18, 174, 398, 51);
@@ -275,7 +275,7 @@ namespace ApplicationNFPA
 			this.chkAddrDuctSmokeDet = Place(new CheckBox(), this.gpxTypeOfDevices, "chkAddrDuctSmokeDet", "Addressable", 93, 20, 84, 17);
 			this.chkAddrDuctSmokeDet.CheckedChanged += new EventHandler(this.chkAddrDuctSmokeDet_CheckedChanged);
 			this.lblTypeOfCoverage = Place(new Label(), this.gpxAutomaticInitiatingDevices, "lblTypeOfCoverage", "Type of coverage :", 14, 71, 97, 13);
-			this.lblNumOfDuctDetectors = Place(new Label(), this.gpxAutomaticInitiatingDevices, "lblNumOfDuctDetectors", "Number of Duct Smoke Detectors :", 13, 25, 95, 26);
+			this.lblNumOfDuctDetectors = Place(new Label(), this.gpxAutomaticInitiatingDevices, "lblNumOfDuctDetectors", "Number of Duct\r\nSmoke Detectors :", 13, 25, 95, 26);
 			// gpxHeatDetectors
 			this.gpxHeatDetectors = Place(new GroupBox(), this, "gpxHeatDetectors", "Automatic Initiating Devices - Heat Detectors", 26, 701, 824, 205);
 			this.gpxTypeOfCoverageHeatDetectors = Place(new GroupBox(), this.gpxHeatDetectors, "gpxTypeOfCoverageHeatDetectors", "Type of coverage", 21, 69, 792, 46);
@@ -320,7 +320,7 @@ namespace ApplicationNFPA
 			this.txtNumOfWaterflowDetectors.MaxLength = 3;
 			this.txtNumOfWaterflowDetectors.Leave += new EventHandler(this.txtNumOfWaterflowDetectors_Leave);
 			this.txtNumOfWaterflowDetectors.KeyPress += new KeyPressEventHandler(this.txtNumOfWaterflowDetectors_KeyPress);
-			this.lblNumSprinklerWaterflowDetectors = Place(new Label(), this.gpxAutomaticInitiatingDeviceSprinklerWaterflow, "lblNumSprinklerWaterflowDetectors", "Number of Waterflow Detectors :", 22, 28, 110, 26);
+			this.lblNumSprinklerWaterflowDetectors = Place(new Label(), this.gpxAutomaticInitiatingDeviceSprinklerWaterflow, "lblNumSprinklerWaterflowDetectors", "Number of Waterflow\r\nDetectors :", 22, 28, 110, 26);
 			// gpxAreaSmokeDetectors
 			this.gpxAreaSmokeDetectors = Place(new GroupBox(), this, "gpxAreaSmokeDetectors", "Automatic Initiating Devices - Area Smoke Detectors", 26, 1101, 824, 267);
 			this.gpxTypeSmokeDetectTechAreaSmokeDetect = Place(new GroupBox(), this.gpxAreaSmokeDetectors, "gpxTypeSmokeDetectTechAreaSmokeDetect", "Type of smoke detector sensing technology", 22, 201, 398, 51);
@@ -352,7 +352,7 @@ namespace ApplicationNFPA
 			this.txtNumAreaSmokeDetect.MaxLength = 3;
 			this.txtNumAreaSmokeDetect.Leave += new EventHandler(this.txtNumAreaSmokeDetect_Leave);
 			this.txtNumAreaSmokeDetect.KeyPress += new KeyPressEventHandler(this.txtNumAreaSmokeDetect_KeyPress);
-			this.lblNumAreaSmokeDetectors = Place(new Label(), this.gpxAreaSmokeDetectors, "lblNumAreaSmokeDetectors", "Number of Area Smoke Detectors :", 22, 28, 95, 26);
+			this.lblNumAreaSmokeDetectors = Place(new Label(), this.gpxAreaSmokeDetectors, "lblNumAreaSmokeDetectors", "Number of Area\r\nSmoke Detectors :", 22, 28, 95, 26);
 			// groupBox14
 			this.groupBox14 = Place(new GroupBox(), this, "groupBox14", "Automatic Initiating Devices  - Alarm Verification", 26, 1396, 824, 178);
 			this.label12 = Place(new Label(), this.groupBox14, "label12", "seconds", 152, 151, 47, 13);
@@ -372,7 +372,7 @@ namespace ApplicationNFPA
 			this.txtNumOfDevicesAlarmVerification.TextChanged += new EventHandler(this.txtNumOfDevicesAlarmVerification_TextChanged);
 			this.txtNumOfDevicesAlarmVerification.Leave += new EventHandler(this.txtNumOfDevicesAlarmVerification_Leave);
 			this.txtNumOfDevicesAlarmVerification.KeyPress += new KeyPressEventHandler(this.txtNumOfDevicesAlarmVerification_KeyPress);
-			this.lblNumDevicesAlarmVerification = Place(new Label(), this.groupBox14, "lblNumDevicesAlarmVerification", "Number of devices subject to alarm verification :", 22, 23, 136, 26);
+			this.lblNumDevicesAlarmVerification = Place(new Label(), this.groupBox14, "lblNumDevicesAlarmVerification", "Number of devices subject\r\nto alarm verification :", 22, 23, 136, 26);
 			this.btnPrevNFPASLCAutomaticInitiatingDevices = Place(new Button(), this, "btnPrevNFPASLCAutomaticInitiatingDevices", "<< Prev", 671, 1617, 75, 23);
 			this.btnNextNFPASLCAutomaticInitiatingDevices = Place(new Button(), this, "btnNextNFPASLCAutomaticInitiatingDevices", "Next >>", 775, 1617, 75, 23);
 			this.AutoScroll = true;
@@ -390,6 +390,7 @@ namespace ApplicationNFPA
 			control.Name = name;
 			control.Text = text;
 			control.Bounds = new System.Drawing.Rectangle(x, y, width, height);
+			control.AutoSize = control is Label || control is ButtonBase && !(control is Button);
 			parent.Controls.Add(control);
 			return control;
 		}

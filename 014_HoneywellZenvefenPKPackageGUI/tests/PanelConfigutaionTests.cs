@@ -50,7 +50,7 @@ namespace Zenvefen.Tests
         static ArrayList Click(Button button)
         {
             ArrayList arlShown = new ArrayList();
-            Timer answer = new Timer { Interval = 200 };
+            System.Windows.Forms.Timer answer = new System.Windows.Forms.Timer { Interval = 200 };
             answer.Tick += delegate
             {
                 foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToArray())

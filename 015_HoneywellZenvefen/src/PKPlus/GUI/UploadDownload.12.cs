@@ -19,7 +19,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
         // The request sent last and the reply read for it.
         private byte[] byteRequest;
         private byte[] byteResponseFromPack;
-        private byte[] byteResponseFromPanel;
+        internal static byte[] byteResponseFromPanel;
         private byte[] byteDataRead;
         private int INT_PACKETS_TO_READ = 1;
 

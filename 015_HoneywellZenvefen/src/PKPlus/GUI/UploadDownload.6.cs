@@ -8,7 +8,6 @@ using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using System.IO.Ports;
-using Utilities;
 using Honeywell.Zenvefen.PKPlus;
 
 using Honeywell.Zenvefen.PKPlus.GUI;
@@ -16,16 +15,9 @@ using Honeywell.Zenvefen.PKPlus.Communication;
 
 using vt100; // Declare the namespace to use the Vt100Control.
 
-using Honeywell.Zenvefen.PKPlus.LogApplication;
 using Honeywell.Zenvefen.PKPackage;
 
-using TraceWrapper;
-using Report;
-using Reports;
-using Reports.UploadReportNodesClass;
-using Utilities.ReportProcessing;
 using Honeywell.Zenvefen.PKPackage.Panel;
-using Honeywell.Zenvefen.PKPackage.Resource;
 using System.Timers;
 using Honeywell.Zenvefen.PKPackage.GUI;
 using Microsoft.Win32;

@@ -11,7 +11,6 @@ using System.Security.Principal;
 using Honeywell.Zenvefen.PKPlus.Communication;
 using Honeywell.Zenvefen.PKPlus.Panel;
 using Honeywell.Zenvefen.PKPackage;
-using Honeywell.Zenvefen.PKReports;
 using Honeywell.Zenvefen.PKPackage.GUI; 
 #endregion
      

@@ -6,7 +6,6 @@ using System.Configuration;
 using System.Threading;
 using Honeywell.Zenvefen.PKPlus.Communication;
 using Honeywell.Zenvefen.PKPlus.Panel;
-using Honeywell.Zenvefen.PKPlus.Reports;
 using Honeywell.Zenvefen.PKPackage.GUI;
 
 

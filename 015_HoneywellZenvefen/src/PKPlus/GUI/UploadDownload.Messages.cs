@@ -128,7 +128,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
         private const string strTimeDateDownloaded = "Time date data downloaded.";
         private const string strTimeDateRequestDenied = "Time date data download request denied.";
         private const string strTimeDateUploadFailed = "Time date upload failed.";
-        private const string strTime dateDownloadFailed = "Time date download failed.";
+        private const string strTimedateDownloadFailed = "Time date download failed.";
         private string strTransCode = "";
         private const string strTroubleShootUploaded = "Trouble shoot uploaded.";
         private const string strTroubleSilRequestDenied = "Trouble silence request denied.";

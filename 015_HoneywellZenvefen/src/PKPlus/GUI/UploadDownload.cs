@@ -13,10 +13,7 @@
 
 using System;
 using System.Windows.Forms;
-using Honeywell.Zenvefen.PKPlus.Comm;
 using Honeywell.Zenvefen.PKPlus.Panel;
-using Honeywell.Zenvefen.Encrypt;
-using ConventionalCommunication;
 using Honeywell.Zenvefen.PKPlus.Communication;
 using Honeywell.Zenvefen.PKPlus.GUI;
 using Honeywell.Zenvefen.PKPackage.GUI;

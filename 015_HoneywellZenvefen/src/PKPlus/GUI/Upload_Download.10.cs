@@ -3,13 +3,8 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using Honeywell.Zenvefen.PKPlus.Communication;
-using Honeywell.Zenvefen.PKPackage.ApplicationLogic;
 using Honeywell.Zenvefen.PKPackage.GUI;
-using Report;
-using Honeywell.Zenvefen.PKPackage.GUI.Configuration_Menu;
 using Honeywell.Zenvefen.PKPlus.GUI;
-using Honeywell.Zenvefen.PKPackage.Reports;
-using DataAccess;
 using System.Threading;
 
 

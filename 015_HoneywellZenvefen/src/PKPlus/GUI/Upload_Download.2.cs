@@ -1,13 +1,8 @@
 using System;
 using System.Windows.Forms;
-using Honeywell.Zenvefen.PKPlus.Archiver;
 using Honeywell.Zenvefen.PKPlus.Communication;
 using Honeywell.Zenvefen.PKPackage.GUI;
 using Honeywell.Zenvefen.PKPlus.Panel;
-using Honeywell.Zenvefen.PKPlus.Panel.ConventionalPanel;
-using Honeywell.Zenvefen.PKPlus.Panel.AddressablePanel.Classes;
-using Honeywell.Zenvefen.MCIC.BO;
-using Honeywell.Zenvefen.PKPlus.NFPAReports;
 using FACPAddressable=Honeywell.Zenvefen.PKPlus.Panel.AddressablePanel.FACP;
 using FACPConventional=Honeywell.Zenvefen.PKPlus.Panel.ConventionalPanel;
 namespace Honeywell.Zenvefen.PKPlus.GUI

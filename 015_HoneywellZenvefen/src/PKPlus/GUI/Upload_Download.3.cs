@@ -13,15 +13,8 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 {
     using Honeywell.Zenvefen.PKPackage.GUI;
     using Honeywell.Zenvefen.PKPlus;
-    using Honeywell.Zenvefen.PKPlus.BusinessLogicLayer;
-    using Honeywell.Zenvefen.PKPlus.BusinessLogicLayer.ConfigEngine;
-    using Honeywell.Zenvefen.PKPlus.BusinessLogicLayer.ConfigEngine.IO.LoopProtocol;
-    using Honeywell.Zenvefen.PKPlus.Common;
     using Honeywell.Zenvefen.PKPlus.Communication;
-    using Honeywell.Zenvefen.PKPlus.GUI.AddressableZone;
     using Honeywell.Zenvefen.PKPlus.Panel;
-    using Honeywell.Zenvefen.PKPlus.Validations;
-    using Honeywell.Zenvefen.PKPlus.Validations.Addressable;
     using System;
     using System.IO;
     using System.Threading;

@@ -13,7 +13,6 @@ using System;
 using System.Windows.Forms;
 using ModuleAddressable = Honeywell.Zenvefen.PKPlus.Module.Addressable.Module;
 #region configuration
-using Honeywell.Zenvefen.PKPlus.Configuration;
 using Honeywell.Zenvefen.PKPlus.GUI;
 using Honeywell.Zenvefen.PKPackage.GUI;
 #endregion
@@ -21,9 +20,6 @@ using Honeywell.Zenvefen.PKPackage.GUI;
 
 using Honeywell.Zenvefen.NFPA;
 using Honeywell.Zenvefen.PKPlus.Communication;
-using Honeywell.Zenvefen.PKPlus.Interface;
-using Honeywell.Zenvefen.PKPlus.CLIP;
-using Honeywell.Zenvefen.PKPlus.DiagnosticsNT;
 using Honeywell.Zenvefen.PKPlus.IO;
 using Honeywell.Zenvefen.PKPlus.Panel;
 #region Communication- NameSpace added
@@ -31,7 +27,6 @@ using Honeywell.Zenvefen.PKPlus.Panel;
 
 #endregion
 using System.Collections.Generic;
-using Honeywell.Zenvefen.PKPlus.Utilities;
 
 namespace Honeywell.Zenvefen.PKPlus.GUI
 {

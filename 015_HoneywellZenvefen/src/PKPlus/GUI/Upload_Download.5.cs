@@ -4,18 +4,8 @@ using System.Resources;
 using System.Threading;
 using System.Collections.Generic;
 using Honeywell.Zenvefen.PKPlus.Panel;
-using Honeywell.Zenvefen.PKPlus.Panel.OutofBox;
-using Honeywell.Zenvefen.PKPlus.Panel.Version2_X.FACPApp;
-using Honeywell.Zenvefen.PKPlus.Reports.PkPlusReports;
-using Honeywell.Zenvefen.PKPlus.Customer;
 using Honeywell.Zenvefen.PKPlus.Communication;
-using Honeywell.Zenvefen.PKPlus.Report;
 using Honeywell.Zenvefen.PKPackage.GUI;
-using Honeywell.Zenvefen.PKPlus.Panel.Version3_X.Panels;
-using Honeywell.Zenvefen.PKPlus.Userpreferences;
-using Honeywell.Zenvefen.PKPlus.BatchProcessing;
-using Honeywell.Zenvefen.PKPlus.Panel.OutofBox.UDTPanel.Security;
-using Honeywell.Zenvefen.PKPlus.Reports.NFPAReports;
 using Honeywell.Zenvefen.PKPlus.GUI;
 
 namespace Honeywell.Zenvefen.PKPlus.GUI

@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using System.Windows.Forms;
-using Honeywell.Zenvefen.Report;
 using System.Threading;
 
 
@@ -11,9 +10,6 @@ using PKString = Honeywell.Zenvefen.PKPlus.StringOperations;
 using Honeywell.Zenvefen.PKPlus.Panel;
 using Honeywell.Zenvefen.PKPlus.Communication;
 using Honeywell.Zenvefen.PKPlus.GUI;
-using Honeywell.Zenvefen.PKPlus.ExceptionFramework;
-using Honeywell.Zenvefen.PKPlus.DataAccess;
-using Honeywell.Zenvefen.PKPlus.PanelConfiguration;
 using System.IO.Ports;
 using System.Diagnostics.Contracts;
 using Honeywell.Zenvefen.PKPackage.GUI;

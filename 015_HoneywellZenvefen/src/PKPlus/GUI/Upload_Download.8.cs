@@ -6,12 +6,8 @@ using System.Collections.Generic;
 using System.Data.Sql;
 using System.Windows.Forms;
 using Honeywell.Zenvefen.PKPlus.Communication;
-using Honeywell.Zenvefen.PKPlus.GUI.Properties;
 using Honeywell.Zenvefen.PKPlus.Panel;
-using Honeywell.Zenvefen.PKPlus.ReportGeneration;
-using Honeywell.Zenvefen.PKPackage.Controls;
 using Honeywell.Zenvefen.PKPackage.GUI;
-using Honeywell.Zenvefen.PKPlus.DataAccess;
 
 #endregion
 

@@ -5,9 +5,7 @@ using System.Collections;
 using System.Windows.Forms;
 using Honeywell.Zenvefen.PKPlus.Communication;
 using Honeywell.Zenvefen.PKPlus.Panel;
-using Honeywell.Zenvefen.PKPlus.DataAccess;
 using Honeywell.Zenvefen.PKPackage.GUI;
-using Component;
 
 #endregion
 

@@ -7,10 +7,7 @@ using System.Windows.Forms;
 using Honeywell.Zenvefen.PKPackage.GUI;
 using Honeywell.Zenvefen.PKPlus.Panel;
 using Honeywell.Zenvefen.PKPlus.Communication;
-using Honeywell.Zenvefen.Global.UI;
-using Honeywell.Zenvefen.PKPackage.GUI.Property;
 using System.Threading;
-using Honeywell.Zenvefen.PKPlus.Properties;
 using System.Data.SqlTypes;
 
 #endregion

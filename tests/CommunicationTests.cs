@@ -1,0 +1,106 @@
+using Honeywell.Zenvefen.PKPackage.CommunicationConventional;
+using Honeywell.Zenvefen.PKPackage.Data.DataAccess;
+using Honeywell.Zenvefen.PKPlus.Panel;
+using System.Linq;
+using Xunit;
+using AddressableProtocol = Honeywell.Zenvefen.PKPlus.Communication.ProtocolManager;
+using ConventionalFACP = Honeywell.Zenvefen.PKPackage.Panel.FACP;
+using ConventionalProtocol = Honeywell.Zenvefen.PKPackage.CommunicationConventional.ProtocolManager;
+using InitializeProgramCode = Honeywell.Zenvefen.PKPlus.Communication.InitializeProgramCode;
+
+namespace Zenvefen.Tests
+{
+    // Panel communication (parts 003 and 004): the packets the managers build, their CRC (the
+    // STLutil stand-in), and configurations packed for a download and read back by the upload code.
+    public class CommunicationTests
+    {
+        [Fact]
+        public void A_conventional_request_carries_a_CRC_that_the_response_check_accepts()
+        {
+            byte[] packet = new CommunicationManager().InitializePanel(InitializeProgramCode.VERIFY_SECRET_CODE, "1234");
+            Assert.Equal(new byte[] { 0x10, 0x01, 0x01, 0xFE, 0x10, 0x50 }, packet.Take(6));
+            Assert.Equal(new byte[] { 0, 4, 1, 2, 3, 4 }, packet.Skip(10).Take(6));
+            AddressableProtocol check = new AddressableProtocol();
+            Assert.True(check.checkCRC(packet));
+            packet[13] ^= 0x01;
+            Assert.False(check.checkCRC(packet));
+        }
+
+        // Revision 5 (9600, 4.0 protocol), 6 (9200 6.x firmware), 8 (9050, 4.0 protocol).
+        [Theory]
+        [InlineData(5, 1, 40, typeof(AddressableProtocol))]
+        [InlineData(6, 2, 40, typeof(Honeywell.Zenvefen.PKPlus.Communication.ProtocolManager9200_6X))]
+        [InlineData(8, 3, 40, typeof(Honeywell.Zenvefen.PKPlus.Communication.ProtocolManager9050_4x))]
+        public void An_addressable_zone_download_passes_the_CRC_check_and_uploads_back_equal(int intRevision, int intPanelType, int intFirmware, System.Type protocolType)
+        {
+            AddressableProtocol download = (AddressableProtocol)System.Activator.CreateInstance(protocolType);
+            download.loadXML(intRevision);
+            download.udtFACP = FacpObject.CreatePanelObject(intPanelType, intFirmware);
+            AllZone[] zones = download.udtFACP.systemConfigData.inputOutput.zone;
+            for (int i = 0; i < zones.Length; i++)
+            {
+                zones[i].zoneEnabled.strFeatureValue = (i % 2).ToString();
+                zones[i].zoneMessage.strFeatureValue = (i % 5).ToString();
+                zones[i].zoneType.strFeatureValue = (i % 7).ToString();
+            }
+            download.udtFACP.systemConfigData.inputOutput.zone97PAS.strFeatureValue = "1";
+            download.udtFACP.systemConfigData.inputOutput.zone98PreSignal.strFeatureValue = "0";
+            download.udtFACP.systemConfigData.inputOutput.zone99TwoStage.strFeatureValue = "1";
+
+            byte[] data = download.FormZoneDataPacket();
+            Assert.NotNull(data);
+            byte[] packet = download.createTxPacket("SOH", new byte[] { 0x20, 0xB0 }, data);
+            Assert.True(download.checkCRC(packet));
+
+            AddressableProtocol upload = (AddressableProtocol)System.Activator.CreateInstance(protocolType);
+            upload.udtFACP = FacpObject.CreatePanelObject(intPanelType, intFirmware);
+            Assert.Equal(0, upload.parseZoneData(packet));
+            int intZones = System.Math.Min(zones.Length, 99);
+            for (int i = 0; i < intZones; i++)
+            {
+                AllZone zone = upload.udtFACP.systemConfigData.inputOutput.zone[i];
+                Assert.Equal(zones[i].zoneEnabled.strFeatureValue, zone.zoneEnabled.strFeatureValue);
+                Assert.Equal(zones[i].zoneType.strFeatureValue, zone.zoneType.strFeatureValue);
+            }
+
+            packet[20] ^= 0x40;
+            Assert.False(download.checkCRC(packet));
+        }
+
+        [Fact]
+        public void A_conventional_zone_download_uploads_back_equal()
+        {
+            DataAccessLayerFactory.CreateMissingDatabases();
+            ConventionalFACP facp = new ConventionalFACP();
+            for (int i = 0; i < 10; i++)
+            {
+                IOZoneValues(facp, i, (i % 2).ToString(), (i % 4).ToString(), "Zone " + i);
+            }
+            ConventionalProtocol protocol = new ConventionalProtocol();
+            byte[] packet = protocol.createTxPacket("SOH", new byte[] { 0x20, 0xB0 }, protocol.FormZone(ref facp));
+            Assert.True(new AddressableProtocol().checkCRC(packet));
+
+            ConventionalProtocol.intCommModeTest = 1;
+            ConventionalFACP uploaded = new ConventionalFACP();
+            Assert.Equal(0, protocol.DecodeUploadRxPacket(packet, ref uploaded));
+            for (int i = 0; i < 10; i++)
+            {
+                Assert.Equal((i % 2).ToString(), uploaded.ConfigData.inputOutput.zone[i].zoneEnabled.strFeatureValue);
+                Assert.Equal((i % 4).ToString(), uploaded.ConfigData.inputOutput.zone[i].zoneFunction.strFeatureValue);
+                Assert.Equal(("Zone " + i).PadRight(20), uploaded.ConfigData.inputOutput.zone[i].zoneDescription.strFeatureValue);
+            }
+        }
+
+        static void IOZoneValues(ConventionalFACP facp, int i, string strEnabled, string strFunction, string strDescription)
+        {
+            var zone = facp.ConfigData.inputOutput.zone[i];
+            zone.zoneEnabled.strFeatureValue = strEnabled;
+            zone.zoneFunction.strFeatureValue = strFunction;
+            zone.zoneDelay.strFeatureValue = "0";
+            zone.zoneVerification.strFeatureValue = "1";
+            zone.zoneMessages.strFeatureValue = "0";
+            zone.zoneFreezeSupervision.strFeatureValue = "0";
+            zone.zoneDescription.strFeatureValue = strDescription;
+        }
+    }
+}
