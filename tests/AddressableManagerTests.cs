@@ -156,21 +156,45 @@ namespace Zenvefen.Tests
         }
 
         [Fact]
+        public void Uploaded_history_is_stored_read_back_and_deleted()
+        {
+            Manager manager = new Manager();
+            FACP facp = FactoryDefaults(manager);
+            int id = NewCustomer("Upload");
+            facp.historyData.historyEvents.Add("ALARM ZONE 3");
+            int history = manager.getUploadTypeId("History");
+
+            Assert.False(manager.UploadFilesExists(id));
+            Assert.Equal(1, manager.insertUploadinfo(id, history, facp));
+            Assert.Equal(1, manager.insertUploadinfo(id, history, facp));
+            Assert.True(manager.UploadFilesExists(id, history));
+            Assert.False(manager.UploadFilesExists(id, manager.getUploadTypeId("WalkTest")));
+            FACP read = FacpObject.CreatePanelObject(1, 40);
+            Assert.Equal(0, manager.getUploadInfo(id, history, ref read));
+            Assert.Equal(new object[] { "ALARM ZONE 3" }, read.historyData.historyEvents.ToArray());
+
+            Assert.Equal(0, manager.DeleteUploadFiles(id));
+            Assert.Equal(1, manager.DeleteUploadFiles(id));
+            Assert.False(manager.UploadFilesExists(id));
+        }
+
+        [Fact]
         public void The_database_upgrade_builds_the_factory_default_templates()
         {
             DataAccessLayerFactory.CreateMissingDatabases();
             Manager manager = new Manager();
             manager.SetVersionDetails("8.0.0");
-            foreach (int revision in new[] { 5, 6, 4 })
-                manager.deleteTemplateData("Factory Default", revision);
 
             Assert.Equal(0, manager.InstallationUpgrade(5, 6, 4, "8.0.0"));
-            foreach (int revision in new[] { 5, 6, 4 })
-                Assert.True(manager.DefaultTemplateExists(revision));
-            FACP facp = FacpObject.CreatePanelObject(3, 30);
-            facp.intRevisionID = 4;
-            Assert.Equal(0, manager.FillFACP(0, "Factory Default", ref facp));
-            Assert.False(string.IsNullOrEmpty(facp.systemConfigData.communicatorSettings.centralStation.noOfRings.strFeatureValue));
+            foreach (int[] panel in new[] { new[] { 1, 40, 5 }, new[] { 2, 40, 6 }, new[] { 3, 30, 4 } })
+            {
+                Assert.True(manager.DefaultTemplateExists(panel[2]));
+                FACP facp = FacpObject.CreatePanelObject(panel[0], panel[1]);
+                facp.intRevisionID = panel[2];
+                Assert.Equal(0, manager.FillFACP(0, "Factory Default", ref facp));
+                Assert.Equal("00", facp.systemConfigData.communicatorSettings.centralStation.noOfRings.strFeatureValue);
+                Assert.Equal("14", facp.systemConfigData.communicatorSettings.primaryCentralStation.communictaionFormat.strFeatureValue);
+            }
         }
     }
 }

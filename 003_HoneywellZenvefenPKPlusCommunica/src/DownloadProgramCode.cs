@@ -25,6 +25,20 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
         CUSTOM_NOUN_ADJ_DOWNLOAD = 0X30C0,
         CLEAR_SECRET_CODE = 0X1070,
         PASSWORD_UPLOAD = 0X20A0,
-        RESET_PANEL = PANEL_RESET
+        RESET_PANEL = PANEL_RESET,
+        // The names the upload and download screens and test clients use
+        Point = POINT_PROGRAMMING_DOWNLAOD, Points = POINT_PROGRAMMING_DOWNLAOD,
+        SystemProgramming = SYSTEM_PROGRAMMING_DOWNLOAD, downloadSystemProgramming = SYSTEM_PROGRAMMING_DOWNLOAD, REQ_SYSTEM_PROGRAMMING_DOWNLOAD = SYSTEM_PROGRAMMING_DOWNLOAD,
+        DACT = DACT_CONFIG_DOWNLOAD, REQ_DACT_DOWNLOAD = DACT_CONFIG_DOWNLOAD,
+        Option = OPTIONS_DOWNLOAD, DownloadAnnBus = ANN_BUS_DOWNLOAD, Security = SECURITY_DOWNLOAD,
+        EventCode = EVENT_CODE_DOWNLOAD, downloadEventCodeData = EVENT_CODE_DOWNLOAD,
+        Time = TIME_DATE_DOWNLOAD, timeDate = TIME_DATE_DOWNLOAD, REQ_TIME_DATE_DOWNLOAD = TIME_DATE_DOWNLOAD,
+        Zone = ZONE_DOWNLOAD, Zones = ZONE_DOWNLOAD,
+        ClearHistory = CLEAR_HISTORY, clearhistory = CLEAR_HISTORY,
+        ClearWalkTest = CLEAR_WALKTEST, ClearWalktestProgram = CLEAR_WALKTEST,
+        Evac = MANUAL_EVACUATE, manualEvac = MANUAL_EVACUATE, EvacRestore = RESTORE_EVACUATE, restoreEvac = RESTORE_EVACUATE,
+        AlarmSilence = ALARM_SILENCE, SystemAlarmSilence = ALARM_SILENCE,
+        Trouble_Silence = SILENCE_TROUBLE, TroubleSilence = SILENCE_TROUBLE, silenceTrouble = SILENCE_TROUBLE,
+        Reset = PANEL_RESET, PanelReset = PANEL_RESET
     }
 }

@@ -19,6 +19,10 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
         //Program code for Change Secret Code (send to panel through serial port)     
         CHANGE_SECRET_CODE = 0X1060,
         //Program code for Clear Secret Code (send to panel through serial port)     
-        CLEAR_SECRET_CODE = 0X1070
+        CLEAR_SECRET_CODE = 0X1070,
+        // The names the upload and download screens and test clients use
+        RequestProductID = REQUEST_FOR_PRODUCT_ID_UPLOAD, INITIALIZERESVERDURE = REQUEST_FOR_PRODUCT_ID_UPLOAD,
+        VerifySecretCode = VERIFY_SECRET_CODE, SecretCode = VERIFY_SECRET_CODE,
+        ChangeSecretCode = CHANGE_SECRET_CODE, ClearSecretCode = CLEAR_SECRET_CODE
     }
 }

@@ -35,7 +35,22 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
         WALKTEST_UPLOAD2 = 0X2092,
         WALKTEST_UPLOAD3 = 0X2093,
         WALKTEST_UPLOAD4 = 0X2094,
-        CUSTOM_NOUN_ADJ_UPLOAD = 0X20C0
+        CUSTOM_NOUN_ADJ_UPLOAD = 0X20C0,
+        // The names the upload and download screens and test clients use
+        SystemProgramming = SYSTEM_PROGRAMMING_UPLOAD, uploadSystemProgramming = SYSTEM_PROGRAMMING_UPLOAD,
+        Point = POINT_PROGRAMMING_UPLOAD, PointProgrammingData = POINT_PROGRAMMING_UPLOAD, UPLOAD_POINT_DATA = POINT_PROGRAMMING_UPLOAD,
+        DACT = DACT_CONFIG_UPLOAD, uploadDACTData = DACT_CONFIG_UPLOAD,
+        Option = OPTIONS_UPLOAD, uploadOptionData = OPTIONS_UPLOAD, AnnBus = ANN_BUS_UPLOAD, uploadANNBusData = ANN_BUS_UPLOAD,
+        Security = SECURITY_UPLOAD, SecurityData = SECURITY_UPLOAD,
+        EventCode = EVENT_CODE_UPLOAD, uploadEventCode = EVENT_CODE_UPLOAD,
+        Time = TIME_DATE_UPLOAD, timeDate = TIME_DATE_UPLOAD,
+        History = HISTORY_UPLOAD, uploadHistory = HISTORY_UPLOAD, eUploadHistory = HISTORY_UPLOAD,
+        WalkTest = WALKTEST_UPLOAD, eUploadWalktest = WALKTEST_UPLOAD,
+        SecretCode = PASSWORD_UPLOAD, secretCode = PASSWORD_UPLOAD,
+        Zone = ZONE_UPLOAD, ZoneData = ZONE_UPLOAD,
+        Troubleshoot = TROUBLE_SHOOT_UPLOAD, PanelStatus = PANEL_STATUS_UPLOAD, uploadSystemStatus = PANEL_STATUS_UPLOAD,
+        PointStatus = POINT_STATUS_UPLOAD,
+        DetectorSensitivity = DETECTOR_SENSITIVITY, uploadDetectorSensitivity = DETECTOR_SENSITIVITY
 
     }
 }

@@ -523,7 +523,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
             AddColumnsInConfigDB( strVersion);
 
             int nStatus = deleteTemplateData(strTemplate, nPanelId1);
-            if (nStatus == 1 || nStatus == 0)
+            if (nStatus == 0)
             {
                 FACP objFACP = FacpObject.CreatePanelObject(1, 40);
                 objFACP.intRevisionID = nPanelId1;
@@ -532,7 +532,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                 InsertDefaultTemplate(nPanelId1, "Factory Default", "Yes", ref objFACP); ;
             }
             nStatus = deleteTemplateData(strTemplate, nPanelID2);
-            if (nStatus == 1 || nStatus == 0)
+            if (nStatus == 0)
             {
                 FACP objFACP = FacpObject.CreatePanelObject(2, 40);
                 objFACP.intRevisionID = nPanelID2;

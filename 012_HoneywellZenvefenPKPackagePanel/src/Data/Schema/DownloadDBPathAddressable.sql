@@ -19,7 +19,7 @@ CREATE TABLE VersionInfoAddr (Version TEXT);
 
 INSERT INTO AppSettings (ToggleFlag, CommPort, CommMode) VALUES (0, 'COM1', 'Serial');
 INSERT INTO ConnectionSettings (Id, Port) VALUES (1, 'COM1');
-INSERT INTO UploadTypeMaster VALUES (1, 'SystemStatus'), (2, 'History'), (3, 'WalkTest'), (4, 'PointStatus'),
+INSERT INTO UploadTypeMaster VALUES (1, 'History'), (2, 'WalkTest'), (3, 'SystemStatus'), (4, 'PointStatus'),
   (5, 'DetectorSensitivity');
 -- The factory default templates of revisions 5 and 6, which the upgrade at start (DatabaseUpgrade) builds anew.
 INSERT INTO Template (PanelRevisionId, FactoryDefault, TemplateName) VALUES (5, 'Yes', 'Factory Default'),

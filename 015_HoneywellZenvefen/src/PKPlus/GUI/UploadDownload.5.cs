@@ -558,7 +558,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
                     //enable the formto function
 
-                    Application.DoEvents();
+                    System.Windows.Forms.Application.DoEvents();
                 }
                 else
                 {

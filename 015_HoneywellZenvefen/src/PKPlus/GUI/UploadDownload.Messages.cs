@@ -110,7 +110,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
         private const string strRestoreRequestDenied = "Restore request denied.";
         private const string strSavedConfigfExits = "Saved configuration exists. Do you want to overwrite it?";
         private const string strSavedData = "Saved";
-        private const string strSavedMessage = "Uploaded data saved.";
+        private const string strSavedMessage = "Uploaded";
         private const string strSavedNotExists = "Saved configuration data does not exist for customer, Please save the configuration file and try again.";
         private const string strSecretCodeuploaded = "Secret code uploaded.";
         private const string strSecurityDownloadDenied = "Security download denied.";

@@ -153,7 +153,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
         /// </summary>
         /// <param name="intUploadTroubleShootFlag">request code of routine to be called</param>
         /// <returns>values >= 0 indicates function successful</returns>
-        private int uploadSystemStatusData(int intUploadTroubleShootFlag)
+        private int uploadSystemStatusData(ref int intUploadTroubleShootFlag)
         {
             switch (intUploadTroubleShootFlag)
             {

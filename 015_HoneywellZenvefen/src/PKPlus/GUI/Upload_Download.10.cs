@@ -429,7 +429,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                         ProtocolManager.bADJECTIVE_OR_NOUN = true;
                     }
 
-                    createPackRet = downloadCustomDataProgram(i);
+                    createPackRet = downloadCustomDataProgram();
                     if (createPackRet == CONSTANTS.FAIL)
                         return (int)CONSTANTS.FAIL;
 

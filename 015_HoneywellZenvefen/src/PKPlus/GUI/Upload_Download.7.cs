@@ -276,7 +276,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 					{
 						ProtocolManager.bADJECTIVE_OR_NOUN = true;
 					}
-					readPacketLength=uploadCustomAdjectiveNoun_40(intAdFlag);
+					readPacketLength=uploadCustomAdjectiveNoun();
 					if(readPacketLength==-1)
 						return -1;
 				}
@@ -634,7 +634,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 					{
 						ProtocolManager.bADJECTIVE_OR_NOUN = true;
 					}
-					readPacketLength=uploadCustomAdjectiveNoun_40(intAdFlag);
+					readPacketLength=uploadCustomAdjectiveNoun();
 					if(readPacketLength==-1)
 						return -1;
 				}

@@ -303,7 +303,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 {
                     if ((CustomerDetail.objPanelRevision.intPanelType == PanelType.FACP_9600) && (ProtocolManager.iFirmwareVer_For_Panels == 5))
                     {
-                        int retVal = downloadPointData__9600_40();
+                        int retVal = downloadPointData_40();
                         return retVal;
                     }
                     if ((CustomerDetail.objPanelRevision.intPanelType == PanelType.FACP_9200) && (ProtocolManager.iFirmwareVer_For_Panels == 6))
@@ -663,7 +663,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 {
                     setDisplayOnListBox(strCustomDataDownloaded);
                 }
-                response = downloadCustomDataProgram(1);
+                response = downloadCustomDataProgram();
                 if (response == -1)
                     return -1;
                 setDisplayOnListBox(strCustomNounDownloaded);

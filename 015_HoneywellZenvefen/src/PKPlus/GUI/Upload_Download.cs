@@ -77,7 +77,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                             }
                         }
 
-                        intResult = uploadHistoryData();
+                        intResult = uploadHistoryData_40();
                         
                         if (intResult == -1 && Connectionsettings.iFlagForAddressableCommunication == 2)
                         {
@@ -126,7 +126,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                             }
                         }
 
-                        intResult = uploadWalktestData();
+                        intResult = uploadWalktestData_40();
                         
                         if (intResult == -1 && Connectionsettings.iFlagForAddressableCommunication == 2)
                         {

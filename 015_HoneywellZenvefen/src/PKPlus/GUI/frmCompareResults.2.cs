@@ -2,10 +2,7 @@ using System;
 using System.Windows.Forms;
 using Honeywell.Zenvefen.PKPlus.Panel;
 using System.Data.OleDb;
-using Honeywell.Zenvefen.PKPlus.Reports.NFPAExport;
-using Honeywell.Zenvefen.PKPlus.PkPlusReports;
 using Honeywell.Zenvefen.PKPlus;
-using Honeywell.Zenvefen.PKPlus.DAL;
 using System.Drawing;
 namespace Honeywell.Zenvefen.PKPlus.GUI
 {

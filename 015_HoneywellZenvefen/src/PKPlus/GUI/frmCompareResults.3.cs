@@ -3,11 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Drawing;
 using Honeywell.Zenvefen.PKPlus.Panel;
-using Honeywell.Zenvefen.PKPlus.GUI_App;
-using Honeywell.Zenvefen.PKPlus.Manager;
-using Honeywell.AMTB.Utilities;
-using Honeywell.Zenvefen.PKPlus.Report;
-using Honeywell.AMTB.DataAccess.Common;
 
 namespace Honeywell.Zenvefen.PKPlus.GUI
 {

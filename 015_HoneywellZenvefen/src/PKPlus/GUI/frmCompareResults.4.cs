@@ -3,15 +3,9 @@ using System.Drawing;
 using System.Windows.Forms;
 using Honeywell.Zenvefen.PKPlus;
 using Honeywell.Zenvefen.PKPlus.IO;
-using Honeywell.Zenvefen.PKPlus.Manager;
 using Honeywell.Zenvefen.PKPlus.Panel;
-using Honeywell.Zenvefen.PKPlus.Log;
-using Report.Helper;
 using Rectangle = System.Drawing.Rectangle;
 using Facp9600 = Honeywell.Zenvefen.PKPlus.Panel.Facp9600;
-using Constants = Honeywell.Zenvefen.PKPlus.Constants;
-using LogEnum = Honeywell.Zenvefen.PKPlus.Log.LogEnum;
-using CommunicationConventional.Addressable;
 
 namespace Honeywell.Zenvefen.PKPlus.GUI
 {

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using Honeywell.Zenvefen.PKPlus.Panel;
 using System.Diagnostics;
-using Honeywell.Zenvefen.PKPlus.Util;
 using Honeywell.Zenvefen.PKPackage.GUI;
 
 namespace Honeywell.Zenvefen.PKPlus.GUI
