@@ -99,7 +99,9 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
         // and the factory default (a template)
         Actual = Configuration,
         Manual = Configuration, Addressable = Configuration, INSTALLED_FACP_DATA = Configuration, CUSTOM = Configuration,
-        SENT_FACP_DATA = Template
+        SENT_FACP_DATA = Template,
+        // a configuration uploaded from the panel
+        FACP_UPLOADED = Configuration, ASFP = Configuration
     }
 
     //to Serial number and warning string needed for setup project

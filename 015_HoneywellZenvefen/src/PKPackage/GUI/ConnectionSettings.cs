@@ -271,6 +271,8 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
         /// panels, and the mode combo handlers set it and use it to place focus.
         /// </summary>
         public static int iFlagForAddressableCommunication = 1;
+        /// <summary>The values of iFlagForAddressableCommunication.</summary>
+        public enum DownloadCommunication { SERIAL = 1, MODEM = 2, USB = 3 }
 
         /// <summary>
         /// Static and starting at 2. For conventional panels Load shows the modem panel when it is

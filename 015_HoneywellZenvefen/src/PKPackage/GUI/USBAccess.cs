@@ -89,6 +89,21 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             }
         }
 
+        /// <summary>Looks for the panel among the HID devices: 0 when found (its path is then in devicepathName), -1 otherwise.</summary>
+        public static int findUsb()
+        {
+            ArrayList arlDevices = new ArrayList();
+            USBAccess objUSBAccess = new USBAccess();
+            objUSBAccess.establishUSBConnection(ref arlDevices);
+            string strVID = "", strPID = "";
+            for (int i = 0; i < arlDevices.Count; i++)
+            {
+                if (objUSBAccess.findDeviceID(arlDevices[i].ToString(), i, ref strVID, ref strPID) == 0)
+                    return 0;
+            }
+            return -1;
+        }
+
         public int findDeviceID(string DevicePath,int intCounter,
             ref string VID, ref string PID)
         {

@@ -1,17 +1,11 @@
 using System;
-using Honeywell.ZenveFen;
 using Honeywell.Zenvefen.PKPackage.Panel;
-using Honeywell.Zenvefen.PKPackage.Report;
-using Honeywell.Zenvefen.PKPackage.Communication;
 using System.Windows.Forms;
 using System.IO;
 using System.IO.Ports;
 using Honeywell.Zenvefen.PKPackage.IO;
-using Honeywell.Zenvefen.PKPackage.Localization;
-using Honeywell.ZenveFen.Localization;
 using System.Threading;
 using System.Timers;
-using Honeywell.PKPlusReport;
 using Honeywell.Zenvefen.PKPackage.CommunicationConventional;
 
 namespace Honeywell.Zenvefen.PKPackage.GUI

@@ -1,31 +1,8 @@
 using System.Data.OleDb;
 using System.Windows.Forms;
-using Honeywell.Zenvefen.Propiertary;
-using Honeywell.Zenvefen.CommPort;
-using Honeywell.Zenvefen.Panel.FACP;
-using Honeywell.Zenvefen.Panel.Data;
-using Honeywell.Zenvefen.Configuration.CustomerAdmininstration;
-using Honeywell.Zenvefen.DataAccess;
-using Honeywell.Zenvefen.Configuration.UploadDownloadConfiguration;
-using Honeywell.Zenvefen.Configuration.ProductConfiguration;
-using Honeywell.Zenvefen.Panel.ZoneInformation;
-using Honeywell.Zenvefen.Panel.StatusInformation;
-using Honeywell.Zenvefen.Configuration.PanelConfiguration;
-using Honeywell.Zenvefen.Configuration.Communications;
 
 
 
-using Honeywell.Zenvefen.Report;
-using Honeywell.Zenvefen.Panel.Options;
-using Honeywell.Zenvefen.PanelPasswordDecryption;
-using Honeywell.Zenvefen.Configuration.EventCodeConfiguration;
-using Honeywell.Zenvefen.Configuration.EventCodeAction;
-using Honeywell.Zenvefen.Configuration;
-using Honeywell.Zenvefen.MessageProtocol.Protocol;
-using Honeywell.Zenvefen.Panel.DACTConfiguration;
-using Honeywell.Zenvefen.Panel.RelayInformation;
-using Honeywell.Zenvefen.Panel.SynchronizationTime;
-using ZenvefenSAT;
 
 
 namespace Honeywell.Zenvefen.PKPackage.GUI
@@ -45,7 +22,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
         // Clear Walk test History Warning
         const string strClearWalkTestData = "This will clear walktest data in panel. Do you want to clear walktest data in panel?";
         const string strClearHistoryData = "This will clear history data in panel. Do you want to clear history data in panel?";
-        const string strPStoolsFailedDownload = "PS-Tools failed to download data to panel.";
+        const string strPSToolsFailedDownload = "PS-Tools failed to download data to panel.";
         const string strSecretCoceheader = "Set Secret Code at PC";
 
         const string strSavedDiisplay = "Saved";

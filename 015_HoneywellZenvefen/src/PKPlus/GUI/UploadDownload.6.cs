@@ -13,7 +13,6 @@ using Honeywell.Zenvefen.PKPlus;
 using Honeywell.Zenvefen.PKPlus.GUI;
 using Honeywell.Zenvefen.PKPlus.Communication;
 
-using vt100; // Declare the namespace to use the Vt100Control.
 
 using Honeywell.Zenvefen.PKPackage;
 

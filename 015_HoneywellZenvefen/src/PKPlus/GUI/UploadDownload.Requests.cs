@@ -63,19 +63,9 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             }
         }
 
-        /// <summary>Finds the panel among the HID devices; its path is left in USBAccess.devicepathName.</summary>
         private int findUsb()
         {
-            ArrayList arlDevices = new ArrayList();
-            USBAccess objUSBAccess = new USBAccess();
-            objUSBAccess.establishUSBConnection(ref arlDevices);
-            string strVID = "", strPID = "";
-            for (int i = 0; i < arlDevices.Count; i++)
-            {
-                if (objUSBAccess.findDeviceID(arlDevices[i].ToString(), i, ref strVID, ref strPID) == 0)
-                    return 0;
-            }
-            return -1;
+            return USBAccess.findUsb();
         }
 
         /// <summary>Sends the request to the USB panel in reports and reads INT_PACKETS_TO_READ reports into byteDataRead.</summary>
@@ -236,7 +226,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 return intResult;
             foreach (var udtMember in pack.udtFACP.detectorSensitivity.udtDetectorSensitivityMembers)
             {
-                if (udtMember.strDeviceType == "6" || udtMember.strDeviceType == "7")
+                if (udtMember.strDetectorType == "6" || udtMember.strDetectorType == "7")
                     udtPW4List.Add(udtMember.strChamberReading);
             }
             return intResult;

@@ -3,8 +3,6 @@ using System.Windows.Forms;
 using Honeywell.Zenvefen.PKPlus.Communication;
 using Honeywell.Zenvefen.PKPackage.GUI;
 using Honeywell.Zenvefen.PKPlus.Panel;
-using FACPAddressable=Honeywell.Zenvefen.PKPlus.Panel.AddressablePanel.FACP;
-using FACPConventional=Honeywell.Zenvefen.PKPlus.Panel.ConventionalPanel;
 namespace Honeywell.Zenvefen.PKPlus.GUI
 {
 	public partial class UploadDownload: System.Windows.Forms.Form

@@ -11,7 +11,6 @@
  */
 using System;
 using System.Windows.Forms;
-using ModuleAddressable = Honeywell.Zenvefen.PKPlus.Module.Addressable.Module;
 #region configuration
 using Honeywell.Zenvefen.PKPlus.GUI;
 using Honeywell.Zenvefen.PKPackage.GUI;

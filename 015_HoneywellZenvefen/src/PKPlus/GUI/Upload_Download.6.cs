@@ -4,8 +4,6 @@ using System.Windows.Forms;
 using System.Threading;
 
 
-using PkPlusReports = Honeywell.Zenvefen.PKPlus.Report;
-using PKString = Honeywell.Zenvefen.PKPlus.StringOperations;
 
 using Honeywell.Zenvefen.PKPlus.Panel;
 using Honeywell.Zenvefen.PKPlus.Communication;

@@ -1,0 +1,181 @@
+/*
+ * The state of the conventional upload and download screen and the helpers its commands call:
+ * the managers of the line, the message list, the control states, and one exchange of a command
+ * with the panel over USB (a report of 0, 0, the length and the command) or the modem (0, the
+ * length and the command), as UploadCommandsTimeDate does it.
+ */
+using System;
+using System.Windows.Forms;
+using Honeywell.Zenvefen.PKPackage.CommunicationConventional;
+using Honeywell.Zenvefen.PKPackage.Panel;
+using DownloadProgramCode = Honeywell.Zenvefen.PKPlus.Communication.DownloadProgramCode;
+
+namespace Honeywell.Zenvefen.PKPackage.GUI
+{
+    public partial class Upload_Download_Conventional
+    {
+        private CommunicationManager ComMGR = new CommunicationManager();
+        private ProtocolManager protoMgr = new ProtocolManager();
+        private ModemManager udtModemManager = new ModemManager();
+        private USBManager usbManager = new USBManager();
+        private Manager mgr = new Manager();
+        private FACP facp = new FACP();
+        private UploadFilters filters = new UploadFilters();
+        private System.Timers.Timer timerModem = new System.Timers.Timer();
+        /// <summary>The command screen that btnCommand shows.</summary>
+        private UploadDownloadTestClient form = new UploadDownloadTestClient();
+
+        /// <summary>1 for USB, 2 for the modem.</summary>
+        private int intCommModeFlag = 1;
+        private int intRetryCount = 0;
+        private int intTimerForModemRead = 200;
+        private int intTestPacketForCustomData = 0;
+        private int iPanelFirmware = 0;
+        private string strErrorMsg = null;
+        private const string strMessage = "Help file not found.";
+
+        private byte[] byteResponseFromPanel;
+        private byte[] byteForSerialWrite = new byte[65];
+        private byte[] byteForSerialWrite1 = new byte[65];
+        private byte[] byteForSerialWrite2 = new byte[65];
+        private byte[] byteForSerialWrite3 = new byte[65];
+        private byte[] byteForSerialWrite4 = new byte[65];
+        private byte[] byteForSerialWrite5 = new byte[65];
+
+        private bool boolConnectedCall, boolPhoneCalling, boolModemConnected, boolCheckForSaveConfig, boolFirstTimeLoading;
+        private bool boolBufferFlushFlag, boolClosedRequest, boolSetControlForSingleDownload, noLineResponse;
+        private bool bNoCarrierFlag, bWrongPanel, bIsErrDnld;
+
+        private void setListBoxMessage(string strMessage)
+        {
+            btnClear.Enabled = true;
+            lstbx_OnUpDown.Items.Add(strMessage);
+            lstbx_OnUpDown.SelectedIndex = lstbx_OnUpDown.Items.Count - 1;
+            lstbx_OnUpDown.Refresh();
+        }
+
+        /// <summary>Enables the commands that need a connected panel, or disables them.</summary>
+        private void setControlsEnable(bool blnEnable)
+        {
+            foreach (Control control in new Control[] { btnUploadFromPanel, btnDownloadToPanel, btnClearHistory, btnClearWalkTest,
+                btnTroubleSilence, btnManual, btnRestoralEvacuate, btnSetSecretCodeAtPanel, btnReadSecretCode, btnClearSecretCode,
+                btnAlarmSilence, btnPanelReset, btnDisconnect })
+                control.Enabled = blnEnable;
+            btnConnectOnUpDown.Enabled = !blnEnable;
+        }
+
+        private void setConnectionControls(bool blnConnected)
+        {
+            setControlsEnable(blnConnected);
+        }
+
+        private void setControlForDisconnection()
+        {
+            setControlsEnable(false);
+            btnConnectionSettings.Enabled = true;
+        }
+
+        private int findUsb()
+        {
+            int intResult = USBAccess.findUsb();
+            setListBoxMessage(intResult == 0 ? strUSBDetected : strUSBUnableDetection);
+            return intResult;
+        }
+
+        /// <summary>
+        /// Sends one command, ended by 0x0D, and returns the panel's reply; null when it could
+        /// not be sent or nothing came back.
+        /// </summary>
+        private byte[] exchangeCommand(byte[] byteCommand, int intReplyLength)
+        {
+            byte[] byteCommandEnd = new byte[byteCommand.Length + 1];
+            byteCommand.CopyTo(byteCommandEnd, 0);
+            byteCommandEnd[byteCommand.Length] = 0x0D;
+            if (intCommModeFlag == 1)
+            {
+                byte[] byteReport = new byte[65];
+                byteReport[2] = Convert.ToByte(byteCommand.Length);
+                byteCommandEnd.CopyTo(byteReport, 3);
+                int intReadHandle = usbManager.Custom_CreateFileReadOverLapped(USBAccess.devicepathName);
+                int intWriteHandle = usbManager.Custom_CreateFile(USBAccess.devicepathName);
+                try
+                {
+                    if (intReadHandle == 0 || intWriteHandle == 0 || usbWriteForSinglePacket(intWriteHandle, byteReport) != 0)
+                        return null;
+                    System.Threading.Thread.Sleep(100);
+                    byte[] byteReply = usbManager.Custom_ReadFile(65, intReadHandle, USBAccess.devicepathName);
+                    return byteReply == null || byteReply.Length == 0 ? null : byteReply;
+                }
+                finally
+                {
+                    usbManager.Custom_CloseHandle(intWriteHandle);
+                    usbManager.Custom_CloseHandle(intReadHandle);
+                }
+            }
+            byte[] bytePacket = new byte[64];
+            bytePacket[1] = Convert.ToByte(byteCommand.Length);
+            byteCommandEnd.CopyTo(bytePacket, 2);
+            setModemFlags();
+            if (udtModemManager.Write(bytePacket) == -10)
+            {
+                forNoCarrierCondition();
+                return null;
+            }
+            ModemManager.intPacketLength = intReplyLength;
+            readResponseFromModem(bytePacket);
+            if (udtModemManager.checkForNoCarrier(ModemManager.udtArrayResponse) == 0)
+            {
+                forNoCarrierCondition();
+                return null;
+            }
+            byte[] byteResponse = new byte[ModemManager.udtArrayResponse.Count];
+            ModemManager.udtArrayResponse.CopyTo(byteResponse, 0);
+            if (byteResponse.Length == 0)
+                noLineResponse = true;
+            return byteResponse.Length == 0 || udtModemManager.decodeLineResponse(byteResponse) == -1 ? null : byteResponse;
+        }
+
+        /// <summary>Sends the download request of the code for the current customer and hands the reply to AnalyzeDownloadResponse.</summary>
+        private bool DownloadCommands(DownloadProgramCode downloadProgramCode)
+        {
+            try
+            {
+                CommunicationManager.blnUploadCommand = false;
+                byte[] byteCommand = ComMGR.Download(CustomerDetail.intCustId, downloadProgramCode);
+                if (byteCommand == null)
+                    return false;
+                byte[] byteReply = exchangeCommand(byteCommand, 12);
+                if (byteReply == null)
+                    return false;
+                return AnalyzeDownloadResponse(byteReply, downloadProgramCode);
+            }
+            catch (Exception e)
+            {
+                strErrorMsg = e.Message;
+                return false;
+            }
+        }
+
+        /// <summary>Uploads the configuration part that ComMGR.intConfigDataFlag names into protoMgr.</summary>
+        private bool UploadCommandsConfigData(ref UploadFilters filters)
+        {
+            try
+            {
+                CommunicationManager.blnUploadCommand = true;
+                byte[] byteCommand = ComMGR.Upload(filters);
+                if (byteCommand == null)
+                    return false;
+                setExpectedDataModemLength();
+                byte[] byteReply = exchangeCommand(byteCommand, ModemManager.intPacketLength);
+                if (byteReply == null || !protoMgr.checkCRC(byteReply))
+                    return false;
+                return protoMgr.TranslatePanelPackets(byteReply);
+            }
+            catch (Exception e)
+            {
+                strErrorMsg = e.Message;
+                return false;
+            }
+        }
+    }
+}

@@ -1,0 +1,181 @@
+#!/usr/bin/env python3
+"""Stand-in for a fire alarm control panel (conventional or addressable) on a serial line.
+
+The program reaches it through a pty pair made by socat: the program opens one end (its COM
+port, or the USBDevicePath of the USBManager stand-in), this process the other:
+
+    socat pty,raw,echo=0,link=/tmp/zenvefen-pc pty,raw,echo=0,link=/tmp/zenvefen-panel &
+    python3 stubs/panel/panel.py /tmp/zenvefen-panel --product "MS-9600UDLS" --version 0400
+
+Each request is a frame of the panel protocol: DLE SOH 01 FE, a two-byte program code, four
+reserved bytes, a two-byte data length (high byte first), the data, and a CRC-16 (polynomial
+0x1021, over the frame with two zero bytes in place of the CRC), the one the program's STLutil
+stand-in computes. A frame with a wrong CRC is refused with NAK. What a download (program codes
+0x3xxx) sends is kept, by the upload code that reads it back (0x2xxx), and returned on that
+upload; an upload of something never downloaded is refused. The product ID, the secret code and
+the time and date answer from what the panel holds; a wrong secret code is refused. Modem AT
+commands (AT..., ATD..., +++, ATH) are answered as a modem would. With --store FILE what the
+panel holds is kept in FILE between runs.
+"""
+import argparse
+import datetime
+import json
+import os
+import select
+import sys
+import termios
+import tty
+
+DLE, SOH, ACK, NAK = 0x10, 0x01, 0x06, 0x15
+
+# The upload code that reads back each download code (the rest: download code - 0x1000).
+UPLOAD_OF_DOWNLOAD = {0x3080: 0x20B0, 0x30B0: 0x20F0}
+PRODUCT_ID, VERIFY_CODE, CHANGE_CODE, CLEAR_CODE = 0x1040, 0x1050, 0x1060, 0x1070
+TIME_DATE_DOWNLOAD, TIME_DATE_UPLOAD = 0x3070, 0x2070
+PANEL_STATUS, ZONE_STATUS = 0x2110, 0x2120
+CLEAR_HISTORY, CLEAR_WALKTEST = 0x4000, 0x4010
+HISTORY, WALKTEST = (0x2080, 0x2081, 0x2082, 0x2083, 0x2084), (0x2090, 0x2091, 0x2092, 0x2093, 0x2094)
+
+
+def crc16(data):
+    crc = 0
+    for byte in bytes(data) + b"\0\0":
+        for bit in range(7, -1, -1):
+            carry = crc & 0x8000
+            crc = ((crc << 1) | ((byte >> bit) & 1)) & 0xFFFF
+            if carry:
+                crc ^= 0x1021
+    return crc
+
+
+def frame(code, data, kind=SOH):
+    body = bytes([DLE, kind, 0x01, 0xFE, code >> 8, code & 0xFF, 0, 0, 0, 0, len(data) >> 8, len(data) & 0xFF]) + bytes(data)
+    crc = crc16(body)
+    return body + bytes([crc >> 8, crc & 0xFF])
+
+
+class Panel:
+    def __init__(self, product, version, secret, store):
+        self.store = store
+        self.held = {"product": product, "version": version, "secret": list(secret), "data": {},
+                     "clock_offset": 0.0, "history": [], "walktest": []}
+        if store and os.path.exists(store):
+            with open(store) as f:
+                self.held.update(json.load(f))
+
+    def save(self):
+        if self.store:
+            with open(self.store, "w") as f:
+                json.dump(self.held, f)
+
+    def answer(self, code, data):
+        """The answer frame to one good request."""
+        held = self.held
+        if code == PRODUCT_ID:
+            text = held["product"].ljust(12)[:12] + held["version"].ljust(4)[:4]
+            return frame(code, text.encode("ascii") + bytes(4))
+        if code == VERIFY_CODE:
+            return frame(code, [ACK if list(data) == held["secret"] else NAK])
+        if code == CHANGE_CODE:
+            half = len(data) // 2
+            if list(data[:half]) != held["secret"] or half == 0:
+                return frame(code, [NAK])
+            held["secret"] = list(data[half:])
+            self.save()
+            return frame(code, [ACK])
+        if code == CLEAR_CODE:
+            held["secret"] = [0, 0, 0, 0]
+            self.save()
+            return frame(code, [ACK])
+        if code == TIME_DATE_DOWNLOAD and len(data) >= 6:
+            month, day, year, hour, minute, second = data[:6]
+            set_to = datetime.datetime(2000 + year, month, day, hour, minute, second)
+            held["clock_offset"] = (set_to - datetime.datetime.now()).total_seconds()
+            self.save()
+            return frame(code, [ACK])
+        if code == TIME_DATE_UPLOAD:
+            now = datetime.datetime.now() + datetime.timedelta(seconds=held["clock_offset"])
+            return frame(code, [now.month, now.day, now.year % 100, now.hour, now.minute, now.second])
+        if code in (CLEAR_HISTORY, CLEAR_WALKTEST):
+            held["history" if code == CLEAR_HISTORY else "walktest"] = []
+            self.save()
+            return frame(code, [ACK])
+        if code in HISTORY or code in WALKTEST:
+            return frame(code, held["history" if code in HISTORY else "walktest"])
+        if code in (PANEL_STATUS, ZONE_STATUS):
+            # nothing in alarm or trouble: as many clear status bytes as the zones held
+            zones = held["data"].get(str(0x20B0), [])
+            return frame(code, bytes(max(len(zones), 1)))
+        if 0x3000 <= code < 0x4000:
+            key = UPLOAD_OF_DOWNLOAD.get(code, code - 0x1000)
+            held["data"][str(key)] = list(data)
+            self.save()
+            return frame(code, [ACK])
+        if 0x2000 <= code < 0x3000 and str(code) in held["data"]:
+            return frame(code, held["data"][str(code)])
+        if 0x4000 <= code < 0x6000:
+            return frame(code, [ACK])
+        return frame(code, [NAK])
+
+
+def serve(line, panel):
+    fd = os.open(line, os.O_RDWR | os.O_NOCTTY)
+    tty.setraw(fd)
+    attrs = termios.tcgetattr(fd)
+    attrs[3] &= ~termios.ECHO
+    termios.tcsetattr(fd, termios.TCSANOW, attrs)
+    buffer = b""
+    while True:
+        select.select([fd], [], [])
+        try:
+            chunk = os.read(fd, 4096)
+        except OSError:
+            continue
+        if not chunk:
+            continue
+        buffer += chunk
+        while buffer:
+            if buffer[0] == DLE:
+                if len(buffer) < 12:
+                    break
+                length = (buffer[10] << 8) | buffer[11]
+                if len(buffer) < 14 + length:
+                    break
+                request, buffer = buffer[:14 + length], buffer[14 + length:]
+                code = (request[4] << 8) | request[5]
+                crc = (request[-2] << 8) | request[-1]
+                if request[1] != SOH or request[2] != 0x01 or request[3] != 0xFE or crc != crc16(request[:-2]):
+                    os.write(fd, frame(code, [NAK]))
+                else:
+                    os.write(fd, panel.answer(code, request[12:-2]))
+            elif buffer.startswith(b"+++"):
+                buffer = buffer[3:]
+                os.write(fd, b"\r\nOK\r\n")
+            elif b"\r" in buffer:
+                command, buffer = buffer.split(b"\r", 1)
+                command = command.strip().upper()
+                if command.startswith(b"ATD"):
+                    os.write(fd, b"\r\nCONNECT 2400\r\n")
+                elif command.startswith(b"AT"):
+                    os.write(fd, b"\r\nOK\r\n")
+                elif command:
+                    os.write(fd, b"\r\nERROR\r\n")
+            elif buffer[0] in b"\n\0 ":
+                buffer = buffer[1:]
+            else:
+                break
+
+
+def main():
+    parser = argparse.ArgumentParser(description="Fire alarm panel stand-in on a serial line.")
+    parser.add_argument("line", help="the panel's end of the serial line (a pty path)")
+    parser.add_argument("--product", default="MS-9600UDLS", help="product name in the product ID answer")
+    parser.add_argument("--version", default="0400", help="firmware version in the product ID answer")
+    parser.add_argument("--secret", default="0000", help="secret code (digits)")
+    parser.add_argument("--store", help="file that keeps what the panel holds between runs")
+    args = parser.parse_args()
+    serve(args.line, Panel(args.product, args.version, [int(c, 16) for c in args.secret], args.store))
+
+
+if __name__ == "__main__":
+    sys.exit(main())

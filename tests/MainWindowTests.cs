@@ -1,0 +1,167 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Honeywell.Zenvefen.PKPackage.Data.DataAccess;
+using Honeywell.Zenvefen.PKPackage.GUI;
+using Xunit;
+using ConventionalCustomer = Honeywell.Zenvefen.PKPackage.Panel.Customer;
+
+namespace Zenvefen.Tests
+{
+    // Part 015, the main window: the customer list, the customer fields and the jobs started from its menus.
+    public class MainWindowTests : IDisposable
+    {
+        const BindingFlags Members = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
+        readonly CustomerDetail form;
+        readonly string strName = "Cust" + Guid.NewGuid().ToString("N").Substring(0, 8);
+
+        public MainWindowTests()
+        {
+            DataAccessLayerFactory.CreateMissingDatabases();
+            form = new CustomerDetail();
+        }
+
+        public void Dispose()
+        {
+            Set("boolErrorOccured", true);
+            form.Close();
+            form.Dispose();
+        }
+
+        object Get(string name) => typeof(CustomerDetail).GetField(name, Members).GetValue(form);
+        void Set(string name, object value) => typeof(CustomerDetail).GetField(name, Members).SetValue(form, value);
+        T Control<T>(string name) => (T)Get(name);
+        DataGridView Grid => Control<DataGridView>("gridCustomer");
+        void Click(string handler) => typeof(CustomerDetail).GetMethod(handler, Members).Invoke(form, new object[] { form, EventArgs.Empty });
+
+        // Runs the handler; each modal dialog it opens is answered with the next button text, and the
+        // texts of the dialogs are returned.
+        List<string> Answering(string handler, params string[] buttons)
+        {
+            List<string> texts = new List<string>();
+            Queue<string> answers = new Queue<string>(buttons);
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += delegate
+            {
+                foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f != form && f.Visible).ToList())
+                {
+                    texts.Add(string.Join(" ", dialog.GetType().GetFields(Members).Where(f => f.FieldType == typeof(string))
+                        .Select(f => (string)f.GetValue(dialog)).Where(s => !string.IsNullOrEmpty(s))));
+                    Button button = AllControls(dialog).OfType<Button>().FirstOrDefault(b => answers.Count > 0 && b.Text.Replace("&", "") == answers.Peek());
+                    if (button == null)
+                        continue;
+                    answers.Dequeue();
+                    button.PerformClick();
+                }
+            };
+            timer.Start();
+            try
+            {
+                Click(handler);
+            }
+            finally
+            {
+                timer.Stop();
+            }
+            return texts;
+        }
+
+        static IEnumerable<Control> AllControls(Control parent) =>
+            parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(AllControls(c)));
+
+        DataGridViewRow Row(string strFirstName) =>
+            Grid.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => (string)r.Cells["ColFirstNameGridCustomer"].Value == strFirstName);
+
+        ConventionalCustomer StoredCustomer()
+        {
+            ConventionalCustomer customer = new ConventionalCustomer { FirstName = strName, LastName = "Stored", City = "Austin", PanelType = "5/10 Zones Conv." };
+            Assert.Equal(0, customer.SaveCustomer());
+            return customer;
+        }
+
+        void NewCustomer(string strFirstName)
+        {
+            form.Show();
+            Application.DoEvents();
+            Click("btnNewCustomer_Click");
+            Control<TextBox>("tbxFirstName").Text = strFirstName;
+            Control<TextBox>("tbxLastName").Text = "Hopper";
+            Control<ComboBox>("cmbPanelType").SelectedItem = "5/10 Zones Conv.";
+        }
+
+        [Fact]
+        public void A_customer_entered_and_saved_appears_in_the_grid()
+        {
+            NewCustomer(strName);
+            Answering("btnSaveOnCustomer_Click", "Yes");
+
+            Assert.Equal("Hopper", Row(strName).Cells["ColLastNameGridCustomer"].Value);
+            ArrayList stored = new ArrayList();
+            new ConventionalCustomer().getCustomer(ref stored);
+            Assert.Contains(stored.Cast<ConventionalCustomer>(), c => c.FirstName == strName && c.PanelType == "5/10 Zones Conv.");
+        }
+
+        [Fact]
+        public void An_empty_first_name_is_refused_with_the_codes_message()
+        {
+            NewCustomer("");
+            List<string> texts = Answering("btnSaveOnCustomer_Click", "OK");
+
+            Assert.Contains(texts, t => t.Contains(CustomerDetail.udtMessages[103].ToString()));
+            Assert.Equal("New Customer", ((ToolStripLabel)Get("toolStripLabelOnCustomerDetail")).Text);
+        }
+
+        [Fact]
+        public void Search_finds_a_stored_customer_and_show_all_lists_all_again()
+        {
+            StoredCustomer();
+            form.Show();
+            Application.DoEvents();
+            Control<ComboBox>("cbxFindOnCustomer").SelectedIndex = 0;
+            Control<TextBox>("tbxSearchOnCustomer").Text = strName.ToLower();
+            Click("btnSearch_Click");
+
+            DataGridViewRow[] shown = Grid.Rows.Cast<DataGridViewRow>().Where(r => r.Cells["ColCustomerId"].Value != null).ToArray();
+            Assert.Single(shown);
+            Assert.Equal(strName, shown[0].Cells["ColFirstNameGridCustomer"].Value);
+
+            Click("btnShowAll_Click");
+            Assert.Equal(CustomerDetail.iCustomerCount, Grid.Rows.Cast<DataGridViewRow>().Count(r => r.Cells["ColCustomerId"].Value != null));
+        }
+
+        [Fact]
+        public void The_configuration_report_writes_its_file_with_the_customers_values()
+        {
+            ConventionalCustomer customer = StoredCustomer();
+            var facp = new Honeywell.Zenvefen.PKPackage.Panel.FACP { PanelRevisionText = "5/10 Zones Conv.", intRevisionID = 1 };
+            var manager = new Honeywell.Zenvefen.PKPackage.Panel.Manager();
+            Assert.Equal(0, manager.getData(customer.CustomerID, Honeywell.Zenvefen.PKPackage.Panel.FACPType.FACTORY, "Factory Default", ref facp));
+            Assert.Equal(0, manager.addConfigurationData(customer.CustomerID, "Saved", ref facp));
+            form.Show();
+            Application.DoEvents();
+            Row(strName).Selected = true;
+            Click("gridCustomer_SelectionChanged");
+
+            Answering("configurationDataToolStripMenuItem_Click", "OK");
+
+            string folder = Path.GetFullPath("/PS-Tools/ReportsConventional/PDFs");
+            string report = Directory.GetFiles(folder, strName + "_*.pdf").Single();
+            Assert.Contains("Configuration report", File.ReadAllText(report));
+            Assert.Contains("5/10 Zones Conv.", File.ReadAllText(report));
+        }
+
+        [Fact]
+        public void A_customer_with_a_letter_in_the_zip_code_is_refused()
+        {
+            form.Show();
+            Application.DoEvents();
+            Control<TextBox>("tbxZipCode").Text = "787O1";
+            Click("tbxZipCode_Leave");
+            Assert.Equal(CustomerDetail.udtMessages[99].ToString(), CustomerDetail.lblHelperToDisplayMessage.Text);
+        }
+    }
+}
