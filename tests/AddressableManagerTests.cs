@@ -10,12 +10,18 @@ namespace Zenvefen.Tests
     // NFPA records and the database upgrade, over the program's addressable databases.
     public class AddressableManagerTests
     {
+        static FACP Panel(int intPanelType, int intFirmware, int intRevision)
+        {
+            FACP facp = FacpObject.CreatePanelObject(intPanelType, intFirmware);
+            facp.intRevisionID = intRevision;
+            return facp;
+        }
+
         // A 9600 (revision 5) configuration holding the factory defaults of the fixed database.
         static FACP FactoryDefaults(Manager manager)
         {
             DataAccessLayerFactory.CreateMissingDatabases();
-            FACP facp = FacpObject.CreatePanelObject(1, 40);
-            facp.intRevisionID = 5;
+            FACP facp = Panel(1, 40, 5);
             Assert.Equal(0, manager.getFeatureValueMap(5));
             Assert.True(manager.fillFacpWithFactoryDefaults(ref facp));
             return facp;
@@ -69,8 +75,7 @@ namespace Zenvefen.Tests
             Assert.True(manager.configFilesExists(id, "Saved"));
             Assert.False(manager.configFilesExists(id, "Uploaded"));
 
-            FACP loaded = FacpObject.CreatePanelObject(1, 40);
-            loaded.intRevisionID = 5;
+            FACP loaded = Panel(1, 40, 5);
             Assert.Equal(0, new Manager().FillFACP(id, "Saved", ref loaded));
             Assert.Equal("NORTH WING", loaded.systemConfigData.generalSystemSettings.bannerText1.strFeatureValue);
             Assert.Equal("LOBBY", loaded.systemConfigData.inputOutput.zone[3].zoneMessage.strFeatureValueDesc);
@@ -79,8 +84,7 @@ namespace Zenvefen.Tests
 
             loaded.systemConfigData.generalSystemSettings.bannerText1.strFeatureValue = "SOUTH WING";
             Assert.Equal(0, manager.updateConfigurationData(id, "Saved", ref loaded));
-            FACP updated = FacpObject.CreatePanelObject(1, 40);
-            updated.intRevisionID = 5;
+            FACP updated = Panel(1, 40, 5);
             Assert.Equal(0, manager.FillFACP(id, "Saved", ref updated));
             Assert.Equal("SOUTH WING", updated.systemConfigData.generalSystemSettings.bannerText1.strFeatureValue);
         }
@@ -98,8 +102,7 @@ namespace Zenvefen.Tests
             string[] names = new string[manager.getTemplateCount(5)];
             Assert.Equal(0, manager.getTemplateNames(ref names, 5));
             Assert.Contains("Mall", names);
-            FACP loaded = FacpObject.CreatePanelObject(1, 40);
-            loaded.intRevisionID = 5;
+            FACP loaded = Panel(1, 40, 5);
             Assert.Equal(0, manager.FillFACP(0, "Mall", ref loaded));
             Assert.Equal("MALL", loaded.systemConfigData.generalSystemSettings.bannerText1.strFeatureValue);
 
@@ -126,8 +129,7 @@ namespace Zenvefen.Tests
             Assert.Equal((int)FuncCompareSystemConfigurationReturnValues.Success, manager.compareSystemConfiguration(first, second, ref settings));
             Assert.Empty(settings);
 
-            FACP other = FacpObject.CreatePanelObject(2, 40);
-            other.intRevisionID = 6;
+            FACP other = Panel(2, 40, 6);
             Assert.Equal((int)FuncCompareSystemConfigurationReturnValues.Incompatible, manager.compareSystemConfiguration(first, other, ref settings));
             Assert.Equal(2, manager.CompareZones(first, other, ref zones));
         }
@@ -142,8 +144,7 @@ namespace Zenvefen.Tests
             facp.inspectionTesting.supervisorySignalInitiatingDevice.firePumpPower.quantityDevInstlld.strFeatureValue = "2";
             Assert.Equal(0, manager.insertConfigurationData(id, "Saved", FACPType.Configuration, null, ref facp));
 
-            FACP read = FacpObject.CreatePanelObject(1, 40);
-            read.intRevisionID = 5;
+            FACP read = Panel(1, 40, 5);
             Assert.Equal(0, manager.getROCITDataFromDB(id, FACPType.Configuration, "Saved", ref read));
             Assert.Equal("Central Library", read.recordOfCompletion.protectedSiteInfn.sitename.strFeatureValue);
             Assert.Equal("2", read.inspectionTesting.supervisorySignalInitiatingDevice.firePumpPower.quantityDevInstlld.strFeatureValue);
@@ -189,8 +190,7 @@ namespace Zenvefen.Tests
             foreach (int[] panel in new[] { new[] { 1, 40, 5 }, new[] { 2, 40, 6 }, new[] { 3, 30, 4 } })
             {
                 Assert.True(manager.DefaultTemplateExists(panel[2]));
-                FACP facp = FacpObject.CreatePanelObject(panel[0], panel[1]);
-                facp.intRevisionID = panel[2];
+                FACP facp = Panel(panel[0], panel[1], panel[2]);
                 Assert.Equal(0, manager.FillFACP(0, "Factory Default", ref facp));
                 Assert.Equal("00", facp.systemConfigData.communicatorSettings.centralStation.noOfRings.strFeatureValue);
                 Assert.Equal("14", facp.systemConfigData.communicatorSettings.primaryCentralStation.communictaionFormat.strFeatureValue);

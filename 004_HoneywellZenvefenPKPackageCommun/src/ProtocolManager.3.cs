@@ -786,6 +786,17 @@ namespace Honeywell.Zenvefen.PKPackage.CommunicationConventional
             }
         }
 
+        /// <summary>True when the last two bytes of the packet are the CRC that AppendCRC gives it.</summary>
+        public bool checkCRC(byte[] bytDataPacket)
+        {
+            if (bytDataPacket == null || bytDataPacket.Length < 3)
+                return false;
+            byte[] bytData = (byte[])bytDataPacket.Clone();
+            bytData[bytData.Length - 2] = bytData[bytData.Length - 1] = 0;
+            byte[] crc = AppendCRC(bytData);
+            return crc != null && crc[0] == bytDataPacket[bytDataPacket.Length - 2] && crc[1] == bytDataPacket[bytDataPacket.Length - 1];
+        }
+
         public byte[] AppendCRC(byte[] bytDataPacket)
         {
             try

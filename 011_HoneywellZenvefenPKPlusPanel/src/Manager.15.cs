@@ -3,6 +3,7 @@ using System.Threading;
 using System.Xml.Serialization;
 using System.Xml.Schema;
 using System.Data.SqlClient;
+using PKPLUS = Honeywell.Zenvefen.PKPlus.Panel;
 
 
 namespace Honeywell.Zenvefen.PKPlus.Panel
@@ -60,8 +61,8 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                             continue;
                         }
 
-                        if (objPanelObject.intRevisionID == (int)PanelRevision.P2UL ||
-                            objPanelObject.intRevisionID == (int)PanelRevision.P2NL)
+                        if (objPanelObject.intRevisionID == (int)PKPLUS.PanelRevision.P2UL ||
+                            objPanelObject.intRevisionID == (int)PKPLUS.PanelRevision.P2NL)
                         {
                             if (currentFeatureMap.strFeatureName == "Secondary Phone Line Supervision")
                             {
@@ -835,15 +836,15 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                             }
                         }
                         if (objPanelObject is Facp9050 ||
-                            objPanelObject.PanelRevisionId == (int)PanelRevision.P2UL ||
-                            objPanelObject.PanelRevisionId == (int)PanelRevision.P2NL)
+                            objPanelObject.PanelRevisionId == (int)PKPLUS.PanelRevision.P2UL ||
+                            objPanelObject.PanelRevisionId == (int)PKPLUS.PanelRevision.P2NL)
                         {
                             if (currentFeatureMap.strFeatureName == "Ann Bus Enabled")
                             {
                                 objPanelObject.systemConfigData.annBus.AnnBusEnable = currentFeatureMap;
                             }
                         }
-                        if (objPanelObject.PanelRevisionId == (int)PanelRevision.P2UL ||
+                        if (objPanelObject.PanelRevisionId == (int)PKPLUS.PanelRevision.P2UL ||
                             objPanelObject is Facp9050)
                         {
                             if (currentFeatureMap.strFeatureName == "Secondary Ann Bus Enabled")
@@ -857,8 +858,8 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
 
 
                     if (objPanelObject is Facp9050 ||
-                        (objPanelObject.PanelRevisionId == (int)PanelRevision.P2UL ||
-                        objPanelObject.PanelRevisionId == (int)PanelRevision.P2NL))
+                        (objPanelObject.PanelRevisionId == (int)PKPLUS.PanelRevision.P2UL ||
+                        objPanelObject.PanelRevisionId == (int)PKPLUS.PanelRevision.P2NL))
                     {
                         if (currentFeatureMap.strGroupDesc == "ANN BUS Printer Options")
                         {
@@ -901,8 +902,8 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                     }
 
                     if (objPanelObject is Facp9050 ||
-                        (objPanelObject.PanelRevisionId == (int)PanelRevision.P2UL ||
-                         objPanelObject.PanelRevisionId == (int)PanelRevision.P2NL))
+                        (objPanelObject.PanelRevisionId == (int)PKPLUS.PanelRevision.P2UL ||
+                         objPanelObject.PanelRevisionId == (int)PKPLUS.PanelRevision.P2NL))
                     {
                         if (currentFeatureMap.strGroupDesc == "ANN 80 Options")
                         {
@@ -934,8 +935,8 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                     }
 
                     if (objPanelObject is Facp9050 ||
-                       (objPanelObject.PanelRevisionId == (int)PanelRevision.P2UL ||
-                        objPanelObject.PanelRevisionId == (int)PanelRevision.P2NL))
+                       (objPanelObject.PanelRevisionId == (int)PKPLUS.PanelRevision.P2UL ||
+                        objPanelObject.PanelRevisionId == (int)PKPLUS.PanelRevision.P2NL))
                     {
                         if (currentFeatureMap.strGroupDesc == "ANN Global Settings")
                         {
@@ -1134,9 +1135,9 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                         }
                     }
 
-                    if (objPanelObject.PanelRevisionId == (int)PanelRevision.P2NL ||
-                        objPanelObject.PanelRevisionId == (int)PanelRevision.P1Flex ||
-                        objPanelObject.PanelRevisionId == (int)PanelRevision.P2UL)
+                    if (objPanelObject.PanelRevisionId == (int)PKPLUS.PanelRevision.P2NL ||
+                        objPanelObject.PanelRevisionId == (int)PKPLUS.PanelRevision.P1Flex ||
+                        objPanelObject.PanelRevisionId == (int)PKPLUS.PanelRevision.P2UL)
                     {
                         if (currentFeatureMap.strGroupDesc == "ANN LED Options")
                         {
@@ -1269,7 +1270,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                 throw ex;
             }
 
-            if (objPanelObject.intRevisionID == (int)PanelRevision.P1Flex)
+            if (objPanelObject.intRevisionID == (int)PKPLUS.PanelRevision.P1Flex)
             {
                 getEventTypeCodesFromDB(objPanelObject.intRevisionID, (int)XMLSelect.Existing, "PrimaryCentralStation", ref objPanelObject);
 
@@ -1281,7 +1282,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
 
                 }
 
-                objPanelObject.intRevisionID = (int)PanelRevision.P1Flex;
+                objPanelObject.intRevisionID = (int)PKPLUS.PanelRevision.P1Flex;
             }
             else
             {

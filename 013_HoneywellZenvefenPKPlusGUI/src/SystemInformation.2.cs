@@ -202,7 +202,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 }
               
 
-                Upload_Download uploadDownload = new Upload_Download();
+                UploadDownload uploadDownload = new UploadDownload();
                 uploadDownload.ShowDialog();
 
                 if (uploadDownload.pack.udtFACP != null)

@@ -84,7 +84,9 @@ namespace Zenvefen.Tests
 
             Assert.Contains("Save Configuration", arlShown.Cast<string>());
             ArrayList arlDifferences = new ArrayList();
-            Assert.Equal(0, new Manager().compareConfiguration(facp, Stored(id, FACPType.CONVENTIONAL, "Saved"), ref arlDifferences));
+            FACP saved = Stored(id, FACPType.CONVENTIONAL, "Saved");
+            Assert.Equal(facp.intRevisionID, saved.intRevisionID); //DEBUG
+            Assert.Equal(0, new Manager().compareConfiguration(facp, saved, ref arlDifferences));
         }
 
         [Fact]

@@ -148,22 +148,28 @@ def serve(line, panel):
                     os.write(fd, frame(code, [NAK]))
                 else:
                     os.write(fd, panel.answer(code, request[12:-2]))
-            elif buffer.startswith(b"+++"):
-                buffer = buffer[3:]
-                os.write(fd, b"\r\nOK\r\n")
-            elif b"\r" in buffer:
+            elif buffer[:1] == b"+":
+                if len(buffer) < 3:
+                    break
+                if buffer.startswith(b"+++"):
+                    os.write(fd, b"\r\nOK\r\n")
+                    buffer = buffer[3:]
+                else:
+                    buffer = buffer[1:]
+            elif buffer[:1] in (b"A", b"a"):
+                if b"\r" not in buffer:
+                    break
                 command, buffer = buffer.split(b"\r", 1)
                 command = command.strip().upper()
                 if command.startswith(b"ATD"):
                     os.write(fd, b"\r\nCONNECT 2400\r\n")
                 elif command.startswith(b"AT"):
                     os.write(fd, b"\r\nOK\r\n")
-                elif command:
+                else:
                     os.write(fd, b"\r\nERROR\r\n")
-            elif buffer[0] in b"\n\0 ":
-                buffer = buffer[1:]
             else:
-                break
+                # bytes between requests: line ends, padding, the header bytes of a USB report
+                buffer = buffer[1:]
 
 
 def main():

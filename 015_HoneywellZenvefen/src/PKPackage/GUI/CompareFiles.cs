@@ -494,7 +494,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
 					// revision string. The finally block sets the field to null again, so it holds
 					// no Manager between events.
 					udtManager = new Manager();
-					udtManager.udtPanelRevision = udtManager.getPanelRevision("MS101.0");
+					udtManager.udtPanelRevision = udtManager.getPanelRevision("5/10 Zones Conv.");
 					int intFisrtIndex = lbxFirstFile.SelectedIndex;	//gets the current index of customer id 
 					// If the index is past the end of the ID array this line throws, and the combo
 					// keeps its previous items.
@@ -603,7 +603,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
 						return;
 					}
 					udtManager = new Manager();
-					udtManager.udtPanelRevision = udtManager.getPanelRevision("MS101.0");
+					udtManager.udtPanelRevision = udtManager.getPanelRevision("5/10 Zones Conv.");
 					int intFisrtIndex = lbxSecondFile.SelectedIndex;	//gets the current index of customer id 
 					int intCustId      = udtArrayForCustomerId[intFisrtIndex]; //gets the customerid based on current Index
 					String[] strArrConfig = new String[3];

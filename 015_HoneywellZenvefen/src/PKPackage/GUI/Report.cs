@@ -37,7 +37,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                 Type[] customerType = new Type[1];
                 customerType[0] = typeof(Customer);
                 //// use the manager to get the data from file
-                udtFACPForReports.PanelRevisionText = "MS101.0";
+                udtFACPForReports.PanelRevisionText = "5/10 Zones Conv.";
                 PanelRevision panelRevision = new PanelRevision();
                 panelRevision = udtManager.getPanelRevision(udtFACPForReports.PanelRevisionText);
                 udtFACPForReports.intRevisionID = panelRevision.lngPanelRevisionID;
@@ -160,10 +160,10 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                         // Do Nothing 
                     }
                     XmlSerializer xmlSerializer = new XmlSerializer(typeof(Honeywell.Zenvefen.PKPackage.Panel.FACP));
-                    FileStream fs = File.Create(xmlInputDir.FullName + "\\" + udtCustomer.FirstName + strConfigurationType + strSerializationName + ".xml");
+                    FileStream fs = File.Create(xmlInputDir.ToString() + "\\" + udtCustomer.FirstName + strConfigurationType + strSerializationName + ".xml");
                     xmlSerializer.Serialize(fs, udtFACPForReports);
                     fs.Close();
-                    strXMLFileName = xmlInputDir.FullName + "\\" + udtCustomer.FirstName + strConfigurationType + strSerializationName + ".xml";
+                    strXMLFileName = xmlInputDir.ToString() + "\\" + udtCustomer.FirstName + strConfigurationType + strSerializationName + ".xml";
 
                 }
                 catch (Exception e)
@@ -188,7 +188,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                 Type[] customerType = new Type[1];
                 customerType[0] = typeof(Customer);
                 //// use the manager to get the data from file
-                udtFACPForReports.PanelRevisionText = "MS101.0";
+                udtFACPForReports.PanelRevisionText = "5/10 Zones Conv.";
                 PanelRevision panelRevision = new PanelRevision();
                 panelRevision = udtManager.getPanelRevision(udtFACPForReports.PanelRevisionText);
                 udtFACPForReports.intRevisionID = panelRevision.lngPanelRevisionID;
@@ -289,11 +289,11 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                         // Do Nothing 
                     }
                     XmlSerializer xmlSerializer = new XmlSerializer(typeof(Honeywell.Zenvefen.PKPackage.Panel.FACP));
-                    FileStream fs = File.Create(xmlInputDir.FullName + "\\" + udtCustomer.FirstName + strConfigurationType + strSerializationName + ".xml");
+                    FileStream fs = File.Create(xmlInputDir.ToString() + "\\" + udtCustomer.FirstName + strConfigurationType + strSerializationName + ".xml");
                     Honeywell.Zenvefen.PKPackage.Panel.FACP.iReportType = 5;
                     xmlSerializer.Serialize(fs, udtFACPForReports);
                     fs.Close();
-                    strXMLFileName = xmlInputDir.FullName + "\\" + udtCustomer.FirstName + strConfigurationType + strSerializationName + ".xml";
+                    strXMLFileName = xmlInputDir.ToString() + "\\" + udtCustomer.FirstName + strConfigurationType + strSerializationName + ".xml";
 
                 }
                 catch (Exception e)
@@ -431,10 +431,10 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                         // Do Nothing 
                     }
                     XmlSerializer xmlSerializer = new XmlSerializer(typeof(Honeywell.Zenvefen.PKPlus.Panel.FACP));
-                    FileStream fs = File.Create(xmlInputDir.FullName + "\\" + udtCustomerAddr.FirstName + strConfigurationType + strSerializationName + ".xml");
+                    FileStream fs = File.Create(xmlInputDir.ToString() + "\\" + udtCustomerAddr.FirstName + strConfigurationType + strSerializationName + ".xml");
                     xmlSerializer.Serialize(fs, udtFACPForReportsAddr);
                     fs.Close();
-                    strXMLFileName = xmlInputDir.FullName + "\\" + udtCustomerAddr.FirstName + strConfigurationType + strSerializationName + ".xml";
+                    strXMLFileName = xmlInputDir.ToString() + "\\" + udtCustomerAddr.FirstName + strConfigurationType + strSerializationName + ".xml";
 
                 }
                 catch (Exception e)
@@ -582,10 +582,10 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                         // Do Nothing 
                     }
                     XmlSerializer xmlSerializer = new XmlSerializer(typeof(Honeywell.Zenvefen.PKPlus.Panel.FACP));
-                    FileStream fs = File.Create(xmlInputDir.FullName + "\\" + udtCustomerAddr.FirstName + strConfigurationType + strSerializationName + ".xml");
+                    FileStream fs = File.Create(xmlInputDir.ToString() + "\\" + udtCustomerAddr.FirstName + strConfigurationType + strSerializationName + ".xml");
                     xmlSerializer.Serialize(fs, udtFACPForReportsAddr);
                     fs.Close();
-                    strXMLFileName = xmlInputDir.FullName + "\\" + udtCustomerAddr.FirstName + strConfigurationType + strSerializationName + ".xml";
+                    strXMLFileName = xmlInputDir.ToString() + "\\" + udtCustomerAddr.FirstName + strConfigurationType + strSerializationName + ".xml";
 
                 }
                 catch (Exception e)
@@ -739,10 +739,10 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
 
                     Honeywell.Zenvefen.PKPlus.Panel.FACP.iReportType = 6;
                     XmlSerializer xmlSerializer = new XmlSerializer(typeof(Honeywell.Zenvefen.PKPlus.Panel.FACP));
-                    FileStream fs = File.Create(xmlInputDir.FullName + "\\" + udtCustomerAddr.FirstName + strConfigurationType + strSerializationName + ".xml");
+                    FileStream fs = File.Create(xmlInputDir.ToString() + "\\" + udtCustomerAddr.FirstName + strConfigurationType + strSerializationName + ".xml");
                     xmlSerializer.Serialize(fs, udtFACPForReportsAddr);
                     fs.Close();
-                    strXMLFileName = xmlInputDir.FullName + "\\" + udtCustomerAddr.FirstName + strConfigurationType + strSerializationName + ".xml";
+                    strXMLFileName = xmlInputDir.ToString() + "\\" + udtCustomerAddr.FirstName + strConfigurationType + strSerializationName + ".xml";
 
                 }
                 catch (Exception e)
@@ -766,7 +766,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             {
                 Type[] customerType = new Type[1];
                 customerType[0] = typeof(Customer);
-                udtFACPForReports.PanelRevisionText = "MS101.0";
+                udtFACPForReports.PanelRevisionText = "5/10 Zones Conv.";
                 PanelRevision panelRevision = new PanelRevision();
                 panelRevision = udtManager.getPanelRevision(udtFACPForReports.PanelRevisionText);
                 udtFACPForReports.intRevisionID = panelRevision.lngPanelRevisionID;
@@ -920,10 +920,10 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                     }
                     XmlSerializer xmlSerializer = new XmlSerializer(typeof(Honeywell.Zenvefen.PKPackage.Panel.FACP));
                     Honeywell.Zenvefen.PKPackage.Panel.FACP.iReportType = 1;
-                    FileStream fs = File.Create(xmlInputDir.FullName + "\\" + udtCustomer.FirstName + strConfigurationTypeCust1 + strSerializationName + ".xml");
+                    FileStream fs = File.Create(xmlInputDir.ToString() + "\\" + udtCustomer.FirstName + strConfigurationTypeCust1 + strSerializationName + ".xml");
                     xmlSerializer.Serialize(fs, udtFACPForReports);
                     fs.Close();
-                    strXMLFileName = xmlInputDir.FullName + "\\" + udtCustomer.FirstName + strConfigurationTypeCust1 + strSerializationName + ".xml";
+                    strXMLFileName = xmlInputDir.ToString() + "\\" + udtCustomer.FirstName + strConfigurationTypeCust1 + strSerializationName + ".xml";
 
                 }
                 catch (Exception e)
@@ -1169,10 +1169,10 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                 try
                 {
                     XmlSerializer xmlSerializer = new XmlSerializer(typeof(Honeywell.Zenvefen.PKPlus.Panel.FACP));
-                    FileStream fs = File.Create(xmlInputDir.FullName + "\\" + udtCustomerAddr.FirstName + strConfigurationTypeCust1 + strSerializationName + ".xml");
+                    FileStream fs = File.Create(xmlInputDir.ToString() + "\\" + udtCustomerAddr.FirstName + strConfigurationTypeCust1 + strSerializationName + ".xml");
                     xmlSerializer.Serialize(fs, udtFACPForReportsAddr);
                     fs.Close();
-                    strXMLFileName = xmlInputDir.FullName + "\\" + udtCustomerAddr.FirstName + strConfigurationTypeCust1 + strSerializationName + ".xml";
+                    strXMLFileName = xmlInputDir.ToString() + "\\" + udtCustomerAddr.FirstName + strConfigurationTypeCust1 + strSerializationName + ".xml";
 
                 }
                 catch (Exception e)
@@ -1292,10 +1292,10 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                         // Do Nothing 
                     }
                     XmlSerializer xmlSerializer = new XmlSerializer(typeof(Honeywell.Zenvefen.PKPlus.Panel.FACP));
-                    FileStream fs = File.Create(xmlInputDir.FullName + "\\" + udtCustomerAddr.FirstName + strConfigurationType + strSerializationName + ".xml");
+                    FileStream fs = File.Create(xmlInputDir.ToString() + "\\" + udtCustomerAddr.FirstName + strConfigurationType + strSerializationName + ".xml");
                     xmlSerializer.Serialize(fs, udtFACPForReportsAddr);
                     fs.Close();
-                    strXMLFileName = xmlInputDir.FullName + "\\" + udtCustomerAddr.FirstName + strConfigurationType + strSerializationName + ".xml";
+                    strXMLFileName = xmlInputDir.ToString() + "\\" + udtCustomerAddr.FirstName + strConfigurationType + strSerializationName + ".xml";
 
                 }
                 catch (Exception e)

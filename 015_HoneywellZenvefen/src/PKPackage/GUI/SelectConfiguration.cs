@@ -219,7 +219,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
 					
                     try
 					{
-						objPanelManager.udtPanelRevision = objPanelManager.getPanelRevision("MS101.0");
+						objPanelManager.udtPanelRevision = objPanelManager.getPanelRevision("5/10 Zones Conv.");
 
 						objTemplateDBManager.udtPanelRevision=objPanelManager.udtPanelRevision;
 						strConfigType=objPanelManager.getConfigurationType(CustomerDetail.intCustomerIdForConfigure, 1); 

@@ -8,6 +8,9 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Drawing;
 using Honeywell.Zenvefen.PKPackage.CommunicationConventional;
+using DownloadProgramCode = Honeywell.Zenvefen.PKPlus.Communication.DownloadProgramCode;
+using InitializeProgramCode = Honeywell.Zenvefen.PKPlus.Communication.InitializeProgramCode;
+using UploadProgramCode = Honeywell.Zenvefen.PKPlus.Communication.UploadProgramCode;
 using System.Text;
 using System.Threading;
 
@@ -193,9 +196,8 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
         //and not the uploading part.
         private bool boolUploadedRequest = false;
         /// <summary>
-        /// Protocol builder called directly for the clear and change secret code packets and for
-        /// every request built with createTxPacket and an empty data array. The configuration
-        /// downloads go through commMgr instead.
+        /// Protocol builder called directly for every request built with createTxPacket and an empty
+        /// data array. The configuration downloads and the secret code packets go through commMgr.
         /// </summary>
         private ProtocolManager pack = new ProtocolManager();
 		#endregion
@@ -1166,7 +1168,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                     // Zone, event code, system programming, option, DACT and custom data download
                     // all pass DOWNLOAD_ZONE to Download. The configuration flag set next is the
                     // only input that differs between them.
-                    intDownloadProgCode = DownloadProgramCode.DOWNLOAD_ZONE;
+                    intDownloadProgCode = DownloadProgramCode.ALL_PROGRAMMING_DOWNLOAD;
                     // Flag 4 selects the zone block here. At send time the same value makes
                     // usbWriteForSinglePacket call usbWriteForZones and makes the modem path send
                     // five frames.
@@ -1353,7 +1355,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                     CommunicationManager.boolFirstTimeDownload = true;
                     byte[] byteDownlaodPacket = null;
                     txtDownloadPacket.Text = "";                    
-                    intDownloadProgCode = DownloadProgramCode.DOWNLOAD_ZONE;
+                    intDownloadProgCode = DownloadProgramCode.ALL_PROGRAMMING_DOWNLOAD;
                     // Flag 5 later routes the send to usbWriteForEvents, or to the six-frame modem
                     // branch.
                     commMgr.intDownloadConfigDataFlag = 5;
@@ -1538,7 +1540,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                     // 61. The second frame continues from byte 62 and ends where the packet ends.
                     CommunicationManager.boolFirstTimeDownload = true;
                     txtDownloadPacket.Text = "";
-                    intDownloadProgCode = DownloadProgramCode.DOWNLOAD_ZONE;
+                    intDownloadProgCode = DownloadProgramCode.ALL_PROGRAMMING_DOWNLOAD;
                     commMgr.intDownloadConfigDataFlag = 1;
                     intCommunicationCount = 25; //Packet Sequence Number
                     byte[] byteDownlaodPacket;
@@ -1652,7 +1654,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                     // security branch do not set intDownloadConfigDataFlag; it is 0 only after one
                     // of the group Enter handlers has reset it.
                     ProtocolManager.setDateTime(DateTimeForm.dateTimeForDownlaod);
-                    intDownloadProgCode = DownloadProgramCode.DOWNLOAD_TIME_DATE;
+                    intDownloadProgCode = DownloadProgramCode.TIME_DATE_DOWNLOAD;
                     intCommunicationCount = 27; //Packet sequence number.
                     byte[] byteDownlaodPacket = commMgr.Download(CustomerDetail.intCustId, intDownloadProgCode);
                     StringBuilder sb = new StringBuilder();
@@ -1710,7 +1712,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                     // Security download needs no configuration block: Download builds the
                     // DOWNLOAD_SECURITY_CODE packet directly. USB frame: 0, 0, 24, the packet from
                     // index 3, and 13 at index 27 (3 + 24).
-                    intDownloadProgCode = DownloadProgramCode.DOWNLOAD_SECURITY_CODE;
+                    intDownloadProgCode = DownloadProgramCode.SECURITY_DOWNLOAD;
                     intCommunicationCount = 28; //Packet sequence number.
                     byte[] byteDownlaodPacket = commMgr.Download(CustomerDetail.intCustId, intDownloadProgCode);
                     StringBuilder sb = new StringBuilder();
@@ -1768,7 +1770,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                     // configuration downloads.
                     CommunicationManager.boolFirstTimeDownload = true;
                     txtDownloadPacket.Text = "";
-                    intDownloadProgCode = DownloadProgramCode.DOWNLOAD_ZONE;
+                    intDownloadProgCode = DownloadProgramCode.ALL_PROGRAMMING_DOWNLOAD;
                     commMgr.intDownloadConfigDataFlag = 3;
                     intCommunicationCount = 26; //Packet sequence number.
                     byte[] byteDownlaodPacket;
@@ -1871,7 +1873,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                     // the two-frame modem branch.
                     CommunicationManager.boolFirstTimeDownload = true;
                     txtDownloadPacket.Text = "";
-                    intDownloadProgCode = DownloadProgramCode.DOWNLOAD_ZONE;
+                    intDownloadProgCode = DownloadProgramCode.ALL_PROGRAMMING_DOWNLOAD;
                     intCommunicationCount = 29; //Packet sequence number.
                     commMgr.intDownloadConfigDataFlag = 2;
                     byte[] byteDownlaodPacket;
@@ -1979,7 +1981,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                     ModemManager.intPacketLength = 300;
                     intCommunicationCount = 2;
                     byteForSerialWrite = null;
-                    intProgCode = InitializeProgramCode.INITIALIZE_VERIFY_CODE;
+                    intProgCode = InitializeProgramCode.VERIFY_SECRET_CODE;
                     byte[] byteToCreatePacket = commMgr.InitializePanel(intProgCode, "0000");
                     // If InitializePanel returns null, byteForSerialWrite stays null and the
                     // CopyTo below throws, which the outer catch reports as a construction error.
@@ -2036,7 +2038,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                     ModemManager.intPacketLength = 300;
                     intCommunicationCount = 2;
                     byteForSerialWrite = null;
-                    intProgCode = InitializeProgramCode.INITIALIZE_PRODUCT_ID;
+                    intProgCode = InitializeProgramCode.REQUEST_FOR_PRODUCT_ID_UPLOAD;
                     byte[] byteToCreatePacket = commMgr.InitializePanel(intProgCode, "0000");
                     if (byteToCreatePacket != null)
                     {
@@ -2085,12 +2087,12 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                 #region Clear Secret Code Task 3
                 else if (radClearSecretCode.Checked)
                 {
-                    // Clear secret code goes straight to ProtocolManager.InitializePanel. The USB
+                    // Clear secret code is built by CommunicationManager.InitializePanel. The USB
                     // length byte comes from the packet's real length through Convert.ToByte,
                     // which throws above 255, and 13 is placed at index 25.
                     ModemManager.intPacketLength = 14;
                     intCommunicationCount = 3;
-                    byte[] byteToCreatePacket = pack.InitializePanel(InitializeProgramCode.INITIALIZE_CLEAR_SECRET_CODE, "00000");
+                    byte[] byteToCreatePacket = commMgr.InitializePanel(InitializeProgramCode.CLEAR_SECRET_CODE, "00000");
                     if (byteToCreatePacket != null)
                     {
                         byteForSerialWrite = new byte[65];
@@ -2139,7 +2141,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                     ModemManager.intPacketLength = 14;
                     intCommunicationCount = 4;
                     byteForSerialWrite = null;
-                    intProgCode = InitializeProgramCode.INITIALIZE_CHANGE_SECRET_CODE;
+                    intProgCode = InitializeProgramCode.CHANGE_SECRET_CODE;
 
                     StringBuilder sb = new StringBuilder();
                     // Both codes must be exactly four characters; the text boxes also limit input
@@ -2170,7 +2172,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
 
                     // The old code followed by the new code forms one eight-character string for
                     // InitializePanel.
-                    byte[] byteToCreatePacket = pack.InitializePanel(InitializeProgramCode.INITIALIZE_CHANGE_SECRET_CODE, sb.ToString());
+                    byte[] byteToCreatePacket = commMgr.InitializePanel(InitializeProgramCode.CHANGE_SECRET_CODE, sb.ToString());
                     if (byteToCreatePacket != null)
                     {
                         // USB frame: 0, 0, 22, the packet from index 3, and 13 at 25 (3 + 22).
@@ -2226,7 +2228,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                     intCommunicationCount = 5;
                     //Setting flag to differentiate upload and restore operation.
                     boolUploadedRequest = true;
-                    intUploadProgCode = UploadProgramCode.UPLOAD_SYSTEM_PROGRAM;
+                    intUploadProgCode = UploadProgramCode.SYSTEM_PROGRAMMING_UPLOAD;
                     byteForSerialWrite = null;
                     byte[] data = new byte[0];
                     StringBuilder sb = new StringBuilder();
@@ -2235,7 +2237,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                     // trimmed. For example, "0000ABCD" becomes "ABCD", which FormTransactionCode
                     // splits into "AB" and "CD". Text shorter than four digits leaves the
                     // transaction code at 0, 0.
-                    string up1 = UploadProgramCode.UPLOAD_SYSTEM_PROGRAM.ToString("X").TrimStart(padchar);
+                    string up1 = UploadProgramCode.SYSTEM_PROGRAMMING_UPLOAD.ToString("X").TrimStart(padchar);
                     FormTransactionCode(up1, ref TransactionCode);
                     byte[] byteToCreatePacket = pack.createTxPacket("SOH", TransactionCode, data); 
                 
@@ -2297,11 +2299,11 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                     intCommunicationCount = 5;
                     //Setting flag to differentiate upload and restore operation.
                     boolUploadedRequest = true;
-                    intUploadProgCode = UploadProgramCode.UPLOAD_CUSTOM_PANEL_PROGRAMMING;
+                    intUploadProgCode = UploadProgramCode.CUSTOM_NOUN_ADJ_UPLOAD;
                     byteForSerialWrite = null;
                     byte[] data = new byte[0];
                     StringBuilder sb = new StringBuilder();                   
-                    string up1 = UploadProgramCode.UPLOAD_CUSTOM_PANEL_PROGRAMMING.ToString("X").TrimStart(padchar);
+                    string up1 = UploadProgramCode.CUSTOM_NOUN_ADJ_UPLOAD.ToString("X").TrimStart(padchar);
                     FormTransactionCode(up1, ref TransactionCode);
                     byte[] byteToCreatePacket = pack.createTxPacket("SOH", TransactionCode, data);
 
@@ -2353,11 +2355,11 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                     intCommunicationCount = 6;
                     //Setting flag to differentiate upload and restore operation.
                     boolUploadedRequest = true;
-                    intUploadProgCode = UploadProgramCode.UPLOAD_DACT;
+                    intUploadProgCode = UploadProgramCode.DACT_CONFIG_UPLOAD;
                     byteForSerialWrite = null;
                     byte[] data = new byte[0];
                     StringBuilder sb = new StringBuilder();
-                    string up1 = UploadProgramCode.UPLOAD_DACT.ToString("X").TrimStart(padchar);
+                    string up1 = UploadProgramCode.DACT_CONFIG_UPLOAD.ToString("X").TrimStart(padchar);
                     FormTransactionCode(up1, ref TransactionCode);
                     byte[] byteToCreatePacket = pack.createTxPacket("SOH", TransactionCode, data);
 
@@ -2411,11 +2413,11 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
 
                     //Setting flag to differentiate upload and restore operation.
                     boolUploadedRequest = true;
-                    intUploadProgCode = UploadProgramCode.UPLOAD_OPTION;
+                    intUploadProgCode = UploadProgramCode.OPTIONS_UPLOAD;
                     byteForSerialWrite = null;
                     byte[] data = new byte[0];
                     StringBuilder sb = new StringBuilder();
-                    string up1 = UploadProgramCode.UPLOAD_OPTION.ToString("X").TrimStart(padchar);
+                    string up1 = UploadProgramCode.OPTIONS_UPLOAD.ToString("X").TrimStart(padchar);
                     FormTransactionCode(up1, ref TransactionCode);
                     byte[] byteToCreatePacket = pack.createTxPacket("SOH", TransactionCode, data);
 
@@ -2469,11 +2471,11 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                     intCommunicationCount = 8;
                     //Setting flag to differentiate upload and restore operation.
                     boolUploadedRequest = true;
-                    intUploadProgCode = UploadProgramCode.UPLOAD_SECURITY_CODE;
+                    intUploadProgCode = UploadProgramCode.SECURITY_UPLOAD;
                     byteForSerialWrite = null;
                     byte[] data = new byte[0];
                     StringBuilder sb = new StringBuilder();
-                    string up1 = UploadProgramCode.UPLOAD_SECURITY_CODE.ToString("X").TrimStart(padchar);
+                    string up1 = UploadProgramCode.SECURITY_UPLOAD.ToString("X").TrimStart(padchar);
                     FormTransactionCode(up1, ref TransactionCode);
                     byte[] byteToCreatePacket = pack.createTxPacket("SOH", TransactionCode, data);
 
@@ -2526,11 +2528,11 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                     intCommunicationCount = 9;
                     //Setting flag to differentiate upload and restore operation.
                     boolUploadedRequest = true;
-                    intUploadProgCode = UploadProgramCode.UPLOAD_EVENTCODE;
+                    intUploadProgCode = UploadProgramCode.EVENT_CODE_UPLOAD;
                     byteForSerialWrite = null;
                     byte[] data = new byte[0];
                     StringBuilder sb = new StringBuilder();
-                    string up1 = UploadProgramCode.UPLOAD_EVENTCODE.ToString("X").TrimStart(padchar);
+                    string up1 = UploadProgramCode.EVENT_CODE_UPLOAD.ToString("X").TrimStart(padchar);
                     FormTransactionCode(up1, ref TransactionCode);
                     byte[] byteToCreatePacket = pack.createTxPacket("SOH", TransactionCode, data);
 
@@ -2583,11 +2585,11 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                     intCommunicationCount = 10;
                     //Setting flag to differentiate upload and restore operation.
                     boolUploadedRequest = true;
-                    intUploadProgCode = UploadProgramCode.UPLOAD_TIMEDATE;
+                    intUploadProgCode = UploadProgramCode.TIME_DATE_UPLOAD;
                     byteForSerialWrite = null;
                     byte[] data = new byte[0];
                     StringBuilder sb = new StringBuilder();
-                    string up1 = UploadProgramCode.UPLOAD_TIMEDATE.ToString("X").TrimStart(padchar);
+                    string up1 = UploadProgramCode.TIME_DATE_UPLOAD.ToString("X").TrimStart(padchar);
                     FormTransactionCode(up1, ref TransactionCode);
                     byte[] byteToCreatePacket = pack.createTxPacket("SOH", TransactionCode, data);
 
@@ -2639,11 +2641,11 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                     // intCommunicationCount 10 and sets a packet length of 292.
                     intCommunicationCount = 10;
                     boolUploadedRequest = true;
-                    intUploadProgCode = UploadProgramCode.UPLOAD_ZONE;
+                    intUploadProgCode = UploadProgramCode.ZONE_UPLOAD;
                     byteForSerialWrite = null;
                     byte[] data = new byte[0];
                     StringBuilder sb = new StringBuilder();
-                    string up1 = UploadProgramCode.UPLOAD_ZONE.ToString("X").TrimStart(padchar);
+                    string up1 = UploadProgramCode.ZONE_UPLOAD.ToString("X").TrimStart(padchar);
                     FormTransactionCode(up1, ref TransactionCode);
                     byte[] byteToCreatePacket = pack.createTxPacket("SOH", TransactionCode, data);
 
@@ -2961,11 +2963,11 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                     intCommunicationCount = 15;
                     //Setting flag to differentiate upload and restore operation.
                     boolUploadedRequest = true;
-                    intUploadProgCode = UploadProgramCode.UPLOAD_TROUBLESHOOT;
+                    intUploadProgCode = UploadProgramCode.TROUBLE_SHOOT_UPLOAD;
                     byteForSerialWrite = null;
                     byte[] data = new byte[0];
                     StringBuilder sb = new StringBuilder();
-                    string up1 = UploadProgramCode.UPLOAD_TROUBLESHOOT.ToString("X").TrimStart(padchar);
+                    string up1 = UploadProgramCode.TROUBLE_SHOOT_UPLOAD.ToString("X").TrimStart(padchar);
                     FormTransactionCode(up1, ref TransactionCode);
                     byte[] byteToCreatePacket = pack.createTxPacket("SOH", TransactionCode, data);
 
@@ -3018,11 +3020,11 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                     intCommunicationCount = 16;
                     //Setting flag to differentiate upload and restore operation.
                     boolUploadedRequest = true;
-                    intUploadProgCode = UploadProgramCode.UPLOAD_PANEL_STATUS;
+                    intUploadProgCode = UploadProgramCode.PANEL_STATUS_UPLOAD;
                     byteForSerialWrite = null;
                     byte[] data = new byte[0];
                     StringBuilder sb = new StringBuilder();
-                    string up1 = UploadProgramCode.UPLOAD_PANEL_STATUS.ToString("X").TrimStart(padchar);
+                    string up1 = UploadProgramCode.PANEL_STATUS_UPLOAD.ToString("X").TrimStart(padchar);
                     FormTransactionCode(up1, ref TransactionCode);
                     byte[] byteToCreatePacket = pack.createTxPacket("SOH", TransactionCode, data);
 
@@ -3077,10 +3079,10 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                     intCommunicationCount = 19;
                     byteForSerialWrite = null;
                     byteForSerialWrite = null;
-                    intDownloadProgCode = DownloadProgramCode.DOWNLOAD_CLEAR_HISTORY;
+                    intDownloadProgCode = DownloadProgramCode.CLEAR_HISTORY;
                     byte[] data = new byte[0];
                     StringBuilder sb = new StringBuilder();
-                    string up1 = DownloadProgramCode.DOWNLOAD_CLEAR_HISTORY.ToString("X").TrimStart(padchar);
+                    string up1 = DownloadProgramCode.CLEAR_HISTORY.ToString("X").TrimStart(padchar);
                     FormTransactionCode(up1, ref TransactionCode);
                     byte[] byteToCreatePacket = pack.createTxPacket("SOH", TransactionCode, data);
 
@@ -3134,10 +3136,10 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                     intCommunicationCount = 20;
                     byteForSerialWrite = null;
                     byteForSerialWrite = null;
-                    intDownloadProgCode = DownloadProgramCode.DOWNLOAD_CLEAR_WALKTEST;
+                    intDownloadProgCode = DownloadProgramCode.CLEAR_WALKTEST;
                     byte[] data = new byte[0];
                     StringBuilder sb = new StringBuilder();
-                    string up1 = DownloadProgramCode.DOWNLOAD_CLEAR_WALKTEST.ToString("X").TrimStart(padchar);
+                    string up1 = DownloadProgramCode.CLEAR_WALKTEST.ToString("X").TrimStart(padchar);
                     FormTransactionCode(up1, ref TransactionCode);
                     byte[] byteToCreatePacket = pack.createTxPacket("SOH", TransactionCode, data);
 
@@ -3190,10 +3192,10 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                     intCommunicationCount = 21;
                     byteForSerialWrite = null;
                     byteForSerialWrite = null;
-                    intDownloadProgCode = DownloadProgramCode.DOWNLOAD_MANUAL_EVAC;
+                    intDownloadProgCode = DownloadProgramCode.MANUAL_EVACUATE;
                     byte[] data = new byte[0];
                     StringBuilder sb = new StringBuilder();
-                    string up1 = DownloadProgramCode.DOWNLOAD_MANUAL_EVAC.ToString("X").TrimStart(padchar);
+                    string up1 = DownloadProgramCode.MANUAL_EVACUATE.ToString("X").TrimStart(padchar);
                     FormTransactionCode(up1, ref TransactionCode);
                     byte[] byteToCreatePacket = pack.createTxPacket("SOH", TransactionCode, data);
 
@@ -3246,10 +3248,10 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                     ModemManager.intPacketLength = 14;
                     byteForSerialWrite = null;
                     byteForSerialWrite = null;
-                    intDownloadProgCode = DownloadProgramCode.DOWNLOAD_RESTORE_EVAC;
+                    intDownloadProgCode = DownloadProgramCode.RESTORE_EVACUATE;
                     byte[] data = new byte[0];
                     StringBuilder sb = new StringBuilder();
-                    string up1 = DownloadProgramCode.DOWNLOAD_RESTORE_EVAC.ToString("X").TrimStart(padchar);
+                    string up1 = DownloadProgramCode.RESTORE_EVACUATE.ToString("X").TrimStart(padchar);
                     FormTransactionCode(up1, ref TransactionCode);
                     byte[] byteToCreatePacket = pack.createTxPacket("SOH", TransactionCode, data);
 
@@ -3302,10 +3304,10 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                     ModemManager.intPacketLength = 14;
                     byteForSerialWrite = null;
                     byteForSerialWrite = null;
-                    intDownloadProgCode = DownloadProgramCode.DOWNLOAD_PANEL_RESET;
+                    intDownloadProgCode = DownloadProgramCode.PANEL_RESET;
                     byte[] data = new byte[0];
                     StringBuilder sb = new StringBuilder();
-                    string up1 = DownloadProgramCode.DOWNLOAD_PANEL_RESET.ToString("X").TrimStart(padchar);
+                    string up1 = DownloadProgramCode.PANEL_RESET.ToString("X").TrimStart(padchar);
                     FormTransactionCode(up1, ref TransactionCode);
                     byte[] byteToCreatePacket = pack.createTxPacket("SOH", TransactionCode, data);
 
@@ -3358,10 +3360,10 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                     ModemManager.intPacketLength = 14;
                     byteForSerialWrite = null;
                     byteForSerialWrite = null;
-                    intDownloadProgCode = DownloadProgramCode.DOWNLOAD_ALARM_SILENCE;
+                    intDownloadProgCode = DownloadProgramCode.ALARM_SILENCE;
                     byte[] data = new byte[0];
                     StringBuilder sb = new StringBuilder();
-                    string up1 = DownloadProgramCode.DOWNLOAD_ALARM_SILENCE.ToString("X").TrimStart(padchar);
+                    string up1 = DownloadProgramCode.ALARM_SILENCE.ToString("X").TrimStart(padchar);
                     FormTransactionCode(up1, ref TransactionCode);
                     byte[] byteToCreatePacket = pack.createTxPacket("SOH", TransactionCode, data);
 
@@ -3415,7 +3417,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                     CommunicationManager.boolFirstTimeDownload = true;
                     StringBuilder sb = new StringBuilder();
                     txtDownloadPacket.Text = "";                   
-                    intDownloadProgCode = DownloadProgramCode.DOWNLOAD_ZONE;
+                    intDownloadProgCode = DownloadProgramCode.ALL_PROGRAMMING_DOWNLOAD;
                     commMgr.intDownloadConfigDataFlag = 6;
                     txtDownloadPacket.Clear();
                     byte[] byteDownlaodPacket = commMgr.Download(CustomerDetail.intCustId, intDownloadProgCode);                    
@@ -3800,10 +3802,10 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                     intCommunicationCount = 23;
                     byteForSerialWrite = null;
                     byteForSerialWrite = null;
-                    intDownloadProgCode = DownloadProgramCode.DOWNLOAD_SILENCE_TROUBLE;
+                    intDownloadProgCode = DownloadProgramCode.SILENCE_TROUBLE;
                     byte[] data = new byte[0];
                     StringBuilder sb = new StringBuilder();
-                    string up1 = DownloadProgramCode.DOWNLOAD_SILENCE_TROUBLE.ToString("X").TrimStart(padchar);
+                    string up1 = DownloadProgramCode.SILENCE_TROUBLE.ToString("X").TrimStart(padchar);
                     FormTransactionCode(up1, ref TransactionCode);
                     byte[] byteToCreatePacket = pack.createTxPacket("SOH", TransactionCode, data);
 

@@ -236,7 +236,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                     ProtocolManager.intPanelType = 2;
 
                     byteForSerialWriteAddR = null;
-                    byteResponseFromPack = pack.InitializePanel(InitializeProgramCode.ReadAssemblyNumber, "0000");
+                    byteResponseFromPack = pack.InitializePanel(InitializeProgramCode.REQUEST_FOR_PRODUCT_ID_UPLOAD, "0000");
 
                     if (byteResponseFromPack != null)
                     {
@@ -1027,7 +1027,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                     intCommunicationCount = 2;
 
                     byteForSerialWriteAddR = null;
-                    intDownloadProgCode = DownloadProgramCode.PointTest;
+                    intDownloadProgCode = DownloadProgramCode.POINT_MISC;
                     string stringHexa = intDownloadProgCode.ToString("X").TrimStart(padchar);
                     CommunicationHelper.FormTransactionCode(stringHexa, ref tbArray);
 

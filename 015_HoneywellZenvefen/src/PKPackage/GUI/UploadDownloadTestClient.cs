@@ -17,6 +17,9 @@ using System.Windows.Forms;
 
 using Honeywell.Zenvefen.PKPackage.Panel;
 using Honeywell.Zenvefen.PKPackage.CommunicationConventional;
+using DownloadProgramCode = Honeywell.Zenvefen.PKPlus.Communication.DownloadProgramCode;
+using InitializeProgramCode = Honeywell.Zenvefen.PKPlus.Communication.InitializeProgramCode;
+using UploadProgramCode = Honeywell.Zenvefen.PKPlus.Communication.UploadProgramCode;
 
 namespace Honeywell.Zenvefen.PKPackage.GUI
 {
@@ -120,8 +123,8 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
         private Honeywell.Zenvefen.PKPackage.CommunicationConventional.ProtocolManager protoMgr = new Honeywell.Zenvefen.PKPackage.CommunicationConventional.ProtocolManager();
         /// <summary>
         /// The checkBoxN fields are the command choices inside groupBox12. ExecuteCommands maps
-        /// each one to a single call, for example checkBox14 to UploadProgramCode.History1 and
-        /// checkBox32 to DownloadProgramCode.ManualEvac. Most start disabled in
+        /// each one to a single call, for example checkBox14 to UploadProgramCode.HISTORY_UPLOAD1 and
+        /// checkBox32 to DownloadProgramCode.MANUAL_EVACUATE. Most start disabled in
         /// InitializeComponent, and enable turns all of them on during load.
         /// </summary>
         private CheckBox checkBox14;
@@ -1334,13 +1337,13 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             {
                 switch (initialProgramCode)
                 {
-                    case InitializeProgramCode.Connect:
+                    case InitializeProgramCode.CHANGE_SECRET_CODE:
                         break;
-                    case InitializeProgramCode.Disconnect:
+                    case InitializeProgramCode.CLEAR_SECRET_CODE:
                         break;
-                    case InitializeProgramCode.ForceConnect:
+                    case InitializeProgramCode.VERIFY_SECRET_CODE:
                         break;
-                    case InitializeProgramCode.Heartbeat:
+                    case InitializeProgramCode.REQUEST_FOR_PRODUCT_ID_UPLOAD:
                         break;
                 }
             }
@@ -2512,7 +2515,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
         {
             try
             {
-                bool blnResult = DownloadCommands(DownloadProgramCode.ConfigData);
+                bool blnResult = DownloadCommands(DownloadProgramCode.ALL_PROGRAMMING_DOWNLOAD);
             }
             catch (Exception ex)
             {
@@ -2556,7 +2559,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                 commMgr.bytRequest = commMgr.Download(CustomerDetail.intCustId, downloadProgramCode);
 
                 /// Timer for begining of the download 
-                if ((int)downloadProgramCode == (int)DownloadProgramCode.Zone || (int)downloadProgramCode == (int)DownloadProgramCode.Custom)
+                if ((int)downloadProgramCode == (int)DownloadProgramCode.Zone || (int)downloadProgramCode == (int)DownloadProgramCode.CUSTOM_NOUN_ADJ_DOWNLOAD)
                 {
                     // Zone and Custom get 200 ms ticks, so their timeout is about 1.4 s instead of
                     // the 0.7 s that seven 100 ms ticks give every other code.
@@ -2692,7 +2695,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                     switch (downloadProgramCode)
                     {
 
-                        case DownloadProgramCode.ConfigData:
+                        case DownloadProgramCode.ALL_PROGRAMMING_DOWNLOAD:
                             {
                                 // ConfigData stages run 1 to 7 on
                                 // commMgr.intDownloadConfigDataFlag, and ExecuteCommands can
@@ -2715,7 +2718,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                                                 return false;
                                             }
 
-                                            blnDownloadResult = DownloadCommands(DownloadProgramCode.ConfigData);
+                                            blnDownloadResult = DownloadCommands(DownloadProgramCode.ALL_PROGRAMMING_DOWNLOAD);
                                         }
                                         else
                                         {
@@ -2730,7 +2733,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                                         // DownloadCommands builds the request for the next stage.
                                         commMgr.WaitForResponse(ResponseByte);
                                         commMgr.intDownloadConfigDataFlag = commMgr.intDownloadConfigDataFlag + 1;
-                                        blnDownloadResult = DownloadCommands(DownloadProgramCode.ConfigData);
+                                        blnDownloadResult = DownloadCommands(DownloadProgramCode.ALL_PROGRAMMING_DOWNLOAD);
                                     }
 
                                 }
@@ -2748,7 +2751,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                                                 return false;
                                             }
 
-                                            blnDownloadResult = DownloadCommands(DownloadProgramCode.ConfigData);
+                                            blnDownloadResult = DownloadCommands(DownloadProgramCode.ALL_PROGRAMMING_DOWNLOAD);
                                         }
                                         else
                                         {
@@ -2762,7 +2765,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
 
                                         commMgr.WaitForResponse(ResponseByte);
                                         commMgr.intDownloadConfigDataFlag = commMgr.intDownloadConfigDataFlag + 1;
-                                        blnDownloadResult = DownloadCommands(DownloadProgramCode.ConfigData);
+                                        blnDownloadResult = DownloadCommands(DownloadProgramCode.ALL_PROGRAMMING_DOWNLOAD);
                                     }
 
 
@@ -2781,7 +2784,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                                                 return false;
                                             }
 
-                                            blnDownloadResult = DownloadCommands(DownloadProgramCode.ConfigData);
+                                            blnDownloadResult = DownloadCommands(DownloadProgramCode.ALL_PROGRAMMING_DOWNLOAD);
                                         }
                                         else
                                         {
@@ -2794,7 +2797,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
 
                                         commMgr.WaitForResponse(ResponseByte);
                                         commMgr.intDownloadConfigDataFlag = commMgr.intDownloadConfigDataFlag + 1;
-                                        blnDownloadResult = DownloadCommands(DownloadProgramCode.ConfigData);
+                                        blnDownloadResult = DownloadCommands(DownloadProgramCode.ALL_PROGRAMMING_DOWNLOAD);
                                     }
 
                                 }
@@ -2812,7 +2815,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                                                 return false;
                                             }
 
-                                            blnDownloadResult = DownloadCommands(DownloadProgramCode.ConfigData);
+                                            blnDownloadResult = DownloadCommands(DownloadProgramCode.ALL_PROGRAMMING_DOWNLOAD);
                                         }
                                         else
                                         {
@@ -2825,7 +2828,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
 
                                         commMgr.WaitForResponse(ResponseByte);
                                         commMgr.intDownloadConfigDataFlag = commMgr.intDownloadConfigDataFlag + 1;
-                                        blnDownloadResult = DownloadCommands(DownloadProgramCode.ConfigData);
+                                        blnDownloadResult = DownloadCommands(DownloadProgramCode.ALL_PROGRAMMING_DOWNLOAD);
                                     }
 
 
@@ -2844,7 +2847,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                                                 return false;
                                             }
 
-                                            blnDownloadResult = DownloadCommands(DownloadProgramCode.ConfigData);
+                                            blnDownloadResult = DownloadCommands(DownloadProgramCode.ALL_PROGRAMMING_DOWNLOAD);
                                         }
                                         else
                                         {
@@ -2857,7 +2860,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
 
                                         commMgr.WaitForResponse(ResponseByte);
                                         commMgr.intDownloadConfigDataFlag = commMgr.intDownloadConfigDataFlag + 1;
-                                        blnDownloadResult = DownloadCommands(DownloadProgramCode.ConfigData);
+                                        blnDownloadResult = DownloadCommands(DownloadProgramCode.ALL_PROGRAMMING_DOWNLOAD);
                                     }
 
                                 }
@@ -2875,7 +2878,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                                                 return false;
                                             }
 
-                                            blnDownloadResult = DownloadCommands(DownloadProgramCode.ConfigData);
+                                            blnDownloadResult = DownloadCommands(DownloadProgramCode.ALL_PROGRAMMING_DOWNLOAD);
                                         }
                                         else
                                         {
@@ -2888,7 +2891,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
 
                                         commMgr.WaitForResponse(ResponseByte);
                                         commMgr.intDownloadConfigDataFlag = commMgr.intDownloadConfigDataFlag + 1;
-                                        blnDownloadResult = DownloadCommands(DownloadProgramCode.ConfigData);
+                                        blnDownloadResult = DownloadCommands(DownloadProgramCode.ALL_PROGRAMMING_DOWNLOAD);
                                     }
 
                                 }
@@ -2906,7 +2909,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                                                 return false;
                                             }
 
-                                            blnDownloadResult = DownloadCommands(DownloadProgramCode.ConfigData);
+                                            blnDownloadResult = DownloadCommands(DownloadProgramCode.ALL_PROGRAMMING_DOWNLOAD);
                                         }
                                         else
                                         {
@@ -2960,7 +2963,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
 
                         // For the single-frame codes, a non-empty reply is only passed to
                         // WaitForResponse, and the method then returns true.
-                        case DownloadProgramCode.History:
+                        case DownloadProgramCode.CLEAR_HISTORY:
                             {
                                 if (ResponseByte.Length == 0)
                                 {
@@ -2974,7 +2977,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                                             return false;
                                         }
 
-                                        blnDownloadResult = DownloadCommands(DownloadProgramCode.ConfigData);
+                                        blnDownloadResult = DownloadCommands(DownloadProgramCode.ALL_PROGRAMMING_DOWNLOAD);
                                     }
                                     else
                                     {
@@ -2991,7 +2994,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                                 break;
                             }
 
-                        case DownloadProgramCode.ManualEvac:
+                        case DownloadProgramCode.MANUAL_EVACUATE:
                             {
                                 if (ResponseByte.Length == 0)
                                 {
@@ -3005,7 +3008,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                                             return false;
                                         }
 
-                                        blnDownloadResult = DownloadCommands(DownloadProgramCode.ConfigData);
+                                        blnDownloadResult = DownloadCommands(DownloadProgramCode.ALL_PROGRAMMING_DOWNLOAD);
                                     }
                                     else
                                     {
@@ -3022,7 +3025,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                                 break;
                             }
 
-                        case DownloadProgramCode.RestoreEvac:
+                        case DownloadProgramCode.RESTORE_EVACUATE:
                             {
                                 if (ResponseByte.Length == 0)
                                 {
@@ -3036,7 +3039,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                                             return false;
                                         }
 
-                                        blnDownloadResult = DownloadCommands(DownloadProgramCode.ConfigData);
+                                        blnDownloadResult = DownloadCommands(DownloadProgramCode.ALL_PROGRAMMING_DOWNLOAD);
                                     }
                                     else
                                     {
@@ -3053,7 +3056,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                                 break;
                             }
 
-                        case DownloadProgramCode.SilenceTrouble:
+                        case DownloadProgramCode.SILENCE_TROUBLE:
                             {
                                 if (ResponseByte.Length == 0)
                                 {
@@ -3067,7 +3070,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                                             return false;
                                         }
 
-                                        blnDownloadResult = DownloadCommands(DownloadProgramCode.ConfigData);
+                                        blnDownloadResult = DownloadCommands(DownloadProgramCode.ALL_PROGRAMMING_DOWNLOAD);
                                     }
                                     else
                                     {
@@ -3085,7 +3088,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                                 break;
                             }
 
-                        case DownloadProgramCode.TimeDate:
+                        case DownloadProgramCode.TIME_DATE_DOWNLOAD:
                             {
                                 if (ResponseByte.Length == 0)
                                 {
@@ -3099,7 +3102,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                                             return false;
                                         }
 
-                                        blnDownloadResult = DownloadCommands(DownloadProgramCode.ConfigData);
+                                        blnDownloadResult = DownloadCommands(DownloadProgramCode.ALL_PROGRAMMING_DOWNLOAD);
                                     }
                                     else
                                     {
@@ -3116,7 +3119,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                                 break;
                             }
 
-                        case DownloadProgramCode.Walktest:
+                        case DownloadProgramCode.CLEAR_WALKTEST:
                             {
                                 if (ResponseByte.Length == 0)
                                 {
@@ -3130,7 +3133,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                                             return false;
                                         }
 
-                                        blnDownloadResult = DownloadCommands(DownloadProgramCode.ConfigData);
+                                        blnDownloadResult = DownloadCommands(DownloadProgramCode.ALL_PROGRAMMING_DOWNLOAD);
                                     }
                                     else
                                     {
@@ -3161,7 +3164,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                                             return false;
                                         }
 
-                                        blnDownloadResult = DownloadCommands(DownloadProgramCode.ConfigData);
+                                        blnDownloadResult = DownloadCommands(DownloadProgramCode.ALL_PROGRAMMING_DOWNLOAD);
                                     }
                                     else
                                     {
@@ -3252,32 +3255,32 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
         {
             string display = null;
 
-            if ((int)DownloadProgramCode.ConfigData == (int)downloadProgramCode)
+            if ((int)DownloadProgramCode.ALL_PROGRAMMING_DOWNLOAD == (int)downloadProgramCode)
                 display = "Config";
 
-            if ((int)DownloadProgramCode.History == (int)downloadProgramCode)
+            if ((int)DownloadProgramCode.CLEAR_HISTORY == (int)downloadProgramCode)
                 display = "History";
-            if ((int)DownloadProgramCode.Walktest == (int)downloadProgramCode)
+            if ((int)DownloadProgramCode.CLEAR_WALKTEST == (int)downloadProgramCode)
                 display = "Walktest";
-            if ((int)DownloadProgramCode.Custom == (int)downloadProgramCode)
+            if ((int)DownloadProgramCode.CUSTOM_NOUN_ADJ_DOWNLOAD == (int)downloadProgramCode)
                 display = "Custom";
             if ((int)DownloadProgramCode.DACT == (int)downloadProgramCode)
                 display = "DACT";
-            if ((int)DownloadProgramCode.StringEvent == (int)downloadProgramCode)
+            if ((int)DownloadProgramCode.EVENT_CODE_DOWNLOAD == (int)downloadProgramCode)
                 display = "Event Codes";
-            if ((int)DownloadProgramCode.ManualEvac == (int)downloadProgramCode)
+            if ((int)DownloadProgramCode.MANUAL_EVACUATE == (int)downloadProgramCode)
                 display = "Manual evac";
-            if ((int)DownloadProgramCode.Options == (int)downloadProgramCode)
+            if ((int)DownloadProgramCode.OPTIONS_DOWNLOAD == (int)downloadProgramCode)
                 display = "Options";
-            if ((int)DownloadProgramCode.RestoreEvac == (int)downloadProgramCode)
+            if ((int)DownloadProgramCode.RESTORE_EVACUATE == (int)downloadProgramCode)
                 display = "Restore evac";
             if ((int)DownloadProgramCode.Security == (int)downloadProgramCode)
                 display = "Secrity";
-            if ((int)DownloadProgramCode.SilenceTrouble == (int)downloadProgramCode)
+            if ((int)DownloadProgramCode.SILENCE_TROUBLE == (int)downloadProgramCode)
                 display = "Silence";
-            if ((int)DownloadProgramCode.SystemProgram == (int)downloadProgramCode)
+            if ((int)DownloadProgramCode.SYSTEM_PROGRAMMING_DOWNLOAD == (int)downloadProgramCode)
                 display = "System prog";
-            if ((int)DownloadProgramCode.TimeDate == (int)downloadProgramCode)
+            if ((int)DownloadProgramCode.TIME_DATE_DOWNLOAD == (int)downloadProgramCode)
                 display = "Time date";
             if ((int)DownloadProgramCode.Zone == (int)downloadProgramCode)
                 display = "Zone";
@@ -3475,11 +3478,11 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                     if (strTempSecretCode != null)
                     {
 
-                        blnResult = Connect(InitializeProgramCode.ForceConnect, strTempSecretCode);
+                        blnResult = Connect(InitializeProgramCode.VERIFY_SECRET_CODE, strTempSecretCode);
                     }
                     else
                     {
-                        blnResult = Connect(InitializeProgramCode.ForceConnect, "0000");
+                        blnResult = Connect(InitializeProgramCode.VERIFY_SECRET_CODE, "0000");
                     }
                 }
 
@@ -3490,7 +3493,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                     strTempSecretCode = Panel.Security.GetSecreteCode(CustomerDetail.intCustId);
                     if (strTempSecretCode != null)
                     {
-                        blnResult = Connect(InitializeProgramCode.Connect, "0000");
+                        blnResult = Connect(InitializeProgramCode.CHANGE_SECRET_CODE, "0000");
 
                         System.Text.StringBuilder objSb = fillDataPacket();
                         textBox1.Text = "";
@@ -3502,7 +3505,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                 {
                     if (MessageBox.Show("Do you really want to clear secrete code?", "Test Client", MessageBoxButtons.YesNo) == DialogResult.Yes)
                     {
-                        blnResult = Connect(InitializeProgramCode.Disconnect, null);
+                        blnResult = Connect(InitializeProgramCode.CLEAR_SECRET_CODE, null);
 
                         System.Text.StringBuilder objSb = fillDataPacket();
                         textBox1.Text = objSb.ToString();
@@ -3516,7 +3519,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                     if (strTempSecretCode == null)
                         strTempSecretCode = "0000";
 
-                    blnResult = Connect(InitializeProgramCode.Heartbeat, strTempSecretCode);
+                    blnResult = Connect(InitializeProgramCode.REQUEST_FOR_PRODUCT_ID_UPLOAD, strTempSecretCode);
 
                     System.Text.StringBuilder objSb = fillDataPacket();
                     textBox1.Text = objSb.ToString();
@@ -3529,80 +3532,80 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                 // NoCommand runs Connect, which rebuilds commMgr.bytRequest.
                 if (checkBox5.Checked)
                 {
-                    blnResult = UploadCommands(UploadProgramCode.Config1);
+                    blnResult = UploadCommands(UploadProgramCode.SYSTEM_PROGRAMMING_UPLOAD);
                     System.Text.StringBuilder objSb = fillDataPacket();
                     textBox1.Text = objSb.ToString();
                 }
 
                 if (checkBox6.Checked)
                 {
-                    blnResult = UploadCommands(UploadProgramCode.Config2);
+                    blnResult = UploadCommands(UploadProgramCode.DACT_CONFIG_UPLOAD);
                     System.Text.StringBuilder objSb = fillDataPacket();
                     textBox1.Text = objSb.ToString();
                 }
                 if (checkBox7.Checked)
                 {
-                    blnResult = UploadCommands(UploadProgramCode.Config4);
+                    blnResult = UploadCommands(UploadProgramCode.OPTIONS_UPLOAD);
                     System.Text.StringBuilder objSb = fillDataPacket();
                     textBox1.Text = objSb.ToString();
                 }
                 if (checkBox8.Checked)
                 {
-                    blnResult = UploadCommands(UploadProgramCode.Config5);
+                    blnResult = UploadCommands(UploadProgramCode.SECURITY_UPLOAD);
                     System.Text.StringBuilder objSb = fillDataPacket();
                     textBox1.Text = objSb.ToString();
                 }
                 if (checkBox9.Checked)
                 {
-                    blnResult = UploadCommands(UploadProgramCode.Config6);
+                    blnResult = UploadCommands(UploadProgramCode.EVENT_CODE_UPLOAD);
                     System.Text.StringBuilder objSb = fillDataPacket();
                     textBox1.Text = objSb.ToString();
                 }
                 if (checkBox10.Checked)
                 {
-                    blnResult = UploadCommands(UploadProgramCode.Config7);
+                    blnResult = UploadCommands(UploadProgramCode.TIME_DATE_UPLOAD);
                     System.Text.StringBuilder objSb = fillDataPacket();
                     textBox1.Text = objSb.ToString();
                 }
                 if (checkBox11.Checked)
                 {
-                    blnResult = UploadCommands(UploadProgramCode.Config8);
+                    blnResult = UploadCommands(UploadProgramCode.PASSWORD_UPLOAD);
                     System.Text.StringBuilder objSb = fillDataPacket();
                     textBox1.Text = objSb.ToString();
                 }
                 if (checkBox12.Checked)
                 {
-                    blnResult = UploadCommands(UploadProgramCode.Config10);
+                    blnResult = UploadCommands(UploadProgramCode.ZONE_UPLOAD);
                     System.Text.StringBuilder objSb = fillDataPacket();
                     textBox1.Text = objSb.ToString();
                 }
                 if (checkBox13.Checked)
                 {
-                    blnResult = UploadCommands(UploadProgramCode.Config12);
+                    blnResult = UploadCommands(UploadProgramCode.CUSTOM_NOUN_ADJ_UPLOAD);
                     System.Text.StringBuilder objSb = fillDataPacket();
                     textBox1.Text = objSb.ToString();
                 }
                 if (checkBox14.Checked)
                 {
-                    blnResult = UploadCommands(UploadProgramCode.History1);
+                    blnResult = UploadCommands(UploadProgramCode.HISTORY_UPLOAD1);
                     System.Text.StringBuilder objSb = fillDataPacket();
                     textBox1.Text = objSb.ToString();
                 }
                 if (checkBox15.Checked)
                 {
-                    blnResult = UploadCommands(UploadProgramCode.History2);
+                    blnResult = UploadCommands(UploadProgramCode.HISTORY_UPLOAD2);
                     System.Text.StringBuilder objSb = fillDataPacket();
                     textBox1.Text = objSb.ToString();
                 }
                 if (checkBox16.Checked)
                 {
-                    blnResult = UploadCommands(UploadProgramCode.History3);
+                    blnResult = UploadCommands(UploadProgramCode.HISTORY_UPLOAD3);
                     System.Text.StringBuilder objSb = fillDataPacket();
                     textBox1.Text = objSb.ToString();
                 }
                 if (checkBox17.Checked)
                 {
-                    blnResult = UploadCommands(UploadProgramCode.History4);
+                    blnResult = UploadCommands(UploadProgramCode.HISTORY_UPLOAD4);
                     System.Text.StringBuilder objSb = fillDataPacket();
                     textBox1.Text = objSb.ToString();
                 }
@@ -3613,7 +3616,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                 // WaitForResponse.
                 if (checkBox18.Checked)
                 {
-                    blnResult = DownloadCommands(DownloadProgramCode.History);
+                    blnResult = DownloadCommands(DownloadProgramCode.CLEAR_HISTORY);
                     System.Text.StringBuilder objSb = fillDataPacket();
                     textBox1.Text = objSb.ToString();
                 }
@@ -3623,7 +3626,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                 if (checkBox19.Checked)
                 {
                     commMgr.intDownloadConfigDataFlag = 1;
-                    blnResult = DownloadCommands(DownloadProgramCode.ConfigData);
+                    blnResult = DownloadCommands(DownloadProgramCode.ALL_PROGRAMMING_DOWNLOAD);
                     // Both outcomes show the same request text, so success and failure are told
                     // apart only through lstTest.
                     if (blnResult)
@@ -3640,49 +3643,49 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                 if (checkBox20.Checked)
                 {
                     commMgr.intDownloadConfigDataFlag = 2;
-                    blnResult = DownloadCommands(DownloadProgramCode.ConfigData);
+                    blnResult = DownloadCommands(DownloadProgramCode.ALL_PROGRAMMING_DOWNLOAD);
                     System.Text.StringBuilder objSb = fillDataPacket();
                     textBox1.Text = objSb.ToString();
                 }
                 if (checkBox21.Checked)
                 {
                     commMgr.intDownloadConfigDataFlag = 3;
-                    blnResult = DownloadCommands(DownloadProgramCode.ConfigData);
+                    blnResult = DownloadCommands(DownloadProgramCode.ALL_PROGRAMMING_DOWNLOAD);
                     System.Text.StringBuilder objSb = fillDataPacket();
                     textBox1.Text = objSb.ToString();
                 }
                 if (checkBox22.Checked)
                 {
                     commMgr.intDownloadConfigDataFlag = 4;
-                    blnResult = DownloadCommands(DownloadProgramCode.ConfigData);
+                    blnResult = DownloadCommands(DownloadProgramCode.ALL_PROGRAMMING_DOWNLOAD);
                     System.Text.StringBuilder objSb = fillDataPacket();
                     textBox1.Text = objSb.ToString();
                 }
                 if (checkBox23.Checked)
                 {
                     commMgr.intDownloadConfigDataFlag = 4;
-                    blnResult = DownloadCommands(DownloadProgramCode.ConfigData);
+                    blnResult = DownloadCommands(DownloadProgramCode.ALL_PROGRAMMING_DOWNLOAD);
                     System.Text.StringBuilder objSb = fillDataPacket();
                     textBox1.Text = objSb.ToString();
                 }
                 if (checkBox24.Checked)
                 {
                     commMgr.intDownloadConfigDataFlag = 5;
-                    blnResult = DownloadCommands(DownloadProgramCode.ConfigData);
+                    blnResult = DownloadCommands(DownloadProgramCode.ALL_PROGRAMMING_DOWNLOAD);
                     System.Text.StringBuilder objSb = fillDataPacket();
                     textBox1.Text = objSb.ToString();
                 }
                 if (checkBox25.Checked)
                 {
                     commMgr.intDownloadConfigDataFlag = 6;
-                    blnResult = DownloadCommands(DownloadProgramCode.ConfigData);
+                    blnResult = DownloadCommands(DownloadProgramCode.ALL_PROGRAMMING_DOWNLOAD);
                     System.Text.StringBuilder objSb = fillDataPacket();
                     textBox1.Text = objSb.ToString();
                 }
                 if (checkBox26.Checked)
                 {
                     commMgr.intDownloadConfigDataFlag = 7;
-                    blnResult = DownloadCommands(DownloadProgramCode.ConfigData);
+                    blnResult = DownloadCommands(DownloadProgramCode.ALL_PROGRAMMING_DOWNLOAD);
                     System.Text.StringBuilder objSb = fillDataPacket();
                     textBox1.Text = objSb.ToString();
                 }
@@ -3694,62 +3697,62 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                 // the Walktest, ManualEvac, RestoreEvac and SilenceTrouble downloads.
                 if (checkBox27.Checked)
                 {
-                    blnResult = UploadCommands(UploadProgramCode.Config13);
+                    blnResult = UploadCommands(UploadProgramCode.WALKTEST_UPLOAD1);
                     System.Text.StringBuilder objSb = fillDataPacket();
                     textBox1.Text = objSb.ToString();
                 }
                 if (checkBox28.Checked)
                 {
-                    blnResult = UploadCommands(UploadProgramCode.Config14);
+                    blnResult = UploadCommands(UploadProgramCode.WALKTEST_UPLOAD2);
                     System.Text.StringBuilder objSb = fillDataPacket();
                     textBox1.Text = objSb.ToString();
                 }
                 if (checkBox29.Checked)
                 {
-                    blnResult = UploadCommands(UploadProgramCode.Config15);
+                    blnResult = UploadCommands(UploadProgramCode.WALKTEST_UPLOAD3);
                     System.Text.StringBuilder objSb = fillDataPacket();
                     textBox1.Text = objSb.ToString();
                 }
                 if (checkBox30.Checked)
                 {
-                    blnResult = UploadCommands(UploadProgramCode.Config16);
+                    blnResult = UploadCommands(UploadProgramCode.WALKTEST_UPLOAD4);
                     System.Text.StringBuilder objSb = fillDataPacket();
                     textBox1.Text = objSb.ToString();
                 }
                 if (checkBox31.Checked)
                 {
-                    blnResult = DownloadCommands(DownloadProgramCode.Walktest);
+                    blnResult = DownloadCommands(DownloadProgramCode.CLEAR_WALKTEST);
                     System.Text.StringBuilder objSb = fillDataPacket();
                     textBox1.Text = objSb.ToString();
                 }
                 if (checkBox32.Checked)
                 {
-                    blnResult = DownloadCommands(DownloadProgramCode.ManualEvac);
+                    blnResult = DownloadCommands(DownloadProgramCode.MANUAL_EVACUATE);
                     System.Text.StringBuilder objSb = fillDataPacket();
                     textBox1.Text = objSb.ToString();
                 }
                 if (checkBox33.Checked)
                 {
-                    blnResult = DownloadCommands(DownloadProgramCode.RestoreEvac);
+                    blnResult = DownloadCommands(DownloadProgramCode.RESTORE_EVACUATE);
                     System.Text.StringBuilder objSb = fillDataPacket();
                     textBox1.Text = objSb.ToString();
                 }
                 if (checkBox34.Checked)
                 {
-                    blnResult = DownloadCommands(DownloadProgramCode.SilenceTrouble);
+                    blnResult = DownloadCommands(DownloadProgramCode.SILENCE_TROUBLE);
                     System.Text.StringBuilder objSb = fillDataPacket();
                     textBox1.Text = objSb.ToString();
                 }
                 // The two panel and zone boxes upload Config23 and Config24.
                 if (checkBox35.Checked)
                 {
-                    blnResult = UploadCommands(UploadProgramCode.Config23);
+                    blnResult = UploadCommands(UploadProgramCode.PANEL_STATUS_UPLOAD);
                     System.Text.StringBuilder objSb = fillDataPacket();
                     textBox1.Text = objSb.ToString();
                 }
                 if (checkBox36.Checked)
                 {
-                    blnResult = UploadCommands(UploadProgramCode.Config24);
+                    blnResult = UploadCommands(UploadProgramCode.ZONE_STATUS_UPLOAD);
                     System.Text.StringBuilder objSb = fillDataPacket();
                     textBox1.Text = objSb.ToString();
                 }
@@ -3822,7 +3825,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
 
             try
             {
-                Boolean blnResult = Connect(InitializeProgramCode.NoCommand, null);
+                Boolean blnResult = Connect(InitializeProgramCode.NO_COMMAND, null);
             }
             catch (Exception ex)
             {

@@ -7,6 +7,8 @@ using System.Threading;
 using Honeywell.Zenvefen.PKPackage.Panel;
 using Honeywell.Zenvefen.PKPackage.CommunicationConventional;
 using Honeywell.Zenvefen.PKPlus.GUI;
+using DownloadProgramCode = Honeywell.Zenvefen.PKPlus.Communication.DownloadProgramCode;
+using InitializeProgramCode = Honeywell.Zenvefen.PKPlus.Communication.InitializeProgramCode;
 namespace Honeywell.Zenvefen.PKPackage.GUI
 {
     //This class has all UploadDownload events for Conventional panels
@@ -42,7 +44,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                     if (downloadPassword.boolPasswordcheck)
                     {
                         //send all data required to clear history
-                         retVal = DownloadCommands(DownloadProgramCode.HISTORY_DATA);
+                         retVal = DownloadCommands(DownloadProgramCode.CLEAR_HISTORY);
                         
                         if (!retVal) setListBoxMessage(strPSToolsFailedDownload);
                         return;
@@ -51,7 +53,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                 else
                 {
                     //send all data required to clear history
-                    retVal = DownloadCommands(DownloadProgramCode.HISTORY_DATA);
+                    retVal = DownloadCommands(DownloadProgramCode.CLEAR_HISTORY);
                 
                     if (!retVal) setListBoxMessage(strPSToolsFailedDownload);
                     return;
@@ -91,7 +93,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                     if (downloadPassword.boolPasswordcheck)
                     {
                         //send all data required to clear walktest
-                        retVal = DownloadCommands(DownloadProgramCode.TEST_DATA);
+                        retVal = DownloadCommands(DownloadProgramCode.CLEAR_WALKTEST);
                         
                         if (!retVal) setListBoxMessage(strPSToolsFailedDownload);
                         return;
@@ -101,7 +103,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                 else
                 {
                     //send all data required to clear walktest
-                    retVal = DownloadCommands(DownloadProgramCode.TEST_DATA);
+                    retVal = DownloadCommands(DownloadProgramCode.CLEAR_WALKTEST);
                     
                     if (!retVal) setListBoxMessage(strPSToolsFailedDownload);
                     return;
@@ -137,7 +139,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                     {
                         //send all data required to Trouble silence
 
-                        retVal = DownloadCommands(DownloadProgramCode.TROUBLESILENCE);
+                        retVal = DownloadCommands(DownloadProgramCode.SILENCE_TROUBLE);
                         
                         if (!retVal) setListBoxMessage(strPSToolsFailedDownload);
                         return;
@@ -148,7 +150,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                 {
                     //send all data required to Trouble silence
 
-                    retVal = DownloadCommands(DownloadProgramCode.TROUBLESILENCE);
+                    retVal = DownloadCommands(DownloadProgramCode.SILENCE_TROUBLE);
                    
                     if (!retVal) setListBoxMessage(strPSToolsFailedDownload);
                     return;
@@ -180,7 +182,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                     if (downloadPassword.boolPasswordcheck)
                     {
                         //send all data required to Reply silence (PS-Tools upload)
-                        retVal = DownloadCommands(DownloadProgramCode.REPLYSILENCE);
+                        retVal = DownloadCommands(DownloadProgramCode.PASSWORD_UPLOAD);
                         if (!retVal) setListBoxMessage(strPSToolsFailedUpload);
                         return;
                     }
@@ -189,7 +191,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                 else
                 {
                     //send all data required to Reply silence (PS-Tools upload)
-                    retVal = DownloadCommands(DownloadProgramCode.REPLYSILENCE);
+                    retVal = DownloadCommands(DownloadProgramCode.PASSWORD_UPLOAD);
                     if (!retVal) setListBoxMessage(strPSToolsFailedUpload);
                     return;
                 }
@@ -224,7 +226,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                         ProtocolManager.blnInitialPackets = true;
 
                         string strSecretCode = ChangeSecretCode.strOldSceretCode + ChangeSecretCode.strNewSecretCode;
-                        bool blnRetVal = ConnectForChangeSecretCode(InitializeProgramCode.CHANGEPREAMBLE, strSecretCode, intCommModeFlag);
+                        bool blnRetVal = ConnectForChangeSecretCode(InitializeProgramCode.CHANGE_SECRET_CODE, strSecretCode, intCommModeFlag);
                         if (blnRetVal)
                         {
                             //we have to update secret code in database also one st a time when we update it
@@ -257,7 +259,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                 ProtocolManager.blnInitialPackets = true;
 
                 string strCode = ChangeSecretCode.strOldSceretCode + ChangeSecretCode.strNewSecretCode;
-                bool blnResult = ConnectForChangeSecretCode(InitializeProgramCode.CHANGEPREAMBLE, strCode, intCommModeFlag);
+                bool blnResult = ConnectForChangeSecretCode(InitializeProgramCode.CHANGE_SECRET_CODE, strCode, intCommModeFlag);
                 if (blnResult)
                 {
                     //we have to update secret code in database also one st a time when we update it
@@ -512,7 +514,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                     if (downloadPassword.boolPasswordcheck)
                     {
                         //send all data required to alarm silence
-                        retVal = DownloadCommands(DownloadProgramCode.ACTION_SILENCE_ALARM);
+                        retVal = DownloadCommands(DownloadProgramCode.ALARM_SILENCE);
                         if (!retVal) setListBoxMessage(strPSToolsFailedDownload);
                         return;
                     }
@@ -521,7 +523,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                 else
                 {
                     //send all data required to alarm silence
-                    retVal = DownloadCommands(DownloadProgramCode.ACTION_SILENCE_ALARM);
+                    retVal = DownloadCommands(DownloadProgramCode.ALARM_SILENCE);
                     if (!retVal) setListBoxMessage(strPSToolsFailedDownload);
                     return;
                 }
@@ -552,7 +554,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                     if (downloadPassword.boolPasswordcheck)
                     {
                         //send all data required to  resets the panel
-                        retVal = DownloadCommands(DownloadProgramCode.ACTION_RESET);
+                        retVal = DownloadCommands(DownloadProgramCode.RESET_PANEL);
                         if (!retVal) setListBoxMessage(strPSToolsFailedDownload);
                         return;
                     }
@@ -561,7 +563,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                 else
                 {
                     //send all data required to  resets the panel
-                    retVal = DownloadCommands(DownloadProgramCode.ACTION_RESET);
+                    retVal = DownloadCommands(DownloadProgramCode.RESET_PANEL);
                     if (!retVal) setListBoxMessage(strPSToolsFailedDownload);
                     return;
                 }
@@ -586,8 +588,8 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             {
                 //code to get comport to communicate with Modem.
                 string comPort = "";
-                int retVal = Honeywell.Zenvefen.PKPlus.Panel.Security.GetCommPort(ref comPort);
-                if (retVal == 0)
+                int retComPort = Honeywell.Zenvefen.PKPlus.Panel.Security.GetCommPort(ref comPort);
+                if (retComPort == 0)
                 {
                     CustomerDetail.strComportForModem = comPort;
                 }
@@ -627,7 +629,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             }
 
             //Check if Saved config files exists if yes set flag to true
-            int count = mgr.CheckConfigurationExists(CustomerDetail.intCustId, 1, this.strSavedDiisplay);
+            int count = mgr.CheckConfigurationExists(CustomerDetail.intCustId, 1, strSavedDiisplay);
 
             if (count == 1)
             {
@@ -932,7 +934,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                                 ComMGR.intDownloadConfigDataFlag = 1;
                                 while (ComMGR.intDownloadConfigDataFlag < 7)
                                 {
-                                    retVal = DownloadCommands(DownloadProgramCode.CONFIGURATION_DATA);
+                                    retVal = DownloadCommands(DownloadProgramCode.ALL_PROGRAMMING_DOWNLOAD);
                                     if (!retVal)
                                     {
                                         setListBoxMessage(strPSToolsFailedDownload);
@@ -977,7 +979,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                                     break;
                                 }
 
-                                retVal = DownloadCommands(DownloadProgramCode.CONFIGURATION_DATA);
+                                retVal = DownloadCommands(DownloadProgramCode.ALL_PROGRAMMING_DOWNLOAD);
                                 if (!retVal)
                                 {
                                     setListBoxMessage(strPSToolsFailedDownload);
@@ -1039,7 +1041,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                                         theFacp.intRevisionID = theRevision.lngPanelRevisionID;
 
                                         //Get old values
-                                        mgr.getData(CustomerDetail.intCustId, FACPType.CONVIIONAL, this.strSavedDiisplay, ref theFacp);
+                                        mgr.getData(CustomerDetail.intCustId, FACPType.CONVIIONAL, strSavedDiisplay, ref theFacp);
 
                                         mgr.getFeatureDiffDownload(ref objOldVl, theFacp);
                                         Honeywell.Zenvefen.PKPlus.GUI.DiffInUploadDwnld DiffInUp = new Honeywell.Zenvefen.PKPlus.GUI.DiffInUploadDwnld(objOldVl, 1);
@@ -1078,7 +1080,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                             if (downloadPassword.boolPasswordcheck)
                             {
                                 //Download
-                                retVal = DownloadCommands(DownloadProgramCode.DEVICE_DEFINITION);
+                                retVal = DownloadCommands(DownloadProgramCode.TIME_DATE_DOWNLOAD);
                                 if (!retVal) setListBoxMessage(strPSToolsFailedDownload);
                                 return;
                             }
@@ -1087,7 +1089,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                         else
                         {
                             //Download
-                            retVal = DownloadCommands(DownloadProgramCode.DEVICE_DEFINITION);
+                            retVal = DownloadCommands(DownloadProgramCode.TIME_DATE_DOWNLOAD);
                             if (!retVal) setListBoxMessage(strPSToolsFailedDownload);
                             return;
                         }
@@ -1119,7 +1121,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                             this.Refresh();
                             if (downloadPassword.boolPasswordcheck)
                             {
-                                retVal = DownloadCommands(DownloadProgramCode.CONFIGURATION_DATA);
+                                retVal = DownloadCommands(DownloadProgramCode.ALL_PROGRAMMING_DOWNLOAD);
                                 if (!retVal) setListBoxMessage(strPSToolsFailedDownload);
 
                                 if (noLineResponse == true)
@@ -1134,7 +1136,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                                 // avoiding the Port100Dll2 problem(after firsttime sending 12288 data getting the "0x42" is not getting reset..
                                 //and the second times immediatily going for the sending the data..
                                  System.Threading.Thread.Sleep(200);
-                                 retVal = DownloadCommands(DownloadProgramCode.CONFIGURATION_DATA);
+                                 retVal = DownloadCommands(DownloadProgramCode.ALL_PROGRAMMING_DOWNLOAD);
                                  if (!retVal) setListBoxMessage(strPSToolsFailedDownload);
                                 return;
                             }
@@ -1143,7 +1145,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                         else
                         {
                             this.Refresh();
-                            retVal = DownloadCommands(DownloadProgramCode.CONFIGURATION_DATA);//option
+                            retVal = DownloadCommands(DownloadProgramCode.ALL_PROGRAMMING_DOWNLOAD);//option
                             if (!retVal) setListBoxMessage(strPSToolsFailedDownload);
 
                             if (ComMGR.intDownloadConfigDataFlag == 7)
@@ -1159,7 +1161,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                             }
                             ComMGR.intDownloadConfigDataFlag = 5;
                              System.Threading.Thread.Sleep(200);
-                            retVal = DownloadCommands(DownloadProgramCode.CONFIGURATION_DATA);//option
+                            retVal = DownloadCommands(DownloadProgramCode.ALL_PROGRAMMING_DOWNLOAD);//option
                             if (!retVal) setListBoxMessage(strPSToolsFailedDownload);
                             return;
                         }

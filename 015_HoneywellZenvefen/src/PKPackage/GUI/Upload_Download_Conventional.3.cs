@@ -12,6 +12,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using Honeywell.Zenvefen.PKPackage.CommunicationConventional;
 using Honeywell.Zenvefen.PKPackage.Panel;
+using InitializeProgramCode = Honeywell.Zenvefen.PKPlus.Communication.InitializeProgramCode;
 
 namespace Honeywell.Zenvefen.PKPackage.GUI
 {

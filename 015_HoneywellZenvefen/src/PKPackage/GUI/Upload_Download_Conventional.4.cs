@@ -8,6 +8,7 @@ using System.Threading;
 using System.Windows.Forms;
 using Honeywell.Zenvefen.PKPackage.CommunicationConventional;
 using Honeywell.Zenvefen.PKPackage.Panel;
+using DownloadProgramCode = Honeywell.Zenvefen.PKPlus.Communication.DownloadProgramCode;
 
 namespace Honeywell.Zenvefen.PKPackage.GUI
 {
@@ -15,7 +16,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
     {
         #region Methods
 
-        private bool AnalyzeDownloadResponse(byte[] ResponseByte, CommunicationConventional.DownloadProgramCode downloadProgramCode)
+        private bool AnalyzeDownloadResponse(byte[] ResponseByte, DownloadProgramCode downloadProgramCode)
         {
             try
             {
@@ -44,11 +45,11 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                 }
                 if (ComMGR.intDownloadConfigDataFlag == 4)
                 {
-                    downloadProgramCode = DownloadProgramCode.DOWNLOADPROGRAM_CONFIG;
+                    downloadProgramCode = DownloadProgramCode.ALL_PROGRAMMING_DOWNLOAD;
                 }
                 switch (downloadProgramCode)
                 {
-                    case DownloadProgramCode.DOWNLOADPROGRAM_SETTIME:
+                    case DownloadProgramCode.TIME_DATE_DOWNLOAD:
                         {
                             if (ResponseByte.Length < 12) setListBoxMessage(strIncompleteResponse);
                             if (ResponseByte != null && ResponseByte.Length > 12 && (ResponseByte[13] == 0x06 || ResponseByte[12] == 0x06))
@@ -71,7 +72,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                             }
                             break;
                         }
-                    case DownloadProgramCode.DOWNLOADPROGRAM_ERASE_HISTORY:
+                    case DownloadProgramCode.CLEAR_HISTORY:
                         {
                             if (ResponseByte.Length < 12) setListBoxMessage(strIncompleteResponse);
                             if (ResponseByte != null && ResponseByte.Length > 12 && (ResponseByte[13] == 0x06 || ResponseByte[12] == 0x06))
@@ -96,7 +97,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                             }
                             break;
                         }
-                    case DownloadProgramCode.DOWNLOADPROGRAM_ERASE_WALKTEST:
+                    case DownloadProgramCode.CLEAR_WALKTEST:
                         {
                             if (ResponseByte.Length < 12) setListBoxMessage(strIncompleteResponse);
                             if (ResponseByte != null && ResponseByte.Length > 12 && (ResponseByte[13] == 0x06 || ResponseByte[12] == 0x06))
@@ -121,7 +122,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                             }
                             break;
                         }
-                    case DownloadProgramCode.DOWNLOADPROGRAM_TROUBLE_SILENCE:
+                    case DownloadProgramCode.SILENCE_TROUBLE:
                         {
                             if (ResponseByte.Length < 12) setListBoxMessage(strIncompleteResponse);
                             if (ResponseByte != null && ResponseByte.Length > 12 && (ResponseByte[13] == 0x06 || ResponseByte[12] == 0x06))
@@ -144,7 +145,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                             }
                             break;
                         }
-                    case DownloadProgramCode.DOWNLOADPROGRAM_MANUAL_EVAC:
+                    case DownloadProgramCode.MANUAL_EVACUATE:
                         {
                             if (ResponseByte.Length < 12) setListBoxMessage(strIncompleteResponse);
                             if (ResponseByte != null && ResponseByte.Length > 12 && (ResponseByte[13] == 0x06 || ResponseByte[12] == 0x06))
@@ -167,7 +168,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                             }
                             break;
                         }
-                    case DownloadProgramCode.DOWNLOADPROGRAM_RESTORE_EVAC:
+                    case DownloadProgramCode.RESTORE_EVACUATE:
                         {
                             if (ResponseByte.Length < 12) setListBoxMessage(strIncompleteResponse);
                             if (ResponseByte != null && ResponseByte.Length > 12 && (ResponseByte[13] == 0x06 || ResponseByte[12] == 0x06))
@@ -190,7 +191,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                             }
                             break;
                         }
-                    case DownloadProgramCode.DOWNLOADPROGRAM_ALARM_SILENCE:
+                    case DownloadProgramCode.ALARM_SILENCE:
                         {
                             if (ResponseByte.Length < 12) setListBoxMessage(strIncompleteResponse);
                             if (ResponseByte != null && ResponseByte.Length > 12 && (ResponseByte[13] == 0x06 || ResponseByte[12] == 0x06))
@@ -213,7 +214,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                             }
                             break;
                         }
-                    case DownloadProgramCode.DOWNLOADPROGRAM_RESET:
+                    case DownloadProgramCode.PANEL_RESET:
                         {
                             if (ResponseByte.Length < 12) setListBoxMessage(strIncompleteResponse);
                             if (ResponseByte != null && ResponseByte.Length > 12 && (ResponseByte[13] == 0x06 || ResponseByte[12] == 0x06))
@@ -236,7 +237,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                             }
                             break;
                         }
-                    case DownloadProgramCode.DOWNLOADPROGRAM_ERASE_PRI_SECRETCODE:
+                    case DownloadProgramCode.CLEAR_SECRET_CODE:
                         {
                             if (ResponseByte.Length < 12) setListBoxMessage(strIncompleteResponse);
                             if (ResponseByte != null && ResponseByte.Length > 12 && (ResponseByte[13] == 0x06 || ResponseByte[12] == 0x06))
@@ -259,7 +260,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                             }
                             break;
                         }
-                    case DownloadProgramCode.DOWNLOADPROGRAM_READ_PRI_SECRETCODE:
+                    case DownloadProgramCode.PASSWORD_UPLOAD:
                         {
                             if (ResponseByte.Length < 12) setListBoxMessage(strIncompleteResponse);
                             if (ResponseByte != null && ResponseByte.Length > 12)
@@ -313,7 +314,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                             }
                             break;
                         }
-                    case DownloadProgramCode.DOWNLOADPROGRAM_CONFIG:
+                    case DownloadProgramCode.ALL_PROGRAMMING_DOWNLOAD:
                         {
                             if (ComMGR.intDownloadConfigDataFlag == 1)
                             {
@@ -681,7 +682,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             Thread.Sleep(RetVal);
             responseFromModem = udtModemManager.Read();
             strResponse = "";
-            intRetVal = udtModemManager.decodeModemResponseForInitialization(responseFromModem, out strResponse);
+            intRetVal = udtModemManager.decodeModemResponseForInitialization(responseFromModem, ref strResponse);
             if (responseFromModem != null)
             {
                 if (strResponse == ModemManager.strATERROR)
@@ -704,8 +705,8 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             {
                 string selectedModemName = "";
                 Manager objManager = new Manager();
-                objManager.getSelectedModem(out selectedModemName);
-                int intRetVal = objManager.getModemNames(out objManager.udtModemSettings);
+                objManager.getSelectedModem(ref selectedModemName);
+                int intRetVal = objManager.getModemNames(ref objManager.udtModemSettings);
                 if (intRetVal == -1) return -1;
 
                 int intTimeout = 0;
@@ -754,7 +755,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                     }
                     else
                     {                        
-                        intResult = udtModemManager.decodeModemResponseForOKString(responseFromPanel, out responseFromModem);
+                        intResult = udtModemManager.decodeModemResponseForOKString(responseFromPanel, ref responseFromModem);
                         if (intResult == -1)
                         {
                             intErrorCount++;
@@ -987,7 +988,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                 }
 
                 string strResponse = "";
-                intRetVal = udtModemManager.decodeModemResponseForInitialization(responseFromModem, out strResponse);
+                intRetVal = udtModemManager.decodeModemResponseForInitialization(responseFromModem, ref strResponse);
                 strResponse = "OK";
 
                  if (strResponse == "OK")

@@ -42,7 +42,9 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
         private byte[] byteForSerialWrite4 = new byte[65];
         private byte[] byteForSerialWrite5 = new byte[65];
 
-        private bool boolConnectedCall, boolPhoneCalling, boolModemConnected, boolCheckForSaveConfig, boolFirstTimeLoading;
+        /// <summary>Set while a call is being dialled; ConnectionSettings clears it after its own dial.</summary>
+        internal bool boolPhoneCalling;
+        private bool boolConnectedCall, boolModemConnected, boolCheckForSaveConfig, boolFirstTimeLoading;
         private bool boolBufferFlushFlag, boolClosedRequest, boolSetControlForSingleDownload, noLineResponse;
         private bool bNoCarrierFlag, bWrongPanel, bIsErrDnld;
 

@@ -12,7 +12,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Resources;
 using System.Windows.Forms;
-using Honeywell.Zenvefen.PKPlus.Communication.FACPConventional;
 using Honeywell.Zenvefen.PKPackage.GUI;
 
 
@@ -40,6 +39,12 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
         /// 12345678; being static, it outlasts the form.
         /// </summary>
         public static string strSetSecretCodeString;
+        /// <summary>
+        /// The codes of the last OK, and whether a new code was given; the conventional screen
+        /// reads them to send the change to its panel.
+        /// </summary>
+        public static string strOldSceretCode, strNewSecretCode;
+        public static bool boolSecretCodeChabged = false;
         #endregion
 
         #region Constructors
@@ -89,6 +94,9 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 byte[] bReceivedBytes = new byte[0];
                 int iTransmingStatus = 0;
                 bFlagToAbort = false;
+                strOldSceretCode = tbxOldSecretCode.Text.Trim();
+                strNewSecretCode = tbxNewSecretCode.Text.Trim();
+                boolSecretCodeChabged = strNewSecretCode.Length == 4;
                
                 byte[] bSendBytes = new byte[0];
 

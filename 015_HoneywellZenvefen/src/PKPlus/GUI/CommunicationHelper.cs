@@ -3,9 +3,6 @@ using System.Windows.Forms;
 using System.Threading;
 
 using Honeywell.Zenvefen.PKPlus.Communication;
-using Honeywell.ZenveFen;
-using Honeywell.Zenvefen.PKPackage.Localization;
-using Honeywell.ZenveFen.Localization;
 
 
 

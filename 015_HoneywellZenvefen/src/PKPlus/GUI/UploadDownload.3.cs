@@ -19,7 +19,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                                 byte[] dataByte = new byte[3];
                                 dataByte[0] = Convert.ToByte(10);
 
-                                strTransCode = ((int)UploadProgramCode.uploadPointProgrammingConfigurationSerialNo28).ToString("X").TrimStart(padchar);
+                                strTransCode = ((int)UploadProgramCode.CUSTOM_NOUN_ADJ_UPLOAD).ToString("X").TrimStart(padchar);
                                 CommunicationHelper.FormTransactionCode(strTransCode, ref this.transactionCode);
                                 byteResponseFromPack = pack.createTxPacket("SOH", this.transactionCode, dataByte);
                         if (Connectionsettings.iFlagForAddressableCommunication == 1)

@@ -33,7 +33,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 int intreadcommpackKnxLength = 0;
 
                 //Forming variable to be passed while calling packet of Custom data
-                intDownloadProgCode = DownloadProgramCode.eDownLogPointRecords;
+                intDownloadProgCode = DownloadProgramCode.CUSTOM_NOUN_ADJ_DOWNLOAD;
 
                 byte[] byteSendPacket = new byte[3];
                 int intHighest = 0;
@@ -45,7 +45,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 byteSendPacket[2] = Convert.ToByte(intHighest);
 
                 //Forming the transaction code
-                strTransCode = ((int)DownloadProgramCode.eDownLogPointRecords).ToString("X").TrimStart(padchar);
+                strTransCode = ((int)DownloadProgramCode.CUSTOM_NOUN_ADJ_DOWNLOAD).ToString("X").TrimStart(padchar);
                 CommunicationHelper.FormTransactionCode(strTransCode, ref transactionCode);
 
 
@@ -576,9 +576,9 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             ModemManagerAddressable.intPacketLength = 416;
             byte[] intSeqNo = new byte[1];
             intSeqNo[0] = Convert.ToByte(1);
-            intUploadProgCode = UploadProgramCode.eTriggerCode;
+            intUploadProgCode = UploadProgramCode.HISTORY_UPLOAD;
             //Forming the transaction code
-            strTransCode = ((int)UploadProgramCode.eTriggerCode).ToString("X").TrimStart(padchar);
+            strTransCode = ((int)UploadProgramCode.HISTORY_UPLOAD).ToString("X").TrimStart(padchar);
             CommunicationHelper.FormTransactionCode(strTransCode, ref transactionCode);
 
             //creatung packet to be sent for both comm manager (hardcoded data)

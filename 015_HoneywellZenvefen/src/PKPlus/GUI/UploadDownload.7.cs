@@ -66,10 +66,10 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
         private bool boolFACPReadyInMemory = false;
         private int intRetvalMessage = 0;
         private bool boolFirstTimeLoading = false;
-        private ProtocolManager pack = new ProtocolManager();
-        private InitializeProgramCode intProgCode = InitializeProgramCode.ROK;
-        private UploadProgramCode intUploadProgCode = UploadProgramCode.ROK;
-        private DownloadProgramCode intDownloadProgCode = DownloadProgramCode.ROK;
+        internal ProtocolManager pack = new ProtocolManager();
+        private InitializeProgramCode intProgCode = InitializeProgramCode.NO_COMMAND;
+        private UploadProgramCode intUploadProgCode;
+        private DownloadProgramCode intDownloadProgCode;
         private char[] padchar = new char[1];
         private bool boolDpiCheck = false;
         private Manager udtManager = new Manager();

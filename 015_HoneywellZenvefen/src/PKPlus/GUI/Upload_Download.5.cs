@@ -25,7 +25,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
             bSerialDisConnect = false;
             boolFACPReadyInMemory = false;
-            intProgCode = InitializeProgramCode.INITIALIZEUSBSERIALPROGRAM;
+            intProgCode = InitializeProgramCode.VERIFY_SECRET_CODE;
 
             strOldSecretCode = Security.getSecreteCode(CustomerDetail.intCustId);
             if (strOldSecretCode == null)
@@ -34,7 +34,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 Honeywell.Zenvefen.PKPlus.Panel.Security.updateSecreteCode(CustomerDetail.intCustId, strOldSecretCode);
             }
             if (strOldSecretCode != null)
-                byteResponseFromPack = pack.InitializePanel(InitializeProgramCode.INITIALIZEUSBSERIALPROGRAM, strOldSecretCode);
+                byteResponseFromPack = pack.InitializePanel(InitializeProgramCode.VERIFY_SECRET_CODE, strOldSecretCode);
             if (byteResponseFromPack == null)
             {
                 if (!SystemInformation.bIsNFPAComm)

@@ -219,13 +219,13 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
         {
             try
             {
-                intDownloadProgCode = DownloadProgramCode.NewSecurity1200; //0x3050
+                intDownloadProgCode = DownloadProgramCode.SECURITY_DOWNLOAD; //0x3050
                 byteResponseFromPack = pack.FormSecurityPacket();
                 if (byteResponseFromPack == null)
                 {
                     return -1;
                 }
-                strTransCode = ((DownloadProgramCode.NewSecurity1200).ToString("X").TrimStart(padchar));
+                strTransCode = ((DownloadProgramCode.SECURITY_DOWNLOAD).ToString("X").TrimStart(padchar));
                 CommunicationHelper.FormTransactionCode(strTransCode, ref transactionCode);
 
                 byteResponseFromPack = pack.createTxPacket("SOH", transactionCode, byteResponseFromPack);

@@ -410,8 +410,8 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
                 #region packet formation
                 byte[] buffer = new byte[0];
-                intDownloadProgCode = DownloadProgramCode.MANUALCODE;
-                strTransCode = DownloadProgramCode.MANUALCODE.ToString("X").TrimStart(padchar);
+                intDownloadProgCode = DownloadProgramCode.MANUAL_EVACUATE;
+                strTransCode = DownloadProgramCode.MANUAL_EVACUATE.ToString("X").TrimStart(padchar);
 
                 CommunicationHelper.FormTransactionCode(strTransCode, ref transactionCode);
                 byteResponseFromPack = pack.createTxPacket(
@@ -620,8 +620,8 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
                 #region packet formation
                 byte[] buffer = new byte[0];
-                intDownloadProgCode = DownloadProgramCode.PANELCODE;
-                strTransCode = DownloadProgramCode.PANELCODE.ToString("X").TrimStart(padchar);
+                intDownloadProgCode = DownloadProgramCode.RESTORE_EVACUATE;
+                strTransCode = DownloadProgramCode.RESTORE_EVACUATE.ToString("X").TrimStart(padchar);
 
                 CommunicationHelper.FormTransactionCode(strTransCode, ref transactionCode);
                 byteResponseFromPack = pack.createTxPacket(
