@@ -786,15 +786,21 @@ namespace Honeywell.Zenvefen.PKPackage.CommunicationConventional
             }
         }
 
-        /// <summary>True when the last two bytes of the packet are the CRC that AppendCRC gives it.</summary>
+        /// <summary>
+        /// True when the two bytes after the frame's data (its length at bytes 10 and 11, the data
+        /// from byte 12) are the CRC that AppendCRC gives the frame; bytes after it are ignored.
+        /// </summary>
         public bool checkCRC(byte[] bytDataPacket)
         {
-            if (bytDataPacket == null || bytDataPacket.Length < 3)
+            if (bytDataPacket == null || bytDataPacket.Length < 14)
                 return false;
-            byte[] bytData = (byte[])bytDataPacket.Clone();
-            bytData[bytData.Length - 2] = bytData[bytData.Length - 1] = 0;
-            byte[] crc = AppendCRC(bytData);
-            return crc != null && crc[0] == bytDataPacket[bytDataPacket.Length - 2] && crc[1] == bytDataPacket[bytDataPacket.Length - 1];
+            int iData = 12 + (bytDataPacket[10] << 8 | bytDataPacket[11]);
+            if (bytDataPacket.Length < iData + 2)
+                return false;
+            byte[] bytFrame = new byte[iData + 2];
+            System.Array.Copy(bytDataPacket, bytFrame, iData);
+            byte[] crc = AppendCRC(bytFrame);
+            return crc != null && crc[0] == bytDataPacket[iData] && crc[1] == bytDataPacket[iData + 1];
         }
 
         public byte[] AppendCRC(byte[] bytDataPacket)

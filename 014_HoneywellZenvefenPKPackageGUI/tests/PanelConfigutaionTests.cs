@@ -22,11 +22,12 @@ namespace Zenvefen.Tests
             return customer.CustomerID;
         }
 
+        // As the screen loads it: the panel revision first, then the stored values.
         static FACP Stored(int intCustomerId, FACPType type, string strConfigType)
         {
             Manager manager = new Manager();
-            FACP facp = new FACP();
-            facp.intRevisionID = (int)manager.getPanelRevision("5/10 Zones Conv.").lngPanelRevisionID;
+            FACP facp = new FACP { PanelRevisionText = "5/10 Zones Conv." };
+            facp.intRevisionID = (int)manager.getPanelRevision(facp.PanelRevisionText).lngPanelRevisionID;
             Assert.Equal(0, manager.getData(intCustomerId, type, strConfigType, ref facp));
             return facp;
         }
@@ -74,6 +75,7 @@ namespace Zenvefen.Tests
             facp.ConfigData.inputOutput.zone[2].zoneFunction.strFeatureValueDesc = "Pull Station";
             facp.ConfigData.optionModules.dact.centralStation.primaryPhone.phoneNumber.strFeatureValue = "5550100";
             Assert.Equal(0, new Manager().addConfigurationData(id, "Saved", ref facp));
+            FACP before = Stored(id, FACPType.CONVENTIONAL, "Saved");
 
             PanelConfigutaion form = Open(id, "Saved");
             DataGridView gridZones = Control<DataGridView>(form, "gridZoneFirstFive");
@@ -84,9 +86,7 @@ namespace Zenvefen.Tests
 
             Assert.Contains("Save Configuration", arlShown.Cast<string>());
             ArrayList arlDifferences = new ArrayList();
-            FACP saved = Stored(id, FACPType.CONVENTIONAL, "Saved");
-            Assert.Equal(facp.intRevisionID, saved.intRevisionID); //DEBUG
-            Assert.Equal(0, new Manager().compareConfiguration(facp, saved, ref arlDifferences));
+            Assert.Equal(0, new Manager().compareConfiguration(before, Stored(id, FACPType.CONVENTIONAL, "Saved"), ref arlDifferences));
         }
 
         [Fact]
@@ -121,13 +121,13 @@ namespace Zenvefen.Tests
 
             PanelConfigutaion form = Open(id, "Upload Files");
             DataGridView gridWalkTest = Control<DataGridView>(form, "gridWalkTest");
+            Assert.Equal("Zone 3 Active", gridWalkTest["ColEventWalkTest", 0].Value);
+            Assert.Equal("Zone 4 Active", gridWalkTest["ColEventWalkTest", 1].Value);
             Click(Control<Button>(form, "btnPrint_Walktest"));
             form.Dispose();
             Upload_Download_Conventional.udtUploadedFlags.blnWalkTestData = false;
             PanelConfigutaion.boolDisableUploaded = false;
 
-            Assert.Equal("Zone 3 Active", gridWalkTest["ColEventWalkTest", 0].Value);
-            Assert.Equal("Zone 4 Active", gridWalkTest["ColEventWalkTest", 1].Value);
             string report = File.ReadAllText(new DirectoryInfo(strReports).GetFiles("Walk_Walktest_*").Where(f => f.LastWriteTime >= started).Single().FullName);
             Assert.Contains("strEventDesc: Pull Station", report);
             Assert.Contains("strZone: Zone 4 Active", report);

@@ -245,6 +245,8 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             this.ColPanelTypes.Width = 140;
             this.customerDetailsReslnSuprt1.Name = "customerDetailsReslnSuprt1";
             this.customerDetailsReslnSuprt1.Bounds = new System.Drawing.Rectangle(0, 52, 1000, 600);
+            this.customerDetailsReslnSuprt1.Controls.Add(CustomerDetail.progressBarMS5);
+            this.customerDetailsReslnSuprt1.Controls.Add(CustomerDetail.lblHelperToDisplayMessage);
             this.Controls.Add(this.customerDetailsReslnSuprt1);
             this.PanCustomerList.Name = "PanCustomerList";
             this.PanCustomerList.Bounds = new System.Drawing.Rectangle(8, 30, 640, 480);
@@ -457,12 +459,10 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             this.btnCancelOnCustomer.Click += new System.EventHandler(this.btnCancelOnCustomer_Click);
             this.gbxCustomerDetail.Controls.Add(this.btnCancelOnCustomer);
             CustomerDetail.progressBarMS5.Name = "progressBarMS5";
-            CustomerDetail.progressBarMS5.Bounds = new System.Drawing.Rectangle(8, 660, 300, 16);
+            CustomerDetail.progressBarMS5.Bounds = new System.Drawing.Rectangle(8, 560, 300, 16);
             CustomerDetail.progressBarMS5.Visible = false;
-            this.Controls.Add(CustomerDetail.progressBarMS5);
             CustomerDetail.lblHelperToDisplayMessage.Name = "lblHelperToDisplayMessage";
-            CustomerDetail.lblHelperToDisplayMessage.Bounds = new System.Drawing.Rectangle(316, 660, 670, 18);
-            this.Controls.Add(CustomerDetail.lblHelperToDisplayMessage);
+            CustomerDetail.lblHelperToDisplayMessage.Bounds = new System.Drawing.Rectangle(316, 560, 670, 18);
             this.Controls.Add(this.toolStripCustomer);
             this.Controls.Add(this.menuStripCustomer);
             this.MainMenuStrip = this.menuStripCustomer;
@@ -470,6 +470,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             this.Name = "CustomerDetail";
             this.Text = strPS_Tools;
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
+            this.AutoSize = true;
             this.Load += new System.EventHandler(this.CustomerDetail_Load);
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.CustomerDetail_FormClosing);
             ((System.ComponentModel.ISupportInitialize)(this.gridCustomer)).EndInit();

@@ -1,0 +1,122 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Honeywell.Zenvefen.PKPackage.Data.DataAccess;
+using Honeywell.Zenvefen.PKPackage.GUI;
+using Honeywell.Zenvefen.PKPlus.GUI;
+using Honeywell.Zenvefen.PKPlus.Panel;
+using Xunit;
+
+namespace Zenvefen.Tests
+{
+    // The addressable upload and download screen (part 015) against the panel stand-in
+    // (stubs/panel, secret code 1234) on a socat pty pair, driven through its own handlers.
+    public class UploadDownloadTests : IDisposable
+    {
+        readonly Process socat, panel;
+        readonly string strProgramEnd;
+
+        public UploadDownloadTests()
+        {
+            string strDir = Path.Combine(Path.GetTempPath(), "zenvefen-updown-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(strDir);
+            strProgramEnd = Path.Combine(strDir, "pc");
+            string strPanelEnd = Path.Combine(strDir, "panel");
+            socat = Process.Start(new ProcessStartInfo("socat", "pty,raw,echo=0,link=" + strProgramEnd + " pty,raw,echo=0,link=" + strPanelEnd) { UseShellExecute = false });
+            for (int i = 0; i < 50 && !(File.Exists(strProgramEnd) && File.Exists(strPanelEnd)); i++)
+                Thread.Sleep(100);
+            string strScript = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/panel/panel.py"));
+            panel = Process.Start(new ProcessStartInfo("python3", strScript + " " + strPanelEnd + " --secret 1234") { UseShellExecute = false });
+            Thread.Sleep(700);
+        }
+
+        public void Dispose()
+        {
+            UploadDownload.comMgr.closePort();
+            panel.Kill();
+            socat.Kill();
+        }
+
+        // A 9600 customer (revision 5) on the serial line, with the secret code the PC holds for it.
+        UploadDownload Screen(string strSecretCode)
+        {
+            DataAccessLayerFactory.CreateMissingDatabases();
+            Customer customer = new Customer { FirstName = "Ann", LastName = "Upload", PanelType = "636 Point Addressable" };
+            Assert.Equal(0, customer.SaveCustomer());
+            Assert.Equal(0, Security.updateSecreteCode(customer.CustomerID, strSecretCode));
+            CustomerDetail.intCustId = customer.CustomerID;
+            CustomerDetail.objPanelRevision.lngPanelRevisionID = 5;
+            CustomerDetail.objPanelRevision.intPanelType = 1;
+            CustomerDetail.objPanelRevision.strFirmwareVersionID = "40";
+            CustomerDetail.strComportForModem = strProgramEnd;
+            Connectionsettings.iFlagForAddressableCommunication = 1;
+            return new UploadDownload();
+        }
+
+        static void Click(UploadDownload screen, string strHandler)
+        {
+            typeof(UploadDownload).GetMethod(strHandler, BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(screen, new object[] { screen, EventArgs.Empty });
+        }
+
+        static string[] Shown(UploadDownload screen)
+        {
+            ListBox list = (ListBox)typeof(UploadDownload).GetField("lstbx_OnUpDown", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(screen);
+            string[] items = new string[list.Items.Count];
+            list.Items.CopyTo(items, 0);
+            return items;
+        }
+
+        [Fact]
+        public void A_wrong_secret_code_is_refused_with_the_screens_message_and_leaves_the_commands_off()
+        {
+            using (UploadDownload screen = Screen("4321"))
+            {
+                Click(screen, "btnConnectOnUpDown_Click");
+                Assert.Contains("Request denied verify secret code.", Shown(screen));
+                Button upload = (Button)typeof(UploadDownload).GetField("btnUploadFromPanel", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(screen);
+                Assert.False(upload.Enabled);
+            }
+        }
+        static object Private(UploadDownload screen, string strName)
+        {
+            return typeof(UploadDownload).GetField(strName, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(screen);
+        }
+
+        static int Call(UploadDownload screen, string strMethod)
+        {
+            return (int)typeof(UploadDownload).GetMethod(strMethod, BindingFlags.Instance | BindingFlags.NonPublic, null, Type.EmptyTypes, null).Invoke(screen, null);
+        }
+
+        [Fact]
+        public void Zones_downloaded_to_the_panel_upload_back_the_same()
+        {
+            using (UploadDownload screen = Screen("1234"))
+            {
+                Click(screen, "btnConnectOnUpDown_Click");
+                Assert.Contains(Shown(screen), line => line.StartsWith("Connected panel: MS-9600UDLS"));
+                var pack = (Honeywell.Zenvefen.PKPlus.Communication.ProtocolManager)Private(screen, "pack");
+                AllZone[] zones = pack.udtFACP.systemConfigData.inputOutput.zone;
+                for (int i = 0; i < zones.Length; i++)
+                {
+                    zones[i].zoneEnabled.strFeatureValue = (i % 2).ToString();
+                    zones[i].zoneType.strFeatureValue = (i % 7).ToString();
+                }
+                Assert.Equal(0, Call(screen, "downloadZoneData"));
+                Assert.Contains("Zone data downloaded.", Shown(screen));
+
+                for (int i = 0; i < zones.Length; i++)
+                    zones[i].zoneEnabled.strFeatureValue = zones[i].zoneType.strFeatureValue = "";
+                Assert.Equal(0, Call(screen, "uploadZoneData"));
+                for (int i = 0; i < Math.Min(zones.Length, 99); i++)
+                {
+                    Assert.Equal((i % 2).ToString(), zones[i].zoneEnabled.strFeatureValue);
+                    Assert.Equal((i % 7).ToString(), zones[i].zoneType.strFeatureValue);
+                }
+            }
+        }
+    }
+}
