@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -117,6 +118,34 @@ namespace Zenvefen.Tests
                     Assert.Equal((i % 7).ToString(), zones[i].zoneType.strFeatureValue);
                 }
             }
+        }
+
+        // The conventional screen over USB: the USB stand-in's device path (App.config) is linked to this pty.
+        [Fact]
+        public void The_conventional_screen_connects_over_USB_and_stores_the_uploaded_time_and_date()
+        {
+            DataAccessLayerFactory.CreateMissingDatabases();
+            var customer = new Honeywell.Zenvefen.PKPackage.Panel.Customer { FirstName = "Cy", LastName = "Conv", PanelType = "5/10 Zones Conv." };
+            Assert.Equal(0, customer.SaveCustomer());
+            Assert.Equal(0, Security.updateSecreteCode(customer.CustomerID, "1234"));
+            CustomerDetail.intCustId = customer.CustomerID;
+            Process.Start("ln", "-sfn " + strProgramEnd + " /tmp/zenvefen-pc").WaitForExit();
+            using (var screen = new Upload_Download_Conventional())
+            {
+                Func<string, object> field = strName => typeof(Upload_Download_Conventional).GetField(strName, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(screen);
+                Action<string> click = strHandler => typeof(Upload_Download_Conventional).GetMethod(strHandler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(screen, new object[] { screen, EventArgs.Empty });
+                click("btnConnectOnUpDown_Click");
+                Assert.Contains("Panel connected.", ((ListBox)field("lstbx_OnUpDown")).Items.Cast<string>());
+                Assert.True(((Button)field("btnUploadFromPanel")).Enabled);
+                ((RadioButton)field("radDateTime")).Checked = true;
+                click("btnUploadFromPanel_Click");
+                Assert.Contains("Time date data uploaded.", ((ListBox)field("lstbx_OnUpDown")).Items.Cast<string>());
+                var facp = new Honeywell.Zenvefen.PKPackage.Panel.FACP();
+                Assert.Equal(0, new Honeywell.Zenvefen.PKPackage.Panel.Manager().GetTimeDateFromDB(customer.CustomerID, 9, ref facp));
+                click("btnDisconnect_Click");
+                Assert.False(((Button)field("btnUploadFromPanel")).Enabled);
+            }
+            File.Delete("/tmp/zenvefen-pc");
         }
     }
 }

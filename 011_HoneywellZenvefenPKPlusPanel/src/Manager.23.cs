@@ -243,6 +243,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
             {
                 Directory.CreateDirectory("C:\\PS-Tools\\AddressableReports\\PS-ToolsReportsInput");
             }
+            dominusInputDir.Refresh();
             dominusInputDir.Attributes = FileAttributes.Hidden;
             
             DateTime objDateTime = DateTime.Now;
@@ -541,6 +542,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
             {
                 Directory.CreateDirectory("C:\\PS-Tools\\AddressableReports\\PS-ToolsReportsInput");
             }
+            dominusInputDir.Refresh();
             dominusInputDir.Attributes = FileAttributes.Hidden;
             DateTime objDateTime = DateTime.Now;
             string strDateTime = Convert.ToString(objDateTime);

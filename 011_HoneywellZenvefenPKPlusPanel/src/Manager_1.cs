@@ -104,6 +104,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
             {
                 DirectoryInfo objDirInfo = Directory.CreateDirectory("C:\\PS-Tools\\AddressableReports\\PS-ToolsReportsInput");
             }
+            objDirInfoToGetXMLOutputPath.Refresh();
             objDirInfoToGetXMLOutputPath.Attributes = FileAttributes.Hidden;
 
             DateTime objGetNow = System.DateTime.Now;

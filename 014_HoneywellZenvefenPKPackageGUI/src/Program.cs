@@ -102,6 +102,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                 {
                     System.IO.Directory.CreateDirectory(@"C:\PS-Tools\ConventionalReports\PS-ToolsReportsInput");
                 }
+                di.Refresh();
                 di.Attributes = FileAttributes.Hidden;
 
                 DateTime dt = DateTime.Now;

@@ -82,7 +82,7 @@ namespace Zenvefen.Tests
             Assert.Equal("Pull Station", gridZones["ColumnType", 2].Value);
             Assert.Equal("5550100", Control<TextBox>(form, "tbxPhoneprimaryCentral").Text);
             ArrayList arlShown = Click(Control<Button>(form, "btnSaveToDatabase"));
-            form.Dispose();
+            Click(Control<Button>(form, "btnReturnToMainScreen"));
 
             Assert.Contains("Save Configuration", arlShown.Cast<string>());
             ArrayList arlDifferences = new ArrayList();
@@ -102,7 +102,7 @@ namespace Zenvefen.Tests
             Assert.True(gridZones["ColumnAlarmVerification", 0].ReadOnly);
             Assert.True(PanelConfigutaion.boolValueUpdated);
             Click(Control<Button>(form, "btnSaveToDatabase"));
-            form.Dispose();
+            Click(Control<Button>(form, "btnReturnToMainScreen"));
             FACP saved = Stored(id, FACPType.CONVENTIONAL, "Saved");
             Assert.Equal("2", saved.ConfigData.inputOutput.zone[0].zoneFunction.strFeatureValue);
             Assert.Equal("6", saved.ConfigData.inputOutput.zone[1].zoneFunction.strFeatureValue);
@@ -116,7 +116,6 @@ namespace Zenvefen.Tests
                 .ExecuteQuery("INSERT INTO UploadedData (lngCustomerID, lngPanelRevisionID, lngUploadedTypeID, strUploadedData) VALUES (" + id + ", 1, 5, '2,1,10,30,12,18,26;3,8,11,5,12,19,26;')");
             Upload_Download_Conventional.udtUploadedFlags.blnWalkTestData = true;
             PanelConfigutaion.boolDisableUploaded = true;
-            string strReports = Path.Combine(Path.GetPathRoot(Environment.CurrentDirectory), "PS-Tools", "ConventionalReports", "PDFs");
             DateTime started = DateTime.Now.AddSeconds(-1);
 
             PanelConfigutaion form = Open(id, "Upload Files");
@@ -124,11 +123,11 @@ namespace Zenvefen.Tests
             Assert.Equal("Zone 3 Active", gridWalkTest["ColEventWalkTest", 0].Value);
             Assert.Equal("Zone 4 Active", gridWalkTest["ColEventWalkTest", 1].Value);
             Click(Control<Button>(form, "btnPrint_Walktest"));
-            form.Dispose();
+            Click(Control<Button>(form, "btnReturnToMainScreen"));
             Upload_Download_Conventional.udtUploadedFlags.blnWalkTestData = false;
             PanelConfigutaion.boolDisableUploaded = false;
 
-            string report = File.ReadAllText(new DirectoryInfo(strReports).GetFiles("Walk_Walktest_*").Where(f => f.LastWriteTime >= started).Single().FullName);
+            string report = File.ReadAllText(new DirectoryInfo(@"C:\PS-Tools\ConventionalReports\PDFs").GetFiles("Walk_Walktest_*").Where(f => f.LastWriteTime >= started).Single().FullName);
             Assert.Contains("strEventDesc: Pull Station", report);
             Assert.Contains("strZone: Zone 4 Active", report);
             Assert.Contains("strDate: 12/19/2026", report);

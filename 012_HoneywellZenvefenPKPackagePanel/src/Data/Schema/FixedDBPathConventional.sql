@@ -63,7 +63,7 @@ INSERT OR REPLACE INTO Messages VALUES (2, 'Factory Default'), (5, 'Saved'), (10
   (108, 'Do you want to save the changes to the customer?'), (109, 'Update Customer'),
   (110, 'You have write access to the selected customer.'),
   (114, 'The customer is in use on another computer. Do you want to open it read only?'),
-  (115, 'Generating the report...'), (116, 'C:\PS-Tools\ReportsConventional\PDF'),
+  (115, 'Generating the report...'), (116, 'C:\PS-Tools\ReportsConventional\PDFs'),
   (117, 'The report could not be updated: close the open report files and try again.'),
   (118, 'PS-Tools Reports'), (119, 'The report could not be generated.'),
   (120, 'An error occurred while generating the report.'), (121, 'wants to use this customer.'),

@@ -197,8 +197,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                 tbxConfigForFirst.Text = CompareFiles.strFirstCustomerConfiguration;
                 tbxSecondCustomer.Text = CompareFiles.strSecondCustomer;
                 tbxConfigForSecond.Text = CompareFiles.strSecondCustomerConfiguration;
-                // getData's out argument replaces these objects, so the ones built here are kept
-                // only when a configuration name is null.
+                // getData fills these objects through its ref argument.
                 udtObjectOne = new Panel.FACP();
                 udtObjectTwo = new Panel.FACP();
 

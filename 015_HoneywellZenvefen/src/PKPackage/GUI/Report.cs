@@ -143,6 +143,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                 {
                     Directory.CreateDirectory("C:\\PkPackage\\MS5Reports\\PK5ReportsInput");
                 }
+                xmlInputDir.Refresh();
                 xmlInputDir.Attributes = FileAttributes.Hidden;
                 DateTime dtSerialNo = DateTime.Now;
                 string strDateSerialNo = Convert.ToString(dtSerialNo);
@@ -160,10 +161,10 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                         // Do Nothing 
                     }
                     XmlSerializer xmlSerializer = new XmlSerializer(typeof(Honeywell.Zenvefen.PKPackage.Panel.FACP));
-                    FileStream fs = File.Create(xmlInputDir.ToString() + "\\" + udtCustomer.FirstName + strConfigurationType + strSerializationName + ".xml");
+                    FileStream fs = File.Create(xmlInputDir.FullName + "\\" + udtCustomer.FirstName + strConfigurationType + strSerializationName + ".xml");
                     xmlSerializer.Serialize(fs, udtFACPForReports);
                     fs.Close();
-                    strXMLFileName = xmlInputDir.ToString() + "\\" + udtCustomer.FirstName + strConfigurationType + strSerializationName + ".xml";
+                    strXMLFileName = xmlInputDir.FullName + "\\" + udtCustomer.FirstName + strConfigurationType + strSerializationName + ".xml";
 
                 }
                 catch (Exception e)
@@ -272,6 +273,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                 {
                     Directory.CreateDirectory("C:\\PkPackage\\MS5Reports\\PK5ReportsInput");
                 }
+                xmlInputDir.Refresh();
                 xmlInputDir.Attributes = FileAttributes.Hidden;
                 DateTime dtSerialNo = DateTime.Now;
                 string strDateSerialNo = Convert.ToString(dtSerialNo);
@@ -289,11 +291,11 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                         // Do Nothing 
                     }
                     XmlSerializer xmlSerializer = new XmlSerializer(typeof(Honeywell.Zenvefen.PKPackage.Panel.FACP));
-                    FileStream fs = File.Create(xmlInputDir.ToString() + "\\" + udtCustomer.FirstName + strConfigurationType + strSerializationName + ".xml");
+                    FileStream fs = File.Create(xmlInputDir.FullName + "\\" + udtCustomer.FirstName + strConfigurationType + strSerializationName + ".xml");
                     Honeywell.Zenvefen.PKPackage.Panel.FACP.iReportType = 5;
                     xmlSerializer.Serialize(fs, udtFACPForReports);
                     fs.Close();
-                    strXMLFileName = xmlInputDir.ToString() + "\\" + udtCustomer.FirstName + strConfigurationType + strSerializationName + ".xml";
+                    strXMLFileName = xmlInputDir.FullName + "\\" + udtCustomer.FirstName + strConfigurationType + strSerializationName + ".xml";
 
                 }
                 catch (Exception e)
@@ -412,6 +414,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                 {
                     Directory.CreateDirectory("C:\\PS-Tools\\AddressableReports\\ReportsInput");
                 }
+                xmlInputDir.Refresh();
                 xmlInputDir.Attributes = FileAttributes.Hidden;
                 DateTime dtSerialNo = DateTime.Now;
                 string strDateSerialNo = Convert.ToString(dtSerialNo);
@@ -431,10 +434,10 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                         // Do Nothing 
                     }
                     XmlSerializer xmlSerializer = new XmlSerializer(typeof(Honeywell.Zenvefen.PKPlus.Panel.FACP));
-                    FileStream fs = File.Create(xmlInputDir.ToString() + "\\" + udtCustomerAddr.FirstName + strConfigurationType + strSerializationName + ".xml");
+                    FileStream fs = File.Create(xmlInputDir.FullName + "\\" + udtCustomerAddr.FirstName + strConfigurationType + strSerializationName + ".xml");
                     xmlSerializer.Serialize(fs, udtFACPForReportsAddr);
                     fs.Close();
-                    strXMLFileName = xmlInputDir.ToString() + "\\" + udtCustomerAddr.FirstName + strConfigurationType + strSerializationName + ".xml";
+                    strXMLFileName = xmlInputDir.FullName + "\\" + udtCustomerAddr.FirstName + strConfigurationType + strSerializationName + ".xml";
 
                 }
                 catch (Exception e)
@@ -563,6 +566,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                 {
                     Directory.CreateDirectory("C:\\PS-Tools\\AddressableReports\\ReportsInput");
                 }
+                xmlInputDir.Refresh();
                 xmlInputDir.Attributes = FileAttributes.Hidden;
                 DateTime dtSerialNo = DateTime.Now;
                 string strDateSerialNo = Convert.ToString(dtSerialNo);
@@ -582,10 +586,10 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                         // Do Nothing 
                     }
                     XmlSerializer xmlSerializer = new XmlSerializer(typeof(Honeywell.Zenvefen.PKPlus.Panel.FACP));
-                    FileStream fs = File.Create(xmlInputDir.ToString() + "\\" + udtCustomerAddr.FirstName + strConfigurationType + strSerializationName + ".xml");
+                    FileStream fs = File.Create(xmlInputDir.FullName + "\\" + udtCustomerAddr.FirstName + strConfigurationType + strSerializationName + ".xml");
                     xmlSerializer.Serialize(fs, udtFACPForReportsAddr);
                     fs.Close();
-                    strXMLFileName = xmlInputDir.ToString() + "\\" + udtCustomerAddr.FirstName + strConfigurationType + strSerializationName + ".xml";
+                    strXMLFileName = xmlInputDir.FullName + "\\" + udtCustomerAddr.FirstName + strConfigurationType + strSerializationName + ".xml";
 
                 }
                 catch (Exception e)
@@ -678,6 +682,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                 {
                     Directory.CreateDirectory("C:\\PS-Tools\\AddressableReports\\ReportsInput");
                 }
+                xmlInputDir.Refresh();
                 xmlInputDir.Attributes = FileAttributes.Hidden;
                 DateTime dtSerialNo = DateTime.Now;
                 string strDateSerialNo = Convert.ToString(dtSerialNo);
@@ -739,10 +744,10 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
 
                     Honeywell.Zenvefen.PKPlus.Panel.FACP.iReportType = 6;
                     XmlSerializer xmlSerializer = new XmlSerializer(typeof(Honeywell.Zenvefen.PKPlus.Panel.FACP));
-                    FileStream fs = File.Create(xmlInputDir.ToString() + "\\" + udtCustomerAddr.FirstName + strConfigurationType + strSerializationName + ".xml");
+                    FileStream fs = File.Create(xmlInputDir.FullName + "\\" + udtCustomerAddr.FirstName + strConfigurationType + strSerializationName + ".xml");
                     xmlSerializer.Serialize(fs, udtFACPForReportsAddr);
                     fs.Close();
-                    strXMLFileName = xmlInputDir.ToString() + "\\" + udtCustomerAddr.FirstName + strConfigurationType + strSerializationName + ".xml";
+                    strXMLFileName = xmlInputDir.FullName + "\\" + udtCustomerAddr.FirstName + strConfigurationType + strSerializationName + ".xml";
 
                 }
                 catch (Exception e)
@@ -902,6 +907,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                 {
                     Directory.CreateDirectory("C:\\PkPackage\\MS5Reports\\PK5ReportsInput");
                 }
+                xmlInputDir.Refresh();
                 xmlInputDir.Attributes = FileAttributes.Hidden;
                 DateTime dtSerialNo = DateTime.Now;
                 string strDateSerialNo = Convert.ToString(dtSerialNo);
@@ -920,10 +926,10 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                     }
                     XmlSerializer xmlSerializer = new XmlSerializer(typeof(Honeywell.Zenvefen.PKPackage.Panel.FACP));
                     Honeywell.Zenvefen.PKPackage.Panel.FACP.iReportType = 1;
-                    FileStream fs = File.Create(xmlInputDir.ToString() + "\\" + udtCustomer.FirstName + strConfigurationTypeCust1 + strSerializationName + ".xml");
+                    FileStream fs = File.Create(xmlInputDir.FullName + "\\" + udtCustomer.FirstName + strConfigurationTypeCust1 + strSerializationName + ".xml");
                     xmlSerializer.Serialize(fs, udtFACPForReports);
                     fs.Close();
-                    strXMLFileName = xmlInputDir.ToString() + "\\" + udtCustomer.FirstName + strConfigurationTypeCust1 + strSerializationName + ".xml";
+                    strXMLFileName = xmlInputDir.FullName + "\\" + udtCustomer.FirstName + strConfigurationTypeCust1 + strSerializationName + ".xml";
 
                 }
                 catch (Exception e)
@@ -1161,6 +1167,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                 {
                     Directory.CreateDirectory("C:\\PS-Tools\\AddressableReports\\ReportsInput");
                 }
+                xmlInputDir.Refresh();
                 xmlInputDir.Attributes = FileAttributes.Hidden;
                 DateTime dtSerialNo = DateTime.Now;
                 string strDateSerialNo = Convert.ToString(dtSerialNo);
@@ -1169,10 +1176,10 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                 try
                 {
                     XmlSerializer xmlSerializer = new XmlSerializer(typeof(Honeywell.Zenvefen.PKPlus.Panel.FACP));
-                    FileStream fs = File.Create(xmlInputDir.ToString() + "\\" + udtCustomerAddr.FirstName + strConfigurationTypeCust1 + strSerializationName + ".xml");
+                    FileStream fs = File.Create(xmlInputDir.FullName + "\\" + udtCustomerAddr.FirstName + strConfigurationTypeCust1 + strSerializationName + ".xml");
                     xmlSerializer.Serialize(fs, udtFACPForReportsAddr);
                     fs.Close();
-                    strXMLFileName = xmlInputDir.ToString() + "\\" + udtCustomerAddr.FirstName + strConfigurationTypeCust1 + strSerializationName + ".xml";
+                    strXMLFileName = xmlInputDir.FullName + "\\" + udtCustomerAddr.FirstName + strConfigurationTypeCust1 + strSerializationName + ".xml";
 
                 }
                 catch (Exception e)
@@ -1273,6 +1280,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                 {
                     Directory.CreateDirectory("C:\\PS-Tools\\AddressableReports\\ReportsInput");
                 }
+                xmlInputDir.Refresh();
                 xmlInputDir.Attributes = FileAttributes.Hidden;
                 DateTime dtSerialNo = DateTime.Now;
                 string strDateSerialNo = Convert.ToString(dtSerialNo);
@@ -1292,10 +1300,10 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                         // Do Nothing 
                     }
                     XmlSerializer xmlSerializer = new XmlSerializer(typeof(Honeywell.Zenvefen.PKPlus.Panel.FACP));
-                    FileStream fs = File.Create(xmlInputDir.ToString() + "\\" + udtCustomerAddr.FirstName + strConfigurationType + strSerializationName + ".xml");
+                    FileStream fs = File.Create(xmlInputDir.FullName + "\\" + udtCustomerAddr.FirstName + strConfigurationType + strSerializationName + ".xml");
                     xmlSerializer.Serialize(fs, udtFACPForReportsAddr);
                     fs.Close();
-                    strXMLFileName = xmlInputDir.ToString() + "\\" + udtCustomerAddr.FirstName + strConfigurationType + strSerializationName + ".xml";
+                    strXMLFileName = xmlInputDir.FullName + "\\" + udtCustomerAddr.FirstName + strConfigurationType + strSerializationName + ".xml";
 
                 }
                 catch (Exception e)

@@ -114,11 +114,13 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             this.btnConnectOnUpDown.Size = new System.Drawing.Size(135, 23);
             this.btnConnectOnUpDown.Text = "Connect";
             this.btnConnectOnUpDown.Name = "btnConnectOnUpDown";
+            this.btnConnectOnUpDown.Click += new System.EventHandler(this.btnConnectOnUpDown_Click);
             this.gbxOnUploadDownload.Controls.Add(this.btnConnectOnUpDown);
             this.btnDisconnect.Location = new System.Drawing.Point(150, 18);
             this.btnDisconnect.Size = new System.Drawing.Size(135, 23);
             this.btnDisconnect.Text = "Disconnect";
             this.btnDisconnect.Name = "btnDisconnect";
+            this.btnDisconnect.Click += new System.EventHandler(this.btnDisconnect_Click);
             this.gbxOnUploadDownload.Controls.Add(this.btnDisconnect);
             this.btnConnectionSettings.Location = new System.Drawing.Point(8, 44);
             this.btnConnectionSettings.Size = new System.Drawing.Size(135, 23);
@@ -164,6 +166,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             this.btnUploadFromPanel.Size = new System.Drawing.Size(135, 23);
             this.btnUploadFromPanel.Text = "Upload From Panel";
             this.btnUploadFromPanel.Name = "btnUploadFromPanel";
+            this.btnUploadFromPanel.Click += new System.EventHandler(this.btnUploadFromPanel_Click);
             this.gbxUploads.Controls.Add(this.btnUploadFromPanel);
             this.btnViewUploadFiles.Location = new System.Drawing.Point(8, 174);
             this.btnViewUploadFiles.Size = new System.Drawing.Size(135, 23);
@@ -249,11 +252,13 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             this.btnManual.Size = new System.Drawing.Size(135, 23);
             this.btnManual.Text = "Manual Evacuate";
             this.btnManual.Name = "btnManual";
+            this.btnManual.Click += new System.EventHandler(this.btnManual_Click);
             this.gbxSmalller.Controls.Add(this.btnManual);
             this.btnRestoralEvacuate.Location = new System.Drawing.Point(8, 70);
             this.btnRestoralEvacuate.Size = new System.Drawing.Size(135, 23);
             this.btnRestoralEvacuate.Text = "Restore Evacuate";
             this.btnRestoralEvacuate.Name = "btnRestoralEvacuate";
+            this.btnRestoralEvacuate.Click += new System.EventHandler(this.btnRestoralEvacuate_Click);
             this.gbxSmalller.Controls.Add(this.btnRestoralEvacuate);
             this.Controls.Add(this.gbxSmalller);
             this.groupBox2.Location = new System.Drawing.Point(316, 360);

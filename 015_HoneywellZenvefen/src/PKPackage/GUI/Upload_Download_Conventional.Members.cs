@@ -9,6 +9,7 @@ using System.Windows.Forms;
 using Honeywell.Zenvefen.PKPackage.CommunicationConventional;
 using Honeywell.Zenvefen.PKPackage.Panel;
 using DownloadProgramCode = Honeywell.Zenvefen.PKPlus.Communication.DownloadProgramCode;
+using InitializeProgramCode = Honeywell.Zenvefen.PKPlus.Communication.InitializeProgramCode;
 
 namespace Honeywell.Zenvefen.PKPackage.GUI
 {
@@ -178,6 +179,107 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                 strErrorMsg = e.Message;
                 return false;
             }
+        }
+
+        /// <summary>Verifies the customer's secret code and asks for the product ID; the commands open on success.</summary>
+        private void btnConnectOnUpDown_Click(object sender, EventArgs e)
+        {
+            if (intCommModeFlag == 1 && findUsb() != 0)
+                return;
+            string strSecretCode = Honeywell.Zenvefen.PKPlus.Panel.Security.getSecreteCode(CustomerDetail.intCustId) ?? strDefaultSecretCode;
+            boolConnectedCall = Connect(InitializeProgramCode.VERIFY_SECRET_CODE, strSecretCode, intCommModeFlag)
+                && ConnectRequestProdutID(InitializeProgramCode.REQUEST_FOR_PRODUCT_ID_UPLOAD, strSecretCode, intCommModeFlag);
+            setListBoxMessage(boolConnectedCall ? strPanelConnectedAdded : strFailedConnection);
+            setConnectionControls(boolConnectedCall);
+            btnConnectionSettings.Enabled = !boolConnectedCall;
+        }
+
+        private void btnDisconnect_Click(object sender, EventArgs e)
+        {
+            if (intCommModeFlag == 2)
+            {
+                hangingUp();
+                udtModemManager.closePort();
+            }
+            boolConnectedCall = false;
+            setControlForDisconnection();
+            setListBoxMessage(strCloseConnection);
+        }
+
+        private void btnManual_Click(object sender, EventArgs e)
+        {
+            downloadSingleCommand(DownloadProgramCode.MANUAL_EVACUATE);
+        }
+
+        private void btnRestoralEvacuate_Click(object sender, EventArgs e)
+        {
+            downloadSingleCommand(DownloadProgramCode.RESTORE_EVACUATE);
+        }
+
+        /// <summary>Sends one command, asking for the download password first when it is not enabled, as the other command buttons do.</summary>
+        private void downloadSingleCommand(DownloadProgramCode downloadProgramCode)
+        {
+            if (!chkEnableDowPassword.Checked)
+            {
+                new downloadPassword().ShowDialog();
+                if (!downloadPassword.boolPasswordcheck)
+                    return;
+            }
+            if (!DownloadCommands(downloadProgramCode))
+                setListBoxMessage(strPSToolsFailedDownload);
+        }
+
+        /// <summary>Uploads the chosen data from the panel and stores it for the customer.</summary>
+        private void btnUploadFromPanel_Click(object sender, EventArgs e)
+        {
+            this.Cursor = Cursors.WaitCursor;
+            bool retVal = true;
+            string strNow = DateTime.Now.ToString();
+            filters = new UploadFilters();
+            FACP facpUploaded = protoMgr.udtFACPUploadConfigData;
+            if (radAllConfiguration.Checked)
+            {
+                filters.blnConfigData = true;
+                for (ComMGR.intConfigDataFlag = 1; retVal && ComMGR.intConfigDataFlag <= 7; ComMGR.intConfigDataFlag++)
+                    retVal = UploadCommandsConfigData(ref filters);
+                if (retVal && mgr.addConfigurationData(CustomerDetail.intCustId, "Uploaded", ref facpUploaded) == 4)
+                    retVal = mgr.saveConfigurationData(CustomerDetail.intCustId, 1, "Uploaded", ref facpUploaded) == 0;
+                if (retVal) setListBoxMessage(strUploadConfigSaved);
+            }
+            else if (radHistory.Checked || radWalktest.Checked)
+            {
+                bool blnHistory = radHistory.Checked;
+                setListBoxMessage(blnHistory ? strHistoryWaitDisplay : strWalktestWait);
+                filters.blnHistoryData = blnHistory;
+                filters.blnWalkTestData = !blnHistory;
+                for (int intGroup = 1; retVal && intGroup <= 4; intGroup++)
+                {
+                    ComMGR.intHistoryGroupFlag = ComMGR.intWalktestGroupFlag = intGroup;
+                    retVal = UploadCommandsConfigData(ref filters);
+                    if (retVal && blnHistory)
+                        mgr.AddHistoryDataToDB(CustomerDetail.intCustId, intGroup - 1, intGroup, strNow, strNow, ref facpUploaded);
+                    else if (retVal)
+                        mgr.AddWalktestDataToDBForImport(CustomerDetail.intCustId, intGroup - 1, intGroup + 4, strNow, strNow, ref facpUploaded);
+                }
+                if (retVal) setListBoxMessage(blnHistory ? strHistoryDataSaves : strWalttestSaved);
+            }
+            else if (radSystemStatus.Checked)
+            {
+                filters.blnSystemStatusData = true;
+                ComMGR.intSystemStatusDataFlag = 1;
+                retVal = UploadCommandsConfigData(ref filters) && mgr.AddZoneStatusDataToDB(CustomerDetail.intCustId, 11, strNow, strNow, ref facpUploaded) >= 0;
+                ComMGR.intSystemStatusDataFlag = 2;
+                retVal = retVal && UploadCommandsConfigData(ref filters) && mgr.AddPanelStatusDataToDB(CustomerDetail.intCustId, 10, strNow, strNow, ref facpUploaded) >= 0;
+            }
+            else if (radDateTime.Checked)
+            {
+                filters.blnTimeData = true;
+                retVal = UploadCommandsTimeDate(ref filters);
+            }
+            else
+                setListBoxMessage(strOneRequestUpload);
+            if (!retVal) setListBoxMessage(strPSToolsFailedUpload);
+            this.Cursor = Cursors.Default;
         }
     }
 }

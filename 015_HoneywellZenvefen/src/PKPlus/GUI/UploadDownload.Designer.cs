@@ -4,10 +4,6 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 {
     public partial class UploadDownload : Form
     {
-        private System.Drawing.SizeF AutoScaleDimensions;
-        private System.Drawing.Size ClientSize;
-        private System.Drawing.Font Font;
-        private System.Windows.Forms.Padding Margin;
         private System.Windows.Forms.Button btnAlarm_Silence;
         private System.Windows.Forms.Button btnChangeSecretCode;
         private System.Windows.Forms.Button btnClear;

@@ -147,7 +147,7 @@ namespace Zenvefen.Tests
 
             List<string> texts = Answering("centralStationReportToolStripMenuItem_Click", "OK");
 
-            string folder = Path.GetFullPath("/PS-Tools/ReportsConventional/PDFs");
+            string folder = Path.GetFullPath("C:\\PS-Tools\\ReportsConventional\\PDFs");
             Assert.True(Directory.Exists(folder), string.Join("|", texts));
             string report = Directory.GetFiles(folder, strName + "_*.pdf").Single();
             Assert.Contains("Zone and event code map", File.ReadAllText(report));
@@ -162,6 +162,35 @@ namespace Zenvefen.Tests
             Control<TextBox>("tbxZipCode").Text = "787O1";
             Click("tbxZipCode_Leave");
             Assert.Equal(CustomerDetail.udtMessages[99].ToString(), CustomerDetail.lblHelperToDisplayMessage.Text);
+        }
+
+        [Fact]
+        public void Compare_of_two_stored_configurations_shows_their_difference()
+        {
+            var manager = new Honeywell.Zenvefen.PKPackage.Panel.Manager();
+            ConventionalCustomer[] customers = { StoredCustomer(), StoredCustomer() };
+            foreach (ConventionalCustomer customer in customers)
+            {
+                var facp = new Honeywell.Zenvefen.PKPackage.Panel.FACP { PanelRevisionText = "5/10 Zones Conv.", intRevisionID = 1 };
+                Assert.Equal(0, manager.getData(customer.CustomerID, Honeywell.Zenvefen.PKPackage.Panel.FACPType.FACTORY, "Factory Default", ref facp));
+                if (customer == customers[1])
+                    facp.ConfigData.inputOutput.zone[2].zoneDescription.strFeatureValue = "KITCHEN";
+                Assert.Equal(0, manager.addConfigurationData(customer.CustomerID, "Saved", ref facp));
+            }
+            CompareFiles.intCustIdForFirstCustomer = customers[0].CustomerID;
+            CompareFiles.intCustIdForSecondCustomer = customers[1].CustomerID;
+            CompareFiles.strFirstCustomer = CompareFiles.strSecondCustomer = strName;
+            CompareFiles.strFirstCustomerConfiguration = CompareFiles.strSecondCustomerConfiguration = "Saved";
+
+            using (CompareAfterSelect compare = new CompareAfterSelect())
+            {
+                compare.Show();
+                Application.DoEvents();
+                typeof(CompareAfterSelect).GetMethod("btn_Difference_Click", Members).Invoke(compare, new object[] { compare, EventArgs.Empty });
+                DataGridView second = (DataGridView)typeof(CompareAfterSelect).GetField("gridConfigTwo", Members).GetValue(compare);
+                Assert.Equal("IDC Zone 3 description", second[0, 0].Value);
+                Assert.Equal("KITCHEN", second[2, 0].Value);
+            }
         }
     }
 }

@@ -39,7 +39,7 @@ namespace Zenvefen.Tests
             CompareFiles.intCustIdForFirstCustomer = CompareFiles.intCustIdForSecondCustomer = customer.CustomerID;
             CompareFiles.strFirstCustomerConfiguration = "Uploaded";
             CompareFiles.strSecondCustomerConfiguration = "Saved";
-            string strReports = Path.Combine(Path.GetPathRoot(Environment.CurrentDirectory), "PS-Tools", "ReportsConventional", "PDFs");
+            string strReports = Path.GetFullPath("C:\\PS-Tools\\ReportsConventional\\PDFs");
             DateTime started = DateTime.Now.AddSeconds(-1);
 
             using (CustomerDetail owner = new CustomerDetail())

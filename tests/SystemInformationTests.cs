@@ -49,7 +49,7 @@ namespace Zenvefen.Tests
             Manager manager = new Manager();
             Assert.Equal(0, manager.FillFACP(iCustomerId, "Factory Default", ref objFacp));
             objFacp.systemConfigData.generalSystemSettings.bannerText1.strFeatureValue = strBanner;
-            objFacp.systemConfigData.communicatorSettings.centralStation.noOfRings.strFeatureValue = "7";
+            objFacp.systemConfigData.communicatorSettings.centralStation.noOfRings.strFeatureValue = "07";
             if (manager.insertConfigurationData(iCustomerId, "Saved", (FACPType)1, null, ref objFacp) == 3)
             {
                 Assert.Equal(0, manager.updateConfigurationData(iCustomerId, "Saved", ref objFacp));
@@ -86,7 +86,7 @@ namespace Zenvefen.Tests
             try
             {
                 Assert.Contains(All<TextBox>(form), t => t.Text == "FIRE PANEL ONE");
-                Assert.Contains(All<TextBox>(form), t => t.Text == "7");
+                Assert.Contains(All<TextBox>(form), t => t.Text == "07");
                 Assert.False(SystemInformation.boolDataChange);
                 SaveAnsweringYes(form);
             }
@@ -96,7 +96,7 @@ namespace Zenvefen.Tests
             }
             FACP saved = StoredConfiguration();
             Assert.Equal("FIRE PANEL ONE", saved.systemConfigData.generalSystemSettings.bannerText1.strFeatureValue);
-            Assert.Equal("7", saved.systemConfigData.communicatorSettings.centralStation.noOfRings.strFeatureValue);
+            Assert.Equal("07", saved.systemConfigData.communicatorSettings.centralStation.noOfRings.strFeatureValue);
         }
 
         [Fact]
