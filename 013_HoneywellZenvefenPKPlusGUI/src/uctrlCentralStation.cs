@@ -58,11 +58,11 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             this.radPhoneLineEnabled = Put(this.gbxSecondarySupervision, new RadioButton(), "Enabled", 10, 25);
             this.radPhoneLineDisabled = Put(this.gbxSecondarySupervision, new RadioButton(), "Disabled", 150, 25);
 
-            this.grpPhoneLine1 = Group("Phone Line 1", 29, 210, 324, 130);
+            this.grpPhoneLine1 = Group("Phone Line 1", 29, 210, 324, 158);
             this.rdbTouchTone = Put(this.grpPhoneLine1, new RadioButton(), "Touch Tone", 32, 25);
             this.rdbRotary67 = Put(this.grpPhoneLine1, new RadioButton(), "Rotary 67/33", 32, 58);
             this.rdbRotary62 = Put(this.grpPhoneLine1, new RadioButton(), "Rotary 60/40", 32, 91);
-            this.grpPhoneLine2 = Group("Phone Line 2", 363, 210, 324, 130);
+            this.grpPhoneLine2 = Group("Phone Line 2", 363, 210, 324, 158);
             this.radioButton3 = Put(this.grpPhoneLine2, new RadioButton(), "Touch Tone", 32, 25);
             this.radioButton2 = Put(this.grpPhoneLine2, new RadioButton(), "Rotary 67/33", 32, 58);
             this.radioButton1 = Put(this.grpPhoneLine2, new RadioButton(), "Rotary 60/40", 32, 91);

@@ -186,7 +186,9 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
         {
             if (intCommModeFlag == 1 && findUsb() != 0)
                 return;
-            string strSecretCode = Honeywell.Zenvefen.PKPlus.Panel.Security.getSecreteCode(CustomerDetail.intCustId) ?? strDefaultSecretCode;
+            string strSecretCode = Security.GetSecreteCode(CustomerDetail.intCustId);
+            if (string.IsNullOrEmpty(strSecretCode))
+                strSecretCode = strDefaultSecretCode;
             boolConnectedCall = Connect(InitializeProgramCode.VERIFY_SECRET_CODE, strSecretCode, intCommModeFlag)
                 && ConnectRequestProdutID(InitializeProgramCode.REQUEST_FOR_PRODUCT_ID_UPLOAD, strSecretCode, intCommModeFlag);
             setListBoxMessage(boolConnectedCall ? strPanelConnectedAdded : strFailedConnection);
