@@ -122,42 +122,6 @@ namespace Zenvefen.Tests
 
         // The conventional screen over USB: the USB stand-in's device path (App.config) is linked to this pty.
         [Fact]
-        public void Scratch15_all()
-        {
-            DataAccessLayerFactory.CreateMissingDatabases();
-            var customer = new Honeywell.Zenvefen.PKPackage.Panel.Customer { FirstName = "Cy", LastName = "Conv", PanelType = "5/10 Zones Conv." };
-            Assert.Equal(0, customer.SaveCustomer());
-            Assert.Equal(0, new Honeywell.Zenvefen.PKPackage.Panel.Manager().updateSecretCode("1234", customer.CustomerID));
-            CustomerDetail.intCustId = customer.CustomerID;
-            Process.Start("ln", "-sfn " + strProgramEnd + " /tmp/zenvefen-pc").WaitForExit();
-            using (var screen = new Upload_Download_Conventional())
-            {
-                Func<string, object> field = strName => typeof(Upload_Download_Conventional).GetField(strName, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(screen);
-                Action<string> click = strHandler => typeof(Upload_Download_Conventional).GetMethod(strHandler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(screen, new object[] { screen, EventArgs.Empty });
-                click("btnConnectOnUpDown_Click");
-                Assert.Contains("Panel connected.", ((ListBox)field("lstbx_OnUpDown")).Items.Cast<string>());
-                Assert.True(((Button)field("btnUploadFromPanel")).Enabled);
-                ((RadioButton)field("radDateTime")).Checked = true;
-                click("btnUploadFromPanel_Click");
-                Assert.Contains("Time date data uploaded.", ((ListBox)field("lstbx_OnUpDown")).Items.Cast<string>());
-                var facp = new Honeywell.Zenvefen.PKPackage.Panel.FACP();
-                var manager = new Honeywell.Zenvefen.PKPackage.Panel.Manager();
-                manager.udtPanelRevision.lngPanelRevisionID = 1;
-                Assert.Equal(0, manager.GetTimeDateFromDB(customer.CustomerID, 9, ref facp));
-                Assert.NotEmpty(facp.timeDateData.Year.strFeatureValue);
-                foreach (string r in new[] { "radAllConfiguration", "radHistory", "radWalktest", "radSystemStatus" }) { ((RadioButton)field(r)).Checked = true; click("btnUploadFromPanel_Click"); }
-                ((CheckBox)field("chkEnableDowPassword")).Checked = true;
-                foreach (string h in new[] { "btnManual_Click", "btnRestoralEvacuate_Click", "btnTroubleSilence_Click", "btnAlarmSilence_Click", "btnPanelReset_Click" }) click(h);
-                ((RadioButton)field("radDateDownload")).Checked = true; click("btnDownloadToPanel_Click");
-                File.WriteAllLines("/tmp/scratch15.txt", ((ListBox)field("lstbx_OnUpDown")).Items.Cast<string>());
-                click("btnDisconnect_Click");
-                Assert.False(((Button)field("btnUploadFromPanel")).Enabled);
-            }
-            File.Delete("/tmp/zenvefen-pc");
-        }
-
-        // The conventional screen over USB: the USB stand-in's device path (App.config) is linked to this pty.
-        [Fact]
         public void The_conventional_screen_connects_over_USB_and_stores_the_uploaded_time_and_date()
         {
             DataAccessLayerFactory.CreateMissingDatabases();

@@ -148,7 +148,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                 if (byteCommand == null)
                     return false;
                 byte[] byteReply = exchangeCommand(byteCommand, 12);
-                if (byteReply == null)
+                if (byteReply == null || (intCommModeFlag == 2 && !protoMgr.checkCRC(byteReply)))
                     return false;
                 return AnalyzeDownloadResponse(byteReply, downloadProgramCode);
             }
@@ -170,7 +170,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                     return false;
                 setExpectedDataModemLength();
                 byte[] byteReply = exchangeCommand(byteCommand, ModemManager.intPacketLength);
-                if (byteReply == null || !protoMgr.checkCRC(byteReply))
+                if (byteReply == null || (intCommModeFlag == 2 && !protoMgr.checkCRC(byteReply)))
                     return false;
                 return protoMgr.TranslatePanelPackets(byteReply);
             }
