@@ -47,6 +47,8 @@ namespace Zenvefen.Tests
             FACP objFacp = FacpObject.CreatePanelObject(2, 40);
             objFacp.intRevisionID = 6;
             Manager manager = new Manager();
+            // the main window's load builds the factory default templates first
+            Assert.Equal(0, manager.InstallationUpgrade(5, 6, 4, "8.0.0"));
             Assert.Equal(0, manager.FillFACP(iCustomerId, "Factory Default", ref objFacp));
             objFacp.systemConfigData.generalSystemSettings.bannerText1.strFeatureValue = strBanner;
             objFacp.systemConfigData.communicatorSettings.centralStation.noOfRings.strFeatureValue = "07";
