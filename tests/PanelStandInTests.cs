@@ -16,27 +16,12 @@ namespace Zenvefen.Tests
     // parts 003 and 004: configurations downloaded to it upload back equal, a bad CRC is refused.
     public class PanelStandInTests : IDisposable
     {
-        readonly Process socat, panel;
-        readonly string strProgramEnd;
-
-        public PanelStandInTests()
-        {
-            string strDir = Path.Combine(Path.GetTempPath(), "zenvefen-panel-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(strDir);
-            strProgramEnd = Path.Combine(strDir, "pc");
-            string strPanelEnd = Path.Combine(strDir, "panel");
-            socat = Process.Start(new ProcessStartInfo("socat", "pty,raw,echo=0,link=" + strProgramEnd + " pty,raw,echo=0,link=" + strPanelEnd) { UseShellExecute = false });
-            for (int i = 0; i < 50 && !(File.Exists(strProgramEnd) && File.Exists(strPanelEnd)); i++)
-                Thread.Sleep(100);
-            string strScript = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/panel/panel.py"));
-            panel = Process.Start(new ProcessStartInfo("python3", strScript + " " + strPanelEnd + " --secret 1234") { UseShellExecute = false });
-            Thread.Sleep(700);
-        }
+        readonly PanelOnPty line = new PanelOnPty();
+        string strProgramEnd => line.ProgramEnd;
 
         public void Dispose()
         {
-            panel.Kill();
-            socat.Kill();
+            line.Dispose();
         }
 
         static byte[] Exchange(CommunicationManager comm, byte[] request)

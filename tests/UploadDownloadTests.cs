@@ -17,28 +17,13 @@ namespace Zenvefen.Tests
     // (stubs/panel, secret code 1234) on a socat pty pair, driven through its own handlers.
     public class UploadDownloadTests : IDisposable
     {
-        readonly Process socat, panel;
-        readonly string strProgramEnd;
-
-        public UploadDownloadTests()
-        {
-            string strDir = Path.Combine(Path.GetTempPath(), "zenvefen-updown-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(strDir);
-            strProgramEnd = Path.Combine(strDir, "pc");
-            string strPanelEnd = Path.Combine(strDir, "panel");
-            socat = Process.Start(new ProcessStartInfo("socat", "pty,raw,echo=0,link=" + strProgramEnd + " pty,raw,echo=0,link=" + strPanelEnd) { UseShellExecute = false });
-            for (int i = 0; i < 50 && !(File.Exists(strProgramEnd) && File.Exists(strPanelEnd)); i++)
-                Thread.Sleep(100);
-            string strScript = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/panel/panel.py"));
-            panel = Process.Start(new ProcessStartInfo("python3", strScript + " " + strPanelEnd + " --secret 1234") { UseShellExecute = false });
-            Thread.Sleep(700);
-        }
+        readonly PanelOnPty line = new PanelOnPty();
+        string strProgramEnd => line.ProgramEnd;
 
         public void Dispose()
         {
             UploadDownload.comMgr.closePort();
-            panel.Kill();
-            socat.Kill();
+            line.Dispose();
         }
 
         // A 9600 customer (revision 5) on the serial line, with the secret code the PC holds for it.
