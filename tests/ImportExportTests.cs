@@ -67,7 +67,10 @@ namespace Zenvefen.Tests
         public void An_account_exported_to_disk_is_imported_into_an_empty_database()
         {
             Customer customer = StoredCustomer("Di", "Saved");
-            string strPath = Path.Combine(Path.GetTempPath(), "account.bin");
+            // The import dialog opens in the settings' export folder, a relative path with a backslash.
+            IOMediaManager.getSourceMediaDetailsForImport();
+            Directory.CreateDirectory(IOMediaManager.FilePath);
+            string strPath = IOMediaManager.FilePath + "\\account.bin";
             Assert.Equal(0, IOManager.Export(StoredConfiguration(customer.CustomerID), customer, strPath));
             File.Delete(Zenvefen::System.Data.OleDb.OleDbConnection.DataSourcePath(customer.strConnectionString));
             DataAccessLayerFactory.CreateMissingDatabases();

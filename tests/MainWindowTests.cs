@@ -96,13 +96,29 @@ namespace Zenvefen.Tests
         [Fact]
         public void A_customer_entered_and_saved_appears_in_the_grid()
         {
+            new ConventionalCustomer { FirstName = "Other" + strName, PanelType = "5/10 Zones Conv." }.SaveCustomer();
             NewCustomer(strName);
             Answering("btnSaveOnCustomer_Click", "Yes");
 
             Assert.Equal("Hopper", Row(strName).Cells["ColLastNameGridCustomer"].Value);
+            Assert.Equal("Hopper", Control<TextBox>("tbxLastName").Text);
             ArrayList stored = new ArrayList();
             new ConventionalCustomer().getCustomer(ref stored);
             Assert.Contains(stored.Cast<ConventionalCustomer>(), c => c.FirstName == strName && c.PanelType == "5/10 Zones Conv.");
+        }
+
+        [Fact]
+        public void Clicking_a_customer_in_the_grid_shows_that_customer_in_the_fields()
+        {
+            new ConventionalCustomer { FirstName = "Other" + strName, PanelType = "5/10 Zones Conv." }.SaveCustomer();
+            StoredCustomer();
+            form.Show();
+            Application.DoEvents();
+            // The grid raises CellClick from its mouse press, as Mono's does.
+            typeof(DataGridView).GetMethod("OnCellClick", Members).Invoke(Grid, new object[] { new DataGridViewCellEventArgs(1, Row(strName).Index) });
+
+            Assert.Equal(strName, Control<TextBox>("tbxFirstName").Text);
+            Assert.Equal("Austin", Control<ComboBox>("cbxCity").Text);
         }
 
         [Fact]

@@ -120,5 +120,43 @@ namespace Zenvefen.Tests
             }
             Assert.Equal("LOBBY PANEL", StoredConfiguration().systemConfigData.generalSystemSettings.bannerText1.strFeatureValue);
         }
+
+        [Fact]
+        public void The_ANN_relay_dialog_stores_the_relays_of_an_ANN_RLY_module()
+        {
+            StoreConfiguration("FIRE PANEL ONE");
+            SystemInformation form = OpenScreen();
+            try
+            {
+                uctrlprimaryANNBUSCap page = All<uctrlprimaryANNBUSCap>(form).Single(p => p.GetType() == typeof(uctrlprimaryANNBUSCap));
+                DataGridView grid = All<DataGridView>(page).Single();
+                grid[1, 0].Value = "Ann-Relay";
+                Assert.Equal("5", SystemInformation.objFacp.systemConfigData.annBus.annAddress[0].annAddresstype.strFeatureValue);
+
+                // The Options button opens the dialog; the user makes relay 2 a trouble relay and saves.
+                Timer timer = new Timer { Interval = 200 };
+                timer.Tick += delegate
+                {
+                    frmANNRelay dialog = Application.OpenForms.OfType<frmANNRelay>().FirstOrDefault();
+                    if (dialog == null) return;
+                    timer.Stop();
+                    All<DataGridView>(dialog).Single()[1, 1].Value = "Trouble";
+                    All<Button>(dialog).Single(b => b.Text == "Save And Exit").PerformClick();
+                };
+                timer.Start();
+                typeof(DataGridView).GetMethod("OnCellContentClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(grid, new object[] { new DataGridViewCellEventArgs(3, 0) });
+                Assert.True(SystemInformation.boolDataChange);
+                SaveAnsweringYes(form);
+            }
+            finally
+            {
+                form.Dispose();
+            }
+            ANNAddress saved = StoredConfiguration().systemConfigData.annBus.annAddress[0];
+            Assert.Equal("5", saved.annAddresstype.strFeatureValue);
+            Assert.Equal("1", saved.annRelay[1].annStatus.strFeatureValue);
+            Assert.Equal("0", saved.annRelay[0].annStatus.strFeatureValue);
+        }
     }
 }

@@ -105,33 +105,97 @@ namespace Zenvefen.Tests
             }
         }
 
+        [Fact]
+        public void The_panel_time_uploads_and_shows_its_whole_year()
+        {
+            using (UploadDownload screen = Screen("1234"))
+            {
+                Click(screen, "btnConnectOnUpDown_Click");
+                Click(screen, "btnEnableDisable_Click");
+                Assert.Contains(Shown(screen), s => s.StartsWith("Time date data uploaded.") && s.Contains("/" + DateTime.Now.Year + " "));
+            }
+        }
+
         // The conventional screen over USB: the USB stand-in's device path (App.config) is linked to this pty.
-        [Fact(Skip = "Passes alone on a new database; in the whole suite an earlier test leaves the verify-secret-code request refused: to find")]
-        public void The_conventional_screen_connects_over_USB_and_stores_the_uploaded_time_and_date()
+        Upload_Download_Conventional ConventionalScreen(out int intCustomerID)
         {
             DataAccessLayerFactory.CreateMissingDatabases();
             var customer = new Honeywell.Zenvefen.PKPackage.Panel.Customer { FirstName = "Cy", LastName = "Conv", PanelType = "5/10 Zones Conv." };
             Assert.Equal(0, customer.SaveCustomer());
-            Assert.Equal(0, new Honeywell.Zenvefen.PKPackage.Panel.Manager().updateSecretCode("1234", customer.CustomerID));
-            CustomerDetail.intCustId = customer.CustomerID;
+            intCustomerID = CustomerDetail.intCustId = customer.CustomerID;
             Process.Start("ln", "-sfn " + strProgramEnd + " /tmp/zenvefen-pc").WaitForExit();
-            using (var screen = new Upload_Download_Conventional())
+            return new Upload_Download_Conventional();
+        }
+
+        static object Field(Upload_Download_Conventional screen, string strName) =>
+            typeof(Upload_Download_Conventional).GetField(strName, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(screen);
+
+        static object Call(Upload_Download_Conventional screen, string strMethod, params object[] arguments) =>
+            typeof(Upload_Download_Conventional).GetMethod(strMethod, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(screen, arguments);
+
+        static string[] Shown(Upload_Download_Conventional screen) => ((ListBox)Field(screen, "lstbx_OnUpDown")).Items.Cast<string>().ToArray();
+
+        [Fact]
+        public void The_conventional_screen_connects_over_USB_with_the_right_secret_code_and_stores_the_uploaded_time_and_date()
+        {
+            int intCustomerID;
+            using (var screen = ConventionalScreen(out intCustomerID))
             {
-                Func<string, object> field = strName => typeof(Upload_Download_Conventional).GetField(strName, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(screen);
-                Action<string> click = strHandler => typeof(Upload_Download_Conventional).GetMethod(strHandler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(screen, new object[] { screen, EventArgs.Empty });
-                click("btnConnectOnUpDown_Click");
-                Assert.Contains("Panel connected.", ((ListBox)field("lstbx_OnUpDown")).Items.Cast<string>());
-                Assert.True(((Button)field("btnUploadFromPanel")).Enabled);
-                ((RadioButton)field("radDateTime")).Checked = true;
-                click("btnUploadFromPanel_Click");
-                Assert.Contains("Time date data uploaded.", ((ListBox)field("lstbx_OnUpDown")).Items.Cast<string>());
-                var facp = new Honeywell.Zenvefen.PKPackage.Panel.FACP();
                 var manager = new Honeywell.Zenvefen.PKPackage.Panel.Manager();
+                Assert.Equal(0, manager.updateSecretCode("4321", intCustomerID));
+                Call(screen, "btnConnectOnUpDown_Click", screen, EventArgs.Empty);
+                Assert.Contains("Request denied for verify secret code.", Shown(screen));
+                Assert.False(((Button)Field(screen, "btnUploadFromPanel")).Enabled);
+
+                Assert.Equal(0, manager.updateSecretCode("1234", intCustomerID));
+                Call(screen, "btnConnectOnUpDown_Click", screen, EventArgs.Empty);
+                Assert.Contains("Panel connected.", Shown(screen));
+                ((RadioButton)Field(screen, "radDateTime")).Checked = true;
+                Call(screen, "btnUploadFromPanel_Click", screen, EventArgs.Empty);
+                Assert.Contains("Time date data uploaded.", Shown(screen));
+                var facp = new Honeywell.Zenvefen.PKPackage.Panel.FACP();
                 manager.udtPanelRevision.lngPanelRevisionID = 1;
-                Assert.Equal(0, manager.GetTimeDateFromDB(customer.CustomerID, 9, ref facp));
+                Assert.Equal(0, manager.GetTimeDateFromDB(intCustomerID, 9, ref facp));
                 Assert.NotEmpty(facp.timeDateData.Year.strFeatureValue);
-                click("btnDisconnect_Click");
-                Assert.False(((Button)field("btnUploadFromPanel")).Enabled);
+                Call(screen, "btnDisconnect_Click", screen, EventArgs.Empty);
+                Assert.False(((Button)Field(screen, "btnUploadFromPanel")).Enabled);
+            }
+            File.Delete("/tmp/zenvefen-pc");
+        }
+
+        // Zones take five USB reports out and five back: the screen cuts the download into reports and joins the upload's.
+        [Fact]
+        public void Zones_sent_to_the_panel_over_USB_in_several_reports_upload_back_the_same()
+        {
+            int intCustomerID;
+            using (var screen = ConventionalScreen(out intCustomerID))
+            {
+                Assert.Equal(0, new Honeywell.Zenvefen.PKPackage.Panel.Manager().updateSecretCode("1234", intCustomerID));
+                Call(screen, "btnConnectOnUpDown_Click", screen, EventArgs.Empty);
+                var facp = new Honeywell.Zenvefen.PKPackage.Panel.FACP();
+                for (int i = 0; i < 10; i++)
+                {
+                    var zone = facp.ConfigData.inputOutput.zone[i];
+                    zone.zoneEnabled.strFeatureValue = (i % 2).ToString();
+                    zone.zoneFunction.strFeatureValue = (i % 4).ToString();
+                    zone.zoneDelay.strFeatureValue = zone.zoneVerification.strFeatureValue = zone.zoneMessages.strFeatureValue = zone.zoneFreezeSupervision.strFeatureValue = "0";
+                    zone.zoneDescription.strFeatureValue = "Floor " + i;
+                }
+                var protocol = new Honeywell.Zenvefen.PKPackage.CommunicationConventional.ProtocolManager();
+                var comm = (Honeywell.Zenvefen.PKPackage.CommunicationConventional.CommunicationManager)Field(screen, "ComMGR");
+                comm.intDownloadConfigDataFlag = 4;
+                byte[] reply = (byte[])Call(screen, "exchangeCommand", protocol.createTxPacket("SOH", new byte[] { 0x30, 0x80 }, protocol.FormZone(ref facp)), 12);
+                Assert.Equal(Honeywell.Zenvefen.PKPackage.CommunicationConventional.ProtocolManager.ACK, reply[13]);
+
+                comm.intDownloadConfigDataFlag = 0;
+                comm.intConfigDataFlag = 5;
+                Assert.True((bool)Call(screen, "UploadCommandsConfigData", new Honeywell.Zenvefen.PKPackage.CommunicationConventional.UploadFilters { blnConfigData = true }));
+                var uploaded = ((Honeywell.Zenvefen.PKPackage.CommunicationConventional.ProtocolManager)Field(screen, "protoMgr")).udtFACPUploadConfigData;
+                for (int i = 0; i < 10; i++)
+                {
+                    Assert.Equal((i % 4).ToString(), uploaded.ConfigData.inputOutput.zone[i].zoneFunction.strFeatureValue);
+                    Assert.Equal(("Floor " + i).PadRight(20), uploaded.ConfigData.inputOutput.zone[i].zoneDescription.strFeatureValue);
+                }
             }
             File.Delete("/tmp/zenvefen-pc");
         }

@@ -274,9 +274,9 @@ namespace Honeywell.Zenvefen.PKPackage.Panel
                         udtResult.intFeatureID = udtFirst.intFeatureID;
                         udtResult.strFeatureDesc = udtFirst.strFeatureDesc;
                         udtResult.strFeatureVal1 = udtFirst.strFeatureValue;
-                        udtResult.strFeatureValDesc1 = udtFirst.strFeatureValueDesc;
+                        udtResult.strFeatureValDesc1 = string.IsNullOrEmpty(udtFirst.strFeatureValueDesc) ? udtFirst.strFeatureValue : udtFirst.strFeatureValueDesc;
                         udtResult.strFeatureVal2 = udtSecond.strFeatureValue;
-                        udtResult.strFeatureValDesc2 = udtSecond.strFeatureValueDesc;
+                        udtResult.strFeatureValDesc2 = string.IsNullOrEmpty(udtSecond.strFeatureValueDesc) ? udtSecond.strFeatureValue : udtSecond.strFeatureValueDesc;
                         arlDifferences.Add(udtResult);
                     }
                 }

@@ -328,7 +328,8 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
         /// <param name="e">Event Arguments</param>
         private void btnClose_Click(object sender, EventArgs e)
         {
-            // Close runs while the form is disabled. Enabled is set back to true afterwards.
+            // Close runs while the form is disabled, which Mono ignores; the dialog result ends the dialog.
+            this.DialogResult = DialogResult.Cancel;
             this.Enabled = false;
             this.Close();
             this.Enabled = true;

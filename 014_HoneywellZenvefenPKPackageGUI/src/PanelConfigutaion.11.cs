@@ -237,9 +237,9 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                                 if (i == 1)
                                 {
                                     message += number + " ";
-                                    number = number + 1;
                                     boolIsDone = true;
                                 }
+                                number = number + 1;
                             }
                             if(boolIsDone)
                                 MessageBox.Show(message + " Got its noun changed to default\nBecause application found custom noun which is not present in application database.", "Custom Noun", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -251,9 +251,9 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                                 if (i == 1)
                                 {
                                     strMessage += intNumber + " ";
-                                    intNumber = intNumber + 1;
                                     boolIsDone = true;
                                 }
+                                intNumber = intNumber + 1;
                             }
                             if (boolIsDone)
                                 MessageBox.Show(strMessage + " Got its adjective changed to default\nBecause application found custom adjective which is not present in application database.", "Custom Data", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);

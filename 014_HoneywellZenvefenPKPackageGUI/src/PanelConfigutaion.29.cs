@@ -164,6 +164,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
 
                         this.invokeAddAdjective();
                         this.updateFACPWithCustomData("adjective");
+                        this.gridZoneFirstFive.EndEdit();
                         this.ColumnAdjective.Items.Clear();
                         for (int i = 0; i < udtFACPForDataPopulation.ConfigData.inputOutput.zone[0].zoneAdjective.udtDefault.Length; i++)
                         {
@@ -258,6 +259,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
 
                         this.invokeAddNoun();
                         this.updateFACPWithCustomData("noun");
+                        this.gridZoneFirstFive.EndEdit();
                         this.ColumnNoun.Items.Clear();
                         for (int i = 0; i < udtFACPForDataPopulation.ConfigData.inputOutput.zone[0].zoneNoun.udtDefault.Length; i++)
                         {
@@ -349,6 +351,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
 
                     this.invokeAddNoun();
                     this.updateFACPWithCustomData("noun");
+                    this.gridZoneLastFive.EndEdit();
                     this.ColumnNoun.Items.Clear();
                     for (int i = 0; i < udtFACPForDataPopulation.ConfigData.inputOutput.zone[0].zoneNoun.udtDefault.Length; i++)
                     {
@@ -440,6 +443,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
 
                     this.invokeAddAdjective();
                     this.updateFACPWithCustomData("adjective");
+                    this.gridZoneLastFive.EndEdit();
                     this.ColumnAdjective.Items.Clear();
                     for (int i = 0; i < udtFACPForDataPopulation.ConfigData.inputOutput.zone[0].zoneAdjective.udtDefault.Length; i++)
                     {

@@ -1582,6 +1582,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             this.button4.Text = "Return";
             this.button4.Click += new System.EventHandler(this.button4_Click_1);
             this.panInputOutput.Bounds = new System.Drawing.Rectangle(172, 52, 640, 560);
+            this.panInputOutput.AutoScroll = true;
             this.panInputOutput.Controls.Add(this.gbxInputOutputZone);
             this.panInputOutput.Controls.Add(this.gbxInputOutputNAC);
             this.panInputOutput.Controls.Add(this.gbxInputOutputRelay);
@@ -1593,6 +1594,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             this.gbxInputOutputZone.HelpRequested += new System.Windows.Forms.HelpEventHandler(this.gbxInputOutputZone_HelpRequested);
             this.gridZoneFirstFive.Bounds = new System.Drawing.Rectangle(8, 18, 604, 150);
             this.gridZoneFirstFive.AllowUserToAddRows = false;
+            this.gridZoneFirstFive.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
             this.gridZoneFirstFive.AllowUserToDeleteRows = false;
             this.gridZoneFirstFive.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.ColumnZoneNumber, this.ColumnEnable, this.ColumnType, this.ColumnAdjective, this.ColumnNoun, this.ColumnCustomlabel, this.ColumnPassPreDelay, this.ColumnAlarmVerification, this.ColFreeze, this.ColZoneMesage });
             this.gridZoneFirstFive.CellEnter += new System.Windows.Forms.DataGridViewCellEventHandler(this.gridZoneFirstFive_CellEnter);
@@ -1603,6 +1605,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             this.gridZoneFirstFive.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.gridZoneFirstFive_KeyPress);
             this.gridZoneLastFive.Bounds = new System.Drawing.Rectangle(8, 174, 604, 150);
             this.gridZoneLastFive.AllowUserToAddRows = false;
+            this.gridZoneLastFive.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
             this.gridZoneLastFive.AllowUserToDeleteRows = false;
             this.gridZoneLastFive.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.ZoneNumberLastFive, this.EnableLastFive, this.TypeLastFive, this.AdjectiveLastFive, this.NounLastFive, this.CustomLabelLastFive, this.PassPreSignalLastFive, this.AlarmVerficationLastFive, this.ColFreezeLastFive, this.ColZoneMsgLastFive });
             this.gridZoneLastFive.CellEnter += new System.Windows.Forms.DataGridViewCellEventHandler(this.gridZoneLastFive_CellEnter);
@@ -2062,6 +2065,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             this.btnNextOnAnn_Bus.Text = "Next >";
             this.btnNextOnAnn_Bus.Click += new System.EventHandler(this.btnNextOnAnn_Bus_Click);
             this.panANNBUSOption.Bounds = new System.Drawing.Rectangle(172, 52, 640, 560);
+            this.panANNBUSOption.AutoScroll = true;
             this.panANNBUSOption.Controls.Add(this.toolStripOnAnnBus);
             this.panANNBUSOption.Controls.Add(this.gbxANNPrinter);
             this.panANNBUSOption.Controls.Add(this.gbxANN80Module);
@@ -2225,6 +2229,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             this.btnNextOnAnnBusOption.Text = "Next >";
             this.btnNextOnAnnBusOption.Click += new System.EventHandler(this.button5_Click);
             this.panSystemSetup.Bounds = new System.Drawing.Rectangle(172, 52, 640, 560);
+            this.panSystemSetup.AutoScroll = true;
             this.panSystemSetup.Controls.Add(this.toolStripOnSystemSetUp);
             this.panSystemSetup.Controls.Add(this.gbxClockSystem);
             this.panSystemSetup.Controls.Add(this.gbxDayLightSystem);
@@ -2495,6 +2500,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             this.btnPrint_Walktest.Text = "Print";
             this.btnPrint_Walktest.Click += new System.EventHandler(this.btnPrint_Walktest_Click);
             this.panSystemStatus.Bounds = new System.Drawing.Rectangle(172, 52, 640, 560);
+            this.panSystemStatus.AutoScroll = true;
             this.panSystemStatus.Controls.Add(this.toolStripOnSystemStatus);
             this.panSystemStatus.Controls.Add(this.gbxSystemStatus);
             this.panSystemStatus.Controls.Add(this.gbxPanelFault);
@@ -2864,11 +2870,11 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             this.LastEntered.Name = "LastEntered";
             this.Lastexit.HeaderText = "Lastexit";
             this.Lastexit.Name = "Lastexit";
-            this.dataGridViewTextBoxColumn1.HeaderText = "data Grid View Text Box Column1";
+            this.dataGridViewTextBoxColumn1.HeaderText = "Total No Of Events";
             this.dataGridViewTextBoxColumn1.Name = "dataGridViewTextBoxColumn1";
-            this.dataGridViewTextBoxColumn2.HeaderText = "data Grid View Text Box Column2";
+            this.dataGridViewTextBoxColumn2.HeaderText = "Last Entered";
             this.dataGridViewTextBoxColumn2.Name = "dataGridViewTextBoxColumn2";
-            this.dataGridViewTextBoxColumn3.HeaderText = "data Grid View Text Box Column3";
+            this.dataGridViewTextBoxColumn3.HeaderText = "Lastexit";
             this.dataGridViewTextBoxColumn3.Name = "dataGridViewTextBoxColumn3";
             System.Windows.Forms.TreeNode nodetreeViewRecordofCompletion = this.treeViewRecordofCompletion.Nodes.Add("Record of Completion", "Record of Completion");
             nodetreeViewRecordofCompletion.Nodes.Add("Node0", "Protected Site Information");

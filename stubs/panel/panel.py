@@ -12,10 +12,11 @@ reserved bytes, a two-byte data length (high byte first), the data, and a CRC-16
 0x1021, over the frame with two zero bytes in place of the CRC), the one the program's STLutil
 stand-in computes. A frame with a wrong CRC is refused with NAK. What a download (program codes
 0x3xxx) sends is kept, by the upload code that reads it back (0x2xxx), and returned on that
-upload; an upload of something never downloaded is refused. The product ID, the secret code and
+upload; the configuration sections start zero-filled (with --conventional, a conventional
+panel's), anything else never downloaded is refused on upload. The product ID, the secret code and
 the time and date answer from what the panel holds; a wrong secret code is refused. Modem AT
-commands (AT..., ATD..., +++, ATH) are answered as a modem would. With --store FILE what the
-panel holds is kept in FILE between runs.
+commands (AT..., ATD..., +++, ATH) are answered as a modem would; on a call (from dial to hang
+up) each answer ends in DD 0D. With --store FILE what the panel holds is kept in FILE between runs.
 """
 import argparse
 import datetime
@@ -27,14 +28,23 @@ import termios
 import tty
 
 DLE, SOH, ACK, NAK = 0x10, 0x01, 0x06, 0x15
+# What ends each answer the panel sends over a modem call, from its dial to its hang up.
+MODEM_END = bytes([0xDD, 0x0D])
 
 # The upload code that reads back each download code (the rest: download code - 0x1000).
 UPLOAD_OF_DOWNLOAD = {0x3080: 0x20B0, 0x30B0: 0x20F0}
-PRODUCT_ID, VERIFY_CODE, CHANGE_CODE, CLEAR_CODE = 0x1040, 0x1050, 0x1060, 0x1070
+PRODUCT_ID, VERIFY_CODE, CHANGE_CODE, CLEAR_CODE, READ_CODE = 0x1040, 0x1050, 0x1060, 0x1070, 0x20A0
 TIME_DATE_DOWNLOAD, TIME_DATE_UPLOAD = 0x3070, 0x2070
 PANEL_STATUS, ZONE_STATUS = 0x2110, 0x2120
 CLEAR_HISTORY, CLEAR_WALKTEST = 0x4000, 0x4010
 HISTORY, WALKTEST = (0x2080, 0x2081, 0x2082, 0x2083, 0x2084), (0x2090, 0x2091, 0x2092, 0x2093, 0x2094)
+# A conventional panel's sections (by upload code) and their data lengths, as the program's download forms make them.
+CONVENTIONAL_SECTIONS = {0x2010: 81, 0x2030: 111, 0x2040: 59, 0x2050: 10, 0x2060: 306, 0x20B0: 280, 0x20C0: 2}
+# An addressable panel's sections (by upload code) and their data lengths, as the program's uploads read them.
+ADDRESSABLE_SECTIONS = {0x2010: 171, 0x2030: 169, 0x2040: 150, 0x2060: 602, 0x20B0: 200, 0x20E0: 1272, 0x20F0: 398}
+# An addressable point upload asks for a loop's detectors (first data byte 1 or 3) or modules (2 or 4)
+# first to last, each point's record this long, or, with a first data byte of 9, for the custom texts.
+POINT_UPLOAD, DETECTOR_RECORD, MODULE_RECORD, CUSTOM_DATA = 0x2020, 37, 35, 373
 
 
 def crc16(data):
@@ -55,13 +65,15 @@ def frame(code, data, kind=SOH):
 
 
 class Panel:
-    def __init__(self, product, version, secret, store):
+    def __init__(self, product, version, secret, store, sections):
         self.store = store
         self.held = {"product": product, "version": version, "secret": list(secret), "data": {},
                      "clock_offset": 0.0, "history": [], "walktest": []}
         if store and os.path.exists(store):
             with open(store) as f:
                 self.held.update(json.load(f))
+        for code, length in sections.items():
+            self.held["data"].setdefault(str(code), [0] * length)
 
     def save(self):
         if self.store:
@@ -83,6 +95,8 @@ class Panel:
             held["secret"] = list(data[half:])
             self.save()
             return frame(code, [ACK])
+        if code == READ_CODE:
+            return frame(code, held["secret"])
         if code == CLEAR_CODE:
             held["secret"] = [0, 0, 0, 0]
             self.save()
@@ -111,6 +125,9 @@ class Panel:
             held["data"][str(key)] = list(data)
             self.save()
             return frame(code, [ACK])
+        if code == POINT_UPLOAD and len(data) == 3 and str(code) not in held["data"]:
+            record = DETECTOR_RECORD if data[0] in (1, 3) else MODULE_RECORD
+            return frame(code, bytes(CUSTOM_DATA if data[0] == 9 else record * (data[2] - data[1] + 1)))
         if 0x2000 <= code < 0x3000 and str(code) in held["data"]:
             return frame(code, held["data"][str(code)])
         if 0x4000 <= code < 0x6000:
@@ -125,6 +142,7 @@ def serve(line, panel):
     attrs[3] &= ~termios.ECHO
     termios.tcsetattr(fd, termios.TCSANOW, attrs)
     buffer = b""
+    call_end = b""
     while True:
         select.select([fd], [], [])
         try:
@@ -138,6 +156,10 @@ def serve(line, panel):
             if buffer[0] == DLE:
                 if len(buffer) < 12:
                     break
+                if buffer[1:4] != bytes([SOH, 0x01, 0xFE]):
+                    # a DLE that starts no frame: a report's length byte of 16
+                    buffer = buffer[1:]
+                    continue
                 length = (buffer[10] << 8) | buffer[11]
                 if len(buffer) < 14 + length:
                     break
@@ -145,9 +167,9 @@ def serve(line, panel):
                 code = (request[4] << 8) | request[5]
                 crc = (request[-2] << 8) | request[-1]
                 if request[1] != SOH or request[2] != 0x01 or request[3] != 0xFE or crc != crc16(request[:-2]):
-                    os.write(fd, frame(code, [NAK]))
+                    os.write(fd, frame(code, [NAK]) + call_end)
                 else:
-                    os.write(fd, panel.answer(code, request[12:-2]))
+                    os.write(fd, panel.answer(code, request[12:-2]) + call_end)
             elif buffer[:1] == b"+":
                 if len(buffer) < 3:
                     break
@@ -162,8 +184,11 @@ def serve(line, panel):
                 command, buffer = buffer.split(b"\r", 1)
                 command = command.strip().upper()
                 if command.startswith(b"ATD"):
+                    call_end = MODEM_END
                     os.write(fd, b"\r\nCONNECT 2400\r\n")
                 elif command.startswith(b"AT"):
+                    if command.startswith(b"ATH"):
+                        call_end = b""
                     os.write(fd, b"\r\nOK\r\n")
                 else:
                     os.write(fd, b"\r\nERROR\r\n")
@@ -179,8 +204,10 @@ def main():
     parser.add_argument("--version", default="0400", help="firmware version in the product ID answer")
     parser.add_argument("--secret", default="0000", help="secret code (digits)")
     parser.add_argument("--store", help="file that keeps what the panel holds between runs")
+    parser.add_argument("--conventional", action="store_true", help="a conventional panel: its sections start zero-filled")
     args = parser.parse_args()
-    serve(args.line, Panel(args.product, args.version, [int(c, 16) for c in args.secret], args.store))
+    sections = CONVENTIONAL_SECTIONS if args.conventional else ADDRESSABLE_SECTIONS
+    serve(args.line, Panel(args.product, args.version, [int(c, 16) for c in args.secret], args.store, sections))
 
 
 if __name__ == "__main__":

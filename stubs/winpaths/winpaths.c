@@ -11,7 +11,9 @@
 #include <dirent.h>
 #include <dlfcn.h>
 #include <errno.h>
+#include <fcntl.h>
 #include <limits.h>
+#include <stdarg.h>
 #include <stdlib.h>
 #include <string.h>
 #include <sys/stat.h>
@@ -55,6 +57,21 @@ int mkdir(const char *path, mode_t mode)
         *separator = '/';
     }
     return next(mapped, mode);
+}
+
+/* Mono maps a file's backslashes only after open fails and access then says that no such file
+ * exists; access reads them as separators here, so open does too. */
+int open(const char *path, int flags, ...)
+{
+    char mapped[PATH_MAX];
+    mode_t mode = 0;
+    va_list arguments;
+    NEXT(open);
+    va_start(arguments, flags);
+    if (flags & O_CREAT)
+        mode = va_arg(arguments, mode_t);
+    va_end(arguments);
+    return next(map(path, mapped), flags, mode);
 }
 
 int rmdir(const char *path)

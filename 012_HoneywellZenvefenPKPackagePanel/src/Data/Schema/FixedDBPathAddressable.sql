@@ -25,7 +25,7 @@ INSERT INTO PanelInfo VALUES (1, '9600'), (2, '9200'), (3, '9050');
 INSERT INTO PanelRevisionInfo VALUES (5, 1, '40', '636 Point Addressable', '9600'),
   (6, 2, '40', '198 Point Addressable', '9200'), (4, 3, '30', '50 Point Addressable', '9050');
 -- Device types (DeviceType 0 a detector, 1 a module; InputOrOutputType 0 an input, 1 an output), zone types,
--- event codes and faults of each revision.
+-- event codes (a Contact ID code is four digits, the first a padding 0) and faults of each revision.
 WITH v(code, d, t, io) AS (VALUES
   (0, 'Photo', 0, 0), (1, 'Ion', 0, 0), (2, 'Heat', 0, 0), (3, 'Beam', 0, 0), (16, 'Monitor', 1, 0),
   (17, 'Pull Station', 1, 0), (18, 'Waterflow', 1, 0), (32, 'Control', 1, 1), (33, 'Relay', 1, 1))
@@ -34,9 +34,12 @@ WITH v(code, d) AS (VALUES
   (0, 'Fire'), (1, 'Pull Station'), (2, 'Waterflow'), (10, 'Supervisory'))
 INSERT INTO ZoneTypesDescription SELECT PanelRevisionId, code, d FROM PanelRevisionInfo, v;
 WITH v(d, cid, sa, sr) AS (VALUES
-  ('Fire Alarm', '110', 'FA', 'FH'), ('Supervisory', '200', 'SS', 'SR'), ('Trouble', '300', 'FT', 'FJ'),
-  ('AC Loss', '301', 'AT', 'AR'), ('Low Battery', '302', 'YT', 'YR'))
+  ('Fire Alarm', '0110', 'FA', 'FH'), ('Supervisory', '0200', 'SS', 'SR'), ('Trouble', '0300', 'FT', 'FJ'),
+  ('AC Loss', '0301', 'AT', 'AR'), ('Low Battery', '0302', 'YT', 'YR'))
 INSERT INTO EventCodes SELECT PanelRevisionId, d, cid, sa, sr, '0', '0', '00', '00' FROM PanelRevisionInfo, v;
+-- The version 4.0 defaults (revisions 5 and 6) that the central station pages restore.
+CREATE TABLE v4Event AS SELECT PanelRevisionId, Description, Contact_Id_Format, SIA_ACTIVE, SIA_RESTORAL FROM EventCodes
+  WHERE PanelRevisionId IN (5, 6);
 WITH v(n, d) AS (VALUES
   (1, 'AC Loss'), (2, 'Low Battery'), (3, 'Ground Fault'), (4, 'Loop Fault'))
 INSERT INTO Faults SELECT PanelRevisionId, n, d FROM PanelRevisionInfo, v;
@@ -65,9 +68,9 @@ INSERT OR REPLACE INTO Messages VALUES (0, 'The configuration could not be loade
   (138, 'the central station account number'), (140, 'and the event codes are user editable.'),
   (141, 'For the 198 point panel these values must meet the limits stated in the help file;'),
   (142, 'for the 636 point panel no limits apply.'), (143, 'Press F1 for help.'),
-  (177, 'Lite Connect settings of the panel.'), (178, 'No uploaded data exists for this customer.'),
+  (177, 'Select an item of the tree to see and edit its settings.'), (178, 'No uploaded data exists for this customer.'),
   (185, 'Select the test start time.'), (187, 'Simulation of the panel''s configuration.'),
-  (188, 'Troubleshooting data of the panel.'), (189, 'Upload data from the panel to view it here.');
+  (188, 'Graphical simulation of the panel''s configuration.'), (189, 'The devices enabled in the configuration, to check before a download.');
 
 -- The features of each revision, by category (the 9050 has two NACs): Value lists text:value;... (the
 -- first is the default; a single value is a free entry).
@@ -151,6 +154,22 @@ INSERT INTO N VALUES ('CentralStation', 'Central station Backup reporting'),
   ('Lite Connect', 'HubModeCentralStation1AccountNumber'),
   ('Lite Connect', 'HubModeCentralStation2AccountNumber'), ('Lite Connect', 'HubModeAddressEnable');
 INSERT INTO FeatureCategory (FeatureCategoryName) SELECT c FROM N GROUP BY c ORDER BY MIN(rowid);
+-- What an annunciator shows, as frmANNRelay codes it: io 1 the ANN-I/O points, io 0 the ANN-LED ones; v4 0 the
+-- 50 point panel (revision 4), v4 1 the version 4.0 codes of revisions 5 and 6.
+CREATE TEMP TABLE A (v4 INTEGER, io INTEGER, code INTEGER, d TEXT);
+INSERT INTO A VALUES (0, 1, 0, 'Zone 0-19'), (0, 1, 1, 'Point 1-30'), (0, 1, 2, 'Point 31-50'),
+  (0, 0, 0, 'Zone 0-9 ATS'), (0, 0, 1, 'Zone 10-19 ATS'), (0, 0, 2, 'Point 1-10 ATS'), (0, 0, 3, 'Point 11-20 ATS'),
+  (0, 0, 4, 'Point 21-30 ATS'), (0, 0, 5, 'Point 31-40 ATS'), (0, 0, 6, 'Point 41-50 ATS'), (0, 0, 7, 'Zone 0-19 In Alarm'),
+  (0, 0, 8, 'Point 1-30 In Alarm'), (0, 0, 9, 'Point 31-50 In Alarm'), (1, 1, 0, 'V4 Zone 0-29'), (1, 1, 1, 'V4 Zone 30-69'),
+  (1, 1, 2, 'V4 Zone 70-99'), (1, 0, 74, 'V4 Zone 1-29'), (1, 0, 75, 'V4 Zone 30-59'), (1, 0, 76, 'V4 Zone 60-89'),
+  (1, 0, 77, 'V4 Zone 90-99');
+WITH RECURSIVE n(i) AS (SELECT 0 UNION ALL SELECT i + 1 FROM n WHERE i < 15),
+  s(s, k, kind) AS (VALUES (1, 0, 'Detector'), (1, 1, 'Module'), (2, 0, 'Detector'), (2, 1, 'Module'))
+INSERT INTO A SELECT 1, 0, i, 'ATS Zone ' || (i * 10) || '-' || (i * 10 + 9) FROM n WHERE i < 10
+  UNION ALL SELECT 1, 0, 10 + (s - 1) * 32 + k * 16 + i, 'ATS Point/' || kind || ' L' || s || ' Point ' || (i * 10 + 1) || '-' || MIN(i * 10 + 10, 159) FROM n, s
+  UNION ALL SELECT 1, 0, 78 + (s - 1) * 12 + k * 6 + i, 'V4 Point/' || kind || ' L' || s || ' Point ' || (i * 30 + 1) || '-' || MIN(i * 30 + 30, 159) FROM n, s WHERE i < 6
+  UNION ALL SELECT 1, 1, 3 + (s - 1) * 10 + k * 5 + i, 'V4 Point ' || MAX(i * 40 - 9, 1) || '-' || MIN(i * 40 + 30, 159) || ' SLC' || s || ' ' || kind FROM n, s WHERE i < 5;
+CREATE TEMP TABLE B AS SELECT * FROM A ORDER BY v4, io, code;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureName, Value)
   SELECT PanelRevisionId, FeatureCategoryId, n, CASE
     WHEN n = 'Adjectives' THEN 'North;South;East;West;Upper;Lower;Front;Rear;Main;Second'
@@ -158,8 +177,14 @@ INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureName, Value)
     WHEN n = 'ZoneTypeDescription' THEN 'Fire:8;Pull Station:1;Waterflow:2;Waterflow NS:3;Combo:4;Supervisory:10;AR Supervisory:11;Tamper:9;Process Mon:15;Medical Alert:12;Hazard Alert:13;Tornado Alert:14'
     WHEN n = 'communication format' THEN 'ADEMCO CONTACT ID:14;SIA DCS 20:1;SIA DCS 8:0'
     WHEN n = 'Test start time' THEN '0000'
+    WHEN n LIKE '% Ann Address' THEN 'None:0;Ann-80:1;Ann-I/O:2;Ann-S/PG:3;Ann-LED:4;Ann-Relay:5;'
+      || CASE PanelId WHEN 3 THEN 'Ann-Audio:6' ELSE 'Ann-ACC:7;Ann-ECC:8' END
+    WHEN n LIKE 'Phone Line %' THEN 'Touch Tone:0;Rotary 67/33:1;Rotary 60/40:2'
+    WHEN n LIKE '% Ann Relay %' OR n LIKE 'Relay % Type' THEN 'Alarm:0;Trouble:1;Supervisory:2'
+    WHEN n LIKE '% Ann IO Options' OR n LIKE '% Ann LED' THEN (SELECT group_concat(d || ':' || code, ';') FROM B
+      WHERE v4 = (PanelRevisionId <> 4) AND io = (n LIKE '% Ann IO Options'))
     WHEN n LIKE '%Phone number%' OR n LIKE '%Beeper%' OR n LIKE '%Account%' OR n LIKE '%Password%'
-      OR n LIKE 'Banner Text%' OR n LIKE 'Service Terminal%' OR n LIKE '%Identification%' THEN ''
+      OR n LIKE 'Banner Text%' OR n LIKE 'Service Terminal%' OR n LIKE '%Identification%' OR n = 'ZoneMessage' THEN ''
     WHEN n LIKE '%Enable%' OR n LIKE '%Installed%' OR n LIKE '%Silence%' OR n LIKE '%Inhibit%'
       OR n LIKE '%Option' OR n LIKE '%Reminder%' OR n LIKE '%Shared%' OR n LIKE '%Display%' OR n LIKE '%reporting%'
       OR n LIKE '%Supervision%' OR n LIKE '%MNS%' OR n LIKE '%Mode' OR n = 'ZoneStatus' OR n LIKE '%Zone 9%'
@@ -168,3 +193,5 @@ INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureName, Value)
   FROM PanelRevisionInfo, N JOIN FeatureCategory ON FeatureCategoryName = c
   WHERE NOT (PanelId = 3 AND c IN ('NAC3', 'NAC4')) ORDER BY PanelRevisionId, N.rowid;
 DROP TABLE N;
+DROP TABLE A;
+DROP TABLE B;

@@ -60,7 +60,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             this.tbxSearchOnCustomer = new System.Windows.Forms.TextBox();
             this.btnSearch = new System.Windows.Forms.Button();
             this.btnShowAll = new System.Windows.Forms.Button();
-            this.gridCustomer = new System.Windows.Forms.DataGridView();
+            this.gridCustomer = new CustomerGrid();
             this.btnNewCustomer = new System.Windows.Forms.Button();
             this.btnDuplicate = new System.Windows.Forms.Button();
             this.btnDelete = new System.Windows.Forms.Button();
@@ -577,5 +577,27 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
         private System.Windows.Forms.DataGridViewTextBoxColumn ColPhoneNumberGridCustomer;
         private System.Windows.Forms.DataGridViewTextBoxColumn ColCustomerId;
         private System.Windows.Forms.DataGridViewTextBoxColumn ColPanelTypes;
+
+        /// <summary>
+        /// The customer grid, selecting as the code expects where Mono's grid does not: Mono keeps the rows
+        /// selected before when the code selects a row, MultiSelect off or not, and raises CellClick on the
+        /// mouse press, before it selects the row clicked.
+        /// </summary>
+        private class CustomerGrid : System.Windows.Forms.DataGridView
+        {
+            protected override void OnCellClick(System.Windows.Forms.DataGridViewCellEventArgs e)
+            {
+                if (e.RowIndex >= 0)
+                    SetSelectedRowCore(e.RowIndex, true);
+                base.OnCellClick(e);
+            }
+
+            protected override void SetSelectedRowCore(int rowIndex, bool selected)
+            {
+                if (selected && !MultiSelect)
+                    ClearSelection();
+                base.SetSelectedRowCore(rowIndex, selected);
+            }
+        }
     }
 }

@@ -369,7 +369,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                 {
                     udtFACPForReportsAddr.strCustomerName = udtCustomerAddr.FirstName;
                 }
-                if (udtCustomer.PhoneNumber != null)
+                if (udtCustomerAddr.PhoneNumber != null)
                 {
                     udtFACPForReportsAddr.strCustomerPhoneNumber = udtCustomerAddr.PhoneNumber;
                 }
@@ -521,7 +521,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                 {
                     udtFACPForReportsAddr.strCustomerName = udtCustomerAddr.FirstName;
                 }
-                if (udtCustomer.PhoneNumber != null)
+                if (udtCustomerAddr.PhoneNumber != null)
                 {
                     udtFACPForReportsAddr.strCustomerPhoneNumber = udtCustomerAddr.PhoneNumber;
                 }
@@ -637,7 +637,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                 {
                     udtFACPForReportsAddr.strCustomerName = udtCustomerAddr.FirstName;
                 }
-                if (udtCustomer.PhoneNumber != null)
+                if (udtCustomerAddr.PhoneNumber != null)
                 {
                     udtFACPForReportsAddr.strCustomerPhoneNumber = udtCustomerAddr.PhoneNumber;
                 }
@@ -1235,7 +1235,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                 {
                     udtFACPForReportsAddr.strCustomerName = udtCustomerAddr.FirstName;
                 }
-                if (udtCustomer.PhoneNumber != null)
+                if (udtCustomerAddr.PhoneNumber != null)
                 {
                     udtFACPForReportsAddr.strCustomerPhoneNumber = udtCustomerAddr.PhoneNumber;
                 }

@@ -274,7 +274,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                                     if ((intCommModeFlag == 1))
                                     {
                                         intTarget = 0;
-                                        for (intSource = 13; intSource < 17; intSource++)
+                                        for (intSource = 12; intSource < 16; intSource++)
                                         {
                                             ByteTemp[intTarget++] = ResponseByte[intSource];
                                         }

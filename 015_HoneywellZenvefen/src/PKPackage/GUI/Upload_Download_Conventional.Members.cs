@@ -86,27 +86,67 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
         }
 
         /// <summary>
+        /// Cuts a command, ended by 0x0D, into the frames byteForSerialWrite to byteForSerialWrite5
+        /// that the write methods send, as the test client cuts them: the first frame 0, 0 and the
+        /// length, or 0, 1, 18 when more frames follow, then the command; each further frame a 0
+        /// and the next 64 bytes. Over the modem each frame goes without its first 0.
+        /// </summary>
+        private void setFramesForWrite(byte[] byteCommandEnd)
+        {
+            byte[][] byteFrames = new byte[6][];
+            bool blnMore = byteCommandEnd.Length > 62;
+            for (int i = 0, intOffset = 0; i < byteFrames.Length; i++)
+            {
+                byte[] byteFrame = new byte[65];
+                int intHeader = i == 0 ? 3 : 1;
+                byteFrame[1] = Convert.ToByte(i == 0 && blnMore ? 1 : 0);
+                byteFrame[2] = Convert.ToByte(i > 0 ? 0 : blnMore ? 18 : byteCommandEnd.Length - 1);
+                int intCount = Math.Max(0, Math.Min(65 - intHeader, byteCommandEnd.Length - intOffset));
+                Array.Copy(byteCommandEnd, intOffset, byteFrame, intHeader, intCount);
+                intOffset += intCount;
+                if (intCount > 0)
+                    intTestPacketForCustomData = i + 1;
+                byteFrames[i] = new byte[intCommModeFlag == 1 ? 65 : 64];
+                Array.Copy(byteFrame, 65 - byteFrames[i].Length, byteFrames[i], 0, byteFrames[i].Length);
+            }
+            byteForSerialWrite = byteFrames[0];
+            byteForSerialWrite1 = byteFrames[1];
+            byteForSerialWrite2 = byteFrames[2];
+            byteForSerialWrite3 = byteFrames[3];
+            byteForSerialWrite4 = byteFrames[4];
+            byteForSerialWrite5 = byteFrames[5];
+        }
+
+        /// <summary>
         /// Sends one command, ended by 0x0D, and returns the panel's reply; null when it could
-        /// not be sent or nothing came back.
+        /// not be sent or nothing came back. Over USB a reply longer than one report goes on in
+        /// the next reports, each after its report id.
         /// </summary>
         private byte[] exchangeCommand(byte[] byteCommand, int intReplyLength)
         {
             byte[] byteCommandEnd = new byte[byteCommand.Length + 1];
             byteCommand.CopyTo(byteCommandEnd, 0);
             byteCommandEnd[byteCommand.Length] = 0x0D;
+            setFramesForWrite(byteCommandEnd);
             if (intCommModeFlag == 1)
             {
-                byte[] byteReport = new byte[65];
-                byteReport[2] = Convert.ToByte(byteCommand.Length);
-                byteCommandEnd.CopyTo(byteReport, 3);
                 int intReadHandle = usbManager.Custom_CreateFileReadOverLapped(USBAccess.devicepathName);
                 int intWriteHandle = usbManager.Custom_CreateFile(USBAccess.devicepathName);
                 try
                 {
-                    if (intReadHandle == 0 || intWriteHandle == 0 || usbWriteForSinglePacket(intWriteHandle, byteReport) != 0)
+                    if (intReadHandle == 0 || intWriteHandle == 0 || usbWriteForSinglePacket(intWriteHandle) != 0)
                         return null;
                     System.Threading.Thread.Sleep(100);
                     byte[] byteReply = usbManager.Custom_ReadFile(65, intReadHandle, USBAccess.devicepathName);
+                    while (byteReply != null && byteReply.Length > 12 && byteReply.Length < 15 + (byteReply[11] << 8 | byteReply[12]))
+                    {
+                        byte[] byteNext = usbManager.Custom_ReadFile(65, intReadHandle, USBAccess.devicepathName);
+                        if (byteNext == null || byteNext.Length == 0)
+                            return null;
+                        int intRead = byteReply.Length;
+                        Array.Resize(ref byteReply, intRead + byteNext.Length - 1);
+                        Array.Copy(byteNext, 1, byteReply, intRead, byteNext.Length - 1);
+                    }
                     return byteReply == null || byteReply.Length == 0 ? null : byteReply;
                 }
                 finally
@@ -115,17 +155,12 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                     usbManager.Custom_CloseHandle(intReadHandle);
                 }
             }
-            byte[] bytePacket = new byte[64];
-            bytePacket[1] = Convert.ToByte(byteCommand.Length);
-            byteCommandEnd.CopyTo(bytePacket, 2);
             setModemFlags();
-            if (udtModemManager.Write(bytePacket) == -10)
-            {
-                forNoCarrierCondition();
+            intDownLoadCodeForRetries = ComMGR.intDownloadConfigDataFlag;
+            if (modemWriteForSingleMessage(byteForSerialWrite, intDownLoadCodeForRetries) != 0)
                 return null;
-            }
             ModemManager.intPacketLength = intReplyLength;
-            readResponseFromModem(bytePacket);
+            readResponseFromModem(byteForSerialWrite);
             if (udtModemManager.checkForNoCarrier(ModemManager.udtArrayResponse) == 0)
             {
                 forNoCarrierCondition();
@@ -133,7 +168,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             }
             byte[] byteResponse = new byte[ModemManager.udtArrayResponse.Count];
             ModemManager.udtArrayResponse.CopyTo(byteResponse, 0);
-            if (byteResponse.Length == 0)
+            if (byteResponse.Length == 0 && !boolBufferFlushFlag)
                 noLineResponse = true;
             return byteResponse.Length == 0 || udtModemManager.decodeLineResponse(byteResponse) == -1 ? null : byteResponse;
         }
@@ -261,7 +296,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                     if (retVal && blnHistory)
                         mgr.AddHistoryDataToDB(CustomerDetail.intCustId, intGroup - 1, intGroup, strNow, strNow, ref facpUploaded);
                     else if (retVal)
-                        mgr.AddWalktestDataToDBForImport(CustomerDetail.intCustId, intGroup - 1, intGroup + 4, strNow, strNow, ref facpUploaded);
+                        mgr.AddWalktestDataToDB(CustomerDetail.intCustId, intGroup - 1, intGroup + 4, strNow, strNow, ref facpUploaded);
                 }
                 if (retVal) setListBoxMessage(blnHistory ? strHistoryDataSaves : strWalttestSaved);
             }

@@ -59,8 +59,9 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
         private void ChangeSecretCode_Load(object sender, EventArgs e)
         {
             // The old-code box is read-only, so the value read here is exactly what the panel path
-            // sends as the old code.
-            string strSecretCode = Panel.Security.getSecreteCode(PKPackage.GUI.CustomerDetail.intCustId);
+            // sends as the old code; a conventional customer's code is kept in the conventional store.
+            string strSecretCode = Panel.Security.getSecreteCode(PKPackage.GUI.CustomerDetail.intCustId)
+                ?? PKPackage.Panel.Security.GetSecreteCode(PKPackage.GUI.CustomerDetail.intCustId);
             tbxOldSecretCode.Text = strSecretCode;
             tbxNewSecretCode.Text = "";
             tbxNewSecretCode.Focus();
@@ -106,7 +107,9 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 {
                     // Zero means the new code was saved, and any other value leaves the record
                     // unchanged; the form closes in both cases.
-                    int resultant = Panel.Security.updateSecreteCode(PKPackage.GUI.CustomerDetail.intCustId, tbxNewSecretCode.Text);
+                    int resultant = Panel.Security.getSecreteCode(PKPackage.GUI.CustomerDetail.intCustId) != null
+                        ? Panel.Security.updateSecreteCode(PKPackage.GUI.CustomerDetail.intCustId, tbxNewSecretCode.Text)
+                        : new PKPackage.Panel.Manager().updateSecretCode(tbxNewSecretCode.Text, PKPackage.GUI.CustomerDetail.intCustId);
                     if (resultant == 0)
                     {
                         MessageBox.Show("Secret Code changed at PC.","Change Secret Code",MessageBoxButtons.OK,MessageBoxIcon.Asterisk);

@@ -793,6 +793,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 chkEnableDowPassword.Checked = false;
             }
             boolFirstTimeLoading = true;//from here preloading of connectionsettings included
+            boolFlagForCheckConfig = udtManager.configFilesExists(CustomerDetail.intCustId, "Saved");
             int uploadFiles = udtManager.setUploadFileFlags(ref SystemInformation.objUploadDataEnable, CustomerDetail.intCustId);
 
             if (uploadFiles == 1)

@@ -357,8 +357,8 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                             + arlTimeDateData[0].ToString()
                             + "/"
                             + arlTimeDateData[1].ToString()
-                            + "/200"
-                            + arlTimeDateData[2].ToString()
+                            + "/20"
+                            + arlTimeDateData[2].ToString().PadLeft(2, '0')
                             + " " +
                             arlTimeDateData[3].ToString()
                             + ":"
