@@ -19,7 +19,7 @@ namespace Zenvefen.Tests
         [Fact]
         public void Missing_databases_are_created_with_their_reference_rows()
         {
-            Assert.Equal(@"Data Source=Data\ConventionalDownload.mdb;", ConfigurationManager.AppSettings["DownloadDBPathConventional"]);
+            Assert.Equal(@"Data Source=Data\PSTools-Database\ConfigureDB_Conventional.mdb;", ConfigurationManager.AppSettings["DownloadDBPathConventional"]);
             string fixedPath = OleDbConnection.DataSourcePath(ConnectionString("FixedDBPathConventional"));
             if (Directory.Exists(Path.GetDirectoryName(fixedPath)))
                 Directory.Delete(Path.GetDirectoryName(fixedPath), true);

@@ -1,7 +1,7 @@
 /*
  * Edits the alarm-initiating devices part of a conventional panel's inspection-and-testing record:
- * one grid row a zone of PanelConfigutaion.udtFACPForDataPopulation.inspectionTesting.lstZoneInfn,
- * with its description, its zone type and the quantity of devices. fillControlsConv copies the
+ * one grid row a zone of the panel from PanelConfigutaion.udtFACPForDataPopulation.inspectionTesting.lstZoneInfn,
+ * with its number, its zone type and the quantity of devices. fillControlsConv copies the
  * stored strings into the grid. The quantity editor lets only digits through; a quantity over the
  * per-zone limit is cleared, the value is written into the zone and
  * PanelConfigutaion.boolValueUpdated is raised unless the screen is still loading.
@@ -124,9 +124,11 @@ namespace ApplicationNFPA
             {
                 bFilling = true;
                 gridZoneInfn.Rows.Clear();
-                foreach (Honeywell.Zenvefen.NFPA.ZoneInformation zone in objFacp.inspectionTesting.lstZoneInfn)
+                // One row a zone of the panel, named by its number as the record-of-completion page does.
+                for (int i = 0; i < objFacp.ConfigData.inputOutput.zone.Length && i < objFacp.inspectionTesting.lstZoneInfn.Count; i++)
                 {
-                    gridZoneInfn.Rows.Add(zone.zoneDescription.strFeatureValue, zone.zoneType.strFeatureValue, zone.quantity.strFeatureValue);
+                    Honeywell.Zenvefen.NFPA.ZoneInformation zone = objFacp.inspectionTesting.lstZoneInfn[i];
+                    gridZoneInfn.Rows.Add("Zone " + (i + 1), zone.zoneType.strFeatureValue, zone.quantity.strFeatureValue);
                 }
             }
             catch (Exception)

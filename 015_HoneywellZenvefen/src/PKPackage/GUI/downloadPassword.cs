@@ -1,11 +1,10 @@
 /*
  * Asks for the download password before a download or a panel command, when the password is
- * enabled. boolPasswordcheck tells the caller whether the password typed matches the one stored
- * in the AppSettings table of the conventional download database.
+ * enabled. boolPasswordcheck tells the caller whether the password typed matches the DownloadPassword
+ * setting, which ChangePassword writes.
  */
 using System;
 using System.Configuration;
-using System.Data.OleDb;
 using System.Windows.Forms;
 
 namespace Honeywell.Zenvefen.PKPackage.GUI
@@ -38,14 +37,8 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
 
         private void btnOk_Click(object sender, EventArgs e)
         {
-            string strConnectPath = ConfigurationManager.AppSettings["ConnectionString"] + ConfigurationManager.AppSettings["DownloadDBPathConventional"] + ConfigurationManager.AppSettings["Credentials"];
-            using (OleDbConnection connection = new OleDbConnection(strConnectPath))
-            {
-                connection.Open();
-                OleDbCommand command = new OleDbCommand("SELECT COUNT(*) FROM AppSettings WHERE strUserPassword = ?", connection);
-                command.Parameters.Add(new OleDbParameter("@strUserPassword", OleDbType.VarWChar) { Value = tbxPassword.Text.Trim() });
-                boolPasswordcheck = Convert.ToInt32(command.ExecuteScalar()) > 0;
-            }
+            ConfigurationManager.RefreshSection("appSettings");
+            boolPasswordcheck = tbxPassword.Text.Trim() == ConfigurationManager.AppSettings["DownloadPassword"];
             if (!boolPasswordcheck)
             {
                 MessageBox.Show("Invalid download password.", Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
