@@ -133,10 +133,10 @@ namespace Zenvefen.Tests
         public void The_conventional_alarm_initiating_test_page_shows_the_zones_and_stores_quantities()
         {
             Conventional.FACP facp = OpenConventional();
-            for (int i = 0; i < 3; i++)
+            // As the manager leaves the list on loading: more entries than the panel's ten zones, no descriptions.
+            for (int i = 0; i < 12; i++)
             {
                 ZoneInformation zone = new ZoneInformation();
-                zone.zoneDescription.strFeatureValue = "Zone " + (i + 1);
                 zone.zoneType.strFeatureValue = "Fire";
                 facp.inspectionTesting.lstZoneInfn.Add(zone);
             }
@@ -144,7 +144,7 @@ namespace Zenvefen.Tests
             uctrlNFPAITAlarmInitiatingDeviceCircuitInfnConvn page = new uctrlNFPAITAlarmInitiatingDeviceCircuitInfnConvn();
 
             page.fillControlsConv(ref facp);
-            Assert.Equal(3, page.gridZoneInfn.Rows.Count);
+            Assert.Equal(10, page.gridZoneInfn.Rows.Count);
             Assert.Equal("Zone 2", page.gridZoneInfn[0, 1].Value);
             Assert.Equal("4", page.gridZoneInfn[2, 1].Value);
 

@@ -95,6 +95,10 @@ namespace Zenvefen.Tests
             int id = NewCustomer("Zone");
             PanelConfigutaion form = Open(id, "Factory Default");
             DataGridView gridZones = Control<DataGridView>(form, "gridZoneFirstFive");
+            // The factory default's reference rows carry the texts the screen's rules compare with.
+            Assert.Equal("Enable", Control<ComboBox>(form, "cbxDACTEnable").Text);
+            Assert.True(Control<Button>(form, "btnCentralStation").Enabled);
+            Assert.Equal("Enable", gridZones["ColumnEnable", 0].Value);
 
             gridZones["ColumnType", 0].Value = "Waterflow";
 
