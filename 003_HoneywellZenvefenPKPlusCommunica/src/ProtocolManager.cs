@@ -2558,7 +2558,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
             }
             catch (System.Exception ex)
             {
-                int iTemp = intPointer; Console.Error.WriteLine("DEBUGH7 " + ex);
+                int iTemp = intPointer;
                 return -1;
             }
         }

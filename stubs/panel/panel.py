@@ -41,10 +41,10 @@ HISTORY, WALKTEST = (0x2080, 0x2081, 0x2082, 0x2083, 0x2084), (0x2090, 0x2091, 0
 # A conventional panel's sections (by upload code) and their data lengths, as the program's download forms make them.
 CONVENTIONAL_SECTIONS = {0x2010: 81, 0x2030: 111, 0x2040: 59, 0x2050: 10, 0x2060: 306, 0x20B0: 280, 0x20C0: 2}
 # An addressable panel's sections (by upload code) and their data lengths, as the program's uploads read them.
-ADDRESSABLE_SECTIONS = {0x2010: 171, 0x2030: 169, 0x2040: 150, 0x2060: 602, 0x20B0: 200, 0x20E0: 1272, 0x20F0: 398}
+ADDRESSABLE_SECTIONS = {0x2010: 171, 0x2030: 169, 0x2040: 150, 0x2060: 602, 0x20B0: 200, 0x20C0: 5, 0x20E0: 1272, 0x20F0: 398}
 # An addressable point upload asks for a loop's detectors (first data byte 1 or 3) or modules (2 or 4)
 # first to last, each point's record this long, or, with a first data byte of 9, for the custom texts.
-POINT_UPLOAD, DETECTOR_RECORD, MODULE_RECORD, CUSTOM_DATA = 0x2020, 37, 35, 373
+POINT_UPLOAD, DETECTOR_RECORD, MODULE_RECORD, CUSTOM_DATA = 0x2020, 37, 35, 387
 
 
 def crc16(data):
@@ -115,7 +115,9 @@ class Panel:
             self.save()
             return frame(code, [ACK])
         if code in HISTORY or code in WALKTEST:
-            return frame(code, held["history" if code in HISTORY else "walktest"])
+            # data: the packet asked for, the packets there are, the records in this one, then the records
+            records = held["history" if code in HISTORY else "walktest"]
+            return frame(code, records or bytes(data[:1]) + bytes(2))
         if code in (PANEL_STATUS, ZONE_STATUS):
             # nothing in alarm or trouble: as many clear status bytes as the zones held
             zones = held["data"].get(str(0x20B0), [])
