@@ -117,7 +117,8 @@ class Panel:
         if code in HISTORY or code in WALKTEST:
             # data: the packet asked for, the packets there are, the records in this one, then the records
             records = held["history" if code in HISTORY else "walktest"]
-            return frame(code, records or bytes(data[:1]) + bytes(2))
+            # all records in packet 1; the packet after the last one holds none
+            return frame(code, records if records and data[:1] == b"\x01" else bytes(data[:1]) + bytes(2))
         if code in (PANEL_STATUS, ZONE_STATUS):
             # nothing in alarm or trouble: as many clear status bytes as the zones held
             zones = held["data"].get(str(0x20B0), [])

@@ -37,6 +37,10 @@ WITH v(d, cid, sa, sr) AS (VALUES
   ('Fire Alarm', '0110', 'FA', 'FH'), ('Supervisory', '0200', 'SS', 'SR'), ('Trouble', '0300', 'FT', 'FJ'),
   ('AC Loss', '0301', 'AT', 'AR'), ('Low Battery', '0302', 'YT', 'YR'))
 INSERT INTO EventCodes SELECT PanelRevisionId, d, cid, sa, sr, '0', '0', '00', '00' FROM PanelRevisionInfo, v;
+-- Each revision holds as many event codes as its protocol file's NoOfEventCodes; the others report nothing.
+WITH RECURSIVE n(i) AS (SELECT 6 UNION ALL SELECT i + 1 FROM n WHERE i < 113)
+INSERT INTO EventCodes SELECT PanelRevisionId, 'Event code ' || i, '0000', '00', '00', '0', '0', '00', '00'
+  FROM PanelRevisionInfo JOIN PanelInfo USING (PanelId), n WHERE i <= CASE PanelType WHEN '9600' THEN 111 WHEN '9200' THEN 113 ELSE 101 END;
 -- The version 4.0 defaults (revisions 5 and 6) that the central station pages restore.
 CREATE TABLE v4Event AS SELECT PanelRevisionId, Description, Contact_Id_Format, SIA_ACTIVE, SIA_RESTORAL FROM EventCodes
   WHERE PanelRevisionId IN (5, 6);
@@ -177,6 +181,7 @@ INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureName, Value)
     WHEN n = 'ZoneTypeDescription' THEN 'Fire:8;Pull Station:1;Waterflow:2;Waterflow NS:3;Combo:4;Supervisory:10;AR Supervisory:11;Tamper:9;Process Mon:15;Medical Alert:12;Hazard Alert:13;Tornado Alert:14'
     WHEN n = 'communication format' THEN 'ADEMCO CONTACT ID:14;SIA DCS 20:1;SIA DCS 8:0'
     WHEN n = 'Test start time' THEN '0000'
+    WHEN n = 'ZoneMessage' THEN ':0'
     WHEN n LIKE '% Ann Address' THEN 'None:0;Ann-80:1;Ann-I/O:2;Ann-S/PG:3;Ann-LED:4;Ann-Relay:5;'
       || CASE PanelId WHEN 3 THEN 'Ann-Audio:6' ELSE 'Ann-ACC:7;Ann-ECC:8' END
     WHEN n LIKE 'Phone Line %' THEN 'Touch Tone:0;Rotary 67/33:1;Rotary 60/40:2'
@@ -184,7 +189,7 @@ INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureName, Value)
     WHEN n LIKE '% Ann IO Options' OR n LIKE '% Ann LED' THEN (SELECT group_concat(d || ':' || code, ';') FROM B
       WHERE v4 = (PanelRevisionId <> 4) AND io = (n LIKE '% Ann IO Options'))
     WHEN n LIKE '%Phone number%' OR n LIKE '%Beeper%' OR n LIKE '%Account%' OR n LIKE '%Password%'
-      OR n LIKE 'Banner Text%' OR n LIKE 'Service Terminal%' OR n LIKE '%Identification%' OR n = 'ZoneMessage' THEN ''
+      OR n LIKE 'Banner Text%' OR n LIKE 'Service Terminal%' OR n LIKE '%Identification%' THEN ''
     WHEN n LIKE '%Enable%' OR n LIKE '%Installed%' OR n LIKE '%Silence%' OR n LIKE '%Inhibit%'
       OR n LIKE '%Option' OR n LIKE '%Reminder%' OR n LIKE '%Shared%' OR n LIKE '%Display%' OR n LIKE '%reporting%'
       OR n LIKE '%Supervision%' OR n LIKE '%MNS%' OR n LIKE '%Mode' OR n = 'ZoneStatus' OR n LIKE '%Zone 9%'
