@@ -106,6 +106,38 @@ namespace Zenvefen.Tests
         }
 
         [Fact]
+        public void Points_downloaded_to_the_panel_upload_back_the_same()
+        {
+            using (UploadDownload screen = Screen("1234"))
+            {
+                Click(screen, "btnConnectOnUpDown_Click");
+                var pack = (Honeywell.Zenvefen.PKPlus.Communication.ProtocolManager)Private(screen, "pack");
+                // a detector on each loop and a module, each with its own label and zone
+                Device[] points = { pack.udtFACP.deviceConfigData.detector[4], pack.udtFACP.deviceConfigData.detector[200], pack.udtFACP.deviceConfigData.module[150] };
+                for (int i = 0; i < points.Length; i++)
+                {
+                    points[i].DeviceAddress.strFeatureValue = points[i].Status.strFeatureValue = "1";
+                    points[i].DeviceTypeDescription.strFeatureValue = (3 + i).ToString();
+                    points[i].AlarmVerificationEnabled.strFeatureValue = points[i].PreSignalEnabled.strFeatureValue = points[i].PASEnabled.strFeatureValue = "0";
+                    points[i].DeviceWalktestable.strFeatureValue = points[i].DeviceSilenceable.strFeatureValue = "1";
+                    points[i].CustomLabel.strFeatureValue = "Point " + i;
+                    points[i].Zone1.strFeatureValue = (10 + i).ToString();
+                }
+                Assert.Equal(0, Call(screen, "downloadPointData"));
+
+                Assert.Equal(0, Call(screen, "uploadPointData"));
+                points = new[] { pack.udtFACP.deviceConfigData.detector[4], pack.udtFACP.deviceConfigData.detector[200], pack.udtFACP.deviceConfigData.module[150] };
+                for (int i = 0; i < points.Length; i++)
+                {
+                    Assert.Equal("Point " + i, points[i].CustomLabel.strFeatureValue.TrimEnd());
+                    Assert.Equal((3 + i).ToString(), points[i].DeviceTypeDescription.strFeatureValue);
+                    Assert.Equal((10 + i).ToString(), points[i].Zone1.strFeatureValue);
+                }
+                Assert.Null(pack.udtFACP.deviceConfigData.detector[5].DeviceAddress.strFeatureValue);
+            }
+        }
+
+        [Fact]
         public void The_panel_time_uploads_and_shows_its_whole_year()
         {
             using (UploadDownload screen = Screen("1234"))
@@ -113,6 +145,20 @@ namespace Zenvefen.Tests
                 Click(screen, "btnConnectOnUpDown_Click");
                 Click(screen, "btnEnableDisable_Click");
                 Assert.Contains(Shown(screen), s => s.StartsWith("Time date data uploaded.") && s.Contains("/" + DateTime.Now.Year + " "));
+            }
+        }
+
+        [Fact]
+        public void The_system_status_upload_reads_the_panels_voltages_and_the_status_of_every_point()
+        {
+            using (UploadDownload screen = Screen("1234"))
+            {
+                Click(screen, "btnConnectOnUpDown_Click");
+                var pack = (Honeywell.Zenvefen.PKPlus.Communication.ProtocolManager)Private(screen, "pack");
+                Assert.Equal(0, Call(screen, "uploadTroubleshootData"));
+                Assert.Equal("24", pack.udtFACP.systemStatusData.voltageData.NAC4.strFeatureValue);
+                Assert.Equal(0, Call(screen, "uploadPointStatus"));
+                Assert.All(pack.udtFACP.deviceStatus.udtDeviceStatus, point => Assert.Equal("0", point.strStatus4));
             }
         }
 

@@ -44,11 +44,12 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
         Security = SECURITY_UPLOAD, SecurityData = SECURITY_UPLOAD,
         EventCode = EVENT_CODE_UPLOAD, uploadEventCode = EVENT_CODE_UPLOAD,
         Time = TIME_DATE_UPLOAD, timeDate = TIME_DATE_UPLOAD,
-        History = HISTORY_UPLOAD, uploadHistory = HISTORY_UPLOAD, eUploadHistory = HISTORY_UPLOAD,
+        History = HISTORY_UPLOAD, eUploadHistory = HISTORY_UPLOAD,
         WalkTest = WALKTEST_UPLOAD, eUploadWalktest = WALKTEST_UPLOAD,
         SecretCode = PASSWORD_UPLOAD, secretCode = PASSWORD_UPLOAD,
         Zone = ZONE_UPLOAD, ZoneData = ZONE_UPLOAD,
-        Troubleshoot = TROUBLE_SHOOT_UPLOAD, PanelStatus = PANEL_STATUS_UPLOAD, uploadSystemStatus = PANEL_STATUS_UPLOAD,
+        // the upload screen's troubleshoot request asks under the name uploadHistory
+        Troubleshoot = TROUBLE_SHOOT_UPLOAD, uploadHistory = TROUBLE_SHOOT_UPLOAD, PanelStatus = PANEL_STATUS_UPLOAD, uploadSystemStatus = PANEL_STATUS_UPLOAD,
         PointStatus = POINT_STATUS_UPLOAD,
         DetectorSensitivity = DETECTOR_SENSITIVITY, uploadDetectorSensitivity = DETECTOR_SENSITIVITY
 

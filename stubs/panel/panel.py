@@ -11,12 +11,13 @@ Each request is a frame of the panel protocol: DLE SOH 01 FE, a two-byte program
 reserved bytes, a two-byte data length (high byte first), the data, and a CRC-16 (polynomial
 0x1021, over the frame with two zero bytes in place of the CRC), the one the program's STLutil
 stand-in computes. A frame with a wrong CRC is refused with NAK. What a download (program codes
-0x3xxx) sends is kept, by the upload code that reads it back (0x2xxx), and returned on that
+0x3xxx) sends is kept, by the upload code that reads it back (0x2xxx; a point packet also by its point type and points), and returned on that
 upload; the configuration sections start zero-filled (with --conventional, a conventional
 panel's), anything else never downloaded is refused on upload. The product ID, the secret code and
-the time and date answer from what the panel holds; a wrong secret code is refused. Modem AT
-commands (AT..., ATD..., +++, ATH) are answered as a modem would; on a call (from dial to hang
-up) each answer ends in DD 0D. With --store FILE what the panel holds is kept in FILE between runs.
+the time and date answer from what the panel holds; a wrong secret code is refused. The status
+uploads answer a panel with nothing in alarm or trouble, its voltage readings from what it holds.
+Modem AT commands (AT..., ATD..., +++, ATH) are answered as a modem would; on a call (from dial
+to hang up) each answer ends in DD 0D. With --store FILE what the panel holds is kept in FILE between runs.
 """
 import argparse
 import datetime
@@ -36,6 +37,9 @@ UPLOAD_OF_DOWNLOAD = {0x3080: 0x20B0, 0x30B0: 0x20F0}
 PRODUCT_ID, VERIFY_CODE, CHANGE_CODE, CLEAR_CODE, READ_CODE = 0x1040, 0x1050, 0x1060, 0x1070, 0x20A0
 TIME_DATE_DOWNLOAD, TIME_DATE_UPLOAD = 0x3070, 0x2070
 PANEL_STATUS, ZONE_STATUS = 0x2110, 0x2120
+# An addressable panel's troubleshoot answer (its voltage readings) and point status answer (points of a
+# group, the most on a loop, each four status bytes after five leading bytes).
+TROUBLESHOOT, POINT_STATUS, STATUS_POINTS = 0x2100, 0x2130, 159
 CLEAR_HISTORY, CLEAR_WALKTEST = 0x4000, 0x4010
 HISTORY, WALKTEST = (0x2080, 0x2081, 0x2082, 0x2083, 0x2084), (0x2090, 0x2091, 0x2092, 0x2093, 0x2094)
 # A conventional panel's sections (by upload code) and their data lengths, as the program's download forms make them.
@@ -68,7 +72,7 @@ class Panel:
     def __init__(self, product, version, secret, store, sections):
         self.store = store
         self.held = {"product": product, "version": version, "secret": list(secret), "data": {},
-                     "clock_offset": 0.0, "history": [], "walktest": []}
+                     "clock_offset": 0.0, "history": [], "walktest": [], "voltages": [24] * 20}
         if store and os.path.exists(store):
             with open(store) as f:
                 self.held.update(json.load(f))
@@ -119,18 +123,33 @@ class Panel:
             records = held["history" if code in HISTORY else "walktest"]
             # all records in packet 1; the packet after the last one holds none
             return frame(code, records if records and data[:1] == b"\x01" else bytes(data[:1]) + bytes(2))
+        if code == TROUBLESHOOT:
+            # the voltages it holds, two digits each, apart by spaces
+            return frame(code, " ".join("%02d" % volts for volts in held["voltages"]).encode("ascii"))
+        if code == POINT_STATUS:
+            # nothing in alarm or trouble: the group asked for, four bytes, then clear status bytes
+            return frame(code, bytes(data[:1]) + bytes(4 + 4 * STATUS_POINTS))
         if code in (PANEL_STATUS, ZONE_STATUS):
             # nothing in alarm or trouble: as many clear status bytes as the zones held
             zones = held["data"].get(str(0x20B0), [])
             return frame(code, bytes(max(len(zones), 1)))
-        if 0x3000 <= code < 0x4000:
-            key = UPLOAD_OF_DOWNLOAD.get(code, code - 0x1000)
-            held["data"][str(key)] = list(data)
-            self.save()
-            return frame(code, [ACK])
-        if code == POINT_UPLOAD and len(data) == 3 and str(code) not in held["data"]:
+        if code in (POINT_UPLOAD, POINT_UPLOAD + 0x1000) and len(data) >= 3:
+            # a point packet (or the custom texts) is kept by what it holds: point type, first and last point
+            key = "%d %d %d %d" % (POINT_UPLOAD, data[0], data[1], data[2])
+            if code != POINT_UPLOAD:
+                held["data"][key] = list(data)
+                self.save()
+                return frame(code, [ACK])
+            if key in held["data"]:
+                return frame(code, held["data"][key])
             record = DETECTOR_RECORD if data[0] in (1, 3) else MODULE_RECORD
             return frame(code, bytes(CUSTOM_DATA if data[0] == 9 else record * (data[2] - data[1] + 1)))
+        if 0x3000 <= code < 0x4000:
+            key = UPLOAD_OF_DOWNLOAD.get(code, code - 0x1000)
+            # a shorter download (a 9050's 43 zone bytes) leaves the rest of the section's answer as it was
+            held["data"][str(key)] = list(data) + held["data"].get(str(key), [])[len(data):]
+            self.save()
+            return frame(code, [ACK])
         if 0x2000 <= code < 0x3000 and str(code) in held["data"]:
             return frame(code, held["data"][str(code)])
         if 0x4000 <= code < 0x6000:
@@ -210,6 +229,10 @@ def main():
     parser.add_argument("--conventional", action="store_true", help="a conventional panel: its sections start zero-filled")
     args = parser.parse_args()
     sections = CONVENTIONAL_SECTIONS if args.conventional else ADDRESSABLE_SECTIONS
+    if "9050" in args.product:
+        # a 9050's ANN bus download (400 bytes) holds its options, which its options upload reads
+        sections = {**ADDRESSABLE_SECTIONS, 0x2040: 400}
+        UPLOAD_OF_DOWNLOAD[0x30B0] = 0x2040
     serve(args.line, Panel(args.product, args.version, [int(c, 16) for c in args.secret], args.store, sections))
 
 

@@ -37,10 +37,11 @@ WITH v(d, cid, sa, sr) AS (VALUES
   ('Fire Alarm', '0110', 'FA', 'FH'), ('Supervisory', '0200', 'SS', 'SR'), ('Trouble', '0300', 'FT', 'FJ'),
   ('AC Loss', '0301', 'AT', 'AR'), ('Low Battery', '0302', 'YT', 'YR'))
 INSERT INTO EventCodes SELECT PanelRevisionId, d, cid, sa, sr, '0', '0', '00', '00' FROM PanelRevisionInfo, v;
--- Each revision holds as many event codes as its protocol file's NoOfEventCodes; the others report nothing.
-WITH RECURSIVE n(i) AS (SELECT 6 UNION ALL SELECT i + 1 FROM n WHERE i < 113)
+-- A 9600 holds as many event codes as its protocol file's NoOfEventCodes, a 9200 and a 9050 as many as
+-- their panel objects (116, 122), which their event code packets read; the others report nothing.
+WITH RECURSIVE n(i) AS (SELECT 6 UNION ALL SELECT i + 1 FROM n WHERE i < 122)
 INSERT INTO EventCodes SELECT PanelRevisionId, 'Event code ' || i, '0000', '00', '00', '0', '0', '00', '00'
-  FROM PanelRevisionInfo JOIN PanelInfo USING (PanelId), n WHERE i <= CASE PanelType WHEN '9600' THEN 111 WHEN '9200' THEN 113 ELSE 101 END;
+  FROM PanelRevisionInfo JOIN PanelInfo USING (PanelId), n WHERE i <= CASE PanelType WHEN '9600' THEN 111 WHEN '9200' THEN 116 ELSE 122 END;
 -- The version 4.0 defaults (revisions 5 and 6) that the central station pages restore.
 CREATE TABLE v4Event AS SELECT PanelRevisionId, Description, Contact_Id_Format, SIA_ACTIVE, SIA_RESTORAL FROM EventCodes
   WHERE PanelRevisionId IN (5, 6);

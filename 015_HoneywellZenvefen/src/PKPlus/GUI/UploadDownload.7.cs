@@ -397,6 +397,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                         btnViewUploadFiles.Enabled = false;
                         setConnectionControls(true);
                         ProtocolManager.intVERSIONID = int.Parse(strVersionID);
+                        isV4Panel = ProtocolManager.intVERSIONID >= 40;
                         ProtocolManager.strPanelNameForProtocol = strPanelName;
 
                         udtManager.getPanelInformation(strPanelName, strVersionID, ref CustomerDetail.objPanelRevision);

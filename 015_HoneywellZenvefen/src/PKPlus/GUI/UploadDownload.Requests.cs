@@ -12,6 +12,7 @@ using System.Threading;
 using Honeywell.Zenvefen.PKPackage.CommunicationConventional;
 using Honeywell.Zenvefen.PKPackage.GUI;
 using Honeywell.Zenvefen.PKPlus.Communication;
+using Honeywell.Zenvefen.PKPlus.Panel;
 
 namespace Honeywell.Zenvefen.PKPlus.GUI
 {
@@ -176,20 +177,29 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             return checkPacketForCorrectnessAndCRC(ref byteResponseFromPanel);
         }
 
-        /// <summary>Uploads the point status and stores it with the customer's uploads.</summary>
+        /// <summary>
+        /// Uploads the point status, one request for each group of points (the data byte: 1 to 4 on a
+        /// 9600's two loops, 1 and 2 on the others), and stores it with the customer's uploads.
+        /// </summary>
         private int uploadPointStatus()
         {
             strTransCode = ((int)UploadProgramCode.POINT_STATUS_UPLOAD).ToString("X").TrimStart(padchar);
             CommunicationHelper.FormTransactionCode(strTransCode, ref transactionCode);
-            byteResponseFromPack = pack.createTxPacket("SOH", transactionCode, new byte[0]);
-            if (byteResponseFromPack == null || !exchangeRequest(130))
-                return -3;
-            if (byteResponseFromPanel[CONSTANTS.DATA_INDEX] == CONSTANTS.PANEL_RESPONSE_FOR_INVALD_REQUEST)
+            int intGroups = pack.udtFACP is Facp9600 ? 4 : 2;
+            for (int intGroup = 1; intGroup <= intGroups; intGroup++)
             {
-                setDisplayOnListBox(strSystemStatusRequestDenied);
-                return 0;
+                byteResponseFromPack = pack.createTxPacket("SOH", transactionCode, new byte[] { (byte)intGroup });
+                // the answer: 5 bytes, then 4 status bytes for each point of the group
+                if (byteResponseFromPack == null || !exchangeRequest(19 + 4 * pack.udtFACP.deviceStatus.udtDeviceStatus.Length / intGroups))
+                    return -3;
+                if (byteResponseFromPanel[CONSTANTS.DATA_INDEX] == CONSTANTS.PANEL_RESPONSE_FOR_INVALD_REQUEST)
+                {
+                    setDisplayOnListBox(strSystemStatusRequestDenied);
+                    return 0;
+                }
+                if (pack.parsePointStatusData(byteResponseFromPanel, intGroup) != 0)
+                    return -1;
             }
-            pack.parsePanelStatusData(byteResponseFromPanel);
             int intTypeId = udtManager.getUploadTypeId("PointStatus");
             if (udtManager.insertUploadinfo(CustomerDetail.intCustId, intTypeId, pack.udtFACP) == 1)
                 setDisplayOnListBox(strPanelStatusUploaed);

@@ -179,7 +179,9 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
                 int iDataLoopInitalizer = 0;
                 int j = 1;
-                while (j < 7)
+                // A 9600 sends each of its two loops in 8 packets: detectors (point type 1, loop 2: 3), then modules (2, loop 2: 4).
+                bool b9600 = CustomerDetail.objPanelRevision.intPanelType == PanelType.FACP_9600;
+                while (j < (b9600 ? 17 : 7))
                 {
                     if (j == 1 || j == 2)
                     {
@@ -201,7 +203,10 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                         iPointType = 1;
 
 
-                    byteResponseFromPack = pack.createPointProgrammingDataPacket(j, iDataLoopInitalizer, j);
+                    int iPacket = b9600 ? (j - 1) % 8 + 1 : j;
+                    if (b9600)
+                        iDataLoopInitalizer = (iPacket < 5 ? 1 : 2) + (j > 8 ? 2 : 0);
+                    byteResponseFromPack = pack.createPointProgrammingDataPacket(iPacket, iDataLoopInitalizer, iPacket);
                     if (byteResponseFromPack == null)
                         return (int)CONSTANTS.FAIL;
 

@@ -354,10 +354,10 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
                 for (int i = 0; i < pack.udtFACP.detectorSensitivity.udtDetectorSensitivityMembers.Length; i++)
                 {
-                    // Entries whose chamber reading is zero or negative are skipped. A non-numeric
-                    // or null reading makes Convert.ToInt32 throw or give 0, and a throw ends the
-                    // whole fill with -1.
-                    if (System.Convert.ToInt32(pack.udtFACP.detectorSensitivity.udtDetectorSensitivityMembers[i].strChamberReading) > 0)
+                    // Entries whose chamber reading is zero, negative or empty (not filled by the
+                    // upload, such as loop 2 of a 9600) are skipped. A non-numeric reading makes
+                    // Convert.ToInt32 throw, and a throw ends the whole fill with -1.
+                    if (pack.udtFACP.detectorSensitivity.udtDetectorSensitivityMembers[i].strChamberReading != "" && System.Convert.ToInt32(pack.udtFACP.detectorSensitivity.udtDetectorSensitivityMembers[i].strChamberReading) > 0)
                     {
                         // The counter goes up before the type 8/9 skip below. Those detectors
                         // therefore count as readings for the "no readings" message even though no
