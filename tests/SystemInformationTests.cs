@@ -122,6 +122,27 @@ namespace Zenvefen.Tests
         }
 
         [Fact]
+        public void A_zone_edit_reaches_the_saved_configuration_with_the_description_the_comparison_shows()
+        {
+            StoreConfiguration("FIRE PANEL ONE");
+            SystemInformation form = OpenScreen();
+            try
+            {
+                DataGridView zones = All<DataGridView>(form).First(g => g.Columns.Count == 4 && g.Columns[3].HeaderText == "Message");
+                zones[1, 2].Value = true;
+                zones[3, 2].Value = "STAIR";
+                SaveAnsweringYes(form);
+            }
+            finally
+            {
+                form.Dispose();
+            }
+            AllZone saved = StoredConfiguration().systemConfigData.inputOutput.zone[2];
+            Assert.Equal("Enabled", saved.zoneEnabled.strFeatureValueDesc);
+            Assert.Equal("STAIR", saved.zoneMessage.strFeatureValueDesc);
+        }
+
+        [Fact]
         public void The_ANN_relay_dialog_stores_the_relays_of_an_ANN_RLY_module()
         {
             StoreConfiguration("FIRE PANEL ONE");

@@ -96,6 +96,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             if (e.ColumnIndex == 1)
             {
                 udtZone.zoneEnabled.strFeatureValue = Convert.ToBoolean(value) ? "1" : "0";
+                udtZone.zoneEnabled.strFeatureValueDesc = DescriptionOf(udtZone.zoneEnabled, udtZone.zoneEnabled.strFeatureValue);
             }
             else if (e.ColumnIndex == 2)
             {
@@ -112,6 +113,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             else if (e.ColumnIndex == 3)
             {
                 udtZone.zoneMessage.strFeatureValue = Convert.ToString(value);
+                udtZone.zoneMessage.strFeatureValueDesc = DescriptionOf(udtZone.zoneMessage, udtZone.zoneMessage.strFeatureValue);
             }
             SystemInformation.boolDataChange = true;
         }
