@@ -12,7 +12,7 @@ namespace Zenvefen.Tests
         readonly Process socat, panel;
         public readonly string ProgramEnd;
 
-        public PanelOnPty()
+        public PanelOnPty(string strPanelArguments = "")
         {
             string strDir = Path.Combine(Path.GetTempPath(), "zenvefen-panel-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(strDir);
@@ -22,7 +22,7 @@ namespace Zenvefen.Tests
             for (int i = 0; i < 50 && !(File.Exists(ProgramEnd) && File.Exists(strPanelEnd)); i++)
                 Thread.Sleep(100);
             string strScript = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/panel/panel.py"));
-            panel = Process.Start(new ProcessStartInfo("python3", strScript + " " + strPanelEnd + " --secret 1234") { UseShellExecute = false });
+            panel = Process.Start(new ProcessStartInfo("python3", strScript + " " + strPanelEnd + " --secret 1234 " + strPanelArguments) { UseShellExecute = false });
             Thread.Sleep(700);
         }
 

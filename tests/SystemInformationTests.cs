@@ -122,7 +122,7 @@ namespace Zenvefen.Tests
         }
 
         [Fact]
-        public void A_zone_edit_reaches_the_saved_configuration_with_the_description_the_comparison_shows()
+        public void A_zone_and_a_central_station_edit_reach_the_saved_configuration_with_the_description_the_comparison_shows()
         {
             StoreConfiguration("FIRE PANEL ONE");
             SystemInformation form = OpenScreen();
@@ -131,13 +131,16 @@ namespace Zenvefen.Tests
                 DataGridView zones = All<DataGridView>(form).First(g => g.Columns.Count == 4 && g.Columns[3].HeaderText == "Message");
                 zones[1, 2].Value = true;
                 zones[3, 2].Value = "STAIR";
+                All<TextBox>(form).First(t => t.Text == "07").Text = "05";
                 SaveAnsweringYes(form);
             }
             finally
             {
                 form.Dispose();
             }
-            AllZone saved = StoredConfiguration().systemConfigData.inputOutput.zone[2];
+            FACP stored = StoredConfiguration();
+            Assert.Equal("05", stored.systemConfigData.communicatorSettings.centralStation.noOfRings.strFeatureValueDesc);
+            AllZone saved = stored.systemConfigData.inputOutput.zone[2];
             Assert.Equal("Enabled", saved.zoneEnabled.strFeatureValueDesc);
             Assert.Equal("STAIR", saved.zoneMessage.strFeatureValueDesc);
         }

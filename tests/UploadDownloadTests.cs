@@ -26,17 +26,17 @@ namespace Zenvefen.Tests
             line.Dispose();
         }
 
-        // A 9600 customer (revision 5) on the serial line, with the secret code the PC holds for it.
-        UploadDownload Screen(string strSecretCode)
+        // A 9600 customer (revision 5, or the one given) on the serial line, with the secret code the PC holds for it.
+        UploadDownload Screen(string strSecretCode, int intRevision = 5, int intPanelType = 1, string strFirmware = "40", string strPanelType = "636 Point Addressable")
         {
             DataAccessLayerFactory.CreateMissingDatabases();
-            Customer customer = new Customer { FirstName = "Ann", LastName = "Upload", PanelType = "636 Point Addressable" };
+            Customer customer = new Customer { FirstName = "Ann", LastName = "Upload", PanelType = strPanelType };
             Assert.Equal(0, customer.SaveCustomer());
             Assert.Equal(0, Security.updateSecreteCode(customer.CustomerID, strSecretCode));
             CustomerDetail.intCustId = customer.CustomerID;
-            CustomerDetail.objPanelRevision.lngPanelRevisionID = 5;
-            CustomerDetail.objPanelRevision.intPanelType = 1;
-            CustomerDetail.objPanelRevision.strFirmwareVersionID = "40";
+            CustomerDetail.objPanelRevision.lngPanelRevisionID = intRevision;
+            CustomerDetail.objPanelRevision.intPanelType = intPanelType;
+            CustomerDetail.objPanelRevision.strFirmwareVersionID = strFirmware;
             CustomerDetail.strComportForModem = strProgramEnd;
             Connectionsettings.iFlagForAddressableCommunication = 1;
             return new UploadDownload();
@@ -137,6 +137,48 @@ namespace Zenvefen.Tests
             }
         }
 
+        // A 9050 takes its 50 detectors in one packet: one past the first 25 comes back in its own place.
+        [Fact]
+        public void Points_downloaded_to_a_50_point_panel_upload_back_the_same()
+        {
+            using (PanelOnPty panel = new PanelOnPty("--product MS-9050UD --version 30"))
+            using (UploadDownload screen = Screen("1234", 4, 3, "30", "50 Point Addressable"))
+            {
+                CustomerDetail.strComportForModem = panel.ProgramEnd;
+                Click(screen, "btnConnectOnUpDown_Click");
+                var pack = (Honeywell.Zenvefen.PKPlus.Communication.ProtocolManager)Private(screen, "pack");
+                Device detector = pack.udtFACP.deviceConfigData.detector[30];
+                detector.DeviceAddress.strFeatureValue = detector.Status.strFeatureValue = detector.DeviceWalktestable.strFeatureValue = "1";
+                detector.DeviceTypeDescription.strFeatureValue = "3";
+                detector.AlarmVerificationEnabled.strFeatureValue = detector.PreSignalEnabled.strFeatureValue = detector.PASEnabled.strFeatureValue = "0";
+                detector.CustomLabel.strFeatureValue = "Point 31";
+                detector.Zone1.strFeatureValue = "12";
+                Assert.Equal(0, Call(screen, "downloadPointData"));
+
+                detector.CustomLabel.strFeatureValue = detector.Zone1.strFeatureValue = "";
+                Assert.Equal(0, Call(screen, "uploadPointData"));
+                detector = pack.udtFACP.deviceConfigData.detector[30];
+                Assert.Equal("Point 31", detector.CustomLabel.strFeatureValue.TrimEnd());
+                Assert.Equal("12", detector.Zone1.strFeatureValue);
+            }
+        }
+
+        // Over USB (the USB stand-in's device path, App.config, linked to this pty) the screen connects through its reports.
+        [Fact]
+        public void The_screen_connects_to_the_panel_over_USB()
+        {
+            using (UploadDownload screen = Screen("1234"))
+            {
+                Process.Start("ln", "-sfn " + strProgramEnd + " /tmp/zenvefen-pc").WaitForExit();
+                CustomerDetail.strComportForModem = "COM1";
+                Connectionsettings.iFlagForAddressableCommunication = 3;
+                Click(screen, "btnConnectOnUpDown_Click");
+                Connectionsettings.iFlagForAddressableCommunication = 1;
+                Assert.Contains(Shown(screen), line => line.StartsWith("Connected panel: MS-9600UDLS"));
+            }
+            File.Delete("/tmp/zenvefen-pc");
+        }
+
         [Fact]
         public void The_panel_time_uploads_and_shows_its_whole_year()
         {
@@ -145,6 +187,46 @@ namespace Zenvefen.Tests
                 Click(screen, "btnConnectOnUpDown_Click");
                 Click(screen, "btnEnableDisable_Click");
                 Assert.Contains(Shown(screen), s => s.StartsWith("Time date data uploaded.") && s.Contains("/" + DateTime.Now.Year + " "));
+            }
+        }
+
+        // Save and Exit in the connection settings keeps the serial port; after a restart the screen connects on it.
+        [Fact]
+        public void The_port_saved_in_the_connection_settings_is_the_one_the_screen_connects_on_after_a_restart()
+        {
+            const BindingFlags Members = BindingFlags.Instance | BindingFlags.NonPublic;
+            using (UploadDownload screen = Screen("1234"))
+            using (Connectionsettings settings = new Connectionsettings())
+            {
+                CustomerDetail.bIsAddressable = true;
+                settings.Show();
+                ((Button)typeof(Connectionsettings).GetField("btnExitAndSave", Members).GetValue(settings)).Enabled = false;
+                ComboBox ports = (ComboBox)typeof(Connectionsettings).GetField("ddlCommPorts", Members).GetValue(settings);
+                ports.Items.Add(strProgramEnd);
+                ports.Text = strProgramEnd;
+                typeof(Connectionsettings).GetMethod("button3_Click", Members).Invoke(settings, new object[] { settings, EventArgs.Empty });
+                CustomerDetail.bIsAddressable = false;
+
+                CustomerDetail.strComportForModem = "COM1";
+                Click(screen, "UploadDownload_Load");
+                Click(screen, "btnConnectOnUpDown_Click");
+                Assert.Contains(Shown(screen), line => line.StartsWith("Connected panel: MS-9600UDLS"));
+            }
+        }
+
+        [Fact]
+        public void Clear_secret_code_clears_the_code_the_panel_holds()
+        {
+            using (UploadDownload screen = Screen("1234"))
+            {
+                Click(screen, "btnConnectOnUpDown_Click");
+                CheckBox noPassword = (CheckBox)Private(screen, "chkEnableDowPassword");
+                noPassword.Checked = true;
+                Click(screen, "btnClearSecretCode_Click");
+                noPassword.Checked = false;
+                Assert.Contains("Secret Code Cleared.", Shown(screen));
+                Click(screen, "btnConnectOnUpDown_Click");
+                Assert.Contains("Request denied verify secret code.", Shown(screen));
             }
         }
 
@@ -159,6 +241,29 @@ namespace Zenvefen.Tests
                 Assert.Equal("24", pack.udtFACP.systemStatusData.voltageData.NAC4.strFeatureValue);
                 Assert.Equal(0, Call(screen, "uploadPointStatus"));
                 Assert.All(pack.udtFACP.deviceStatus.udtDeviceStatus, point => Assert.Equal("0", point.strStatus4));
+            }
+        }
+
+        [Fact]
+        public void The_NFPA_upload_names_each_detector_by_the_type_the_panel_reports()
+        {
+            using (UploadDownload screen = Screen("1234"))
+            {
+                Click(screen, "btnConnectOnUpDown_Click");
+                var pack = (Honeywell.Zenvefen.PKPlus.Communication.ProtocolManager)Private(screen, "pack");
+                string[] types = { "1", "4", "5", "7" };
+                for (int i = 0; i < types.Length; i++)
+                {
+                    detectormembers member = pack.udtFACP.detectorSensitivity.udtDetectorSensitivityMembers[i];
+                    member.strLoopNumber = "1";
+                    member.strDetectorNumber = (i + 1).ToString();
+                    member.strDetectorType = types[i];
+                    member.strChamberReading = "600";
+                    member.strSensitivity = "150";
+                }
+                Assert.Equal(0, Call(screen, "fillDetectorSensitivity"));
+                Assert.Equal(new[] { "Ion", "Detector 4", "Detector 5", "Detector 7" },
+                    pack.udtFACP.inspectionTesting.lstUploadNFPAInfn.Select(record => record.deviceType.strFeatureValue));
             }
         }
 

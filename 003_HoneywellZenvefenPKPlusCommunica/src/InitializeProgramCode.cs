@@ -22,7 +22,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
         CLEAR_SECRET_CODE = 0X1070,
         // The names the upload and download screens and test clients use
         RequestProductID = REQUEST_FOR_PRODUCT_ID_UPLOAD, INITIALIZERESVERDURE = REQUEST_FOR_PRODUCT_ID_UPLOAD,
-        VerifySecretCode = VERIFY_SECRET_CODE, SecretCode = VERIFY_SECRET_CODE,
+        VerifySecretCode = VERIFY_SECRET_CODE, SecretCode = CLEAR_SECRET_CODE,
         ChangeSecretCode = CHANGE_SECRET_CODE, ClearSecretCode = CLEAR_SECRET_CODE
     }
 }

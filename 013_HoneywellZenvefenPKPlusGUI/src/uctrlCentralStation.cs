@@ -200,7 +200,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
         {
             if (this.objPageFacp == null) return;
             FeatureMap udtFeature = get(this.objPageFacp);
-            udtFeature.strFeatureValue = txt.Text;
+            udtFeature.strFeatureValue = udtFeature.strFeatureValueDesc = txt.Text;
             this.Store(udtFeature, set);
         }
 

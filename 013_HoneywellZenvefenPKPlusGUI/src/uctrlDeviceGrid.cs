@@ -193,6 +193,14 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     {
                         udtDevice.DeviceAddress.strFeatureValue = udtDevice.DeviceAddress.strFeatureValueDesc = Convert.ToString(this.gridDevices[colAddress, e.RowIndex].Value);
                         udtDevice.LoopId.strFeatureValue = Convert.ToString(this.gridDevices[colLoop, e.RowIndex].Value);
+                        // a device given its place holds what its row shows: label and zones left blank, MNS override off
+                        udtDevice.CustomLabel.strFeatureValue = udtDevice.CustomLabel.strFeatureValue ?? "";
+                        udtDevice.Zone2.strFeatureValue = udtDevice.Zone2.strFeatureValue ?? "";
+                        udtDevice.Zone3.strFeatureValue = udtDevice.Zone3.strFeatureValue ?? "";
+                        udtDevice.Zone4.strFeatureValue = udtDevice.Zone4.strFeatureValue ?? "";
+                        udtDevice.Zone5.strFeatureValue = udtDevice.Zone5.strFeatureValue ?? "";
+                        udtDevice.MNSOverride.strFeatureValue = "0";
+                        udtDevice.MNSOverride.strFeatureValueDesc = "False";
                     }
                     break;
                 case colLabel: udtDevice.CustomLabel.strFeatureValue = Convert.ToString(value); break;

@@ -13,9 +13,15 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
         /// </summary>
         public static bool boolComEnable = false;
 
+        /// <summary>
+        /// "/project" starts in project mode (the communication test clients are shown); "/sr111"
+        /// turns on Support Request 111 (alarm silence, panel reset and clear secret code).
+        /// </summary>
         [STAThread]
-        static void Main()
+        static void Main(string[] args)
         {
+            boolComEnable = Upload_Download_Conventional.boolComm = Array.IndexOf(args, "/project") >= 0;
+            CustomerDetail.bSpecialRequest = CustomerDetail.boolClearSecretCode = Array.IndexOf(args, "/sr111") >= 0;
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             Honeywell.Zenvefen.PKPackage.Data.DataAccess.DataAccessLayerFactory.CreateMissingDatabases();

@@ -12,12 +12,13 @@ reserved bytes, a two-byte data length (high byte first), the data, and a CRC-16
 0x1021, over the frame with two zero bytes in place of the CRC), the one the program's STLutil
 stand-in computes. A frame with a wrong CRC is refused with NAK. What a download (program codes
 0x3xxx) sends is kept, by the upload code that reads it back (0x2xxx; a point packet also by its point type and points), and returned on that
-upload; the configuration sections start zero-filled (with --conventional, a conventional
+upload (a 636 or 198 point panel's DACT answer also holds a third central station and a beeper
+number, which it holds none of, and its system programming answer the trouble call limit of its DACT section); the configuration sections start zero-filled (with --conventional, a conventional
 panel's), anything else never downloaded is refused on upload. The product ID, the secret code and
 the time and date answer from what the panel holds; a wrong secret code is refused. The status
 uploads answer a panel with nothing in alarm or trouble, its voltage readings from what it holds.
 Modem AT commands (AT..., ATD..., +++, ATH) are answered as a modem would; on a call (from dial
-to hang up) each answer ends in DD 0D. With --store FILE what the panel holds is kept in FILE between runs.
+to hang up) each answer ends in DD 0D (a 636 or 198 point panel's in CR DD 0D). With --store FILE what the panel holds is kept in FILE between runs.
 """
 import argparse
 import datetime
@@ -34,6 +35,10 @@ MODEM_END = bytes([0xDD, 0x0D])
 
 # The upload code that reads back each download code (the rest: download code - 0x1000).
 UPLOAD_OF_DOWNLOAD = {0x3080: 0x20B0, 0x30B0: 0x20F0}
+# Where an upload answer holds more than the download it reads back: (at, bytes the panel holds there).
+UPLOAD_INSERTS = {}
+# Where an upload answer reports a byte the panel keeps in another section: (at, that upload code, its byte).
+UPLOAD_SHARED = {}
 PRODUCT_ID, VERIFY_CODE, CHANGE_CODE, CLEAR_CODE, READ_CODE = 0x1040, 0x1050, 0x1060, 0x1070, 0x20A0
 TIME_DATE_DOWNLOAD, TIME_DATE_UPLOAD = 0x3070, 0x2070
 PANEL_STATUS, ZONE_STATUS = 0x2110, 0x2120
@@ -146,12 +151,19 @@ class Panel:
             return frame(code, bytes(CUSTOM_DATA if data[0] == 9 else record * (data[2] - data[1] + 1)))
         if 0x3000 <= code < 0x4000:
             key = UPLOAD_OF_DOWNLOAD.get(code, code - 0x1000)
+            if code in UPLOAD_INSERTS:
+                at, size = UPLOAD_INSERTS[code]
+                data = bytes(data[:at]) + bytes(size) + bytes(data[at:])
             # a shorter download (a 9050's 43 zone bytes) leaves the rest of the section's answer as it was
             held["data"][str(key)] = list(data) + held["data"].get(str(key), [])[len(data):]
             self.save()
             return frame(code, [ACK])
         if 0x2000 <= code < 0x3000 and str(code) in held["data"]:
-            return frame(code, held["data"][str(code)])
+            data = list(held["data"][str(code)])
+            if code in UPLOAD_SHARED:
+                at, key, byte = UPLOAD_SHARED[code]
+                data[at] = held["data"][str(key)][byte]
+            return frame(code, data)
         if 0x4000 <= code < 0x6000:
             return frame(code, [ACK])
         return frame(code, [NAK])
@@ -233,6 +245,17 @@ def main():
         # a 9050's ANN bus download (400 bytes) holds its options, which its options upload reads
         sections = {**ADDRESSABLE_SECTIONS, 0x2040: 400}
         UPLOAD_OF_DOWNLOAD[0x30B0] = 0x2040
+    if not args.conventional and "9050" not in args.product:
+        # a 636 or 198 point panel's answer on a call is three bytes past its frame, as the modem reads
+        # take it: the CR its request ended in, then DD 0D
+        global MODEM_END
+        MODEM_END = b"\r" + MODEM_END
+        # its DACT upload answer holds, after the two central stations (63 bytes), a third central
+        # station (31) and a beeper number (20), which the DACT download does not carry
+        UPLOAD_INSERTS[0x3030] = (63, 51)
+        # it keeps one trouble call limit, from the DACT download; its system programming answer reports it where
+        # the system download carries a fixed 10 in its place
+        UPLOAD_SHARED[0x2010] = (65, 0x2030, 168)
     serve(args.line, Panel(args.product, args.version, [int(c, 16) for c in args.secret], args.store, sections))
 
 

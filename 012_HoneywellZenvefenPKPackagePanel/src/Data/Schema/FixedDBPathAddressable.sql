@@ -30,6 +30,11 @@ WITH v(code, d, t, io) AS (VALUES
   (0, 'Photo', 0, 0), (1, 'Ion', 0, 0), (2, 'Heat', 0, 0), (3, 'Beam', 0, 0), (16, 'Monitor', 1, 0),
   (17, 'Pull Station', 1, 0), (18, 'Waterflow', 1, 0), (32, 'Control', 1, 1), (33, 'Relay', 1, 1))
 INSERT INTO DeviceTypes SELECT PanelRevisionId, code, d, t, io, 0, 1 FROM PanelRevisionInfo, v;
+-- The other built-in detector types, up to each panel's detector types less its user-defined ones
+-- (panel_9050_30X: 14 - 7, panel_9600_40X and panel_9200_40X: 29 - 14), which a detector sensitivity upload reports.
+WITH RECURSIVE n(i) AS (SELECT 4 UNION ALL SELECT i + 1 FROM n WHERE i < 14)
+INSERT INTO DeviceTypes SELECT PanelRevisionId, i, 'Detector ' || i, 0, 0, 0, 1 FROM PanelRevisionInfo, n
+  WHERE i < CASE PanelRevisionId WHEN 4 THEN 7 ELSE 15 END;
 WITH v(code, d) AS (VALUES
   (0, 'Fire'), (1, 'Pull Station'), (2, 'Waterflow'), (10, 'Supervisory'))
 INSERT INTO ZoneTypesDescription SELECT PanelRevisionId, code, d FROM PanelRevisionInfo, v;
@@ -189,8 +194,10 @@ INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureName, Value)
     WHEN n LIKE '% Ann Relay %' OR n LIKE 'Relay % Type' THEN 'Alarm:0;Trouble:1;Supervisory:2'
     WHEN n LIKE '% Ann IO Options' OR n LIKE '% Ann LED' THEN (SELECT group_concat(d || ':' || code, ';') FROM B
       WHERE v4 = (PanelRevisionId <> 4) AND io = (n LIKE '% Ann IO Options'))
-    WHEN n LIKE '%Phone number%' OR n LIKE '%Beeper%' OR n LIKE '%Account%' OR n LIKE '%Password%'
-      OR n LIKE 'Banner Text%' OR n LIKE 'Service Terminal%' OR n LIKE '%Identification%' THEN ''
+    -- the DACT packet holds these at their full width: numbers of 20 digits, F where unused, codes of 4
+    WHEN n LIKE '%Phone number%' OR n LIKE '%Beeper%' OR n LIKE 'Service Terminal%' THEN 'FFFFFFFFFFFFFFFFFFFF'
+    WHEN n LIKE '%Account%' OR n LIKE '%Identification%' THEN '0000'
+    WHEN n LIKE '%Password%' OR n LIKE 'Banner Text%' THEN ''
     WHEN n LIKE '%Enable%' OR n LIKE '%Installed%' OR n LIKE '%Silence%' OR n LIKE '%Inhibit%'
       OR n LIKE '%Option' OR n LIKE '%Reminder%' OR n LIKE '%Shared%' OR n LIKE '%Display%' OR n LIKE '%reporting%'
       OR n LIKE '%Supervision%' OR n LIKE '%MNS%' OR n LIKE '%Mode' OR n = 'ZoneStatus' OR n LIKE '%Zone 9%'

@@ -1118,9 +1118,12 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                     int intReturnValue = udtHelper.updateSerialPort(ref strSettings);
                     udtHelper = null;
                     // Only while the serial mode is current does the serial port become the port
-                    // kept in CustomerDetail.
+                    // kept in CustomerDetail and in the store the upload screens read it from.
                     if (iFlagForAddressableCommunication == 1)
+                    {
                         CustomerDetail.strComportForModem = ddlCommPorts.Text;
+                        PanelSecurity.SetCommPort(ddlCommPorts.Text);
+                    }
 
                 }
                 catch (Exception exc)

@@ -161,6 +161,12 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             CommunicationHelper.intRetries = 0;
             try
             {
+                if (Connectionsettings.iFlagForAddressableCommunication == 3)
+                {
+                    if (Connection() == 0)
+                        RequestForProductID();
+                    return;
+                }
                 bNoCarrierFlag = false;
                 btnViewUploadFiles.Enabled = false;
                 intProgCode = InitializeProgramCode.VerifySecretCode;
@@ -825,6 +831,10 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 gbx3_OnUpDown.Height = 193;
             }
 
+            // The port saved in the connection settings, as the conventional screen loads it.
+            string strComPort = "";
+            if (Security.GetCommPort(ref strComPort) == 0 && strComPort.Length > 0)
+                CustomerDetail.strComportForModem = strComPort;
             if (Connectionsettings.iFlagForAddressableCommunication == 1)
                 textBox1.Text = strSerial;
             else if (Connectionsettings.iFlagForAddressableCommunication == 2)

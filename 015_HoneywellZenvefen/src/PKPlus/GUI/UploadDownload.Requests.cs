@@ -13,6 +13,7 @@ using Honeywell.Zenvefen.PKPackage.CommunicationConventional;
 using Honeywell.Zenvefen.PKPackage.GUI;
 using Honeywell.Zenvefen.PKPlus.Communication;
 using Honeywell.Zenvefen.PKPlus.Panel;
+using ProtocolManager = Honeywell.Zenvefen.PKPlus.Communication.ProtocolManager;
 
 namespace Honeywell.Zenvefen.PKPlus.GUI
 {
@@ -107,16 +108,13 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             }
         }
 
-        /// <summary>Joins the data of the reports read (a zero, the count, then the bytes) into the reply.</summary>
+        /// <summary>Joins the reports read (each the report id, then what the panel sent) into the reply.</summary>
         private int setResponsePacketForUSB(ref byte[] byteResponse, byte[] byteReports, int intNumberOfPackets)
         {
             List<byte> udtResponse = new List<byte>();
-            for (int intOffset = 0; byteReports != null && intOffset + 2 <= byteReports.Length; intOffset += USB_REPORT_LENGTH + 1)
-            {
-                int intCount = Math.Min(byteReports[intOffset + 1], byteReports.Length - intOffset - 2);
-                for (int i = 0; i < intCount; i++)
-                    udtResponse.Add(byteReports[intOffset + 2 + i]);
-            }
+            for (int i = 0; byteReports != null && i < byteReports.Length; i++)
+                if (i % (USB_REPORT_LENGTH + 1) != 0)
+                    udtResponse.Add(byteReports[i]);
             byteResponse = udtResponse.ToArray();
             return byteResponse.Length == 0 ? -1 : 0;
         }
@@ -255,14 +253,43 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             return (int)ADDRESSABLE_LINE.E_OK;
         }
 
-        /// <summary>Sends the product ID request; 0 when the panel answered it, -1 otherwise.</summary>
+        /// <summary>
+        /// Reads the panel's name and version from the product ID answer; when they are the customer's
+        /// panel, the screen is connected to it with that panel's protocol. 0 then, -1 otherwise.
+        /// </summary>
         private int ValidateRequestForProductID(ref byte[] byteResponse, int intPacketSize, bool isDynamicPacketSize)
         {
-            SerialCommunicationManager.isDynamicPacket = isDynamicPacketSize;
-            if (!exchangeRequest(intPacketSize))
+            if (byteResponse == null || byteResponse.Length <= CONSTANTS.DATA_INDEX || byteResponse[CONSTANTS.DATA_INDEX] == CONSTANTS.PANEL_RESPONSE_FOR_INVALD_REQUEST)
+            {
+                setDisplayOnListBox(strRequestDeniedProductID);
                 return -1;
-            byteResponse = byteResponseFromPanel;
-            return byteResponse[CONSTANTS.DATA_INDEX] == CONSTANTS.PANEL_RESPONSE_FOR_INVALD_REQUEST ? -1 : 0;
+            }
+            string strPanelName = "", strVersionID = "";
+            int[] intArrayLength = new int[5];
+            if (XmlReaderPK.readPacketLengthForRequestProductID(ref intArrayLength) == -1 || UnPackingOfResponse.parseRequestForProductID_9600(byteResponse, ref strPanelName, ref strVersionID, intArrayLength) != 0)
+                return -1;
+            if (!UnPackingOfResponse.checkForCorrectPanel(CustomerDetail.objPanelRevision.intPanelType, strPanelName))
+            {
+                setDisplayOnListBox(strWrongPanelConnected + CustomerDetail.strPanelTypeForCommunication + " Connected.");
+                setControlForConnectionFails();
+                return -1;
+            }
+            if (strVersionID.Contains("4.0"))
+                strVersionID = "40";
+            setDisplayOnListBox(strPanelNameMessage + strPanelName + ".   Panel firmware version " + strVersionID + ".");
+            udtManager.DeleteUploadFiles(CustomerDetail.intCustId);
+            setConnectionControls(true);
+            ProtocolManager.intVERSIONID = int.Parse(strVersionID);
+            isV4Panel = ProtocolManager.intVERSIONID >= 40;
+            ProtocolManager.strPanelNameForProtocol = strPanelName;
+            udtManager.getPanelInformation(strPanelName, strVersionID, ref CustomerDetail.objPanelRevision);
+            if (createProtocolManager(CustomerDetail.objPanelRevision.intPanelType, ref pack, false) == -1)
+                return -1;
+            pack.loadXML(CustomerDetail.objPanelRevision.lngPanelRevisionID);
+            if (pack.createFACPForProtocol(CustomerDetail.objPanelRevision.intPanelType, ProtocolManager.intVERSIONID) == -1)
+                return -1;
+            pack.udtFACP.intRevisionID = CustomerDetail.objPanelRevision.lngPanelRevisionID;
+            return 0;
         }
     }
 }
