@@ -137,6 +137,40 @@ namespace Zenvefen.Tests
             }
         }
 
+        // One detector, with its label and zone, goes to the panel and comes back in its own place.
+        static void DetectorRoundTrip(UploadDownload screen, int intIndex)
+        {
+            var pack = (Honeywell.Zenvefen.PKPlus.Communication.ProtocolManager)Private(screen, "pack");
+            Device detector = pack.udtFACP.deviceConfigData.detector[intIndex];
+            detector.DeviceAddress.strFeatureValue = detector.Status.strFeatureValue = detector.DeviceWalktestable.strFeatureValue = "1";
+            detector.DeviceTypeDescription.strFeatureValue = "3";
+            detector.AlarmVerificationEnabled.strFeatureValue = detector.PreSignalEnabled.strFeatureValue = detector.PASEnabled.strFeatureValue = "0";
+            detector.CustomLabel.strFeatureValue = "Point " + (intIndex + 1);
+            detector.Zone1.strFeatureValue = "12";
+            Assert.Equal(0, Call(screen, "downloadPointData"));
+
+            detector.CustomLabel.strFeatureValue = detector.Zone1.strFeatureValue = "";
+            Assert.Equal(0, Call(screen, "uploadPointData"));
+            detector = pack.udtFACP.deviceConfigData.detector[intIndex];
+            Assert.Equal("Point " + (intIndex + 1), detector.CustomLabel.strFeatureValue.TrimEnd());
+            Assert.Equal("12", detector.Zone1.strFeatureValue);
+        }
+
+        // Over a modem call a 636 point panel's point packets (1368 to 1483 bytes) go out in six pieces each.
+        [Fact]
+        public void Points_downloaded_to_the_panel_over_a_modem_upload_back_the_same()
+        {
+            using (UploadDownload screen = Screen("1234"))
+            {
+                Connectionsettings.iFlagForAddressableCommunication = 2;
+                ((TextBox)Private(screen, "tbxPhone")).Text = "5551234";
+                Click(screen, "btnConnectOnUpDown_Click");
+                Assert.Contains(Shown(screen), line => line.StartsWith("Connected panel: MS-9600UDLS"));
+                DetectorRoundTrip(screen, 4);
+                Honeywell.Zenvefen.PKPlus.Communication.ModemManagerAddressable.objCom.Close();
+            }
+        }
+
         // A 9050 takes its 50 detectors in one packet: one past the first 25 comes back in its own place.
         [Fact]
         public void Points_downloaded_to_a_50_point_panel_upload_back_the_same()
@@ -146,20 +180,7 @@ namespace Zenvefen.Tests
             {
                 CustomerDetail.strComportForModem = panel.ProgramEnd;
                 Click(screen, "btnConnectOnUpDown_Click");
-                var pack = (Honeywell.Zenvefen.PKPlus.Communication.ProtocolManager)Private(screen, "pack");
-                Device detector = pack.udtFACP.deviceConfigData.detector[30];
-                detector.DeviceAddress.strFeatureValue = detector.Status.strFeatureValue = detector.DeviceWalktestable.strFeatureValue = "1";
-                detector.DeviceTypeDescription.strFeatureValue = "3";
-                detector.AlarmVerificationEnabled.strFeatureValue = detector.PreSignalEnabled.strFeatureValue = detector.PASEnabled.strFeatureValue = "0";
-                detector.CustomLabel.strFeatureValue = "Point 31";
-                detector.Zone1.strFeatureValue = "12";
-                Assert.Equal(0, Call(screen, "downloadPointData"));
-
-                detector.CustomLabel.strFeatureValue = detector.Zone1.strFeatureValue = "";
-                Assert.Equal(0, Call(screen, "uploadPointData"));
-                detector = pack.udtFACP.deviceConfigData.detector[30];
-                Assert.Equal("Point 31", detector.CustomLabel.strFeatureValue.TrimEnd());
-                Assert.Equal("12", detector.Zone1.strFeatureValue);
+                DetectorRoundTrip(screen, 30);
             }
         }
 

@@ -54,6 +54,14 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     result = udtModemManager.Write(byteForSerialWriteAddR2);
                     System.Threading.Thread.Sleep(100);
                 }
+                else if (intNumberofPackets == 6)
+                {
+                    foreach (byte[] bytePiece in new byte[][] { ByteRequestUSB, byteForSerialWriteAddR1, byteForSerialWriteAddR2, byteForSerialWriteAddR3, byteForSerialWriteAddR4, byteForSerialWriteAddR5 })
+                    {
+                        result = udtModemManager.Write(bytePiece);
+                        System.Threading.Thread.Sleep(1000);
+                    }
+                }
                 else if (intNumberofPackets == 8)
                 {
                     result = udtModemManager.Write(ByteRequestUSB);
@@ -221,6 +229,20 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     }
                     i++;
                     byteForSerialWriteAddR4[i] = 13;
+                }
+                else if (iNumberOfPackets == 6)
+                {
+                    // a 636 point panel's point packet: five full pieces, then the rest and a CR
+                    byte[][] bytePieces = new byte[6][];
+                    for (iLoop = 0; iLoop < 6; iLoop++)
+                    {
+                        bytePieces[iLoop] = new byte[256];
+                        iLen = Math.Min(256, byteResponseFromPack.Length - iLoop * 256);
+                        Array.Copy(byteResponseFromPack, iLoop * 256, bytePieces[iLoop], 0, iLen);
+                    }
+                    bytePieces[5][byteResponseFromPack.Length - 1280] = 13;
+                    byteForSerialWriteAddR = bytePieces[0]; byteForSerialWriteAddR1 = bytePieces[1]; byteForSerialWriteAddR2 = bytePieces[2];
+                    byteForSerialWriteAddR3 = bytePieces[3]; byteForSerialWriteAddR4 = bytePieces[4]; byteForSerialWriteAddR5 = bytePieces[5];
                 }
                 else if (iNumberOfPackets == 8) 
                 {
