@@ -38,7 +38,7 @@ namespace Zenvefen.Tests
         [Fact]
         public void APInterfaces_returns_a_stored_customer_and_its_zones()
         {
-            Customer customer = StoredCustomer("Ann", "Configuration");
+            Customer customer = StoredCustomer("Ann", "Saved");
             APInterfaces api = new APInterfaces();
 
             Customer listed = api.getCustomerData().Cast<Customer>().Single(c => c.CustomerID == customer.CustomerID);

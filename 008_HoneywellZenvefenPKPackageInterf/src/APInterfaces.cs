@@ -37,7 +37,7 @@ namespace Honeywell.Zenvefen.PKPackage.Interfaces
             Manager mgrDB = new Manager();
             try
             {
-                string strInOut = "Configuration";
+                string strInOut = "Saved";
                 int numRowsEffected = mgrDB.getConfigurationData(intCustomerID, strInOut, ref facp);
                 if (numRowsEffected != 0)
                     return null;
