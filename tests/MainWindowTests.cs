@@ -122,6 +122,26 @@ namespace Zenvefen.Tests
         }
 
         [Fact]
+        public void An_addressable_customer_another_computer_uses_enables_get_write_access()
+        {
+            var customer = new Honeywell.Zenvefen.PKPlus.Panel.Customer { FirstName = strName, PanelType = "636 Point Addressable" };
+            Assert.Equal(0, customer.SaveCustomer());
+            Assert.Equal(0, customer.addCustomerToInUseCustData(customer.CustomerID, "OTHERPC"));
+            form.Show();
+            Application.DoEvents();
+            CustomerDetail.boolNetworkDB = true;
+            try
+            {
+                typeof(DataGridView).GetMethod("OnCellClick", Members).Invoke(Grid, new object[] { new DataGridViewCellEventArgs(1, Row(strName).Index) });
+                Assert.True(Control<ToolStripMenuItem>("getWriteAccessToolStripMenuItem").Enabled);
+            }
+            finally
+            {
+                CustomerDetail.boolNetworkDB = false;
+            }
+        }
+
+        [Fact]
         public void An_empty_first_name_is_refused_with_the_codes_message()
         {
             NewCustomer("");

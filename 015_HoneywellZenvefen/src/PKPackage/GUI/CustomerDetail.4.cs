@@ -518,7 +518,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
 
                             int i = Convert.ToInt32(strCustomerID);
                             ArrayList l = new ArrayList();
-                            int j = objCustomer.GetInUseData(i, ref l);
+                            int j = bIsAddressable ? new Honeywell.Zenvefen.PKPlus.Panel.Customer().GetInUseData(i, ref l) : objCustomer.GetInUseData(i, ref l);
                             try
                             {
                                 if (l.Count > 1)
@@ -556,7 +556,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
 
                 int i = Convert.ToInt32(strCustomerId);
                 ArrayList l = new ArrayList();
-                int j = objCustomer.GetInUseData(i, ref l);
+                int j = bIsAddressable ? new Honeywell.Zenvefen.PKPlus.Panel.Customer().GetInUseData(i, ref l) : objCustomer.GetInUseData(i, ref l);
                 if (j == 0)
                 {
                     if (l.Count > 0)
