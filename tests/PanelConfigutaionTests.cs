@@ -90,6 +90,19 @@ namespace Zenvefen.Tests
         }
 
         [Fact]
+        public void An_uploaded_configuration_opens_with_its_own_values()
+        {
+            int id = NewCustomer("Uploaded");
+            FACP facp = Stored(id, FACPType.FACTORY, "Factory Default");
+            facp.ConfigData.optionModules.dact.centralStation.primaryPhone.accountCode.strFeatureValue = "8642";
+            Assert.Equal(0, new Manager().addConfigurationData(id, "Uploaded", ref facp));
+
+            PanelConfigutaion form = Open(id, "Uploaded");
+            Assert.Equal("8642", Control<TextBox>(form, "tbxAccountCodePrimary").Text);
+            Click(Control<Button>(form, "btnReturnToMainScreen"));
+        }
+
+        [Fact]
         public void A_zone_type_edit_sets_its_dependent_cells_and_reaches_the_saved_configuration()
         {
             int id = NewCustomer("Zone");

@@ -917,6 +917,12 @@ namespace Honeywell.Zenvefen.PKPackage.Panel
                     return 1;
                 }
 
+                // an uploaded or downloaded configuration is the customer's own row, whatever type the caller names
+                if (strConfigTypeOrTemplateName == "Uploaded" || strConfigTypeOrTemplateName == "Downloaded")
+                {
+                    enmFACPType = FACPType.Configuration;
+                }
+
                 if (enmFACPType == FACPType.Template)
                 {
                     intOperationStatus = fillFeatureValfromDB(intCustomerID, objPanelObject.intRevisionID, FACPType.Template, strConfigTypeOrTemplateName);
