@@ -103,6 +103,22 @@ namespace Zenvefen.Tests
         }
 
         [Fact]
+        public void A_new_customer_is_offered_the_factory_default_beside_a_saved_template()
+        {
+            int id = NewCustomer("Template");
+            FACP facp = Stored(id, FACPType.FACTORY, "Factory Default");
+            Assert.Equal(0, new TemplateManager().addTemplateData(id, 1, "Tpl " + id, ref facp));
+
+            CustomerDetail.bIsAddressable = false;
+            CustomerDetail.intCustomerIdForConfigure = NewCustomer("New");
+            SelectConfiguration select = new SelectConfiguration();
+            select.Show();
+            Assert.Contains("Tpl " + id, select.cbxConfigType.Items.Cast<string>());
+            Assert.Equal("Factory Default", select.cbxConfigType.Text);
+            select.Close();
+        }
+
+        [Fact]
         public void A_zone_type_edit_sets_its_dependent_cells_and_reaches_the_saved_configuration()
         {
             int id = NewCustomer("Zone");

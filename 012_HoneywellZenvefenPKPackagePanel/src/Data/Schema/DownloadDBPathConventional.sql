@@ -29,3 +29,5 @@ INSERT INTO ModemSettings (strModemName, strModemInitializationString, ysnStanda
   ('Hayes Compatible', 'ATZ', 1, 0);
 INSERT INTO SerialPort (ID, strBaudRate, strDataBits, strParity, strStopBits, strPort) VALUES (1, '9600', '8', 'None', 'One', 'COM1');
 INSERT INTO AppSettings (strUserPassword, ysnToggleFlag) VALUES ('', 0);
+-- The factory default template, which the screens load as the built-in defaults.
+INSERT INTO Template (lngPanelRevisionID, ysnFactoryDefaultFlg, strTemplateName) VALUES (1, 1, 'Factory Default');
