@@ -118,7 +118,10 @@ namespace Zenvefen.Tests
             {
                 form.Dispose();
             }
-            Assert.Equal("LOBBY PANEL", StoredConfiguration().systemConfigData.generalSystemSettings.bannerText1.strFeatureValue);
+            FeatureMap saved = StoredConfiguration().systemConfigData.generalSystemSettings.bannerText1;
+            Assert.Equal("LOBBY PANEL", saved.strFeatureValue);
+            // the description is what the comparison and its print read
+            Assert.Equal("LOBBY PANEL", saved.strFeatureValueDesc);
         }
 
         [Fact]

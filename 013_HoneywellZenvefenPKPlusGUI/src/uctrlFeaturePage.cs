@@ -2,8 +2,8 @@
  * Common ground of the addressable configuration pages hosted by SystemInformation. A page lays its
  * fields out in rows (caption and control) and binds each control to one FeatureMap of the FACP
  * object it was filled from. Filling shows the stored value; a change by the user writes the value
- * (and, where the feature has a default table, its description) back into that FACP object and
- * raises SystemInformation.boolDataChange.
+ * (and its description: the default table's where the feature has one, a text box's text) back into
+ * that FACP object and raises SystemInformation.boolDataChange.
  */
 namespace Honeywell.Zenvefen.PKPlus.GUI
 {
@@ -156,7 +156,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             txt.TextChanged += delegate
             {
                 FeatureMap udtFeature = get(this.objPageFacp);
-                udtFeature.strFeatureValue = txt.Text;
+                udtFeature.strFeatureValue = udtFeature.strFeatureValueDesc = txt.Text;
                 this.Store(udtFeature, set);
             };
         }
