@@ -335,6 +335,37 @@ namespace Zenvefen.Tests
             File.Delete("/tmp/zenvefen-pc");
         }
 
+        // A customer with no stored code connects with the default 0000 (the stand-in's code here), which Set At Panel sends as the old code.
+        [Fact]
+        public void Set_at_panel_changes_the_panels_default_code_for_a_conventional_customer_without_a_stored_one()
+        {
+            int intCustomerID;
+            using (var panel = new PanelOnPty("--secret 0000"))
+            using (var screen = ConventionalScreen(out intCustomerID))
+            {
+                Process.Start("ln", "-sfn " + panel.ProgramEnd + " /tmp/zenvefen-pc").WaitForExit();
+                Call(screen, "btnConnectOnUpDown_Click", screen, EventArgs.Empty);
+                ((CheckBox)Field(screen, "chkEnableDowPassword")).Checked = true;
+                var answer = new System.Windows.Forms.Timer { Interval = 200 };
+                answer.Tick += delegate
+                {
+                    foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f.Visible).OrderBy(f => f is ChangeSecretCode).ToArray())
+                    {
+                        if (open is ChangeSecretCode) open.Controls["tbxNewSecretCode"].Text = "2468";
+                        Button ok = open.Controls.OfType<Button>().FirstOrDefault(b => b.Text == "OK");
+                        if (ok != null) open.BeginInvoke((Action)ok.PerformClick);
+                    }
+                };
+                answer.Start();
+                Call(screen, "btnSetSecretCodeAtPanel_Click", screen, EventArgs.Empty);
+                answer.Stop();
+                Call(screen, "btnDisconnect_Click", screen, EventArgs.Empty);
+                Call(screen, "btnConnectOnUpDown_Click", screen, EventArgs.Empty);
+                Assert.Equal("Panel connected.", Shown(screen).Last());
+            }
+            File.Delete("/tmp/zenvefen-pc");
+        }
+
         // Zones take five USB reports out and five back: the screen cuts the download into reports and joins the upload's.
         [Fact]
         public void Zones_sent_to_the_panel_over_USB_in_several_reports_upload_back_the_same()

@@ -59,10 +59,11 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
         private void ChangeSecretCode_Load(object sender, EventArgs e)
         {
             // The old-code box is read-only, so the value read here is exactly what the panel path
-            // sends as the old code; a conventional customer's code is kept in the conventional store.
+            // sends as the old code; a conventional customer's code is kept in the conventional store,
+            // and with none stored the connect's default code 0000 is the one the panel holds.
             string strSecretCode = Panel.Security.getSecreteCode(PKPackage.GUI.CustomerDetail.intCustId)
                 ?? PKPackage.Panel.Security.GetSecreteCode(PKPackage.GUI.CustomerDetail.intCustId);
-            tbxOldSecretCode.Text = strSecretCode;
+            tbxOldSecretCode.Text = string.IsNullOrEmpty(strSecretCode) ? "0000" : strSecretCode;
             tbxNewSecretCode.Text = "";
             tbxNewSecretCode.Focus();
         }
