@@ -200,6 +200,21 @@ namespace Zenvefen.Tests
             File.Delete("/tmp/zenvefen-pc");
         }
 
+        // The addressable test client (Commands) asks for the product ID over serial and shows the panel's answer.
+        [Fact]
+        public void The_addressable_test_client_shows_the_panels_name_and_version_from_its_product_ID_answer()
+        {
+            using (UploadDownload screen = Screen("1234"))
+            using (Unit_Test_Client_Addressable client = new Unit_Test_Client_Addressable { Owner = screen })
+            {
+                client.cbxCommMode.SelectedItem = "Serial";
+                client.radRequestForProductID.Checked = true;
+                client.btnCreatePacket_Click(client, EventArgs.Empty);
+                client.btnWrite_Click(client, EventArgs.Empty);
+                Assert.Contains("4d  53  2d  39  36  30  30  55  44  4c  53  20  30  34  30  30", client.txtUplaodPacket.Text);
+            }
+        }
+
         [Fact]
         public void The_panel_time_uploads_and_shows_its_whole_year()
         {
@@ -288,14 +303,14 @@ namespace Zenvefen.Tests
             }
         }
 
-        // The conventional screen over USB: the USB stand-in's device path (App.config) is linked to this pty.
-        Upload_Download_Conventional ConventionalScreen(out int intCustomerID)
+        // The conventional screen over USB: the USB stand-in's device path (App.config) is linked to the conventional panel's pty.
+        Upload_Download_Conventional ConventionalScreen(PanelOnPty panel, out int intCustomerID)
         {
             DataAccessLayerFactory.CreateMissingDatabases();
             var customer = new Honeywell.Zenvefen.PKPackage.Panel.Customer { FirstName = "Cy", LastName = "Conv", PanelType = "5/10 Zones Conv." };
             Assert.Equal(0, customer.SaveCustomer());
             intCustomerID = CustomerDetail.intCustId = customer.CustomerID;
-            Process.Start("ln", "-sfn " + strProgramEnd + " /tmp/zenvefen-pc").WaitForExit();
+            Process.Start("ln", "-sfn " + panel.ProgramEnd + " /tmp/zenvefen-pc").WaitForExit();
             return new Upload_Download_Conventional();
         }
 
@@ -311,7 +326,8 @@ namespace Zenvefen.Tests
         public void The_conventional_screen_connects_over_USB_with_the_right_secret_code_and_stores_the_uploaded_time_and_date()
         {
             int intCustomerID;
-            using (var screen = ConventionalScreen(out intCustomerID))
+            using (PanelOnPty panel = new PanelOnPty("--conventional"))
+            using (var screen = ConventionalScreen(panel, out intCustomerID))
             {
                 var manager = new Honeywell.Zenvefen.PKPackage.Panel.Manager();
                 Assert.Equal(0, manager.updateSecretCode("4321", intCustomerID));
@@ -340,10 +356,9 @@ namespace Zenvefen.Tests
         public void Set_at_panel_changes_the_panels_default_code_for_a_conventional_customer_without_a_stored_one()
         {
             int intCustomerID;
-            using (var panel = new PanelOnPty("--secret 0000"))
-            using (var screen = ConventionalScreen(out intCustomerID))
+            using (var panel = new PanelOnPty("--conventional --secret 0000"))
+            using (var screen = ConventionalScreen(panel, out intCustomerID))
             {
-                Process.Start("ln", "-sfn " + panel.ProgramEnd + " /tmp/zenvefen-pc").WaitForExit();
                 Call(screen, "btnConnectOnUpDown_Click", screen, EventArgs.Empty);
                 ((CheckBox)Field(screen, "chkEnableDowPassword")).Checked = true;
                 var answer = new System.Windows.Forms.Timer { Interval = 200 };
@@ -371,7 +386,8 @@ namespace Zenvefen.Tests
         public void Zones_sent_to_the_panel_over_USB_in_several_reports_upload_back_the_same()
         {
             int intCustomerID;
-            using (var screen = ConventionalScreen(out intCustomerID))
+            using (PanelOnPty panel = new PanelOnPty("--conventional"))
+            using (var screen = ConventionalScreen(panel, out intCustomerID))
             {
                 Assert.Equal(0, new Honeywell.Zenvefen.PKPackage.Panel.Manager().updateSecretCode("1234", intCustomerID));
                 Call(screen, "btnConnectOnUpDown_Click", screen, EventArgs.Empty);

@@ -40,6 +40,8 @@ UPLOAD_INSERTS = {}
 # Where an upload answer reports a byte the panel keeps in another section: (at, that upload code, its byte).
 UPLOAD_SHARED = {}
 PRODUCT_ID, VERIFY_CODE, CHANGE_CODE, CLEAR_CODE, READ_CODE = 0x1040, 0x1050, 0x1060, 0x1070, 0x20A0
+# The product ID answer's data: name (12), version (4), then zeros to this length.
+PRODUCT_ID_DATA = 20
 TIME_DATE_DOWNLOAD, TIME_DATE_UPLOAD = 0x3070, 0x2070
 PANEL_STATUS, ZONE_STATUS = 0x2110, 0x2120
 # An addressable panel's troubleshoot answer (its voltage readings) and point status answer (points of a
@@ -94,7 +96,7 @@ class Panel:
         held = self.held
         if code == PRODUCT_ID:
             text = held["product"].ljust(12)[:12] + held["version"].ljust(4)[:4]
-            return frame(code, text.encode("ascii") + bytes(4))
+            return frame(code, text.encode("ascii").ljust(PRODUCT_ID_DATA, b"\0"))
         if code == VERIFY_CODE:
             return frame(code, [ACK if list(data) == held["secret"] else NAK])
         if code == CHANGE_CODE:
@@ -241,6 +243,10 @@ def main():
     parser.add_argument("--conventional", action="store_true", help="a conventional panel: its sections start zero-filled")
     args = parser.parse_args()
     sections = CONVENTIONAL_SECTIONS if args.conventional else ADDRESSABLE_SECTIONS
+    if not args.conventional:
+        # an addressable panel's product ID answer is 105 bytes, as the program reads it
+        global PRODUCT_ID_DATA
+        PRODUCT_ID_DATA = 91
     if "9050" in args.product:
         # a 9050's ANN bus download (400 bytes) holds its options, which its options upload reads
         sections = {**ADDRESSABLE_SECTIONS, 0x2040: 400}

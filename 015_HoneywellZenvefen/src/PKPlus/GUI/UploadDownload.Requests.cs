@@ -246,7 +246,8 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
         /// </summary>
         private int checkPanelVersionAddr()
         {
-            if (byteResponseFromPack == null || !exchangeRequest(15))
+            int[] intLength = new int[2];
+            if (byteResponseFromPack == null || XmlReaderPK.readPacketLength(ref intLength) == -1 || !exchangeRequest(intLength[1]))
                 return (int)ADDRESSABLE_LINE.E_ERROR;
             if (byteResponseFromPanel.Length < 100 && CustomerDetail.objPanelRevision.lngPanelRevisionID == (int)ZenveFenPlus.PanelRevisionID.PID2)
                 return (int)ADDRESSABLE_LINE.E_9050_3X;
