@@ -381,6 +381,47 @@ namespace Zenvefen.Tests
             File.Delete("/tmp/zenvefen-pc");
         }
 
+        // The whole saved configuration downloaded over USB is then the customer's Downloaded configuration; a later download replaces it.
+        [Fact]
+        public void A_configuration_downloaded_over_USB_is_stored_as_the_customers_Downloaded_configuration()
+        {
+            int intCustomerID;
+            using (PanelOnPty panel = new PanelOnPty("--conventional"))
+            using (var screen = ConventionalScreen(panel, out intCustomerID))
+            {
+                var manager = new Honeywell.Zenvefen.PKPackage.Panel.Manager();
+                Assert.Equal(0, manager.updateSecretCode("1234", intCustomerID));
+                var saved = new Honeywell.Zenvefen.PKPackage.Panel.FACP { intRevisionID = 1 };
+                Assert.Equal(0, manager.getData(intCustomerID, Honeywell.Zenvefen.PKPackage.Panel.FACPType.FACTORY, "Factory Default", ref saved));
+                typeof(Upload_Download_Conventional).GetField("boolCheckForSaveConfig", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(screen, true); // as the screen's load finds the Saved row
+                Call(screen, "btnConnectOnUpDown_Click", screen, EventArgs.Empty);
+                ((RadioButton)Field(screen, "radAllConfigDownload")).Checked = true;
+                // the download password (000000) and the message boxes are answered as a user would
+                var answer = new System.Windows.Forms.Timer { Interval = 200 };
+                answer.Tick += delegate
+                {
+                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
+                    {
+                        if (box is downloadPassword) box.Controls.Find("tbxPassword", true)[0].Text = "000000";
+                        box.Controls.OfType<Button>().First(b => b.Text.Contains("OK")).PerformClick();
+                    }
+                };
+                foreach (string strAccountCode in new[] { "2468", "1357" })
+                {
+                    saved.ConfigData.optionModules.dact.centralStation.primaryPhone.accountCode.strFeatureValue = strAccountCode;
+                    Assert.Equal(0, strAccountCode == "2468" ? manager.addConfigurationData(intCustomerID, "Saved", ref saved) : manager.saveConfigurationData(intCustomerID, 1, "Saved", ref saved));
+                    answer.Start();
+                    Call(screen, "btnDownloadToPanel_Click", screen, EventArgs.Empty);
+                    answer.Stop();
+                    var downloaded = new Honeywell.Zenvefen.PKPackage.Panel.FACP { intRevisionID = 1 };
+                    Assert.Equal(0, manager.getData(intCustomerID, Honeywell.Zenvefen.PKPackage.Panel.FACPType.CONVENTIONAL, "Downloaded", ref downloaded));
+                    Assert.Equal(strAccountCode, downloaded.ConfigData.optionModules.dact.centralStation.primaryPhone.accountCode.strFeatureValue);
+                }
+                Assert.Equal(2, Shown(screen).Count(strLine => strLine == "Downloaded configuration saved in DB."));
+            }
+            File.Delete("/tmp/zenvefen-pc");
+        }
+
         // Zones take five USB reports out and five back: the screen cuts the download into reports and joins the upload's.
         [Fact]
         public void Zones_sent_to_the_panel_over_USB_in_several_reports_upload_back_the_same()

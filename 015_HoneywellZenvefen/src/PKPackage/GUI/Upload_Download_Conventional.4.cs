@@ -441,7 +441,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                                     udtFACPTempSaveConfigData.intRevisionID = 1;
                                     udtFACPTempSaveConfigData.strPanelFirmwareString = protoMgr.udtFACPUploadConfigData.strPanelFirmwareString;
 
-                                    switch (mgr.addConfigurationData(CustomerDetail.intCustId, strSavedDiisplay, ref udtFACPTempSaveConfigData))
+                                    switch (mgr.addConfigurationData(CustomerDetail.intCustId, "Downloaded", ref udtFACPTempSaveConfigData))
                                     {
                                         case 0:
                                             {
@@ -453,6 +453,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                                             }
                                         case 4:
                                             {   
+                                                mgr.saveConfigurationData(CustomerDetail.intCustId, 1, "Downloaded", ref udtFACPTempSaveConfigData);
                                                 this.Refresh();
                                                 setListBoxMessage(strDownloadConfigSaved);
                                                 boolCheckForSaveConfig = true;

@@ -139,7 +139,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
 
         const string strNoPanelConnectedComm = "PS-Tools not found panel connected to PC.";
         const string strCorrectCommPort = "Please select correct Communication Port.";
-        const string strConfigSaved = "Configuration data saved successfully in database as saved configuration.";
+        const string strConfigSaved = "Configuration data saved successfully in database as downloaded configuration.";
         const string strDownloadConfigSaved = "Downloaded configuration saved in DB.";
         const string strSavedExits = "Saved configuration details already exists for the customer.";
         const string strDoYouWantToReplace = "Do you want to overwrite saved configuration details in database?";
