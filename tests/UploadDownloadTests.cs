@@ -310,6 +310,7 @@ namespace Zenvefen.Tests
             var customer = new Honeywell.Zenvefen.PKPackage.Panel.Customer { FirstName = "Cy", LastName = "Conv", PanelType = "5/10 Zones Conv." };
             Assert.Equal(0, customer.SaveCustomer());
             intCustomerID = CustomerDetail.intCustId = customer.CustomerID;
+            CustomerDetail.bIsAddressable = false;
             Process.Start("ln", "-sfn " + panel.ProgramEnd + " /tmp/zenvefen-pc").WaitForExit();
             return new Upload_Download_Conventional();
         }

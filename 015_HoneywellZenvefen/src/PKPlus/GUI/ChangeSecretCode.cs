@@ -61,8 +61,8 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // The old-code box is read-only, so the value read here is exactly what the panel path
             // sends as the old code; a conventional customer's code is kept in the conventional store,
             // and with none stored the connect's default code 0000 is the one the panel holds.
-            string strSecretCode = Panel.Security.getSecreteCode(PKPackage.GUI.CustomerDetail.intCustId)
-                ?? PKPackage.Panel.Security.GetSecreteCode(PKPackage.GUI.CustomerDetail.intCustId);
+            string strSecretCode = PKPackage.GUI.CustomerDetail.bIsAddressable ? Panel.Security.getSecreteCode(PKPackage.GUI.CustomerDetail.intCustId)
+                : PKPackage.Panel.Security.GetSecreteCode(PKPackage.GUI.CustomerDetail.intCustId);
             tbxOldSecretCode.Text = string.IsNullOrEmpty(strSecretCode) ? "0000" : strSecretCode;
             tbxNewSecretCode.Text = "";
             tbxNewSecretCode.Focus();
@@ -108,7 +108,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 {
                     // Zero means the new code was saved, and any other value leaves the record
                     // unchanged; the form closes in both cases.
-                    int resultant = Panel.Security.getSecreteCode(PKPackage.GUI.CustomerDetail.intCustId) != null
+                    int resultant = PKPackage.GUI.CustomerDetail.bIsAddressable
                         ? Panel.Security.updateSecreteCode(PKPackage.GUI.CustomerDetail.intCustId, tbxNewSecretCode.Text)
                         : new PKPackage.Panel.Manager().updateSecretCode(tbxNewSecretCode.Text, PKPackage.GUI.CustomerDetail.intCustId);
                     if (resultant == 0)
