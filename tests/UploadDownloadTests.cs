@@ -9,6 +9,7 @@ using Honeywell.Zenvefen.PKPackage.Data.DataAccess;
 using Honeywell.Zenvefen.PKPackage.GUI;
 using Honeywell.Zenvefen.PKPlus.GUI;
 using Honeywell.Zenvefen.PKPlus.Panel;
+using SystemInformation = Honeywell.Zenvefen.PKPlus.GUI.SystemInformation;
 using Xunit;
 
 namespace Zenvefen.Tests
@@ -108,8 +109,10 @@ namespace Zenvefen.Tests
         [Fact]
         public void Points_downloaded_to_the_panel_upload_back_the_same()
         {
+            using (PanelOnPty panel = new PanelOnPty("--version 4.0"))
             using (UploadDownload screen = Screen("1234"))
             {
+                CustomerDetail.strComportForModem = panel.ProgramEnd;
                 Click(screen, "btnConnectOnUpDown_Click");
                 var pack = (Honeywell.Zenvefen.PKPlus.Communication.ProtocolManager)Private(screen, "pack");
                 // a detector on each loop and a module, each with its own label and zone
@@ -125,7 +128,10 @@ namespace Zenvefen.Tests
                 }
                 Assert.Equal(0, Call(screen, "downloadPointData"));
 
-                Assert.Equal(0, Call(screen, "uploadPointData"));
+                // upload all configuration: its sections, the points last, saved as the uploaded configuration
+                ((CheckBox)Private(screen, "chkbxConfig")).Checked = ((RadioButton)Private(screen, "radAllConfiguration")).Checked = true;
+                Click(screen, "btnUploadFromPanel_Click");
+                Assert.Contains("Upload data saved in DB.", Shown(screen));
                 points = new[] { pack.udtFACP.deviceConfigData.detector[4], pack.udtFACP.deviceConfigData.detector[200], pack.udtFACP.deviceConfigData.module[150] };
                 for (int i = 0; i < points.Length; i++)
                 {
@@ -135,6 +141,25 @@ namespace Zenvefen.Tests
                 }
                 Assert.Null(pack.udtFACP.deviceConfigData.detector[5].DeviceAddress.strFeatureValue);
             }
+            // the uploaded configuration opens on the configuration screen with both detectors (an error box is closed)
+            new Manager().fetchMessages(ref CustomerDetail.arlMessages);
+            CustomerDetail.intCustomerIdForConfigure = CustomerDetail.intCustId;
+            System.Windows.Forms.Timer answer = new System.Windows.Forms.Timer { Interval = 300 };
+            answer.Tick += delegate { foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray()) open.Close(); };
+            answer.Start();
+            using (SystemInformation form = new SystemInformation())
+            {
+                form.writeMessage("Ann Upload", "", "Uploaded", CustomerDetail.intCustId, 5);
+                form.Show();
+                Application.DoEvents();
+                Func<Type, object, string, object> field = (type, owner, name) => type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+                object page = field(typeof(SystemInformation), form, "uctrlDetectors1");
+                DataGridView grid = (DataGridView)field(typeof(uctrlDeviceGrid), page, "gridDevices");
+                Assert.Equal(new object[] { "Beam", "Point 0", "10" }, new[] { grid[3, 4].Value, grid[4, 4].Value.ToString().TrimEnd(), grid[5, 4].Value });
+                ((RadioButton)field(typeof(uctrlDeviceGrid), page, "rdbLoop2")).Checked = true;
+                Assert.Equal(new object[] { "Detector 4", "Point 1", "11" }, new[] { grid[3, 41].Value, grid[4, 41].Value.ToString().TrimEnd(), grid[5, 41].Value });
+            }
+            answer.Stop();
         }
 
         // One detector, with its label and zone, goes to the panel and comes back in its own place.

@@ -258,7 +258,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
             {
                 ByteCSPrimaryAccountCode[i] = byteResponse[Index++];
             }
-            udtFACP.systemConfigData.communicatorSettings.primaryCentralStation.testStartTime.strFeatureValue = encoding.GetString(ByteCSPrimaryAccountCode);
+            udtFACP.systemConfigData.communicatorSettings.primaryCentralStation.testStartTime.strFeatureValue = string.Concat(ByteCSPrimaryAccountCode);
             j = int.Parse(byteResponse[Index++].ToString());
             udtFACP.systemConfigData.communicatorSettings.primaryCentralStation.timeInterval.strFeatureValue = j.ToString();
             //secondary datas
@@ -281,7 +281,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
             {
                 ByteCSPrimaryAccountCode[i] = byteResponse[Index++];
             }
-            udtFACP.systemConfigData.communicatorSettings.secondaryCentralStation.testStartTime.strFeatureValue = encoding.GetString(ByteCSPrimaryAccountCode);
+            udtFACP.systemConfigData.communicatorSettings.secondaryCentralStation.testStartTime.strFeatureValue = string.Concat(ByteCSPrimaryAccountCode);
             j = int.Parse(byteResponse[Index++].ToString());
             udtFACP.systemConfigData.communicatorSettings.secondaryCentralStation.timeInterval.strFeatureValue = j.ToString();
             //central station global settings

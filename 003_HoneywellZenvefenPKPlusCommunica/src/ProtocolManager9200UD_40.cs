@@ -321,7 +321,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                 {
                     bycalDigitCode[i] = byteResponse[iIndex++];
                 }
-                udtFACP.systemConfigData.communicatorSettings.primaryCentralStation.testStartTime.strFeatureValue = encoding.GetString(bycalDigitCode);
+                udtFACP.systemConfigData.communicatorSettings.primaryCentralStation.testStartTime.strFeatureValue = string.Concat(bycalDigitCode);
 
                 // reading periodic test cycle timer for primary central station
                 iTempDigit = Int32.Parse(byteResponse[iIndex++].ToString()); ;
@@ -375,7 +375,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                 {
                     bycalDigitCode[i] = byteResponse[iIndex++];
                 }
-                udtFACP.systemConfigData.communicatorSettings.secondaryCentralStation.testStartTime.strFeatureValue = encoding.GetString(bycalDigitCode);
+                udtFACP.systemConfigData.communicatorSettings.secondaryCentralStation.testStartTime.strFeatureValue = string.Concat(bycalDigitCode);
 
                 // reading periodic test cycle timer for secondary central station
                 iTempDigit = Int32.Parse(byteResponse[iIndex++].ToString());

@@ -301,7 +301,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                 {
                     byteAccount[k] = byteResponse[j++];
                 }
-                udtFACP.systemConfigData.communicatorSettings.primaryCentralStation.testStartTime.strFeatureValue = encoding.GetString(byteAccount);
+                udtFACP.systemConfigData.communicatorSettings.primaryCentralStation.testStartTime.strFeatureValue = string.Concat(byteAccount);
                 value = int.Parse(byteResponse[j++].ToString());
                 udtFACP.systemConfigData.communicatorSettings.primaryCentralStation.timeInterval.strFeatureValue = value.ToString();
                 for (int k = 0; k < 20; k++)
@@ -341,7 +341,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                 {
                     byteAccount[k] = byteResponse[j++];
                 }
-                udtFACP.systemConfigData.communicatorSettings.secondaryCentralStation.testStartTime.strFeatureValue = encoding.GetString(byteAccount);
+                udtFACP.systemConfigData.communicatorSettings.secondaryCentralStation.testStartTime.strFeatureValue = string.Concat(byteAccount);
 
                 value = int.Parse(byteResponse[j++].ToString());
                 udtFACP.systemConfigData.communicatorSettings.secondaryCentralStation.timeInterval.strFeatureValue = value.ToString();
