@@ -116,6 +116,13 @@ namespace Zenvefen.Tests
             Assert.Contains("Tpl " + id, select.cbxConfigType.Items.Cast<string>());
             Assert.Equal("Factory Default", select.cbxConfigType.Text);
             select.Close();
+            // View Template List offers the saved templates alone for deletion
+            using (Delete_Customer list = new Delete_Customer())
+            {
+                string[] strListed = list.Controls.OfType<ListBox>().Single().Items.Cast<string>().ToArray();
+                Assert.Contains("Tpl " + id, strListed);
+                Assert.DoesNotContain("Factory Default", strListed);
+            }
         }
 
         [Fact]

@@ -47,8 +47,9 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
         {
             string[] strNames = new string[Math.Max(udtTemplateManager.getTemplateCount(1), 0)];
             lstTemplates.Items.Clear();
+            // the factory default row stays: a new customer is offered it beside the saved templates
             if (udtTemplateManager.getTemplateNames(ref strNames) == 0)
-                lstTemplates.Items.AddRange(strNames);
+                lstTemplates.Items.AddRange(Array.FindAll(strNames, strName => strName != "Factory Default"));
         }
 
         private void btnDelete_Click(object sender, EventArgs e)
