@@ -35,7 +35,7 @@ namespace Honeywell.Zenvefen.PKPackage.Configuration
 
         // Retrieve the node with the appropriate key
         XmlElement addElem = null;
-        foreach (XmlNode node in appSettingsNode.SelectNodes("//add"))
+        foreach (XmlNode node in appSettingsNode.SelectNodes("add"))
         {
           XmlElement candidate = node as XmlElement;
           if (candidate != null && candidate.GetAttribute("key") == (key ?? string.Empty))
@@ -60,6 +60,7 @@ namespace Honeywell.Zenvefen.PKPackage.Configuration
       catch (Exception ex)
       {
          string error = ex.Message.ToString();
+         throw;
       }
     }
   }
