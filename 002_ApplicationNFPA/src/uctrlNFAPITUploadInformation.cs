@@ -35,7 +35,7 @@ namespace ApplicationNFPA
         {
             InitializeComponent();
             // Gives the read-only table a full page of blank rows before any data arrives; later
-            // fills add rows after these rather than replacing them.
+            // fills reset the table to this page and add rows after it.
             datagridDeviceMaintenance.Rows.Add(20);
         }
 
@@ -44,7 +44,7 @@ namespace ApplicationNFPA
             // Ratio of the primary screen to a 1100 by 768 layout, so a 1920 by 1080 screen gives
             // about 1.745 wide and 1.406 high. The font and size arguments are never read.
             System.Drawing.SizeF ratio = new System.Drawing.SizeF(Convert.ToSingle(Screen.PrimaryScreen.Bounds.Width) / 1100, Convert.ToSingle(Screen.PrimaryScreen.Bounds.Height) / 768);
-            this.Scale(ratio);
+            this.ScaleControl(ratio, BoundsSpecified.All);
             // The control and then each direct child are scaled by the same ratio; the grid's own
             // child controls, such as its scroll bars, are scaled separately below.
             foreach (Control control in this.Controls)
@@ -62,7 +62,7 @@ namespace ApplicationNFPA
             // than in ResolutionHelper, while the children are scaled by the size argument instead
             // of this ratio.
             System.Drawing.SizeF ratio1 = new System.Drawing.SizeF(Convert.ToSingle(Screen.PrimaryScreen.Bounds.Width) / 1025, Convert.ToSingle(Screen.PrimaryScreen.Bounds.Height) / 768);
-            this.Scale(ratio1);
+            this.ScaleControl(ratio1, BoundsSpecified.All);
             foreach (Control control in this.Controls)
                 control.Scale(size);       
         }
@@ -88,6 +88,9 @@ namespace ApplicationNFPA
                 strColumn6 = datagridDeviceMaintenance.Columns[5].Name.ToString();
                 strColumn7 = datagridDeviceMaintenance.Columns[6].Name.ToString();
                 strColumn8 = datagridDeviceMaintenance.Columns[7].Name.ToString();
+                // Each fill starts again from the same twenty blank rows the constructor seeds.
+                datagridDeviceMaintenance.Rows.Clear();
+                datagridDeviceMaintenance.Rows.Add(20);
                 if (objFacp.inspectionTesting.lstUploadNFPAInfn.Count > 0)
                 {
                     
@@ -104,8 +107,8 @@ namespace ApplicationNFPA
                     {
                         datagridDeviceMaintenance.Rows.Add(objFacp.inspectionTesting.lstUploadNFPAInfn.Count);
                     }
-                    // Readings are written from row zero, so they land first in the rows seeded by
-                    // the constructor. The index stays in range because at least as many rows as
+                    // Readings are written from row zero, so they land first in the twenty blank
+                    // rows seeded above. The index stays in range because at least as many rows as
                     // readings were just added.
                     for (int selectCount = 0; selectCount < objFacp.inspectionTesting.lstUploadNFPAInfn.Count; selectCount++)
                     {
