@@ -145,8 +145,8 @@ namespace ApplicationNFPA
         /// take strFeatureValue directly, so a null shows as an empty box. Check boxes change only
         /// when the stored string is non-null, which leaves never-set options in whatever state the
         /// box already had. Setting a check box or combo box raises its change handler, which
-        /// writes the value straight back to the record. Those handlers see the previous
-        /// bIsAddressable, because this method sets the flag only in its finally block.
+        /// writes the value straight back to the record. The flag is set at the start, so those
+        /// handlers write to the addressable record.
         /// </summary>
         public void fillControlsAddr(ref Honeywell.Zenvefen.PKPlus.Panel.FACP objFacp)   //function to recall values from memory
         {
@@ -155,6 +155,7 @@ namespace ApplicationNFPA
             // flag.
             try
             {
+                bIsAddressable = true;
                 // Assigning Text does not raise Leave, so loaded values are neither validated nor
                 // limited, and the record is not rewritten by these lines.
                 txtNumOfSingleVoiceAlarmChannels.Text = objFacp.recordOfCompletion.alrmNotfnDevCircuitsEVAS.numOfSingleVoiceAlrmChannnels.strFeatureValue;
@@ -3183,11 +3184,11 @@ namespace ApplicationNFPA
         }
 
         /// <summary>
-        /// NAC column bell count. inputChecker, the free-text checker that admits letters, runs
-        /// first. fnNumOfDevicesAllowedNACs then caps the value at 50, and the untrimmed text is
-        /// stored in nacQtyBells. If Convert.ToInt32 rejects pasted text such as "12a", the catch
-        /// swallows the exception and skips the store, so the record keeps its old value while the
-        /// box still shows the text.
+        /// NAC column bell count. inputCheckerDigitHyphen, the digits-only checker, runs first.
+        /// fnNumOfDevicesAllowedNACs then caps the value at 50, and the untrimmed text is stored in
+        /// nacQtyBells. If Convert.ToInt32 rejects the text, such as a count too large for Int32,
+        /// the catch swallows the exception and skips the store, so the record keeps its old value
+        /// while the box still shows the text.
         /// </summary>
         private void txtNACBells_Leave(object sender, EventArgs e)
         {
@@ -3214,9 +3215,9 @@ namespace ApplicationNFPA
                 {
                     if (txtNACBells.Text.Trim().Length > 0)
                     {
-                        // inputChecker accepts letters and spaces, so on this path the numeric
-                        // conversion below is the step that refuses non-numeric text.
-                        iResult = inputChecker(txtNACBells.Text.Trim());
+                        // Letters and inner spaces are refused here with a warning, before the
+                        // numeric conversion below.
+                        iResult = inputCheckerDigitHyphen(txtNACBells.Text.Trim());
                         if (iResult == -1)
                         {
                             txtNACBells.Select();
@@ -3252,8 +3253,8 @@ namespace ApplicationNFPA
         }
 
         /// <summary>
-        /// Same inputChecker, cap-at-50 and store sequence for nacQtyhorns, all inside a try, so a
-        /// failed conversion leaves the record untouched.
+        /// Same inputCheckerDigitHyphen, cap-at-50 and store sequence for nacQtyhorns, all inside a
+        /// try, so a failed conversion leaves the record untouched.
         /// </summary>
         private void txtNACHorns_Leave(object sender, EventArgs e)
         {
@@ -3281,7 +3282,7 @@ namespace ApplicationNFPA
                 {
                     if (txtNACHorns.Text.Trim().Length > 0)
                     {
-                        iResult = inputChecker(txtNACHorns.Text.Trim());
+                        iResult = inputCheckerDigitHyphen(txtNACHorns.Text.Trim());
                         if (iResult == -1)
                         {
                             txtNACHorns.Select();
@@ -3364,7 +3365,7 @@ namespace ApplicationNFPA
                 {
                     if (txtNACChimes.Text.Trim().Length > 0)
                     {
-                        iResult = inputChecker(txtNACChimes.Text.Trim());
+                        iResult = inputCheckerDigitHyphen(txtNACChimes.Text.Trim());
                         if (iResult == -1)
                         {
                             txtNACChimes.Select();
@@ -3448,7 +3449,7 @@ namespace ApplicationNFPA
                 {
                     if (txtNACVisualDevWOAudible.Text.Trim().Length > 0)
                     {
-                        iResult = inputChecker(txtNACVisualDevWOAudible.Text.Trim());
+                        iResult = inputCheckerDigitHyphen(txtNACVisualDevWOAudible.Text.Trim());
                         if (iResult == -1)
                         {
                             txtNACVisualDevWOAudible.Select();
