@@ -126,10 +126,11 @@ namespace ApplicationNFPA
             // entry, then model-specific labels and type choices, then the four stored fields of
             // each entry. Each cell write raises grdViewACS_CellValueChanged, which copies the
             // value back to its target, while SystemInformation.bFirstTimeLoading keeps the dirty
-            // flag unchanged. bIsAddressable is set true only in the finally block, so during this
-            // fill the handler routes by the flag's earlier value.
+            // flag unchanged. bIsAddressable is set true at the start, so during this fill the
+            // handler copies to the addressable panel.
             try
             {
+                bIsAddressable = true;
                 int nRowCount = 0;
                 string strAnnBus = "Primary ANN Bus Address ";
                 string strAnnBus2 = "Secondary ANN Bus Address ";
@@ -412,10 +413,10 @@ namespace ApplicationNFPA
                     grdViewACS.Rows.Add(8);
                     AddAnnAddressToGrid(strAnnBus, ref nRowCount, objFacp);
                     AddAnnAddressToGrid(0, objFacp);
-                    // Appends one entry per four annBusAddr elements: a length of 32 appends 8
-                    // entries labelled ACS Address 1 to 8, and by integer division 30 appends 7.
-                    // New entries go after any existing ones and are shown only if they fall
-                    // within the first eight.
+                    // When the list is empty, appends one entry per four annBusAddr elements: a
+                    // length of 32 appends 8 entries labelled ACS Address 1 to 8, and by integer
+                    // division 30 appends 7. A list that already holds entries is used as it is.
+                    if (((Honeywell.Zenvefen.NFPA.RecordOfCompletion)objFacp.recordOfCompletion).lstAnnunciatorNFPAInfn.Count == 0)
                     for (int i = 0; i < objFacp.ConfigData.optionModules.annBus.annBusAddr.Length / 4; i++)
                     {
 
@@ -686,6 +687,7 @@ namespace ApplicationNFPA
                 TextBox tb = e.Control as TextBox;
                 tb.MaxLength = 30;
                 tb.ReadOnly = false;
+                tb.KeyPress -= new KeyPressEventHandler(txtEditLocation_KeyPress);
                 tb.KeyPress += new KeyPressEventHandler(txtEditLocation_KeyPress);
             }
         }
