@@ -1137,7 +1137,7 @@ namespace ApplicationNFPA
         {
             // Copies the five parties from objFacp.recordOfCompletion into the boxes in screen
             // order. The ref parameter is only read, but the empty-date branches write back into
-            // the object it refers to. Any exception jumps to the empty catch, such as a null
+            // the object it refers to. Any exception jumps to the catch, which shows it, such as a null
             // certification member or a date that does not parse. Fields after the failing one
             // then keep whatever they showed before.
             try
@@ -1160,10 +1160,11 @@ namespace ApplicationNFPA
                 }
                 else
                 {
-                    // With no stored date, the picker keeps its current value: the creation time,
-                    // or a date set by an earlier fill. That value is written into the model as a
+                    // With no stored date, the picker is reset to the current date and time, so no
+                    // date from an earlier fill is carried over. That value is written into the model as a
                     // short date string, so after this line the installing contractor's date is no
                     // longer empty in the model.
+                    dtDateCertApprovalsSysInstllnContractor.Value = DateTime.Now;
                     objFacp.recordOfCompletion.certificationSysInstllnContractor.date.strFeatureValue = dtDateCertApprovalsSysInstllnContractor.Value.ToShortDateString();
                 }
 
@@ -1186,6 +1187,7 @@ namespace ApplicationNFPA
                 }
                 else
                 {
+                    dtDateCertApprovalsSysServiceContractor.Value = DateTime.Now;
                     objFacp.recordOfCompletion.certificationSysServiceContractor.date.strFeatureValue = dtDateCertApprovalsSysServiceContractor.Value.ToShortDateString();
                 }
 
@@ -1204,6 +1206,7 @@ namespace ApplicationNFPA
                 }
                 else
                 {
+                    dtDateCertApprovalsCentralStation.Value = DateTime.Now;
                     objFacp.recordOfCompletion.certificationCentralStation.date.strFeatureValue = dtDateCertApprovalsCentralStation.Value.ToShortDateString();
                 }
                 txtPhoneCertApprovalsCentralStation.Text = objFacp.recordOfCompletion.certificationCentralStation.phone.strFeatureValue;
@@ -1220,6 +1223,7 @@ namespace ApplicationNFPA
                 }
                 else
                 {
+                    dtDateCertApprovalPropertyRepresentative.Value = DateTime.Now;
                     objFacp.recordOfCompletion.certificationPropertyRepresentative.date.strFeatureValue = dtDateCertApprovalPropertyRepresentative.Value.ToShortDateString();
                 }
                 txtPhoneCertApprovalPropertyRepresentative.Text = objFacp.recordOfCompletion.certificationPropertyRepresentative.phone.strFeatureValue;
@@ -1236,12 +1240,14 @@ namespace ApplicationNFPA
                 }
                 else
                 {
+                    dtDateCertApprovalsAHJ.Value = DateTime.Now;
                     objFacp.recordOfCompletion.certificationAHJ.date.strFeatureValue = dtDateCertApprovalsAHJ.Value.ToShortDateString();
                 }
                 txtPhoneCertApprovalsAHJ.Text = objFacp.recordOfCompletion.certificationAHJ.phone.strFeatureValue;
             }
             catch (Exception exe)
             {
+                MessageBox.Show(exe.Message, "PS-Tools", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
             finally
             {
@@ -1265,7 +1271,7 @@ namespace ApplicationNFPA
             {
                 bIsAddressable = false;
                 // This cast requires objFacp.recordOfCompletion to be a RecordOfCompletion. Any
-                // other type throws InvalidCastException, the empty catch discards it, and no
+                // other type throws InvalidCastException, the catch shows its message, and no
                 // field is filled at all.
                 Honeywell.Zenvefen.NFPA.RecordOfCompletion objRecordOfCompletion = (Honeywell.Zenvefen.NFPA.RecordOfCompletion)objFacp.recordOfCompletion;
                 txtPrintedNameCertApprovalsSysInstllnContractor.Text = objRecordOfCompletion.certificationSysInstllnContractor.namePrinted.strFeatureValue;
@@ -1282,8 +1288,9 @@ namespace ApplicationNFPA
                 }
                 else
                 {
-                    // Same fallback as the addressable fill. The picker's current value is stored
-                    // as a short date string, here into the cast record.
+                    // Same fallback as the addressable fill. The picker, reset to the current date,
+                    // is stored as a short date string, here into the cast record.
+                    dtDateCertApprovalsSysInstllnContractor.Value = DateTime.Now;
                     objRecordOfCompletion.certificationSysInstllnContractor.date.strFeatureValue = dtDateCertApprovalsSysInstllnContractor.Value.ToShortDateString();
                 }
 
@@ -1300,6 +1307,7 @@ namespace ApplicationNFPA
                 }
                 else
                 {
+                    dtDateCertApprovalsSysServiceContractor.Value = DateTime.Now;
                     objRecordOfCompletion.certificationSysServiceContractor.date.strFeatureValue = dtDateCertApprovalsSysServiceContractor.Value.ToShortDateString();
                 }
 
@@ -1318,8 +1326,9 @@ namespace ApplicationNFPA
                 }
                 else
                 {
-                    // The central station date falls back to the picker value when the stored text
+                    // The central station date falls back to the current date when the stored text
                     // is null or empty.
+                    dtDateCertApprovalsCentralStation.Value = DateTime.Now;
                     objRecordOfCompletion.certificationCentralStation.date.strFeatureValue = dtDateCertApprovalsCentralStation.Value.ToShortDateString();
                 }
                 txtPhoneCertApprovalsCentralStation.Text = objRecordOfCompletion.certificationCentralStation.phone.strFeatureValue;
@@ -1335,6 +1344,7 @@ namespace ApplicationNFPA
                 else
                 {
                     // The property representative date falls back the same way.
+                    dtDateCertApprovalPropertyRepresentative.Value = DateTime.Now;
                     objRecordOfCompletion.certificationPropertyRepresentative.date.strFeatureValue = dtDateCertApprovalPropertyRepresentative.Value.ToShortDateString();
                 }
                 txtPhoneCertApprovalPropertyRepresentative.Text = objRecordOfCompletion.certificationPropertyRepresentative.phone.strFeatureValue;
@@ -1349,6 +1359,7 @@ namespace ApplicationNFPA
                 }
                 else
                 {
+                    dtDateCertApprovalsAHJ.Value = DateTime.Now;
                     objRecordOfCompletion.certificationAHJ.date.strFeatureValue = dtDateCertApprovalsAHJ.Value.ToShortDateString();
                 }
                 // Last field of the fill. Reaching it means all five blocks were copied without an
@@ -1357,6 +1368,7 @@ namespace ApplicationNFPA
             }
             catch (Exception exe)
             {
+                MessageBox.Show(exe.Message, "PS-Tools", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
             finally
             {
