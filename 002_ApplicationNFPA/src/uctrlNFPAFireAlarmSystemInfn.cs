@@ -122,6 +122,15 @@ namespace ApplicationNFPA
                 txtLocationAsBuiltDrawings.Text = objFacp.recordOfCompletion.facpContractorInfn.locationDrawings.strFeatureValue;
                 txtLocationHistoricalReports.Text = objFacp.recordOfCompletion.facpContractorInfn.locationTestReports.strFeatureValue;
                 txtLocationSystemOperationManuals.Text = objFacp.recordOfCompletion.facpContractorInfn.locationManuals.strFeatureValue;
+                // The contracted testing company fields are copied before both dates, so a date
+                // that does not parse leaves no text box showing an earlier panel's text.
+                txtContractedCompany.Text = objFacp.recordOfCompletion.facpContractorInfn.contractCompany.strFeatureValue;
+                txtAddressContractedTestCompany.Text = objFacp.recordOfCompletion.facpContractorInfn.addrContractCompany.strFeatureValue;
+                txtPhoneContractedTestedCompany.Text = objFacp.recordOfCompletion.facpContractorInfn.phoneContractCompany.strFeatureValue;
+                txtFaxContractedTestedCompany.Text = objFacp.recordOfCompletion.facpContractorInfn.faxContractCompany.strFeatureValue;
+                txtEmailContractedTestingCompany.Text = objFacp.recordOfCompletion.facpContractorInfn.emailContractCompany.strFeatureValue;
+                txtContractNumber.Text = objFacp.recordOfCompletion.facpContractorInfn.contractNumber.strFeatureValue;
+                txtroutineInspections.Text = objFacp.recordOfCompletion.facpContractorInfn.contractFrequencyInspection.strFeatureValue;
                 // A null or empty stored date means no date has been kept yet. In that case the
                 // picker's current value is written back into the record as a short date string,
                 // so after this method the record always holds a date, and the record has been
@@ -138,15 +147,6 @@ namespace ApplicationNFPA
                 }
                 else           
                   objFacp.recordOfCompletion.facpContractorInfn.contractEffectdate.strFeatureValue = dtContractforTestInspectionEffectDate.Value.ToShortDateString().ToString();
-                // These contracted testing company fields are copied after the effect date. If the
-                // date step throws, they and the expiry picker keep their earlier contents.
-                txtContractedCompany.Text = objFacp.recordOfCompletion.facpContractorInfn.contractCompany.strFeatureValue;
-                txtAddressContractedTestCompany.Text = objFacp.recordOfCompletion.facpContractorInfn.addrContractCompany.strFeatureValue;
-                txtPhoneContractedTestedCompany.Text = objFacp.recordOfCompletion.facpContractorInfn.phoneContractCompany.strFeatureValue;
-                txtFaxContractedTestedCompany.Text = objFacp.recordOfCompletion.facpContractorInfn.faxContractCompany.strFeatureValue;
-                txtEmailContractedTestingCompany.Text = objFacp.recordOfCompletion.facpContractorInfn.emailContractCompany.strFeatureValue;
-                txtContractNumber.Text = objFacp.recordOfCompletion.facpContractorInfn.contractNumber.strFeatureValue;
-                txtroutineInspections.Text = objFacp.recordOfCompletion.facpContractorInfn.contractFrequencyInspection.strFeatureValue;
                 // dateTimePicker1 is the picker beside the "Contract Expires :" label. It follows
                 // the same rule as the effect date: a stored value is parsed into it, and
                 // otherwise its own value is written into the record.
@@ -193,6 +193,13 @@ namespace ApplicationNFPA
                 txtLocationAsBuiltDrawings.Text = ((Honeywell.Zenvefen.NFPA.RecordOfCompletion)objFacp.recordOfCompletion).facpContractorInfn.locationDrawings.strFeatureValue;
                 txtLocationHistoricalReports.Text = ((Honeywell.Zenvefen.NFPA.RecordOfCompletion)objFacp.recordOfCompletion).facpContractorInfn.locationTestReports.strFeatureValue;
                 txtLocationSystemOperationManuals.Text = ((Honeywell.Zenvefen.NFPA.RecordOfCompletion)objFacp.recordOfCompletion).facpContractorInfn.locationManuals.strFeatureValue;
+                txtContractedCompany.Text = ((Honeywell.Zenvefen.NFPA.RecordOfCompletion)objFacp.recordOfCompletion).facpContractorInfn.contractCompany.strFeatureValue;
+                txtAddressContractedTestCompany.Text = ((Honeywell.Zenvefen.NFPA.RecordOfCompletion)objFacp.recordOfCompletion).facpContractorInfn.addrContractCompany.strFeatureValue;
+                txtPhoneContractedTestedCompany.Text = ((Honeywell.Zenvefen.NFPA.RecordOfCompletion)objFacp.recordOfCompletion).facpContractorInfn.phoneContractCompany.strFeatureValue;
+                txtFaxContractedTestedCompany.Text = ((Honeywell.Zenvefen.NFPA.RecordOfCompletion)objFacp.recordOfCompletion).facpContractorInfn.faxContractCompany.strFeatureValue;
+                txtEmailContractedTestingCompany.Text = ((Honeywell.Zenvefen.NFPA.RecordOfCompletion)objFacp.recordOfCompletion).facpContractorInfn.emailContractCompany.strFeatureValue;
+                txtContractNumber.Text = ((Honeywell.Zenvefen.NFPA.RecordOfCompletion)objFacp.recordOfCompletion).facpContractorInfn.contractNumber.strFeatureValue;
+                txtroutineInspections.Text = ((Honeywell.Zenvefen.NFPA.RecordOfCompletion)objFacp.recordOfCompletion).facpContractorInfn.contractFrequencyInspection.strFeatureValue;
                 // The same null-or-empty test as the addressable path, using the cast record. An
                 // empty value is again replaced by the picker's current value as a short date
                 // string.
@@ -204,13 +211,6 @@ namespace ApplicationNFPA
 
                      ((Honeywell.Zenvefen.NFPA.RecordOfCompletion)objFacp.recordOfCompletion).facpContractorInfn.contractEffectdate.strFeatureValue = dtContractforTestInspectionEffectDate.Value.ToShortDateString(); 
                  
-                txtContractedCompany.Text = ((Honeywell.Zenvefen.NFPA.RecordOfCompletion)objFacp.recordOfCompletion).facpContractorInfn.contractCompany.strFeatureValue;
-                txtAddressContractedTestCompany.Text = ((Honeywell.Zenvefen.NFPA.RecordOfCompletion)objFacp.recordOfCompletion).facpContractorInfn.addrContractCompany.strFeatureValue;
-                txtPhoneContractedTestedCompany.Text = ((Honeywell.Zenvefen.NFPA.RecordOfCompletion)objFacp.recordOfCompletion).facpContractorInfn.phoneContractCompany.strFeatureValue;
-                txtFaxContractedTestedCompany.Text = ((Honeywell.Zenvefen.NFPA.RecordOfCompletion)objFacp.recordOfCompletion).facpContractorInfn.faxContractCompany.strFeatureValue;
-                txtEmailContractedTestingCompany.Text = ((Honeywell.Zenvefen.NFPA.RecordOfCompletion)objFacp.recordOfCompletion).facpContractorInfn.emailContractCompany.strFeatureValue;
-                txtContractNumber.Text = ((Honeywell.Zenvefen.NFPA.RecordOfCompletion)objFacp.recordOfCompletion).facpContractorInfn.contractNumber.strFeatureValue;
-                txtroutineInspections.Text = ((Honeywell.Zenvefen.NFPA.RecordOfCompletion)objFacp.recordOfCompletion).facpContractorInfn.contractFrequencyInspection.strFeatureValue;
                 // The expiry date follows the same read-or-write-back rule, so after a complete
                 // fill both dates in the record hold parseable short date strings.
                 if (((Honeywell.Zenvefen.NFPA.RecordOfCompletion)objFacp.recordOfCompletion).facpContractorInfn.contractExpires.strFeatureValue != null && ((Honeywell.Zenvefen.NFPA.RecordOfCompletion)objFacp.recordOfCompletion).facpContractorInfn.contractExpires.strFeatureValue != "")
