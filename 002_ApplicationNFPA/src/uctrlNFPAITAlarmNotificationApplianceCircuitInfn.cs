@@ -2884,7 +2884,7 @@ namespace ApplicationNFPA
                     PanelConfigutaion.boolValueUpdated = true;
             }
 
-            if (!(!char.IsLetterOrDigit(e.KeyChar) && !char.IsControl(e.KeyChar)) || char.IsWhiteSpace(e.KeyChar))
+            if ((!char.IsLetterOrDigit(e.KeyChar) && !char.IsControl(e.KeyChar)) || char.IsWhiteSpace(e.KeyChar))
             {
                 e.Handled = true;
             }
