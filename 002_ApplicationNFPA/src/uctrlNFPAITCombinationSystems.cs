@@ -48,8 +48,8 @@ namespace ApplicationNFPA
         /// Mode switch read by every handler: true routes model writes and dirty flags through
         /// SystemInformation, false through PanelConfigutaion. It starts true, so a page used
         /// before any fill method behaves as addressable. fillControlsConv sets it false at its
-        /// start. fillControlsAddr sets it true only in its finally block, so change events raised
-        /// while that method fills the controls run under whatever mode the previous call left.
+        /// start. fillControlsAddr sets it true at its start, so change events raised while that
+        /// method fills the controls run in addressable mode.
         /// </summary>
         bool bIsAddressable = true;
         /// <summary>
@@ -935,6 +935,7 @@ namespace ApplicationNFPA
             // keep their new values, the rest keep their old ones, and the caller is not told.
             try
             {
+                bIsAddressable = true;
                 #region "Section-1 Combination System"
                 // Worked case: a stored visual of "True" ticks the Visual box, "False" or ""
                 // unticks it, and null keeps whatever the box showed before, which may be a value
@@ -1283,7 +1284,7 @@ namespace ApplicationNFPA
             finally
             {
                 // Forces addressable mode once loading ends, even after a swallowed exception. The
-                // handlers fired during the load above ran under the mode held before this call.
+                // handlers fired during the load above also ran in addressable mode.
                 bIsAddressable = true;
             }
         }
