@@ -144,6 +144,9 @@ namespace ApplicationNFPA
             // before.
             try
             {
+                // Set before any box changes, so the CheckedChanged handlers raised by this fill
+                // write to the addressable model.
+                bIsAddressable = true;
                 // A null value means nothing was saved for this test, so the box is left as it is
                 // and can still show the state from an earlier fill or edit.
                 if (objFacp.inspectionTesting.emergencyCommnEquipment.phoneSet.visual.strFeatureValue != null)
