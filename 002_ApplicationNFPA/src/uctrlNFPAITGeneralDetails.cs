@@ -131,6 +131,7 @@ namespace ApplicationNFPA
             try
             {
                 string strVal = "";
+                bIsAddressable = true;
                 // A stored date wins over the picker. When none is stored, the picker's current
                 // value is written into the data as a short date, so the data always holds a date
                 // after filling.
@@ -372,6 +373,7 @@ namespace ApplicationNFPA
                     {
                         chkWeeklyService.Checked = false;
                     }
+                }
 
                     if (((InspectionTesting)objFacp.inspectionTesting).service.monthly.strFeatureValue == strTrue)
                     {
@@ -421,7 +423,6 @@ namespace ApplicationNFPA
                     // txtOtherService_TextChanged, which stores the trimmed text back into
                     // otherFrequencyDesc.
                     txtOtherService.Text = ((InspectionTesting)objFacp.inspectionTesting).service.otherFrequencyDesc.strFeatureValue;
-                }
                 // Property user fields go straight into their boxes; they are checked only when
                 // the user leaves each box.
                 txtNameUserPropertyName.Text = ((InspectionTesting)objFacp.inspectionTesting).propertyNameUser.name.strFeatureValue;
