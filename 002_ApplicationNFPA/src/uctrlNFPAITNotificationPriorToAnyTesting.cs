@@ -151,6 +151,9 @@ namespace ApplicationNFPA
             // ends the method there.
             try
             {
+                // Set before any control is touched, so CheckedChanged handlers raised by the
+                // radio assignments below target SystemInformation.objFacp.
+                bIsAddressable = true;
                 // Shared scratch string for all five time fields. On load it holds the colon form
                 // such as "09:05"; on the no-time path it holds the four-digit form such as "0905"
                 // that is written back.
