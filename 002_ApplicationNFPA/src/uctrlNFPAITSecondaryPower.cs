@@ -814,6 +814,7 @@ namespace ApplicationNFPA
             // that point and is swallowed. The controls after it keep whatever they showed before.
             try
             {
+                bIsAddressable = true;
                 //DataBinding
                 if (objFacp.inspectionTesting.secondaryPower.batteryCondition.visual.strFeatureValue != null)
                 {
