@@ -778,20 +778,13 @@ namespace ApplicationNFPA
             // it is exactly 1 by 1.
             System.Drawing.SizeF size1 = new SizeF(Convert.ToSingle(Screen.PrimaryScreen.Bounds.Width) / 1078f, Convert.ToSingle(Screen.PrimaryScreen.Bounds.Height) / 768f);
 
-            // Scales this user control by the screen factor before its parts are handled below.
+            // Scales this user control and, through it, every child control by the screen factor.
             this.Scale(size1);
-            // Each direct child is scaled by the same factor: the header strip, the outer group
-            // box and the two buttons.
-            foreach (Control ccontrol in this.Controls)
-            {
-                ccontrol.Scale(size1);
-            }
 
             // The rows inside the outer group box are walked separately, so the time pickers can
-            // be adjusted after their own scaling.
+            // be adjusted after the scaling above.
             foreach (Control cntrl in gbxSupervisingMonitoringStation.Controls)
             {
-                cntrl.Scale(size1);
                 // Only date-time pickers get the extra width; labels, group boxes and text boxes
                 // keep their scaled width.
                 if (cntrl is DateTimePicker)
@@ -841,6 +834,7 @@ namespace ApplicationNFPA
                 // One scratch string serves every row, holding first the display form "HH:mm" and
                 // then the stored form "HHmm".
                 string tim = "";
+                bIsAddressable = true;
                 //Panel Update
                 if (objFacp.inspectionTesting.supervisingStationMonitoring.alarmSignal.yesorNo.strFeatureValue != null)
                 {
@@ -850,9 +844,8 @@ namespace ApplicationNFPA
                     {
                         // Checking a radio fires CheckedChanged on both buttons of its group.
                         // Those handlers write strTrue or strFalse into the model chosen by
-                        // bIsAddressable, which during this method is still the value left by the
-                        // previous fill (true on first use). They raise the dirty flag unless that
-                        // model's loading flag is set.
+                        // bIsAddressable, which is already true here. They raise the dirty flag
+                        // unless that model's loading flag is set.
                         radYesAlarmSIgnal.Checked = true;
                     }
                     else
@@ -1150,8 +1143,7 @@ namespace ApplicationNFPA
             }
             finally
             {
-                // Set only after filling, so handlers fired by the radio assignments above ran
-                // under the earlier mode; from here on every handler targets
+                // Also set at the start of the fill; from here on every handler targets
                 // SystemInformation.objFacp.
                 bIsAddressable = true;
             }
