@@ -45,6 +45,7 @@ namespace ApplicationNFPA
         {
             try
             {
+                bIsAddressable = true;
                 txtQuantityBuildingTempInstalled.Text = objFacp.inspectionTesting.supervisorySignalInitiatingDevice.buildingTemp.quantityDevInstlld.strFeatureValue;
                 txtQuantitySiteWaterTempInstalled.Text = objFacp.inspectionTesting.supervisorySignalInitiatingDevice.siteWaterTemp.quantityDevInstlld.strFeatureValue;
                 txtQuantitySiteWaterLevelInstalled.Text = objFacp.inspectionTesting.supervisorySignalInitiatingDevice.siteWaterLevel.quantityDevInstlld.strFeatureValue;
@@ -218,7 +219,7 @@ namespace ApplicationNFPA
                 txtQuantityOtherDevicesTested.Text = ((InspectionTesting)objFacp.inspectionTesting).supervisorySignalInitiatingDevice.otherSupervisorySignalInitiatingDevice.quantityDevTested.strFeatureValue;
                 txtOtherSupervisingInitiatingDesc.Text = ((InspectionTesting)objFacp.inspectionTesting).supervisorySignalInitiatingDevice.otherSupervisorySignalInitiatingDeviceDesc.strFeatureValue;
             }
-            catch (Exception ex) { }
+            catch (Exception ex) { MessageBox.Show(ex.Message, "PS-Tools", MessageBoxButtons.OK, MessageBoxIcon.Error); }
             finally { bIsAddressable = false; }
         }
 
@@ -233,7 +234,7 @@ namespace ApplicationNFPA
 
         public bool ValidateInput(string strValue)
         {
-            char[] aryTemp = strValue.ToCharArray();
+            char[] aryTemp = strValue.ToUpper().ToCharArray();
             int index = 0;
             while (index < aryTemp.Length)
             {
