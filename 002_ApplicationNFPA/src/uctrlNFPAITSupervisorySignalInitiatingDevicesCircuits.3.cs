@@ -144,7 +144,7 @@ namespace ApplicationNFPA
                 int numChars = checkChars.Length;
                 for (int i = 0; i < numChars; i++)
                 {
-                    if (!Char.IsNumber(checkChars[i]) && !Char.IsControl(checkChars[i]))
+                    if ((checkChars[i] < '0' || checkChars[i] > '9') && !Char.IsControl(checkChars[i]))
                     {
                         MessageBox.Show(strMessageInvChar,
                               "PS-Tools", MessageBoxButtons.OK, MessageBoxIcon.Information);

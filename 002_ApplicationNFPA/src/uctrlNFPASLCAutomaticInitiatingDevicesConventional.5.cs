@@ -460,7 +460,7 @@ namespace ApplicationNFPA
                 int iLength = strCheckChar.Length;
                 for (i = 0; i < iLength; i++)
                 {
-                    if (!Char.IsNumber(strCheckChar[i]) && !Char.IsControl(strCheckChar[i]))	
+                    if ((strCheckChar[i] < '0' || strCheckChar[i] > '9') && !Char.IsControl(strCheckChar[i]))	
                     {
                         MessageBox.Show(strMessageInvChar,
                                         "PS-Tools", MessageBoxButtons.OK,
