@@ -115,6 +115,8 @@ namespace ApplicationNFPA
             // showed before.
             try
             {
+                bIsAddressable = true;
+
                 #region System Power Supply - Primary Power
                 // Each text box takes the stored strFeatureValue exactly as it is, with no
                 // trimming or checking. Assigning Text does not run the KeyPress or Leave checks,
@@ -167,9 +169,8 @@ namespace ApplicationNFPA
                     {
                         // Setting Checked raises chkDryCell_CheckedChanged only when the value
                         // actually changes. That handler writes strTrue or strFalse back and may
-                        // raise a dirty flag. Because bIsAddressable is assigned only in the
-                        // finally block, the handler picks its model from the value left by the
-                        // previous fill, which is true on a new control.
+                        // raise a dirty flag. Because bIsAddressable is set to true at the start
+                        // of this fill, the handler writes to the addressable model.
                         chkDryCell.Checked = true;
                     }
                     else
