@@ -79,14 +79,9 @@ namespace ApplicationNFPA
             // Example: a 1920 by 1080 screen gives 1920 / 1078 ≈ 1.781 across and 1080 / 768 ≈
             // 1.406 down, so locations and sizes grow by those factors.
             SizeF resolutionSizeF = new SizeF(Convert.ToSingle(Screen.PrimaryScreen.Bounds.Width) / Convert.ToSingle(1078), Convert.ToSingle(Screen.PrimaryScreen.Bounds.Height) / Convert.ToSingle(768));
+            // Scale on this control also scales every nested child once, including the check
+            // boxes and comment boxes inside gpxSystemInspectionTest.
             this.Scale(resolutionSizeF);
-            // Both the direct children and the group box's children are visited, because the check
-            // boxes and comment boxes sit inside gpxSystemInspectionTest rather than directly on
-            // this control.
-            foreach (Control item in this.Controls)
-                item.Scale(resolutionSizeF);
-            foreach (Control item in gpxSystemInspectionTest.Controls)
-                item.Scale(resolutionSizeF);
         }
 
         /// <summary>
@@ -121,6 +116,9 @@ namespace ApplicationNFPA
             // values, and later rows keep whatever they showed before.
             try
             {
+                // Set before any check box is touched, so CheckedChanged events raised by the
+                // assignments below write to SystemInformation.objFacp.
+                bIsAddressable = true;
                 // A null visual value leaves the box in its current state rather than clearing it.
                 // A page filled again for another panel can therefore keep a tick from the
                 // previous fill.
@@ -356,8 +354,7 @@ namespace ApplicationNFPA
             finally
             {
                 // Runs whether or not the fill failed, so after this method every handler routes
-                // to SystemInformation.objFacp. Because the flag is set only here, CheckedChanged
-                // handlers fired during the fill route by the value the field held on entry.
+                // to SystemInformation.objFacp, as the handlers fired during the fill already did.
                 bIsAddressable = true;
             }
         }
