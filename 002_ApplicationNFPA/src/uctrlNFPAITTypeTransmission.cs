@@ -503,7 +503,7 @@ namespace ApplicationNFPA
         }
         /// <summary>
         /// Loads the controls from objFacp's typeTranmission data. Any exception ends the load at
-        /// that point with no message, and the fields not yet reached keep whatever they showed
+        /// that point and shows its message, and the fields not yet reached keep whatever they showed
         /// before. Setting control values here fires their change handlers, which write back
         /// through bIsAddressable and raise the dirty flag unless
         /// SystemInformation.bFirstTimeLoading is true.
@@ -512,9 +512,10 @@ namespace ApplicationNFPA
         {
             try
             {
-                // A null stored value leaves the check box as it was, so a page reused after
-                // another panel can keep that panel's tick. Any other string unchecks it unless it
-                // equals "True".
+                // Set before any control is touched, so the change handlers fired by this load
+                // write to SystemInformation's model.
+                bIsAddressable = true;
+                // A null stored value, like any string other than "True", unchecks the box.
                 if (objFacp.inspectionTesting.typeTranmission.typeOfTransmission.mcCulloh.strFeatureValue != null)
                 {
                     // Setting Checked raises CheckedChanged only when the value really changes.
@@ -529,6 +530,10 @@ namespace ApplicationNFPA
                         chkMcCullohTypeTransmission.Checked = false;
                     }
                 }
+                else
+                {
+                    chkMcCullohTypeTransmission.Checked = false;
+                }
                 if (objFacp.inspectionTesting.typeTranmission.typeOfTransmission.multiplex.strFeatureValue != null)
                 {
                     if (objFacp.inspectionTesting.typeTranmission.typeOfTransmission.multiplex.strFeatureValue == strTrue)
@@ -539,6 +544,10 @@ namespace ApplicationNFPA
                     {
                         chkMultiplexTypeTransmission.Checked = false;
                     }
+                }
+                else
+                {
+                    chkMultiplexTypeTransmission.Checked = false;
                 }
                 if (objFacp.inspectionTesting.typeTranmission.typeOfTransmission.digital.strFeatureValue != null)
                 {
@@ -551,6 +560,10 @@ namespace ApplicationNFPA
                         chkDigitalTypeTransmission.Checked = false;
                     }
                 }
+                else
+                {
+                    chkDigitalTypeTransmission.Checked = false;
+                }
                 if (objFacp.inspectionTesting.typeTranmission.typeOfTransmission.reversePriority.strFeatureValue != null)
                 {
                     if (objFacp.inspectionTesting.typeTranmission.typeOfTransmission.reversePriority.strFeatureValue == strTrue)
@@ -561,6 +574,10 @@ namespace ApplicationNFPA
                     {
                         chkReversePriorityTypeTransmission.Checked = false;
                     }
+                }
+                else
+                {
+                    chkReversePriorityTypeTransmission.Checked = false;
                 }
                 if (objFacp.inspectionTesting.typeTranmission.typeOfTransmission.rf.strFeatureValue != null)
                 {
@@ -573,6 +590,10 @@ namespace ApplicationNFPA
                         chkRFTypeTransmission.Checked = false;
                     }
                 }
+                else
+                {
+                    chkRFTypeTransmission.Checked = false;
+                }
                 if (objFacp.inspectionTesting.typeTranmission.typeOfTransmission.otherTypeTransmission.strFeatureValue != null)
                 {
                     if (objFacp.inspectionTesting.typeTranmission.typeOfTransmission.otherTypeTransmission.strFeatureValue == strTrue)
@@ -583,6 +604,10 @@ namespace ApplicationNFPA
                     {
                         chkOtherTypeTransmission.Checked = false;
                     }
+                }
+                else
+                {
+                    chkOtherTypeTransmission.Checked = false;
                 }
                 // Assigning null gives an empty box. Only this text box has a TextChanged handler,
                 // so only its text is run through inputChecker and written back during the load,
@@ -624,19 +649,19 @@ namespace ApplicationNFPA
             }
             catch (Exception e)
             {
+                MessageBox.Show(e.Message, "PS-Tools", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
             finally
             {
-                // The flag is set only after the fields are filled. Any handler fired during this
-                // load therefore routes by whatever mode was in force before, such as the false
-                // left by an earlier fillCOntrolsConv.
+                // Repeats the assignment made at the start, so addressable mode stays selected even
+                // if the load threw midway.
                 bIsAddressable = true;
             }
         }
         /// <summary>
         /// Mirror of fillCOntrolsAddr for the other panel model. Every access casts
         /// objFacp.inspectionTesting to NFPA.InspectionTesting. If that cast fails, it throws on
-        /// the first check, the catch absorbs it, and no control is updated.
+        /// the first check, the catch shows its message, and no control is updated.
         /// </summary>
         public void fillCOntrolsConv(ref Honeywell.Zenvefen.PKPackage.Panel.FACP objFacp)
         {
@@ -646,8 +671,8 @@ namespace ApplicationNFPA
                 // write to PanelConfigutaion's model and raise boolValueUpdated. That flag is held
                 // off only while PanelConfigutaion.bIsPanelLoading is true.
                 bIsAddressable = false;
-                // Same null and exact "True" rules as in fillCOntrolsAddr: null keeps the previous
-                // tick, and any other string unchecks the box.
+                // Same null and exact "True" rules as in fillCOntrolsAddr: null, like any string
+                // other than "True", unchecks the box.
                 if (((Honeywell.Zenvefen.NFPA.InspectionTesting)objFacp.inspectionTesting).typeTranmission.typeOfTransmission.mcCulloh.strFeatureValue != null)
                 {
                     if (((Honeywell.Zenvefen.NFPA.InspectionTesting)objFacp.inspectionTesting).typeTranmission.typeOfTransmission.mcCulloh.strFeatureValue == strTrue)
@@ -658,6 +683,10 @@ namespace ApplicationNFPA
                     {
                         chkMcCullohTypeTransmission.Checked = false;
                     }
+                }
+                else
+                {
+                    chkMcCullohTypeTransmission.Checked = false;
                 }
                 if (((Honeywell.Zenvefen.NFPA.InspectionTesting)objFacp.inspectionTesting).typeTranmission.typeOfTransmission.multiplex.strFeatureValue != null)
                 {
@@ -670,6 +699,10 @@ namespace ApplicationNFPA
                         chkMultiplexTypeTransmission.Checked = false;
                     }
                 }
+                else
+                {
+                    chkMultiplexTypeTransmission.Checked = false;
+                }
                 if (((Honeywell.Zenvefen.NFPA.InspectionTesting)objFacp.inspectionTesting).typeTranmission.typeOfTransmission.digital.strFeatureValue != null)
                 {
                     if (((Honeywell.Zenvefen.NFPA.InspectionTesting)objFacp.inspectionTesting).typeTranmission.typeOfTransmission.digital.strFeatureValue == strTrue)
@@ -680,6 +713,10 @@ namespace ApplicationNFPA
                     {
                         chkDigitalTypeTransmission.Checked = false;
                     }
+                }
+                else
+                {
+                    chkDigitalTypeTransmission.Checked = false;
                 }
                 if (((Honeywell.Zenvefen.NFPA.InspectionTesting)objFacp.inspectionTesting).typeTranmission.typeOfTransmission.reversePriority.strFeatureValue != null)
                 {
@@ -692,6 +729,10 @@ namespace ApplicationNFPA
                         chkReversePriorityTypeTransmission.Checked = false;
                     }
                 }
+                else
+                {
+                    chkReversePriorityTypeTransmission.Checked = false;
+                }
                 if (((Honeywell.Zenvefen.NFPA.InspectionTesting)objFacp.inspectionTesting).typeTranmission.typeOfTransmission.rf.strFeatureValue != null)
                 {
                     if (((Honeywell.Zenvefen.NFPA.InspectionTesting)objFacp.inspectionTesting).typeTranmission.typeOfTransmission.rf.strFeatureValue == strTrue)
@@ -703,6 +744,10 @@ namespace ApplicationNFPA
                         chkRFTypeTransmission.Checked = false;
                     }
                 }
+                else
+                {
+                    chkRFTypeTransmission.Checked = false;
+                }
                 if (((Honeywell.Zenvefen.NFPA.InspectionTesting)objFacp.inspectionTesting).typeTranmission.typeOfTransmission.otherTypeTransmission.strFeatureValue != null)
                 {
                     if (((Honeywell.Zenvefen.NFPA.InspectionTesting)objFacp.inspectionTesting).typeTranmission.typeOfTransmission.otherTypeTransmission.strFeatureValue == strTrue)
@@ -713,6 +758,10 @@ namespace ApplicationNFPA
                     {
                         chkOtherTypeTransmission.Checked = false;
                     }
+                }
+                else
+                {
+                    chkOtherTypeTransmission.Checked = false;
                 }
                 // Loading this text fires txtOtherTypeTransmission_TextChanged, which checks it
                 // and stores the trimmed text back into the same field, so stored text with
@@ -747,6 +796,7 @@ namespace ApplicationNFPA
             }
             catch (Exception e)
             {
+                MessageBox.Show(e.Message, "PS-Tools", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
             finally
             {
