@@ -197,11 +197,12 @@ namespace ApplicationNFPA
                 // Assigning Text raises txtSiteName_TextChanged, and the address and description
                 // boxes raise their own TextChanged handlers as well; those handlers leave the
                 // dirty flags alone only while the matching load flag is true.
+                bIsAddressable = true;
                 txtSiteName.Text = objFacp.recordOfCompletion.protectedSiteInfn.sitename.strFeatureValue;
                 // This assignment raises txtAddress_TextChanged, which copies the text straight
                 // back into the address feature of whichever store bIsAddressable currently
-                // selects. During this call the flag still holds its earlier value, because this
-                // method sets it only in the finally block.
+                // selects. The flag is set at the start of the try block, so the write goes to
+                // the SystemInformation side.
                 txtAddress.Text = objFacp.recordOfCompletion.protectedSiteInfn.address.strFeatureValue;
                 txtDescriptionOfProperty.Text = objFacp.recordOfCompletion.protectedSiteInfn.descProperty.strFeatureValue;
                 txtOccupancyType.Text = objFacp.recordOfCompletion.protectedSiteInfn.occupancyType.strFeatureValue;
