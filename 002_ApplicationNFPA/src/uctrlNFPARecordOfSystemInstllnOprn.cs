@@ -845,6 +845,7 @@ namespace ApplicationNFPA
             // controls keep what they showed before.
             try
             {
+                bIsAddressable = true;
                 // The == test is ordinal and case-sensitive, so "True" ticks the box while "true",
                 // "1", null or an empty string all untick it.
                 if (objFacp.recordOfCompletion.recordOfSysInstallation.nfpaCompliant.complianceNFPA72.strFeatureValue == strTrue)
@@ -986,10 +987,9 @@ namespace ApplicationNFPA
             }
             finally
             {               
-                // The mode becomes addressable only here, after all controls are set, whether the
-                // fill succeeded or not. Change handlers raised during the fill therefore run
-                // under the mode already in effect, which is true unless fillControlsConv ran
-                // before.
+                // The mode is set before any control changes and again here, so it is addressable
+                // whether the fill succeeded or not. Change handlers raised during the fill write
+                // into SystemInformation.objFacp.
                 bIsAddressable = true;
             } 
 
