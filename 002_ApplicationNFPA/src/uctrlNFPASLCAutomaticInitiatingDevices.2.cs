@@ -21,6 +21,7 @@ namespace ApplicationNFPA
         {
             try
             {
+                bIsAddressable = true;
                 txtQuantity.Text = objFacp.recordOfCompletion.signalLineCircuitsLoop1.quantity.strFeatureValue;
 
                 if (objFacp.recordOfCompletion.signalLineCircuitsLoop1.style.strFeatureValue != null)
@@ -731,8 +732,9 @@ namespace ApplicationNFPA
                     chkPhotoelectricAreaSmokeDetectors.Checked = false;
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, "PS-Tools", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
             finally
             {
