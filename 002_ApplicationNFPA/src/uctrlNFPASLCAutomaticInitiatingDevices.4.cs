@@ -35,7 +35,7 @@ namespace ApplicationNFPA
         #region ValidateInput
         public bool ValidateInput(string strValue)
         {
-            char[] arrChar = strValue.ToCharArray();
+            char[] arrChar = strValue.ToUpper().ToCharArray();
             for (int i = 0; i < arrChar.Length; i++)
             {
                 if (arrChar[i] != '0' && arrChar[i] != '1' && arrChar[i] != '5' && arrChar[i] != '4' &&
@@ -167,7 +167,7 @@ namespace ApplicationNFPA
                 int i = arrChar.Length;
                 for (int j = 0; j < i; j++)
                 {
-                    if (!(char.IsNumber(arrChar[j])) && !(char.IsControl(arrChar[j])))
+                    if ((arrChar[j] < '0' || arrChar[j] > '9') && !(char.IsControl(arrChar[j])))
                     {
                         MessageBox.Show(strMessageInvChar, "PS-Tools", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         return -1;
