@@ -45,6 +45,8 @@ namespace ApplicationNFPA
                     }
                     catch
                     {
+                        count = count + 1;
+                        counter = counter + 1;
                     }
                 }
                 txtQuantityAlarmInitiating.Text = objFacp.recordOfCompletion.alarmInitiatingCircuitsLoop1.quantity.strFeatureValue;
