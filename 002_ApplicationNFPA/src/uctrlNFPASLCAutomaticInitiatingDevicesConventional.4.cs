@@ -45,7 +45,7 @@ namespace ApplicationNFPA
         public bool ValidateInput(string strValue)
         {
             char[] ch;
-            ch = strValue.ToCharArray();
+            ch = strValue.ToUpper().ToCharArray();
             for (int i = 0; i < ch.Length; i++)
             {
                 if ((ch[i] != '0') && (ch[i] != '1') && (ch[i] != '5') && (ch[i] != '4'))
