@@ -104,7 +104,7 @@ namespace ApplicationNFPA
         }
 
         /// <summary>
-        /// When the grid reports a bad value in the third column, the cell is overwritten with a
+        /// When the grid reports a bad value in the second column, the cell is overwritten with a
         /// fixed string. Because this handler exists, the grid does not show its default error
         /// dialog, so errors in other columns are absorbed without any change.
         /// </summary>
@@ -115,7 +115,7 @@ namespace ApplicationNFPA
                 int iRowIndex = e.RowIndex;
                 int iColumnIndex = e.ColumnIndex;
 
-                if (iColumnIndex == 2)
+                if (iColumnIndex == 1)
                 {
                     this.gridZoneInfn[iColumnIndex, iRowIndex].Value = "Supervisory AR "; ;
                 }
@@ -279,9 +279,13 @@ namespace ApplicationNFPA
         /// </summary>
         private void gridZoneInfn_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
         {
+            TextBox tb = e.Control as TextBox;
+            if (tb != null)
+            {
+                tb.KeyPress -= new KeyPressEventHandler(txtEditQuantity_KeyPress);
+            }
             if (gridZoneInfn.CurrentCell.ColumnIndex == 2) //Desired Column
             {
-                TextBox tb = e.Control as TextBox;
                 tb.MaxLength = 3;
                 tb.ReadOnly = false;
                 tb.KeyPress += new KeyPressEventHandler(txtEditQuantity_KeyPress);
