@@ -1670,7 +1670,7 @@ namespace ApplicationNFPA
 
             // This check keeps an empty string away from Convert.ToInt32 inside
             // fnNumOfDevicesAllowed, which would throw on it.
-            if(txtNumOfSupervisorySwitches.Text != "")
+            if(txtNumOfSupervisorySwitches.Text.Trim() != "")
             {
                 // A count above the panel limit comes back as an empty string and replaces what
                 // was typed, with no message. Example: "400" on a Facp9600 page (limit 318) leaves
@@ -1748,9 +1748,9 @@ namespace ApplicationNFPA
 
                 for (int intCnt = 0; intCnt < intLength; intCnt++)
                 {
-                    // char.IsNumber follows Unicode categories, so it accepts more than the ASCII
-                    // digits 0-9.
-                    if ((char.IsNumber(chrArray[intCnt]) == false) && (char.IsControl(chrArray[intCnt]) == false))
+                    // Only the ASCII digits 0-9 pass, the ones Convert.ToInt32 in
+                    // fnNumOfDevicesAllowed can parse; '½' or '²' fail here.
+                    if ((chrArray[intCnt] < '0' || chrArray[intCnt] > '9') && (char.IsControl(chrArray[intCnt]) == false))
                     {
                         MessageBox.Show(strMessageInvChar, "PS-Tools", 
                                     System.Windows.Forms.MessageBoxButtons.OK, 
