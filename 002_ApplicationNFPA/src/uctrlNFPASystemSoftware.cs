@@ -345,9 +345,11 @@ namespace ApplicationNFPA
                 // write to objFacp here.
                 if ((objFacp.recordOfCompletion.systemSoftware.swSiteRevisionDate.strFeatureValue != null) && (objFacp.recordOfCompletion.systemSoftware.swSiteRevisionDate.strFeatureValue != ""))
                 {
-                    // Convert.ToDateTime parses with the current culture. Text it cannot parse
-                    // throws into the catch, which then leaves txtOSRevisionLevel unfilled.
-                    dtTimeSiteSpecificSoftwareRevDate.Value = Convert.ToDateTime(objFacp.recordOfCompletion.systemSoftware.swSiteRevisionDate.strFeatureValue);
+                    // DateTime.TryParse parses with the current culture. Text it cannot parse
+                    // leaves the picker as it is, and filling continues.
+                    DateTime dtRevision;
+                    if (DateTime.TryParse(objFacp.recordOfCompletion.systemSoftware.swSiteRevisionDate.strFeatureValue, out dtRevision))
+                        dtTimeSiteSpecificSoftwareRevDate.Value = dtRevision;
                 }
                 else
                 {
@@ -384,7 +386,9 @@ namespace ApplicationNFPA
                 txtTimeRevisionCompletedBy.Text = (((RecordOfCompletion)(objFacp).recordOfCompletion).systemSoftware.nameRevisionCompleted.strFeatureValue);
                 if ((((RecordOfCompletion)(objFacp).recordOfCompletion).systemSoftware.swSiteRevisionDate.strFeatureValue != null) && (((RecordOfCompletion)(objFacp).recordOfCompletion).systemSoftware.swSiteRevisionDate.strFeatureValue != ""))
                 {
-                    dtTimeSiteSpecificSoftwareRevDate.Value = Convert.ToDateTime(((RecordOfCompletion)(objFacp).recordOfCompletion).systemSoftware.swSiteRevisionDate.strFeatureValue);
+                    DateTime dtRevision;
+                    if (DateTime.TryParse(((RecordOfCompletion)(objFacp).recordOfCompletion).systemSoftware.swSiteRevisionDate.strFeatureValue, out dtRevision))
+                        dtTimeSiteSpecificSoftwareRevDate.Value = dtRevision;
                 }
                 else
                 {
@@ -394,7 +398,8 @@ namespace ApplicationNFPA
             }
             catch (System.Exception /*ex*/)
             {
-
+                txtTimeRevisionCompletedBy.Text = "";
+                txtOSRevisionLevel.Text = "";
             }
             finally
             {
