@@ -132,10 +132,14 @@ namespace ApplicationNFPA
         public void fillControlsAddr(ref Honeywell.Zenvefen.PKPlus.Panel.FACP objFacp)
         {
             // Copies the addressable panel's stored values into the controls. An exception ends
-            // the copy at the field that failed and shows no message, so later controls keep
+            // the copy at the field that failed and shows its message, so later controls keep
             // whatever they showed before; the finally block still runs.
             try
             {
+                // Set before any assignment, so that the CheckedChanged handlers raised by the
+                // loads below write into SystemInformation.objFacp.
+                bIsAddressable = true;
+
                 // Assigning values of object structure to the edit controls
                 txtSytemType.Text = objFacp.recordOfCompletion.faSystemService.systemType.strFeatureValue;
                 // Setting Text in code raises neither KeyPress nor Leave, so text fields are shown
@@ -265,6 +269,7 @@ namespace ApplicationNFPA
             catch (Exception ex) 
             {
                 
+                MessageBox.Show(ex.Message, "PS-Tools", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
             finally
             {
@@ -283,7 +288,7 @@ namespace ApplicationNFPA
         {
             // Same copy as fillControlsAddr for the conventional panel. Each field is read through
             // a cast of recordOfCompletion to RecordOfCompletion; a failed cast or a null member
-            // ends the copy at that point without a message.
+            // ends the copy at that point and shows its message.
             try
             {
                 // Set before any assignment, so that the CheckedChanged handlers raised by the
@@ -413,6 +418,7 @@ namespace ApplicationNFPA
             catch (Exception ex) 
             {
 
+                MessageBox.Show(ex.Message, "PS-Tools", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
             finally
             {
