@@ -504,17 +504,17 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
             int intReadStatus = 0;
             bool flag = false;
 
-            intReadStatus = objCom.Read(byteResponseForModem, 0, byteResponseForModem.Length);
+            intReadStatus = objCom.Read(byteTemp, 0, byteTemp.Length);
             if (intReadStatus == 0)
             {
                 return;
             }
 
 
-            for (int i = 0; i < byteResponseForModem.Length; i++)
+            for (int i = 0; i < byteTemp.Length; i++)
             {
-                if (byteResponseForModem[i] == 13)
-                    if (i == byteResponseForModem.Length - 1)
+                if (byteTemp[i] == 13)
+                    if (i == byteTemp.Length - 1)
                     {
                        
                             exitFlag = true;
@@ -902,15 +902,15 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
             if(boolTempFlag)
             {
                 byte[] byteRequest = new byte[objCom.BytesToRead];
-                objCom.Read(byteRequest, 0, objCom.BytesToRead);
+                objCom.Read(byteRequest, 0, byteRequest.Length);
 
             Utility.updateLogs(byteRequest, "DataRead From Event");
             Utility.updateLogs(byteResponseForModem, "PANEL TO PC UP");
             
             
-                for (int i = 0; i < byteResponseForModem.Length; i++)
+                for (int i = 0; i < byteRequest.Length; i++)
                 {
-                    udtArrayResponse.Add(byteResponseForModem[i]);
+                    udtArrayResponse.Add(byteRequest[i]);
                 }
 
                 if (udtArrayResponse.Count > intPacketLength)
