@@ -49,6 +49,8 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                 {
                     for (iLoopIterator = 0; iLoopIterator < udtFACP.deviceConfigData.udtDetectorTypes.Length; iLoopIterator++)
                     {
+                        if (udtFACP.deviceConfigData.udtDetectorTypes[iLoopIterator] == null)
+                            continue;
                         if (isUserDefinedType(udtFACP.deviceConfigData.udtDetectorTypes[iLoopIterator].strVal, udtFACP))
                         {
                             if (intCount == arrayPointMaximum[0]) break;
@@ -90,7 +92,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                 }
                 catch (Exception ex)
                 {
-                    iLoopIterator = intCount;
+                    return -1;
                 }
 
                 intCount = 0;
@@ -783,12 +785,13 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                                 {
                                     udtFACP.systemConfigData.annBus.annAddress[iLoopIterator].annRelay[bIterator].annStatus.strFeatureValue = "28";
                                 }
-                                byteRequest[nPacketIndex++] = Convert.ToByte(udtFACP.systemConfigData.annBus.annAddress[iLoopIterator].annRelay[bIterator].annStatus.strFeatureValue);
+                                byteRequest[nPacketIndex] = Convert.ToByte(udtFACP.systemConfigData.annBus.annAddress[iLoopIterator].annRelay[bIterator].annStatus.strFeatureValue);
                             }
                             catch (System.Exception e)
                             {
                                 byteRequest[nPacketIndex] = Convert.ToByte(19);
                             }
+                            nPacketIndex++;
                         }
                     }
                 }
@@ -923,9 +926,9 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                 byteTempArray = encoding.GetBytes(udtFACP.systemConfigData.generalSystemSettings.bannerText1.strFeatureValue);
                 if (byteTempArray.Length > MessageConstants.VALUE_0 && udtFACP.systemConfigData.generalSystemSettings.bannerType.strFeatureValue == "1")
                 {
-                    for (int iLoopIterator = 0; iLoopIterator < byteTempArray.Length; iLoopIterator++)
+                    for (int iLoopIterator = 0; iLoopIterator < MessageConstants.VALUE_20; iLoopIterator++)
                     {
-                        byteRequest[nPacketIndex++] = byteTempArray[iLoopIterator];
+                        byteRequest[nPacketIndex++] = iLoopIterator < byteTempArray.Length ? byteTempArray[iLoopIterator] : (byte)' ';
                     }
                 }
                 else
@@ -941,9 +944,9 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                 byteTempArray = encoding.GetBytes(udtFACP.systemConfigData.generalSystemSettings.bannerText2.strFeatureValue);
                 if (byteTempArray.Length > MessageConstants.VALUE_0 && udtFACP.systemConfigData.generalSystemSettings.bannerType.strFeatureValue == "1")
                 {
-                    for (int iLoopIterator = 0; iLoopIterator < byteTempArray.Length; iLoopIterator++)
+                    for (int iLoopIterator = 0; iLoopIterator < MessageConstants.VALUE_20; iLoopIterator++)
                     {
-                        byteRequest[nPacketIndex++] = byteTempArray[iLoopIterator];
+                        byteRequest[nPacketIndex++] = iLoopIterator < byteTempArray.Length ? byteTempArray[iLoopIterator] : (byte)' ';
                     }
                 }
                 else
