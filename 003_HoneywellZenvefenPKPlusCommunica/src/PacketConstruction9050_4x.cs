@@ -98,6 +98,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                 }
                 catch (Exception)
                 {
+                    return -1;
                 }
 
                 #region Module Types
@@ -488,7 +489,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                     byteRequest[iByteIndex++] = System.Convert.ToByte(udtFACP.systemConfigData.inputOutput.nacs[count].synchronizationType.strFeatureValue);
 
                     //Zone 1-5
-                    if (udtFACP.systemConfigData.inputOutput.nacs[count].zone1.strFeatureValueDesc.Length > 0)
+                    if (udtFACP.systemConfigData.inputOutput.nacs[count].zone1.strFeatureValue.Length > 0)
                     {
                         iData = int.Parse(udtFACP.systemConfigData.inputOutput.nacs[count].zone1.strFeatureValue);
                         byteRequest[iByteIndex++] = System.Convert.ToByte(iData);
@@ -594,9 +595,9 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
 
                 if ((bytesBuffer.Length > 0) && (udtFACP.systemConfigData.generalSystemSettings.bannerType.strFeatureValue == "1"))
                 {
-                    for (int count = 0; count < bytesBuffer.Length; count++)
+                    for (int count = 0; count < 20; count++)
                     {
-                        byteRequest[iByteIndex++] = bytesBuffer[count];
+                        byteRequest[iByteIndex++] = count < bytesBuffer.Length ? bytesBuffer[count] : (byte)' ';
                     }
                 }
                 else
@@ -614,9 +615,9 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
 
                 if ((bytesBuffer.Length > 0) && (udtFACP.systemConfigData.generalSystemSettings.bannerType.strFeatureValue == "1"))
                 {
-                    for (int count = 0; count < bytesBuffer.Length; count++)
+                    for (int count = 0; count < 20; count++)
                     {
-                        byteRequest[iByteIndex++] = bytesBuffer[count];
+                        byteRequest[iByteIndex++] = count < bytesBuffer.Length ? bytesBuffer[count] : (byte)' ';
                     }
                 }
                 else
