@@ -64,6 +64,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
             }
             catch (System.Exception)
             {
+                return -1;
             }
 
             k = 0;
