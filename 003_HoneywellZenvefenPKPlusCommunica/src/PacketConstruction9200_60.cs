@@ -337,7 +337,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                         else
                         {
                             byteRequest[j++] = 0;
-                            byteRequest[j++] = Convert.ToByte(iCnt);
+                            byteRequest[j++] = Convert.ToByte(32);
                             byteRequest[j++] = 0;
                             byteRequest[j++] = 0;
                             byteRequest[j++] = 0;
@@ -418,6 +418,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                 }
                 else if (iCentralStationNumber == 3)
                 {
+                    byteRequest[intpacketSequenceEventCode++] = 3;
                     intCommunicationFormat = int.Parse(udtFACP.systemConfigData.communicatorSettings.thirdCentralStation.communictaionFormat.strFeatureValue);
                     if (intCommunicationFormat < 14)
                     {
