@@ -135,6 +135,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                     else
                         if (iCentralStationNumber == 3)
                         {
+                            byteRequest[intpacketSequenceEventCode++] = 3;
                             intReportingStyle = Int32.Parse(udtFACP.systemConfigData.communicatorSettings.thirdCentralStation.communictaionFormat.strFeatureValue);
                             if (intReportingStyle < 14)
                             {
