@@ -472,6 +472,10 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                             byteRequest[intPacketByteCount++] = (byte)Convert.ToByte(udtFACP.deviceConfigData.module[i].Status.strFeatureValue);
                             intDeviceType = Convert.ToInt32(udtFACP.deviceConfigData.module[i].DeviceTypeDescription.strFeatureValue);
 
+                            if (intDeviceType == 63)
+                            {
+                                intDeviceType = 32;
+                            }
                             byteRequest[intPacketByteCount++] = (byte)Convert.ToByte(intDeviceType);
                             byteRequest[intPacketByteCount++] = 0;
                             byteRequest[intPacketByteCount++] = (byte)Convert.ToByte(udtFACP.deviceConfigData.module[i].PreSignalEnabled.strFeatureValue);
@@ -610,7 +614,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                 }
                 catch (Exception)
                 {
-                    i = intByteCount;
+                    return -1;
                 }
 
 
@@ -861,7 +865,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                 }
                 else if (iCentralStationNumber == 3)
                 {
-                    byteRequest[intpacketSequenceEventCode++] = (byte)(2);
+                    byteRequest[intpacketSequenceEventCode++] = (byte)(3);
                     intCommunicationFormat = int.Parse(udtFACP.systemConfigData.communicatorSettings.thirdCentralStation.communictaionFormat.strFeatureValue);
                     if (intCommunicationFormat > 13 && intCommunicationFormat < 17)
                     {
