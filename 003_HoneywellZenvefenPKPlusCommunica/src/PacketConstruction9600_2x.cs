@@ -855,7 +855,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                         byteRequest[iTemp++] = tempByte[count];
                     }
                 }
-                tempByte = Utility.ConvertToByteArray(udtFACP.systemConfigData.communicatorSettings.thirdCentralStation.accountCode.strFeatureValue);
+                tempByte = Utility.ConvertToByteArray(udtFACP.systemConfigData.communicatorSettings.thirdCentralStation.testStartTime.strFeatureValue);
                 if (tempByte.Length > 0)
                 {
                     for (int count = 0; count < tempByte.Length; count++)
@@ -1261,7 +1261,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                 }
                 else if (udtFACP.systemConfigData.communicatorSettings.thirdCentralStation.communictaionFormat.strFeatureValue != "14")
                 {
-                    iRetVal = createContactIDPacketThird(ref byteRequest, ref udtFACP);
+                    iRetVal = createPacketEventCodeThird(ref byteRequest, ref udtFACP);
                     if (iRetVal != 0)
                     {
                         return -1;
@@ -1433,7 +1433,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                 {
                     for (int count = 0; count < 20; count++)
                     {
-                        byteRequest[iTemp++] = tempByte[count];
+                        byteRequest[iTemp++] = count < tempByte.Length ? tempByte[count] : (byte)32;
                     }
                 }
                 else
@@ -1452,7 +1452,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                 {
                     for (int count = 0; count < 20; count++)
                     {
-                        byteRequest[iTemp++] = tempByte[count];
+                        byteRequest[iTemp++] = count < tempByte.Length ? tempByte[count] : (byte)32;
                     }
                 }
                 else
