@@ -278,7 +278,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                 {
                     for (int intCount = 0; intCount < 20; intCount++)
                     {
-                        byteRequest[intIndex++] = bytNameControlInputMsg[intCount];
+                        byteRequest[intIndex++] = intCount < bytNameControlInputMsg.Length ? bytNameControlInputMsg[intCount] : (byte)0x20;
                     }
                 }
                 else
@@ -300,7 +300,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                 {
                     for (int intCount = 0; intCount < 20; intCount++)
                     {
-                        byteRequest[intIndex++] = bytNameControlInputMsg[intCount];
+                        byteRequest[intIndex++] = intCount < bytNameControlInputMsg.Length ? bytNameControlInputMsg[intCount] : (byte)0x20;
                     }
                 }
                 else
