@@ -2886,6 +2886,8 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
         {
             int[] intStructureData = new int[10];
             int iRetVal = XmlReaderPK.readXMLForPanelData(ref intStructureData);
+            if (iRetVal == -1)
+                return iRetVal;
             int intPointer = intStructureData[0];
             for (int i = 0; i < intStructureData[1]; i++)
             {
@@ -2974,8 +2976,8 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                     strAnalog = byteResponse[intPointer++].ToString();
                     strAnalog = Utility.DecToHex(strAnalog);
 
-                    if (strAnalog.Length != 2) strAnalog.PadLeft(2, '0');
-                    if (strDetails.Length != 2) strDetails.PadLeft(2, '0');
+                    if (strAnalog.Length != 2) strAnalog = strAnalog.PadLeft(2, '0');
+                    if (strDetails.Length != 2) strDetails = strDetails.PadLeft(2, '0');
 
                     strDetails = strDetails + strAnalog;
 
@@ -2988,8 +2990,8 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                     strAnalog = byteResponse[intPointer++].ToString();
 
                     strAnalog = Utility.DecToHex(strAnalog);
-                    if (strAnalog.Length != 2) strAnalog.PadLeft(2, '0');
-                    if (strDetails.Length != 2) strDetails.PadLeft(2, '0');
+                    if (strAnalog.Length != 2) strAnalog = strAnalog.PadLeft(2, '0');
+                    if (strDetails.Length != 2) strDetails = strDetails.PadLeft(2, '0');
 
                     strDetails = strDetails + strAnalog;
 
@@ -3485,7 +3487,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                 {
                     iVersion = fetchPanelfirmwareVersion(ref strFirmWare, iDataLength);
 
-                    if (iVersion >= 20 && iVersion <= 30)
+                    if (iVersion >= 20 && iVersion < 30)
                     {
                         return 1;
                     }
@@ -3498,7 +3500,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                 {
                     iVersion = fetchPanelfirmwareVersion(ref strFirmWare, iDataLength);
 
-                    if (iVersion >= 20 && iVersion <= 30)
+                    if (iVersion >= 20 && iVersion < 30)
                     {
                         return 1;
                     }
