@@ -40,6 +40,8 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
         {
             int[] intTroubleShootDataNode = new int[10];
             int result = XmlReaderPK.readXMLForPanelData(ref intTroubleShootDataNode);
+            if (result == -1)
+                return result;
             int Index = intTroubleShootDataNode[0];
             int i = 0;
             for (; i < intTroubleShootDataNode[1]; i++)
