@@ -78,7 +78,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                     bitconversion = bitconversion.Insert(5, "1");
                 }
 
-                byteRequest[index++] = Convert.ToByte(bitconversion);
+                byteRequest[index++] = Convert.ToByte(bitconversion, 2);
 
                 for (int index4 = 0; index4 < udtFACP.systemConfigData.annBus.annAddress.Length / 2; index4++)
                 {
@@ -111,12 +111,13 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                                 {
                                     udtFACP.systemConfigData.annBus.annAddress[index6].annRelay[index7].annStatus.strFeatureValue = "28";
                                 }
-                                byteRequest[index++] = Convert.ToByte(udtFACP.systemConfigData.annBus.annAddress[index6].annRelay[index7].annStatus.strFeatureValue);
+                                byteRequest[index] = Convert.ToByte(udtFACP.systemConfigData.annBus.annAddress[index6].annRelay[index7].annStatus.strFeatureValue);
                             }
                             catch (Exception)
                             {
                                 byteRequest[index] = 0x13;
                             }
+                            index++;
                         }
                     }
                 }
