@@ -621,7 +621,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                     strsetledOption = strsetledOption.Insert(5, "1");
                 }
 
-                byteRequest[intLength++] = Convert.ToByte(strsetledOption);
+                byteRequest[intLength++] = Convert.ToByte(strsetledOption, 2);
 
                 for (int iLoop = 0; iLoop < udtFACP.systemConfigData.annBus.annAddress.Length / 2; iLoop++)
                 {
@@ -653,12 +653,13 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                                     //then it is the first time, make it to the default value.
                                     udtFACP.systemConfigData.annBus.annAddress[iLoop].annRelay[iCount].annStatus.strFeatureValue = "28";
                                 }
-                                byteRequest[intLength++] = Convert.ToByte(udtFACP.systemConfigData.annBus.annAddress[iLoop].annRelay[iCount].annStatus.strFeatureValue);
+                                byteRequest[intLength] = Convert.ToByte(udtFACP.systemConfigData.annBus.annAddress[iLoop].annRelay[iCount].annStatus.strFeatureValue);
                             }
                             catch (Exception)
                             {
                                 byteRequest[intLength] = 19;
                             }
+                            intLength++;
                         }
                     }
                 }
@@ -802,6 +803,8 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
         {
             int[] Marker = new int[10];
             int intRetVal = XmlReaderPK.readXMLForPanelData(ref Marker);
+            if (intRetVal == -1)
+                return intRetVal;
             int intMarker = Marker[(int)Constants.NumberArrays.ZERO];
             for (int iCounter = 0; iCounter < Marker[(int)Constants.NumberArrays.ONE]; iCounter++)
             {
