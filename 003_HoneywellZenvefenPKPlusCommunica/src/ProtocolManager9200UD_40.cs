@@ -144,12 +144,13 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                             {
                                 int iOffset = Convert.ToInt32(udtFACP.systemConfigData.annBus.annAddress[i].annRelay[j].annStatus.strFeatureValue);
                                 iOffset += 3;
-                                byteRequest[index++] = Convert.ToByte(iOffset);
+                                byteRequest[index] = Convert.ToByte(iOffset);
                             }
                             catch (Exception e)
                             {
                                 byteRequest[index] = Convert.ToByte(19);
                             }
+                            index++;
                         }
                     }
                 }
@@ -1223,11 +1224,16 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
             int[] iTemp = new int[3];
             int iRetVal = XmlReaderPK.readXMLForHistoryAndWalkTest(ref iTemp);
 
+            if (iRetVal == -1)
+                return -1;
+
             //for 9200 events are starting from 15th index
             int index = 15;
             int iLength = 0;
             if (byteResponse != null)
                 iLength = byteResponse.Length;
+            else
+                return -1;
 
             int iRecords = Convert.ToInt32(byteResponse[14].ToString());
             byte[] byteHistoryRecord = new byte[iTemp[2]];
