@@ -98,7 +98,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
 
                                 localIndex = localIndex +3;
 
-                                byteRequest[index++] = Convert.ToByte(localIndex);
+                                byteRequest[index] = Convert.ToByte(localIndex);
                             }
                             catch (Exception)
                             {
@@ -106,6 +106,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                                 //when no data available set default
                                 byteRequest[index] = 0x13;                               
                             }                            
+                            index++;
                         }
                     }
                 }
@@ -128,13 +129,14 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                                 //In anysystem relay status min value is 0x00 but actual min value is 0x03
                                 //Therefore send value as 0x03 in place of 0x00
                                 localIndex = localIndex + 3;
-                                byteRequest[index++] = Convert.ToByte(localIndex);
+                                byteRequest[index] = Convert.ToByte(localIndex);
                             }
                             catch (Exception)
                             {
                                 //when no data available set default
                                 byteRequest[index] = 0x13;
                             }
+                            index++;
                         }
                     }
 				}
