@@ -533,9 +533,10 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                             {
                                 Value = Convert.ToInt32(udtFACP.systemConfigData.annBus.annAddress[i].annRelay[j].annStatus.strFeatureValue);
                                 Value = Value + 3;
-                                byteRequest[intCount++] = Convert.ToByte(Value);
+                                byteRequest[intCount] = Convert.ToByte(Value);
                             }
                             catch (Exception) { byteRequest[intCount] = 0x13; }
+                            intCount++;
                         }
                     }
                 }
@@ -553,9 +554,10 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                             {
                                 Value = Convert.ToInt32(udtFACP.systemConfigData.annBus.secondaryaAnnAddress[i].annRelay[j].annStatus.strFeatureValue);
                                 Value = Value + 3;
-                                byteRequest[intCount++] = Convert.ToByte(Value);
+                                byteRequest[intCount] = Convert.ToByte(Value);
                             }
                             catch (Exception) { byteRequest[intCount] = 0x13; }
+                            intCount++;
                         }
                     }
                 }
@@ -697,7 +699,8 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
 
                 Byte[] byteData = new Byte[length];
 
-                PacketConstruction9600_6X.create9600OSystemPacket(ref byteData, ref udtFACP, noofNacs, Version2andGreater);
+                if (PacketConstruction9600_6X.create9600OSystemPacket(ref byteData, ref udtFACP, noofNacs, Version2andGreater) != 0)
+                    return null;
 
                 return byteData;
             }
@@ -821,6 +824,8 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                 else
                 {
                     string[] strEventCodes = GetEventCodesStringArrayNoContact(byteResponse, 1);
+                    if (strEventCodes == null)
+                        return -1;
 
                     intTemp = 0;
                     intEventCodeOffset = 0;
@@ -964,6 +969,8 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                 else
                 {
                     string[] strEventCodes = GetEventCodesStringArrayNoContact(byteResponse, 2);
+                    if (strEventCodes == null)
+                        return -1;
 
                     intEventCodeOffset = 0;
                     intTemp = 0;
