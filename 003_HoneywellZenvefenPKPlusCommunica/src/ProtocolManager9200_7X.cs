@@ -231,7 +231,8 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                 bool boolVersion = Convert.ToBoolean(readProtocolValue(navigator, "//CommandID[@FuntionCode='3010']/Version2andGreater"));
 
                 byte[] byteRequest = new byte[iPackLen];
-                create9200_7x_SystemPacket(ref byteRequest, ref udtFACP, iNACs, boolVersion);
+                if (create9200_7x_SystemPacket(ref byteRequest, ref udtFACP, iNACs, boolVersion) != 0)
+                    return null;
                 return byteRequest;
             }
             catch (Exception ex)
@@ -705,7 +706,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                 {
                     for (int i = 0; i < 20; i++)
                     {
-                        byteRequest[iBytePosition++] = byteTemp[i];
+                        byteRequest[iBytePosition++] = i < byteTemp.Length ? byteTemp[i] : (byte)' ';
                     }
                 }
                 else
@@ -725,7 +726,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                 {
                     for (int i = 0; i < 20; i++)
                     {
-                        byteRequest[iBytePosition++] = byteTemp[i];
+                        byteRequest[iBytePosition++] = i < byteTemp.Length ? byteTemp[i] : (byte)' ';
                     }
                 }
                 else
