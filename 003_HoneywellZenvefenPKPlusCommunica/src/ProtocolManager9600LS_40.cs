@@ -152,11 +152,12 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                             {
                                 int annStatus = Convert.ToInt32(udtFACP.systemConfigData.annBus.annAddress[k].annRelay[l].annStatus.strFeatureValue);
                                 annStatus += 3;
-                                byteRequest[i++] = Convert.ToByte(annStatus);
+                                byte annByte = Convert.ToByte(annStatus);
+                                byteRequest[i++] = annByte;
                             }
                             catch (Exception ex)
                             {
-                                byteRequest[i] = 0x13;
+                                byteRequest[i++] = 0x13;
                             }
                         }
                     }
@@ -954,6 +955,8 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
             int k = 0;
             if (byteResponse != null)
                 k = byteResponse.Length;
+            else
+                return -1;
             int numHistories = Convert.ToInt32(byteResponse[14].ToString());
             Byte[] enteredBytes = new Byte[intArrOfHistoryValues[2]];
             for (int i = 0; i < numHistories; i++)
@@ -999,7 +1002,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
             { 
                 foreach (byte tempByte in byteResponse)
                 {
-                    if (udtFACP.intRevisionID == 5 )
+                    if (udtFACP.intRevisionID == 5 || udtFACP.intRevisionID == 6)
                     {
                         if (iCommMode == 1)
                         {
