@@ -63,7 +63,8 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                 }
                 
                 byte[] b960OWritePacket         = new byte[i960OPacketLength];
-                PacketConstruction9600_6X.create9600OSystemPacket(ref b960OWritePacket, ref udtFACP, i960ONumberOfNACs,b960OVesrion2AndGreater);
+                if (PacketConstruction9600_6X.create9600OSystemPacket(ref b960OWritePacket, ref udtFACP, i960ONumberOfNACs,b960OVesrion2AndGreater) != 0)
+                    return null;
                 return b960OWritePacket;
             }
             catch(Exception ex)
@@ -312,7 +313,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                 foreach(byte b in byteResponse)
                 {
                     byteResp=b;
-                    if(udtFACP.intRevisionID == 5)
+                    if(udtFACP.intRevisionID == 5 || udtFACP.intRevisionID == 6)
                     {
                         if(ProtocolManager.iCommMode == 1)
                         {
@@ -443,6 +444,8 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                 else//No contact
                 {
                     String[] T = GetEventCodesStringArrayNoContact(byteResponse,1);
+                    if(T == null)
+                        return -1;
                     int j = 0;
                     #region NoContact
                     for(int i1 = 0;i1<intEventCodeInputFromProtocol[1]*2;i1++)
@@ -535,6 +538,8 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                 else//No Contacgt
                 {
                     String[] T = GetEventCodesStringArrayNoContact(byteResponse,2);
+                    if(T == null)
+                        return -1;
                     int j = 0;
                     #region NoContact
                     for(int i1 = 0;i1<intEventCodeInputFromProtocol[1]*2;i1++)
@@ -1008,12 +1013,13 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                             {
                                 int a = Convert.ToInt32(udtFACP.systemConfigData.annBus.annAddress[i].annRelay[j].annStatus.strFeatureValue);
                                 a = a+3;
-                                byteRequest[iDataLength++]									= System.Convert.ToByte(a);
+                                byteRequest[iDataLength]									= System.Convert.ToByte(a);
                             }
                             catch(Exception)
                             {
                                 byteRequest[iDataLength]									= 19;
                             }
+                            iDataLength++;
                         }
                     }
                 }
