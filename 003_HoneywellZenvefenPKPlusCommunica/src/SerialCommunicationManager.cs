@@ -131,13 +131,13 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                 if (objCom.BytesToRead > 0)
                 {
                     int nRetVal = objCom.Read(bytePanelResponse, 0, bytePanelResponse.Length);
-                    intExpectedLength = nRetVal;
+                    nRecvPacketLen = nRetVal;
                     if (nRetVal == 0)
                     {
                         boolNoResponse = true;
                     }
 
-                    int acknNack = int.Parse(bytePanelResponse[12].ToString());
+                    int acknNack = int.Parse(bytePanelResponse[bytePanelResponse.Length > 12 ? 12 : 0].ToString());
 
                     if (acknNack == 21)  //NAK from panel
                     {
@@ -258,7 +258,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
 
                     nExpectedPos = nDataLength + 14;
 
-                    if (nRetVal == nExpectedPos || nRetVal <= (nExpectedPos + 10))
+                    if (nRetVal >= nExpectedPos && nRetVal <= (nExpectedPos + 10))
                     {
                         return bytePanelResponse;
                     }
@@ -279,6 +279,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
             }
             catch (Exception)
             {
+                boolNACKPacketRecieved = true;
                 return null;
             }
         }
