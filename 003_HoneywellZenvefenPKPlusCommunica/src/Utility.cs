@@ -303,7 +303,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                 for (int intCnt = 0; intCnt < byteTobeWritten.Length; intCnt++)
                 {
                     swStreamWrite.Write("0x");
-                    swStreamWrite.Write((int)byteTobeWritten[intCnt]);
+                    swStreamWrite.Write(byteTobeWritten[intCnt].ToString("X2"));
                     swStreamWrite.Write(',');
                 }
                 swStreamWrite.WriteLine();
@@ -338,7 +338,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                     int y = 0;
                     for (int i = 0; i < byteArray.Length; )
                     {
-                        byteArray[i] = Convert.ToByte(strData.Substring(y, 2));
+                        byteArray[i] = Convert.ToByte(strData.Substring(y, 2), 16);
 
                         i++;
                         y = y + 2;
