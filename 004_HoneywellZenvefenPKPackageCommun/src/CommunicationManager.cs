@@ -662,6 +662,9 @@ namespace Honeywell.Zenvefen.PKPackage.CommunicationConventional
 			}
 			catch(Exception)
 			{
+				blnReceivedACK = false;
+				blnReceivedNAK = false;
+				blnReceivedSOH = false;
 			}
 		}
 		/// <summary>
@@ -717,7 +720,7 @@ namespace Honeywell.Zenvefen.PKPackage.CommunicationConventional
 						//The length prop of array is made as 5. This may change in the future.
 						bytData1 = new byte[strSecreteCode.Length];
 						//Change the hex string to byte format.
-						if((strSecreteCode.Trim()!=null) || (strSecreteCode.Trim() !=""))
+						if((strSecreteCode.Trim()!=null) && (strSecreteCode.Trim() !=""))
 							bytData1=Utility.ConvertToByteArray(strSecreteCode);
 						BytePacket=ProtoMgr.createTxPacket("SOH",byteData, bytData1);
 						break;
@@ -737,6 +740,7 @@ namespace Honeywell.Zenvefen.PKPackage.CommunicationConventional
 			}
 			catch(Exception)
 			{
+				intExceptionGenreatedCounter++;
 			}
 			return null;
 		}
@@ -768,10 +772,22 @@ namespace Honeywell.Zenvefen.PKPackage.CommunicationConventional
 					//5. Parity
 					if(arrCommProp[2]== "None")
 						objComm.Parity = System.IO.Ports.Parity.None;
+					else if(arrCommProp[2]== "Even")
+						objComm.Parity = System.IO.Ports.Parity.Even;
+					else if(arrCommProp[2]== "Odd")
+						objComm.Parity = System.IO.Ports.Parity.Odd;
+					else if(arrCommProp[2]== "Mark")
+						objComm.Parity = System.IO.Ports.Parity.Mark;
+					else if(arrCommProp[2]== "Space")
+						objComm.Parity = System.IO.Ports.Parity.Space;
 			
 					//6. Stop Bits
 					if(arrCommProp[3]== "1")
 						objComm.StopBits = System.IO.Ports.StopBits.One;
+					else if(arrCommProp[3]== "2")
+						objComm.StopBits = System.IO.Ports.StopBits.Two;
+					else if(arrCommProp[3]== "1.5")
+						objComm.StopBits = System.IO.Ports.StopBits.OnePointFive;
 					
 					//7. Port Name
 					if(arrCommProp[4]!=null && arrCommProp[4]!="")
@@ -809,7 +825,7 @@ namespace Honeywell.Zenvefen.PKPackage.CommunicationConventional
 					System.Threading.Thread.Sleep(10);
 					if(objComm.IsOpen)
 					{
-						if(objComm.BytesToRead > 12)
+						if(objComm.BytesToRead > 12 || (bDataLenghtRecv && objComm.BytesToRead > 0))
 						{
 							byte[] TempBuffer = new byte [objComm.BytesToRead];
 							intResult = objComm.Read(TempBuffer, 0, TempBuffer.Length);
@@ -819,21 +835,23 @@ namespace Honeywell.Zenvefen.PKPackage.CommunicationConventional
 							bool bFirst = false;
 							bool bSecond = false;
 							bool bThird = false;
+							int nIndex = 0;
 							foreach(byte bytData in TempBuffer)
 							{
+								int nPos = nIndex++;
 								if(bDataLenghtRecv == false)
 								{
-									if(TempBuffer[0] == 0 && !bFirst)
+									if(nPos == 0 && TempBuffer[0] == 0 && !bFirst)
 									{
 										bFirst = true;
 										continue;
 									}
-									else if(TempBuffer[1] == 0 && !bSecond)
+									else if(nPos == 1 && TempBuffer[1] == 0 && !bSecond)
 									{
 										bSecond = true;
 										continue;
 									}
-									else if(TempBuffer[2] == 0 && !bThird)
+									else if(nPos == 2 && TempBuffer[2] == 0 && !bThird)
 									{
 										bThird = true;
 										continue;
