@@ -76,8 +76,8 @@ namespace Honeywell.Zenvefen.PKPackage.CommunicationConventional
 								if (strTemp.Length < 8)
 								{
 									strTemp = strTemp.PadLeft(8, '0');
-									strTemp = strTemp.Substring(2, 6);
 								}
+								strTemp = strTemp.Substring(2, 6);
 							}
 
 							for (int i = strTemp.Length - 1; i != -1; i--)
@@ -160,8 +160,8 @@ namespace Honeywell.Zenvefen.PKPackage.CommunicationConventional
 										if (strTemp.Length < 8)
 										{
 											strTemp = strTemp.PadLeft(8, '0');
-											strTemp = strTemp.Substring(4, 4);
 										}
+										strTemp = strTemp.Substring(4, 4);
 										facp.SystemStatusData.panelStatus.nacStatus[3].nACOn.strFeatureValue = strTemp.Substring(0, 1);
 										facp.SystemStatusData.panelStatus.nacStatus[2].nACOn.strFeatureValue = strTemp.Substring(1, 1);
 										facp.SystemStatusData.panelStatus.nacStatus[1].nACOn.strFeatureValue = strTemp.Substring(2, 1);
@@ -185,8 +185,8 @@ namespace Honeywell.Zenvefen.PKPackage.CommunicationConventional
 										if (strTemp.Length < 8)
 										{
 											strTemp = strTemp.PadLeft(8, '0');
-											strTemp = strTemp.Substring(4, 4);
 										}
+										strTemp = strTemp.Substring(4, 4);
 										facp.SystemStatusData.panelStatus.nacStatus[3].nACSilenced.strFeatureValue = strTemp.Substring(0, 1);
 										facp.SystemStatusData.panelStatus.nacStatus[2].nACSilenced.strFeatureValue = strTemp.Substring(1, 1);
 										facp.SystemStatusData.panelStatus.nacStatus[1].nACSilenced.strFeatureValue = strTemp.Substring(2, 1);
@@ -210,8 +210,8 @@ namespace Honeywell.Zenvefen.PKPackage.CommunicationConventional
 										if (strTemp.Length < 8)
 										{
 											strTemp = strTemp.PadLeft(8, '0');
-											strTemp = strTemp.Substring(4, 4);
 										}
+										strTemp = strTemp.Substring(4, 4);
 										facp.SystemStatusData.panelStatus.nacStatus[3].nACSilenceInhibited.strFeatureValue = strTemp.Substring(0, 1);
 										facp.SystemStatusData.panelStatus.nacStatus[2].nACSilenceInhibited.strFeatureValue = strTemp.Substring(1, 1);
 										facp.SystemStatusData.panelStatus.nacStatus[1].nACSilenceInhibited.strFeatureValue = strTemp.Substring(2, 1);
@@ -267,7 +267,7 @@ namespace Honeywell.Zenvefen.PKPackage.CommunicationConventional
 							strTemp = null;
 							if (packRxPacket[j] == 0)
 							{
-								strTemp = "000";
+								strTemp = "00000";
 							}
 							else
 							{
@@ -276,8 +276,8 @@ namespace Honeywell.Zenvefen.PKPackage.CommunicationConventional
 								if (strTemp.Length < 8)
 								{
 									strTemp = strTemp.PadLeft(8, '0');
-									strTemp = strTemp.Substring(3, 5);
 								}
+								strTemp = strTemp.Substring(3, 5);
 							}
                             
 							for (int i = strTemp.Length - 1; i != -1; i--)
@@ -320,8 +320,8 @@ namespace Honeywell.Zenvefen.PKPackage.CommunicationConventional
 								if (strTempBinary.Length < 8)
 								{
 									strTempBinary = strTempBinary.PadLeft(8, '0');
-									strTempBinary = strTempBinary.Substring(5, 3);
 								}
+								strTempBinary = strTempBinary.Substring(5, 3);
 							}
 
 							for (int i = strTempBinary.Length - 1, nIndex = 0; i != -1; i--, nIndex++)
@@ -401,7 +401,7 @@ namespace Honeywell.Zenvefen.PKPackage.CommunicationConventional
 		{
 			try
 			{
-				string strHex = Utility.HexToDec(strNacValue);
+				string strHex = strNacValue;
 				int nVoltage = int.Parse(strHex);
 
 				if (nVoltage >77)
@@ -414,7 +414,7 @@ namespace Honeywell.Zenvefen.PKPackage.CommunicationConventional
 					return strHex = "Under";
 				}
 
-				if (nVoltage > 0x10 && nVoltage < 0x4D)
+				if (nVoltage >= 0x10 && nVoltage <= 0x4D)
 				{
 					return strHex = "Normal";
 				}
@@ -474,7 +474,7 @@ namespace Honeywell.Zenvefen.PKPackage.CommunicationConventional
 				{
 					return nacValue = "Under";
 				}
-				if (nVoltage > 72 && nVoltage < 117)
+				if (nVoltage > 72 && nVoltage <= 117)
 				{
 					return nacValue = "Normal";
 				}
@@ -956,13 +956,13 @@ namespace Honeywell.Zenvefen.PKPackage.CommunicationConventional
                     s++;
                 }
 
-                RxPacket[s] = System.Convert.ToByte(Utility.DecToHex(others.troubleReminder.strFeatureValue));
+                RxPacket[s] = System.Convert.ToByte(others.troubleReminder.strFeatureValue);
                 s++;
-                RxPacket[s] = System.Convert.ToByte(Utility.DecToHex(others.CandianOption.strFeatureValue));
+                RxPacket[s] = System.Convert.ToByte(others.CandianOption.strFeatureValue);
                 s++;
-                RxPacket[s] = System.Convert.ToByte(Utility.DecToHex(others.charger.strFeatureValue));
+                RxPacket[s] = System.Convert.ToByte(others.charger.strFeatureValue);
                 s++;
-                RxPacket[s] = System.Convert.ToByte(Utility.DecToHex(banner.bannerDisplay.strFeatureValue));
+                RxPacket[s] = System.Convert.ToByte(banner.bannerDisplay.strFeatureValue);
                 s++;
 
                 int bytPasDelay = int.Parse(timerConfig.pASDelay.strFeatureValue);
@@ -981,15 +981,15 @@ namespace Honeywell.Zenvefen.PKPackage.CommunicationConventional
                 RxPacket[s] = System.Convert.ToByte(bytWaterDelay);
                 s++;
 
-                RxPacket[s] = System.Convert.ToByte(Utility.DecToHex(clock.clockFormat.strFeatureValue));
+                RxPacket[s] = System.Convert.ToByte(clock.clockFormat.strFeatureValue);
                 s++;
-                RxPacket[s] = System.Convert.ToByte(Utility.DecToHex(dayLightSavings.enable.strFeatureValue));
+                RxPacket[s] = System.Convert.ToByte(dayLightSavings.enable.strFeatureValue);
                 s++;
-                RxPacket[s] = System.Convert.ToByte(Utility.DecToHex(dayLightSavings.startWeek.strFeatureValue));
+                RxPacket[s] = System.Convert.ToByte(dayLightSavings.startWeek.strFeatureValue);
                 s++;
-                RxPacket[s] = System.Convert.ToByte(Utility.DecToHex(dayLightSavings.startMonth.strFeatureValue));
+                RxPacket[s] = System.Convert.ToByte(dayLightSavings.startMonth.strFeatureValue);
                 s++;
-                RxPacket[s] = System.Convert.ToByte(Utility.DecToHex(dayLightSavings.endWeek.strFeatureValue));
+                RxPacket[s] = System.Convert.ToByte(dayLightSavings.endWeek.strFeatureValue);
                 s++;
 
                 int bytendMonth = int.Parse(dayLightSavings.endMonth.strFeatureValue);
