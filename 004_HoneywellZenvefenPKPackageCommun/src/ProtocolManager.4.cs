@@ -495,6 +495,7 @@ namespace Honeywell.Zenvefen.PKPackage.CommunicationConventional
                         i++;
 
                         // Reset 
+                        int resetStart = i;
                         try
                         {
                             // Reset code at bytes 142 and 143. It is the only two-part entry
@@ -511,9 +512,10 @@ namespace Honeywell.Zenvefen.PKPackage.CommunicationConventional
                         }
                         catch (Exception)
                         {
-                            // When the reset value is null or empty, Substring throws before
-                            // anything is written. These two zero bytes then fill positions 142
+                            // When the reset value is null, empty or too short, the cursor goes
+                            // back to 142. These two zero bytes then fill positions 142
                             // and 143, so system off normal restoral still starts at 144.
+                            i = resetStart;
                             eventdata[i++] = 0;
                             eventdata[i++] = 0;
                         }
@@ -2285,6 +2287,7 @@ namespace Honeywell.Zenvefen.PKPackage.CommunicationConventional
                         i++;
 
                         // Reset 
+                        int resetStart = i;
                         try
                         {
                             // Secondary reset code at bytes 294 and 295. It has its own try, like
@@ -2300,9 +2303,10 @@ namespace Honeywell.Zenvefen.PKPackage.CommunicationConventional
                         }
                         catch (Exception)
                         {
-                            // A null or empty secondary reset value throws at Substring before any
-                            // write. These zeros then fill 294 and 295, so system off normal
+                            // A null, empty or too short secondary reset value sends the cursor
+                            // back to 294. These zeros then fill 294 and 295, so system off normal
                             // restoral still starts at 296.
+                            i = resetStart;
                             eventdata[i++] = 0;
                             eventdata[i++] = 0;
                         }
