@@ -106,13 +106,13 @@ namespace Honeywell.Zenvefen.PKPackage.CommunicationConventional
                         strHexData = "0x";
                         if (intCommModeTest == 1)
                         {
-                            strHexData += packRxPacket[4].ToString("x");
-                            strHexData += packRxPacket[5].ToString("x");
+                            strHexData += packRxPacket[4].ToString("x2");
+                            strHexData += packRxPacket[5].ToString("x2");
                         }
                         else
                         {
-                            strHexData += packRxPacket[5].ToString("x");
-                            strHexData += packRxPacket[6].ToString("x");
+                            strHexData += packRxPacket[5].ToString("x2");
+                            strHexData += packRxPacket[6].ToString("x2");
                         }
                         switch ((UploadProgramCode)Enum.Parse(typeof(InitializeProgramCode), Utility.HexToDec(strHexData)))
                         {
@@ -189,8 +189,8 @@ namespace Honeywell.Zenvefen.PKPackage.CommunicationConventional
             {
                 byte[] bytData = new byte[2];
                 string strHexData = "0x";
-                strHexData += RxPacket[4].ToString("x");
-                strHexData += RxPacket[5].ToString("x");
+                strHexData += RxPacket[4].ToString("x2");
+                strHexData += RxPacket[5].ToString("x2");
                 switch ((InitializeProgramCode)Enum.Parse(typeof(InitializeProgramCode), Utility.HexToDec(strHexData)))
                 {
                     case InitializeProgramCode.CLEAR_SECRET_CODE:
@@ -258,8 +258,8 @@ namespace Honeywell.Zenvefen.PKPackage.CommunicationConventional
             }
 
             string strHexData = "0x";
-            strHexData += bytData[0].ToString("X");
-            strHexData += bytData[1].ToString("X");
+            strHexData += bytData[0].ToString("X2");
+            strHexData += bytData[1].ToString("X2");
 
             int nPacket = RxPacket[11];
             int nRemainingPacket = RxPacket[12];
@@ -278,14 +278,14 @@ namespace Honeywell.Zenvefen.PKPackage.CommunicationConventional
                     string strDataLength = "";
                     if (intCommModeTest == 1)
                     {
-                        strDataLength += RxPacket[10].ToString("X");
-                        strDataLength += RxPacket[11].ToString("X");
+                        strDataLength += RxPacket[10].ToString("X2");
+                        strDataLength += RxPacket[11].ToString("X2");
                         strDataLength = Utility.HexToDec(strDataLength);
                     }
                     else
                     {
-                        strDataLength += RxPacket[11].ToString("X");
-                        strDataLength += RxPacket[12].ToString("X");
+                        strDataLength += RxPacket[11].ToString("X2");
+                        strDataLength += RxPacket[12].ToString("X2");
                         strDataLength = Utility.HexToDec(strDataLength);
                     }
                     nExpectedDatalen = Convert.ToInt32(strDataLength);
