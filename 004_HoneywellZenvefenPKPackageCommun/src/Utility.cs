@@ -129,7 +129,7 @@ namespace Honeywell.Zenvefen.PKPackage.CommunicationConventional
 
 			StringBuilder hexNumberString = new StringBuilder(hexadecimalNumber.ToUpper(System.Globalization.CultureInfo.CurrentCulture));
 
-			if ((hexNumberString[0].Equals('0')) && (hexNumberString[1].Equals('X')))
+			if ((hexNumberString.Length > 1) && (hexNumberString[0].Equals('0')) && (hexNumberString[1].Equals('X')))
 			{
 				hexNumberString.Remove(0, 2);
 			}
@@ -184,7 +184,7 @@ namespace Honeywell.Zenvefen.PKPackage.CommunicationConventional
 					strBin = strBin + cOut.GetValue(i);
 
 			strBin = strBin.TrimStart((char) '0');
-			return strBin;
+			return strBin.Length == 0 ? "0" : strBin;
 		}
 
 		/// <summary>
@@ -206,9 +206,9 @@ namespace Honeywell.Zenvefen.PKPackage.CommunicationConventional
 
 			for (int i = sBase.Length - 1; i >= 0; i--, iMult *= numbase)
 			{
-				string sTmp = sBase[i].ToString();
+				string sTmp = char.ToUpperInvariant(sBase[i]).ToString();
 				if (sTmp.IndexOfAny(cHexa) >= 0)
-					iNum = iHexaNumeric[cTmp.IndexOf(sBase[i])];
+					iNum = iHexaNumeric[cTmp.IndexOf(sTmp[0])];
 				else
 					iNum = sBase[i] - 48;
 				iDec += iNum * iMult;
@@ -322,7 +322,7 @@ namespace Honeywell.Zenvefen.PKPackage.CommunicationConventional
 					
 					for (int index=0;index<bytes.Length;index++)
 					{
-						bytes[index]=Convert.ToByte(strData.Substring(n1,2));
+						bytes[index]=Convert.ToByte(strData.Substring(n1,2),16);
 						n1 = n1 + 2;
 					}							  				
 				}
