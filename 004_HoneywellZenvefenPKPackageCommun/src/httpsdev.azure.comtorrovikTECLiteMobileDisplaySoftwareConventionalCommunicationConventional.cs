@@ -34,7 +34,7 @@ namespace Honeywell.Zenvefen.PKPackage.CommunicationConventional
                     bytes[count] = Convert.ToByte(Utility.DecToHex(dact.centralStation.primaryPhone.makeBreakRatio.strFeatureValue));  //Pri_DTMF_Puls DT
                 count++;
 
-                if (dact.centralStation.primaryPhone.phoneLineType.strFeatureValue == "2")
+                if (dact.centralStation.secondaryPhone.phoneLineType.strFeatureValue == "2")
                     bytes[count] = Convert.ToByte(Utility.DecToHex(dact.centralStation.secondaryPhone.phoneLineType.strFeatureValue)); //Sec_DTMF_Puls DT
                 else
                     bytes[count] = Convert.ToByte(Utility.DecToHex(dact.centralStation.secondaryPhone.makeBreakRatio.strFeatureValue)); //Sec_DTMF_Puls DT
@@ -336,11 +336,11 @@ namespace Honeywell.Zenvefen.PKPackage.CommunicationConventional
                 {
                     int ZPMZone = int.Parse(options.annBus.annBusZPMZoneCall.strFeatureValue);
                     bytes[count] = Convert.ToByte(ZPMZone);        //ZPM_Zone_Call.Ch in Ascii HEx DT
-                    count++;
                 }
                 catch (Exception)
                 {
                 }
+                count++;
 
 
                 for (int i = 0; i < 10; i++)
