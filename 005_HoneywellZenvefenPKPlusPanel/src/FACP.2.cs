@@ -41,7 +41,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
             }
             catch (Exception)
             {
-                return -1;
+                throw;
             }
         }
 
@@ -50,7 +50,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
             string strFileName = fileNameForImport;
             FileInfo fle = new FileInfo(strFileName);
             BinaryFormatter formatter;
-            FileStream fs;
+            FileStream fs = null;
 
             try
             {
@@ -74,6 +74,10 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
             {
                 formatter = null;
                 fle = null;
+                if (fs != null)
+                {
+                    fs.Close();
+                }
                 fs = null;
             }
 
@@ -312,6 +316,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                 systemConfigData.annBus = new ANNBus();
                 systemConfigData.communicatorSettings.primaryCentralStation.eventCodes = new EventCodes[122];
                 systemConfigData.communicatorSettings.secondaryCentralStation.eventCodes = new EventCodes[122];
+                systemConfigData.communicatorSettings.thirdCentralStation.eventCodes = new EventCodes[122];
                 systemConfigData.inputOutput.zone = new AllZone[20];
                 for (int iCount = 0; iCount < 20; iCount++)
                 {
