@@ -418,6 +418,10 @@ namespace Honeywell.Zenvefen.NFPA
 
         public ApprovalTestingPerformed()
         {
+            nameOfPersonnel = new FeatureMap();
+            date = new FeatureMap();
+            time = new FeatureMap();
+            signature = new FeatureMap();
         }
     }
 
