@@ -46,7 +46,7 @@ namespace Honeywell.Zenvefen.PKPackage.Interfaces
             }
             catch (Exception exc)
             {
-                String strExc = exc.Message.ToString();
+                strErrorMsg = exc.Message.ToString();
                 return null;
             }
         }
