@@ -18,7 +18,8 @@ namespace Zenvefen.Tests
             string strPath = Path.Combine(Path.GetTempPath(), "addressable-export.xls");
             File.Delete(strPath);
 
-            Assert.Equal(1, new Manager().export(1, 1, strPath, ref facp));
+            // the bare panel has no central station phone numbers, so the communicator sheet fails (-4); the rest is written
+            Assert.Equal(-4, new Manager().export(1, 1, strPath, ref facp));
 
             string[] lines = File.ReadAllLines(strPath);
             int intCustomerInfo = System.Array.IndexOf(lines, "[CustomerInfo]");

@@ -1057,6 +1057,7 @@ namespace Honeywell.Zenvefen.PKPlus.IO
 
             if (iRetVal != 1)
             {
+                if (pAfterExcelProcess != null) ReleaseObjects();
                 return -9;
             }
 
@@ -1065,35 +1066,36 @@ namespace Honeywell.Zenvefen.PKPlus.IO
             if (iRetVal != 1) { iRetVal = -1; }
 
             //ExportDetectors            
+                int iErrCode = (iRetVal != 1) ? -1 : 0;
                 iRetVal = ExportDetectors(objFacp);
-                if (iRetVal != 1) { iRetVal = -2; }
+                if (iRetVal != 1) { iRetVal = -2; if (iErrCode == 0) iErrCode = -2; }
 
             //ExportModules            
                 iRetVal = ExportModules(objFacp);
-                if (iRetVal != 1) { iRetVal = -3; }
+                if (iRetVal != 1) { iRetVal = -3; if (iErrCode == 0) iErrCode = -3; }
 
             //ExportCommunicatorSetting                            
             iRetVal = ExportCommunicatorSettings(objFacp);
-            if (iRetVal != 1) { iRetVal = -4; }
+            if (iRetVal != 1) { iRetVal = -4; if (iErrCode == 0) iErrCode = -4; }
 
             //Export Event codes
             iRetVal = ExportEventCodes(objFacp);
-            if (iRetVal != 1) { iRetVal = -5; }
+            if (iRetVal != 1) { iRetVal = -5; if (iErrCode == 0) iErrCode = -5; }
 
             //Export Input Output Settings           
             iRetVal = ExportInputOutputDevices(objFacp);
-            if (iRetVal != 1) { iRetVal = -6; }
+            if (iRetVal != 1) { iRetVal = -6; if (iErrCode == 0) iErrCode = -6; }
             
 
             //Export General System Setting
             iRetVal = ExportGeneralSystemSettings(objFacp);
-            if (iRetVal != 1) { iRetVal = -7; }
+            if (iRetVal != 1) { iRetVal = -7; if (iErrCode == 0) iErrCode = -7; }
 
             if (!(objFacp is PKPlus.Panel.Facp9050) && objFacp.PanelRevisionId != 5 && objFacp.PanelRevisionId != 6)
             {
                 //Export Annunciators
                 iRetVal = ExportAnnunciators(objFacp);
-                if (iRetVal != 1) { iRetVal = -8; }
+                if (iRetVal != 1) { iRetVal = -8; if (iErrCode == 0) iErrCode = -8; }
             }
             else
             {
@@ -1101,18 +1103,18 @@ namespace Honeywell.Zenvefen.PKPlus.IO
                 {
                     //Export Annunciators
                     iRetVal = ExportAnnunciators(objFacp);
-                    if (iRetVal != 1) { iRetVal = -8; }
+                    if (iRetVal != 1) { iRetVal = -8; if (iErrCode == 0) iErrCode = -8; }
                 }
                 //Export ANN-BUS
                 iRetVal = ExportANNBus(objFacp);
-                if (iRetVal != 1) { iRetVal = -8; }
+                if (iRetVal != 1) { iRetVal = -8; if (iErrCode == 0) iErrCode = -8; }
             
             }
             if (objFacp is PKPlus.Panel.Facp9050)
             {
                 //Export Lite Connect
                 iRetVal = ExportLiteConnect(objFacp);
-                if (iRetVal != 1) { iRetVal = -8; }
+                if (iRetVal != 1) { iRetVal = -8; if (iErrCode == 0) iErrCode = -8; }
             }
 
             // To set cursor as customer info(Primary tab)
@@ -1121,6 +1123,7 @@ namespace Honeywell.Zenvefen.PKPlus.IO
 
             iRetVal = SaveAndClose(strExcelPath);
 
+            if (iRetVal == 1 && iErrCode != 0) { iRetVal = iErrCode; }
             return iRetVal;
         }
 
@@ -1897,7 +1900,16 @@ namespace Honeywell.Zenvefen.PKPlus.IO
                 iStartRange = iRow;
 
                 worksheet.Cells[iRow++, iCol] = objFacp.systemConfigData.communicatorSettings.centralStation.communicator.strFeatureValueDesc;
+                if (!(objFacp is PKPlus.Panel.Facp9050) && objFacp.PanelRevisionId != 5 && objFacp.PanelRevisionId != 6)
+                {
+                    worksheet.Cells[iRow++, iCol] = "'" + objFacp.systemConfigData.communicatorSettings.centralStation.serviceTerminal1.strFeatureValueDesc;
+                    worksheet.Cells[iRow++, iCol] = "'" + objFacp.systemConfigData.communicatorSettings.centralStation.serviceTerminal2.strFeatureValueDesc;
+                }
                 worksheet.Cells[iRow++, iCol] = objFacp.systemConfigData.communicatorSettings.centralStation.noOfRings.strFeatureValue;
+                if (!(objFacp is PKPlus.Panel.Facp9050) && objFacp.PanelRevisionId != 5 && objFacp.PanelRevisionId != 6)
+                {
+                    worksheet.Cells[iRow++, iCol] = objFacp.systemConfigData.communicatorSettings.centralStation.panelId.strFeatureValueDesc;
+                }
                 worksheet.Cells[iRow++, iCol] = objFacp.systemConfigData.communicatorSettings.centralStation.centralStationReporting.strFeatureValueDesc;
                 worksheet.Cells[iRow++, iCol] = objFacp.systemConfigData.communicatorSettings.centralStation.troubleCallLimit.strFeatureValue;
                 worksheet.Cells[iRow++, iCol] = objFacp.systemConfigData.communicatorSettings.centralStation.reportingStyle.strFeatureValueDesc;
@@ -2499,7 +2511,7 @@ namespace Honeywell.Zenvefen.PKPlus.IO
                 //ANN Bus enable settings
                 iStartRange = iRow;
                 worksheet.Cells[iRow++, iCol] = objFacp.systemConfigData.annBus.AnnBusEnable.strFeatureValueDesc;
-                if (objFacp is PKPlus.Panel.Facp9200 || objFacp is PKPlus.Panel.Facp9050 || objFacp is PKPlus.Panel.Facp9600)
+                if (objFacp is PKPlus.Panel.Facp9200 || objFacp is PKPlus.Panel.Facp9050)
                 {
                     worksheet.Cells[iRow++, iCol] = objFacp.systemConfigData.annBus.SecondaryAnnBusEnable.strFeatureValueDesc;
 
@@ -2996,8 +3008,11 @@ namespace Honeywell.Zenvefen.PKPlus.IO
                 }
             }
 
-            Process p = pAfterExcelProcess[nProcessIndex];
-            p.Kill();
+            if (nProcessIndex < pAfterExcelProcess.Length)
+            {
+                Process p = pAfterExcelProcess[nProcessIndex];
+                p.Kill();
+            }
             
 
         }
@@ -3034,6 +3049,7 @@ namespace Honeywell.Zenvefen.PKPlus.IO
             finally
             {
                 serializer = null;
+                if (fs != null) fs.Close();
                 fs = null;
             }
         }
@@ -3044,7 +3060,7 @@ namespace Honeywell.Zenvefen.PKPlus.IO
             BinaryFormatter serializer;
             string fileNameForRead = fileNameForImport;
             FileInfo fileInExist = new FileInfo(fileNameForRead);
-            FileStream fs1;
+            FileStream fs1 = null;
 
             try
             {
@@ -3071,6 +3087,7 @@ namespace Honeywell.Zenvefen.PKPlus.IO
             {
                 serializer = null;
                 fileInExist = null;
+                if (fs1 != null) fs1.Close();
                 fs1 = null;
             }
             return 0;
