@@ -28,7 +28,7 @@ namespace Honeywell.Zenvefen.PKPlus.IO
                     throw new InvalidOperationException("");
 
                 XmlElement ElemFound = null;
-                foreach (XmlNode nodeAdd in nodeAppSetting.SelectNodes("//add"))
+                foreach (XmlNode nodeAdd in nodeAppSetting.SelectNodes("add"))
                 {
                     XmlElement elemAdd = nodeAdd as XmlElement;
                     if (null != elemAdd && elemAdd.HasAttribute("key") && elemAdd.GetAttribute("key") == (strKey ?? string.Empty))
