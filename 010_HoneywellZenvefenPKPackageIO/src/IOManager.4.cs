@@ -377,8 +377,11 @@ namespace Honeywell.Zenvefen.PKPackage.IO
                         break;
                 }
             }
-            Process pTempToKill = pAfterExcelProcess[iCount];
-            pTempToKill.Kill();
+            if (iCount < pAfterExcelProcess.Length)
+            {
+                Process pTempToKill = pAfterExcelProcess[iCount];
+                pTempToKill.Kill();
+            }
 
         }
 
@@ -392,6 +395,7 @@ namespace Honeywell.Zenvefen.PKPackage.IO
         public int ExportCentralStation(Honeywell.Zenvefen.PKPackage.Panel.FACP udtFACPExport, Honeywell.Zenvefen.PKPackage.Panel.Customer udtCustomer, string strExcelPath)
         {
             int iResult = 0;
+            int iError = 0;
 
             try
             {
@@ -414,19 +418,19 @@ namespace Honeywell.Zenvefen.PKPackage.IO
                 iResult = ExportCustomerInfo(strExcelPath, udtCustomer);
                 if (iResult != 0)
                 {
-                    iResult = -1;
+                    iError = -1;
                 }
 
                 iResult = ExportPrimaryCentralStationEventCodes(udtFACPExport);
                 if (iResult != 0)
                 {
-                    iResult = -1;
+                    iError = -1;
                 }
 
                 iResult = ExportSecondaryCentralStationEventCodes(udtFACPExport);
                 if (iResult != 0)
                 {
-                    iResult = -1;
+                    iError = -1;
                 }
 
                 Excel.Worksheet worksheet = (Excel.Worksheet)excelSheets.get_Item("CustomerInfo");
@@ -438,10 +442,12 @@ namespace Honeywell.Zenvefen.PKPackage.IO
                     return iResult;
                 }
 
-                return 0;
+                return iError;
             }
             catch
             {
+                if (excel != null)
+                    ReleaseObjects();
                 return -1;
             }
         }
