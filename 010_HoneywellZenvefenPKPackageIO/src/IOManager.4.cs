@@ -160,7 +160,7 @@ namespace Honeywell.Zenvefen.PKPackage.IO
                 return -1;
             }
             worksheet2.Columns.AutoFit();
-            return 1;
+            return 0;
         }
 
         /// <summary>
@@ -282,7 +282,7 @@ namespace Honeywell.Zenvefen.PKPackage.IO
                 return -1;
             }
             worksheet.Columns.AutoFit();
-            return 1;
+            return 0;
         }
 
         /// <summary>

@@ -58,6 +58,8 @@ namespace Honeywell.Zenvefen.PKPackage.IO
             }
             finally
             {
+                if (fsFileStream != null)
+                    fsFileStream.Close();
                 bfBinaryFormatter = null;
                 fsFileStream = null;
             }
@@ -108,6 +110,10 @@ namespace Honeywell.Zenvefen.PKPackage.IO
                 FileStream fsFileStream = null;
                 String sFileName = fileNameForImport;
                 FileInfo fileName = new FileInfo(sFileName);
+                if (!fileName.Exists)
+                {
+                    return -100;
+                }
                 fsFileStream = File.OpenRead(sFileName);
                 try
                 {
@@ -164,7 +170,7 @@ namespace Honeywell.Zenvefen.PKPackage.IO
                     throw new InvalidOperationException("");
 
                 XmlElement elem = null;
-                foreach (XmlNode node in appNode.SelectNodes("//add"))
+                foreach (XmlNode node in appNode.SelectNodes("add"))
                 {
                     XmlElement candidate = node as XmlElement;
                     if (candidate != null && candidate.HasAttribute("key") && candidate.GetAttribute("key") == strKey)
@@ -203,10 +209,12 @@ namespace Honeywell.Zenvefen.PKPackage.IO
                 String sFileName = strExcelPath;
                 FileInfo fileName = new FileInfo(sFileName);
                 int iRetVal = 0;
+                bool bExportFailed = false;
 
                 iRetVal = CreateAndOpenWorkBook(strExcelPath);
                 if (iRetVal != 0)
                 {
+                    ReleaseObjects();
                     return -1;
                 }
 
@@ -214,43 +222,43 @@ namespace Honeywell.Zenvefen.PKPackage.IO
                 iRetVal = ExportCustomerInfo(strExcelPath, udtCustomer);
                 if (iRetVal != 0)
                 {
-                    iRetVal = -1;
+                    bExportFailed = true;
                 }
 
                 iRetVal = ExportInputOutputDevices(objFacp);
                 if (iRetVal != 0)
                 {
-                    iRetVal = -1;
+                    bExportFailed = true;
                 }
 
                 iRetVal = ExportCentralStation(objFacp);
                 if (iRetVal != 0)
                 {
-                    iRetVal = -1;
+                    bExportFailed = true;
                 }
 
                 iRetVal = ExportPrimaryEventCodes(objFacp);
                 if (iRetVal != 0)
                 {
-                    iRetVal = -1;
+                    bExportFailed = true;
                 }
 
                 iRetVal = ExportSecondaryEventCodes(objFacp);
                 if (iRetVal != 0)
                 {
-                    iRetVal = -1;
+                    bExportFailed = true;
                 }
 
                 iRetVal = ExportAnnBusSettngs(objFacp);
                 if (iRetVal != 0)
                 {
-                    iRetVal = -1;
+                    bExportFailed = true;
                 }
 
                 iRetVal = ExportSystemSetup(objFacp);
                 if (iRetVal != 0)
                 {
-                    iRetVal = -1;
+                    bExportFailed = true;
                 }
 
 
@@ -262,10 +270,14 @@ namespace Honeywell.Zenvefen.PKPackage.IO
                 iRetVal = SaveAndClose(strExcelPath);
                 if (iRetVal == -10)
                     return iRetVal;
+                if (bExportFailed)
+                    return -1;
                 return 0;
             }
             catch
             {
+                if (excel != null)
+                    ReleaseObjects();
                 return -1;
             }
         }
@@ -403,7 +415,7 @@ namespace Honeywell.Zenvefen.PKPackage.IO
                 worksheetIO.get_Range("A15", "A18").Interior.ColorIndex = 33;
                 worksheetIO.get_Range("A21", "A23").Font.Bold = true;
                 worksheetIO.get_Range("A21", "A23").Font.Color = 140;
-                worksheetIO.get_Range("A22", "A23").Font.Size = 11;
+                worksheetIO.get_Range("A21", "A23").Font.Size = 11;
                 worksheetIO.get_Range("A21", "A23").Interior.ColorIndex = 33;
                 worksheetIO.get_Range("B2", "J2").Interior.ColorIndex = 15;
                 worksheetIO.get_Range("B14", "F14").Interior.ColorIndex = 15;
@@ -466,7 +478,7 @@ namespace Honeywell.Zenvefen.PKPackage.IO
 
             worksheetIO.Columns.AutoFit();
 
-            return 1;
+            return 0;
 
         }
 
@@ -588,7 +600,7 @@ namespace Honeywell.Zenvefen.PKPackage.IO
                 }
                 else
                 {
-                    if (objFacp.ConfigData.optionModules.dact.centralStation.primaryPhone.phoneLineType.strFeatureValue == "2")
+                    if (objFacp.ConfigData.optionModules.dact.centralStation.secondaryPhone.phoneLineType.strFeatureValue == "2")
                         worksheetCS.Cells[nRow++, nColumn] = objFacp.ConfigData.optionModules.dact.centralStation.secondaryPhone.phoneLineType.strFeatureValueDesc;
                     else
                         worksheetCS.Cells[nRow++, nColumn] = objFacp.ConfigData.optionModules.dact.centralStation.secondaryPhone.makeBreakRatio.strFeatureValueDesc;
@@ -607,7 +619,7 @@ namespace Honeywell.Zenvefen.PKPackage.IO
                 return -1;
             }
             worksheetCS.Columns.AutoFit();
-            return 1;
+            return 0;
         }
     }
 }
