@@ -771,8 +771,8 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
 
 
                             udtInUseList.Remove(strValue);
-                            udtInUseList.Insert(0, strCustomerPCName);
                             blnForWriteAccess = true;
+                            break;
 
                         }
                     }
@@ -856,7 +856,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                 }
                 catch (NullReferenceException)
                 {
-                    strPhoneNumber = "";
+                    strPanelPhNo = "";
                     return 2;
                 }
             }
