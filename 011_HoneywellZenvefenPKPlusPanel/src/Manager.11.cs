@@ -204,6 +204,11 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                                     if (x == 111)
                                         break;
                                     x = FillEventCodeVal_Version4_0(Convert.ToInt32(drowRow["Entry_Number"]), 5);
+                                    if (x == -1)
+                                    {
+                                        nRow++;
+                                        continue;
+                                    }
                                     objFACP.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes[x - 1].Active.strFeatureValue = dsEventCodes.Tables[0].Rows[nRow]["Primary_Code"].ToString();
                                     nRow++;
                                     if ((objFACP.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes[x - 1].Active.strFeatureValue == "0000") || (objFACP.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes[x - 1].Active.strFeatureValue == "000"))
@@ -314,8 +319,8 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                                     nRow++;
                                     continue;
                                 }
-                                objFACP.systemConfigData.communicatorSettings.secondaryCentralStation.eventCodes[x].Active.strFeatureValue = dsEventCodes.Tables[0].Rows[nRow]["Secondary_Code"].ToString().Substring(2, 1);
-                                objFACP.systemConfigData.communicatorSettings.secondaryCentralStation.eventCodes[x].Restoral.strFeatureValue = dsEventCodes.Tables[0].Rows[nRow]["Secondary_Code"].ToString().Substring(0, 1);
+                                objFACP.systemConfigData.communicatorSettings.secondaryCentralStation.eventCodes[x].Active.strFeatureValue = dsEventCodes.Tables[0].Rows[nRow]["Secondary_Code"].ToString().Substring(2, 2);
+                                objFACP.systemConfigData.communicatorSettings.secondaryCentralStation.eventCodes[x].Restoral.strFeatureValue = dsEventCodes.Tables[0].Rows[nRow]["Secondary_Code"].ToString().Substring(0, 2);
                                 nRow++;
                             }
                         }
@@ -411,6 +416,11 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                                     if (x == 111)
                                         break;
                                     x = FillEventCodeVal_Version4_0(Convert.ToInt32(drowRow["Entry_Number"]), 5);
+                                    if (x == -1)
+                                    {
+                                        nRow++;
+                                        continue;
+                                    }
                                     if (al.Contains(x - 1))
                                         objFACP.systemConfigData.communicatorSettings.secondaryCentralStation.eventCodes[x - 1].Active.strFeatureValue = "0000";
                                     else
@@ -537,7 +547,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
             }
             catch (Exception)
             {
-                return true;
+                return false;
             }
         }
 
@@ -564,6 +574,8 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
 
                 foreach (DataRow drowRow in dsDetectors.Tables[0].Rows)
                 {
+                    try
+                    {
                     nAddrValue = Convert.ToInt32(drowRow["Address"].ToString());
                     if ((objFACP is Facp9050) && (nAddrValue > 50))
                     {
@@ -612,6 +624,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                             }
                             catch (Exception)
                             {
+                                nZone = int.MaxValue;
                                 objFACP.deviceConfigData.detector[nAddrValue].Zone1.strFeatureValue = "";
                             }
                             if (nZone > 19)
@@ -639,6 +652,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                             }
                             catch (Exception)
                             {
+                                nZone = int.MaxValue;
                                 objFACP.deviceConfigData.detector[nAddrValue].Zone2.strFeatureValue = "";
                             }
                             if (nZone > 19)
@@ -666,7 +680,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                             }
                             catch (Exception)
                             {
-
+                                nZone = int.MaxValue;
                                 objFACP.deviceConfigData.detector[nAddrValue].Zone3.strFeatureValue = "";
                             }
                             if (nZone > 19)
@@ -694,6 +708,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                             }
                             catch (Exception)
                             {
+                                nZone = int.MaxValue;
                                 objFACP.deviceConfigData.detector[nAddrValue].Zone4.strFeatureValue = "";
                             }
                             if (nZone > 19)
@@ -721,6 +736,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                             }
                             catch (Exception)
                             {
+                                nZone = int.MaxValue;
                                 objFACP.deviceConfigData.detector[nAddrValue].Zone5.strFeatureValue = "";
                             }
                             if (nZone > 19)
@@ -762,6 +778,10 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                     //Device
                     nlooopIdVal = Convert.ToInt32(drowRow["Type"].ToString());
                     objFACP.deviceConfigData.detector[nAddrValue].DeviceTypeDescription.strFeatureValue = nlooopIdVal.ToString();  //fill Value to for the Device Type
+                    }
+                    catch (Exception)
+                    {
+                    }
                 }
             }
             catch (Exception)
