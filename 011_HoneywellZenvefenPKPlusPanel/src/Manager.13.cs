@@ -481,6 +481,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
             }
             catch (Exception)
             {
+                return -1;
             }
             return 0;
         }
@@ -496,6 +497,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
             {
                 string strQuery = "Select * from Features";                               
                 dataAccessFixed = DataAccessLayerFactory.GetDataAccessLayer(DataProviderType.Oledb, strConnectionStringFixedDB);                
+                DataSet ds = dataAccessFixed.ExecuteDataSet(strQuery, CommandType.Text);
 
                 if (ds.Tables[0].Rows.Count > 0)
                 {
