@@ -29,7 +29,10 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                 }
 
                 // Fetch the Value Map from the database
-                getFeatureValueMap(objPanelObject.PanelRevisionId);
+                if (getFeatureValueMap(objPanelObject.PanelRevisionId) != 0)
+                {
+                    return false;
+                }
 
                 foreach (FeatureMap featureMap in arlFeatureValueList)
                 {
@@ -725,7 +728,6 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                 {
                     foreach (DataRow drEventCodes in dsEventCodes.Tables[0].Rows)
                     {
-                        arrDescription.Add(drEventCodes[0].ToString());
                         arrDefaultSIA.Add(drEventCodes[1].ToString());
                         arrDefaultRestoral.Add(drEventCodes[2].ToString());
                     }
@@ -841,6 +843,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                         }
                         catch (Exception)
                         {
+                            index = index + 1;
                         }
                     }
                 }
