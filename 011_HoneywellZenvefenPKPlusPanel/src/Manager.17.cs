@@ -228,6 +228,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
             }
             catch (Exception err)
             {
+                throw;
             }
         }
 
@@ -264,15 +265,17 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                 PanelRevisionAddr objTemPanelRevi = new PanelRevisionAddr();
                 dsPanelRevision = new DataSet();
                 //get the latest panelrevision id
-                string strFeatureValueMapSql = "SELECT * FROM PanelRevisionInfo WHERE PanelId = (Select PanelId from PanelInfo where PanelType =  '9600' )";
+                string strFeatureValueMapSql = "SELECT PanelRevisionInfo.*, PanelInfo.PanelType FROM PanelRevisionInfo, PanelInfo WHERE PanelRevisionInfo.PanelId = PanelInfo.PanelId";
                 dsPanelRevision = dataAccessFixed.ExecuteDataSet(strFeatureValueMapSql, CommandType.Text);
                 if (dsPanelRevision.Tables[0].Rows.Count > 0)
                 {
                     foreach (DataRow dr in dsPanelRevision.Tables[0].Rows)
                     {
+                        if (dr["PanelType"].ToString() != strPanelType)
+                            continue;
                         objTemPanelRevi.lngPanelRevisionID = int.Parse(dr["PanelRevisionId"].ToString());
-                        objTemPanelRevi.strAssemblyName = dr["RevisionText"].ToString();
-                        objTemPanelRevi.strpanelRevisiontext = dr["AssemblyName"].ToString();
+                        objTemPanelRevi.strAssemblyName = dr["AssemblyName"].ToString();
+                        objTemPanelRevi.strpanelRevisiontext = dr["RevisionText"].ToString();
                     }
                 }
 
@@ -318,7 +321,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
 
                 if (DefaultTemplateExists(iPanelRevisionId))
                 {
-                    strQuery = "UPDATE Template SET FactoryDefault = @strFactoryYesorNo, TemplateName = @strTemplateName, TemplateSystemData = @blobsystemConfig, TemplateDeviceInfo = @blobDeviceConfig, TemplateRecordOfCompletion = @RecordOfCompletion, TemplateInspectionTesting = @InspectionTesting WHERE PanelRevisionId = " + iPanelRevisionId;
+                    strQuery = "UPDATE Template SET FactoryDefault = @strFactoryYesorNo, TemplateName = @strTemplateName, TemplateSystemData = @blobsystemConfig, TemplateDeviceInfo = @blobDeviceConfig, TemplateRecordOfCompletion = @RecordOfCompletion, TemplateInspectionTesting = @InspectionTesting WHERE PanelRevisionId = " + iPanelRevisionId + " and FactoryDefault = 'Yes' ";
                 }
                 else
                 {
