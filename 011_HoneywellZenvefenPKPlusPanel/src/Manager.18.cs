@@ -848,7 +848,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                     {
                         if (objPanelObject.systemConfigData.liteConnect.hubNodeAddress[NodesCount].centralStation1AccountCode.strFeatureValueDesc == null)
                         {
-                            AddFeatureDiffForDnld(ref udtArrayConfiguredDownloadedFeatures, featureMapDiffDownload_1.udtDefault[0].strDesc, featureMapDiffDownload_1.strFeatureValueDownloadedDesc + " " + (NodesCount + 2), featureMapDiffDownload_1.strGroupDesc + " - " + featureMapDiffDownload_1.strFeatureName + " " + strLink1Feature + " " + (NodesCount + 2));
+                            AddFeatureDiffForDnld(ref udtArrayConfiguredDownloadedFeatures, featureMapDiffDownload_1.udtDefault[0].strDesc, featureMapDiffDownload_1.strFeatureValueDownloadedDesc, featureMapDiffDownload_1.strGroupDesc + " - " + featureMapDiffDownload_1.strFeatureName + " " + strLink1Feature + " " + (NodesCount + 2));
                         }
                         else
                         {
@@ -859,7 +859,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                     {
                         if (objPanelObject.systemConfigData.liteConnect.hubNodeAddress[NodesCount].centralStation2AccountCode.strFeatureValueDesc == null)
                         {
-                            AddFeatureDiffForDnld(ref udtArrayConfiguredDownloadedFeatures, featureMapDiffDownload_1.udtDefault[0].strDesc, featureMapDiffDownload_1.strFeatureValueDownloadedDesc + " " + (NodesCount + 2), featureMapDiffDownload_1.strGroupDesc + " - " + featureMapDiffDownload_1.strFeatureName + " " + strLink1Feature + " " + (NodesCount + 2));
+                            AddFeatureDiffForDnld(ref udtArrayConfiguredDownloadedFeatures, featureMapDiffDownload_1.udtDefault[0].strDesc, featureMapDiffDownload_1.strFeatureValueDownloadedDesc, featureMapDiffDownload_1.strGroupDesc + " - " + featureMapDiffDownload_1.strFeatureName + " " + strLink1Feature + " " + (NodesCount + 2));
                         }
                         else
                         {
