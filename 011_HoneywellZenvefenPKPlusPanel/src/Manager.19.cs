@@ -397,7 +397,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
             }
             catch (Exception ex)
             {
-
+                throw;
             }
 
         }
@@ -607,7 +607,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
             }
             catch (Exception ex)
             {
-
+                throw;
             }
 
         }
