@@ -1108,7 +1108,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                                 if (objFacp.systemConfigData.annBus.secondaryaAnnAddress[intCount].annAddresstype.strFeatureValue == objFacp.systemConfigData.annBus.secondaryaAnnAddress[intCount].annAddresstype.udtDefault[intDefaultAddressType].strVal)
                                 {
                                     objFacp.systemConfigData.annBus.secondaryaAnnAddress[intCount].annAddresstype.strFeatureValueDesc = objFacp.systemConfigData.annBus.secondaryaAnnAddress[0].annAddresstype.udtDefault[intDefaultAddressType].strDesc;
-                                    if ((objFacp.systemConfigData.annBus.secondaryaAnnAddress[intCount].annAddresstype.strFeatureValue != "2") && (objFacp.systemConfigData.annBus.secondaryaAnnAddress[intCount].annAddresstype.strFeatureValue != "4"))
+                                    if ((objFacp.systemConfigData.annBus.secondaryaAnnAddress[intCount].annAddresstype.strFeatureValue != "2") && (objFacp.systemConfigData.annBus.secondaryaAnnAddress[intCount].annAddresstype.strFeatureValue != "4") && (objFacp.systemConfigData.annBus.secondaryaAnnAddress[intCount].annAddresstype.strFeatureValue != "0"))
                                     {
                                         objFacp.systemConfigData.annBus.secondaryaAnnAddress[intCount].annAddressStatus.strFeatureValueDesc = objFacp.systemConfigData.annBus.secondaryaAnnAddress[intCount].annAddresstype.strFeatureValueDesc;
                                     }
