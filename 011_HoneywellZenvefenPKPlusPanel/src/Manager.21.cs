@@ -25,7 +25,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
             }
             catch (Exception ex)
             {
-                return true;   
+                return false;
             }
         }
     }
