@@ -1077,6 +1077,8 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                 objUploadDataEnable.blnHistoryData = false;
                 objUploadDataEnable.blnSystemStatusData = false;
                 objUploadDataEnable.blnWalkTestData = false;
+                objUploadDataEnable.blnPointStatusData = false;
+                objUploadDataEnable.blnDetectorSensitivity = false;
 
 
                 // query the upload types stored for the customer
