@@ -253,9 +253,10 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
             try
             {
                 XmlSerializer xmlSer = new XmlSerializer(typeof(FACP));
-                FileStream fileStreamXml = File.Create(dominusInputDir.FullName + "\\" + udtCustomer.FirstName + strType + strTODAY1 + ".xml");
-                xmlSer.Serialize(fileStreamXml, objFacpForUploadFiles);
-                fileStreamXml.Close();
+                using (FileStream fileStreamXml = File.Create(dominusInputDir.FullName + "\\" + udtCustomer.FirstName + strType + strTODAY1 + ".xml"))
+                {
+                    xmlSer.Serialize(fileStreamXml, objFacpForUploadFiles);
+                }
                 strXMLFileName = dominusInputDir.FullName + "\\" + udtCustomer.FirstName + strType + strTODAY1 + ".xml";
             }
             catch(Exception exc)
@@ -560,9 +561,10 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                 }
                 FACP.iReportType = 7;
                 XmlSerializer xmlSer = new XmlSerializer(typeof(FACP));
-                FileStream fileStreamXml = File.Create(dominusInputDir.FullName + "\\" + udtCustomer.FirstName + strType + strTODAY1 + ".xml");
-                xmlSer.Serialize(fileStreamXml, objFacpForVerify);
-                fileStreamXml.Close();
+                using (FileStream fileStreamXml = File.Create(dominusInputDir.FullName + "\\" + udtCustomer.FirstName + strType + strTODAY1 + ".xml"))
+                {
+                    xmlSer.Serialize(fileStreamXml, objFacpForVerify);
+                }
                 strXMLFileName = dominusInputDir.FullName + "\\" + udtCustomer.FirstName + strType + strTODAY1 + ".xml";
             }
             catch (Exception exc)

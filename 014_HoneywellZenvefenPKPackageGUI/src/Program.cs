@@ -118,18 +118,16 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                 // is serialized.
                 FillArrayListforPrint(FACP.iReportType);
 
-                FileStream fs;
-
                 XmlSerializer serializer = new XmlSerializer(typeof(FACP));
 
                 // The file name is the customer's first name followed directly by strType and the
                 // timestamp, with no separators. File.Create overwrites any file that already has
                 // the same name.
-                fs = File.Create(di.FullName + @"\" + udtCustomer.FirstName +
-                    strType + strFinaldate + ".xml");
-                serializer.Serialize(fs, objFacpForUploadFiles);
-
-                fs.Close();
+                using (FileStream fs = File.Create(di.FullName + @"\" + udtCustomer.FirstName +
+                    strType + strFinaldate + ".xml"))
+                {
+                    serializer.Serialize(fs, objFacpForUploadFiles);
+                }
 
                 // Rebuilds the same path used for File.Create, so the caller receives the name of
                 // the file just written.

@@ -161,9 +161,10 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                         // Do Nothing 
                     }
                     XmlSerializer xmlSerializer = new XmlSerializer(typeof(Honeywell.Zenvefen.PKPackage.Panel.FACP));
-                    FileStream fs = File.Create(xmlInputDir.FullName + "\\" + udtCustomer.FirstName + strConfigurationType + strSerializationName + ".xml");
-                    xmlSerializer.Serialize(fs, udtFACPForReports);
-                    fs.Close();
+                    using (FileStream fs = File.Create(xmlInputDir.FullName + "\\" + udtCustomer.FirstName + strConfigurationType + strSerializationName + ".xml"))
+                    {
+                        xmlSerializer.Serialize(fs, udtFACPForReports);
+                    }
                     strXMLFileName = xmlInputDir.FullName + "\\" + udtCustomer.FirstName + strConfigurationType + strSerializationName + ".xml";
 
                 }
@@ -291,10 +292,11 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                         // Do Nothing 
                     }
                     XmlSerializer xmlSerializer = new XmlSerializer(typeof(Honeywell.Zenvefen.PKPackage.Panel.FACP));
-                    FileStream fs = File.Create(xmlInputDir.FullName + "\\" + udtCustomer.FirstName + strConfigurationType + strSerializationName + ".xml");
-                    Honeywell.Zenvefen.PKPackage.Panel.FACP.iReportType = 5;
-                    xmlSerializer.Serialize(fs, udtFACPForReports);
-                    fs.Close();
+                    using (FileStream fs = File.Create(xmlInputDir.FullName + "\\" + udtCustomer.FirstName + strConfigurationType + strSerializationName + ".xml"))
+                    {
+                        Honeywell.Zenvefen.PKPackage.Panel.FACP.iReportType = 5;
+                        xmlSerializer.Serialize(fs, udtFACPForReports);
+                    }
                     strXMLFileName = xmlInputDir.FullName + "\\" + udtCustomer.FirstName + strConfigurationType + strSerializationName + ".xml";
 
                 }
@@ -434,9 +436,10 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                         // Do Nothing 
                     }
                     XmlSerializer xmlSerializer = new XmlSerializer(typeof(Honeywell.Zenvefen.PKPlus.Panel.FACP));
-                    FileStream fs = File.Create(xmlInputDir.FullName + "\\" + udtCustomerAddr.FirstName + strConfigurationType + strSerializationName + ".xml");
-                    xmlSerializer.Serialize(fs, udtFACPForReportsAddr);
-                    fs.Close();
+                    using (FileStream fs = File.Create(xmlInputDir.FullName + "\\" + udtCustomerAddr.FirstName + strConfigurationType + strSerializationName + ".xml"))
+                    {
+                        xmlSerializer.Serialize(fs, udtFACPForReportsAddr);
+                    }
                     strXMLFileName = xmlInputDir.FullName + "\\" + udtCustomerAddr.FirstName + strConfigurationType + strSerializationName + ".xml";
 
                 }
@@ -586,9 +589,10 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                         // Do Nothing 
                     }
                     XmlSerializer xmlSerializer = new XmlSerializer(typeof(Honeywell.Zenvefen.PKPlus.Panel.FACP));
-                    FileStream fs = File.Create(xmlInputDir.FullName + "\\" + udtCustomerAddr.FirstName + strConfigurationType + strSerializationName + ".xml");
-                    xmlSerializer.Serialize(fs, udtFACPForReportsAddr);
-                    fs.Close();
+                    using (FileStream fs = File.Create(xmlInputDir.FullName + "\\" + udtCustomerAddr.FirstName + strConfigurationType + strSerializationName + ".xml"))
+                    {
+                        xmlSerializer.Serialize(fs, udtFACPForReportsAddr);
+                    }
                     strXMLFileName = xmlInputDir.FullName + "\\" + udtCustomerAddr.FirstName + strConfigurationType + strSerializationName + ".xml";
 
                 }
@@ -744,9 +748,10 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
 
                     Honeywell.Zenvefen.PKPlus.Panel.FACP.iReportType = 6;
                     XmlSerializer xmlSerializer = new XmlSerializer(typeof(Honeywell.Zenvefen.PKPlus.Panel.FACP));
-                    FileStream fs = File.Create(xmlInputDir.FullName + "\\" + udtCustomerAddr.FirstName + strConfigurationType + strSerializationName + ".xml");
-                    xmlSerializer.Serialize(fs, udtFACPForReportsAddr);
-                    fs.Close();
+                    using (FileStream fs = File.Create(xmlInputDir.FullName + "\\" + udtCustomerAddr.FirstName + strConfigurationType + strSerializationName + ".xml"))
+                    {
+                        xmlSerializer.Serialize(fs, udtFACPForReportsAddr);
+                    }
                     strXMLFileName = xmlInputDir.FullName + "\\" + udtCustomerAddr.FirstName + strConfigurationType + strSerializationName + ".xml";
 
                 }
@@ -926,9 +931,10 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                     }
                     XmlSerializer xmlSerializer = new XmlSerializer(typeof(Honeywell.Zenvefen.PKPackage.Panel.FACP));
                     Honeywell.Zenvefen.PKPackage.Panel.FACP.iReportType = 1;
-                    FileStream fs = File.Create(xmlInputDir.FullName + "\\" + udtCustomer.FirstName + strConfigurationTypeCust1 + strSerializationName + ".xml");
-                    xmlSerializer.Serialize(fs, udtFACPForReports);
-                    fs.Close();
+                    using (FileStream fs = File.Create(xmlInputDir.FullName + "\\" + udtCustomer.FirstName + strConfigurationTypeCust1 + strSerializationName + ".xml"))
+                    {
+                        xmlSerializer.Serialize(fs, udtFACPForReports);
+                    }
                     strXMLFileName = xmlInputDir.FullName + "\\" + udtCustomer.FirstName + strConfigurationTypeCust1 + strSerializationName + ".xml";
 
                 }
@@ -1176,9 +1182,10 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                 try
                 {
                     XmlSerializer xmlSerializer = new XmlSerializer(typeof(Honeywell.Zenvefen.PKPlus.Panel.FACP));
-                    FileStream fs = File.Create(xmlInputDir.FullName + "\\" + udtCustomerAddr.FirstName + strConfigurationTypeCust1 + strSerializationName + ".xml");
-                    xmlSerializer.Serialize(fs, udtFACPForReportsAddr);
-                    fs.Close();
+                    using (FileStream fs = File.Create(xmlInputDir.FullName + "\\" + udtCustomerAddr.FirstName + strConfigurationTypeCust1 + strSerializationName + ".xml"))
+                    {
+                        xmlSerializer.Serialize(fs, udtFACPForReportsAddr);
+                    }
                     strXMLFileName = xmlInputDir.FullName + "\\" + udtCustomerAddr.FirstName + strConfigurationTypeCust1 + strSerializationName + ".xml";
 
                 }
@@ -1300,9 +1307,10 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                         // Do Nothing 
                     }
                     XmlSerializer xmlSerializer = new XmlSerializer(typeof(Honeywell.Zenvefen.PKPlus.Panel.FACP));
-                    FileStream fs = File.Create(xmlInputDir.FullName + "\\" + udtCustomerAddr.FirstName + strConfigurationType + strSerializationName + ".xml");
-                    xmlSerializer.Serialize(fs, udtFACPForReportsAddr);
-                    fs.Close();
+                    using (FileStream fs = File.Create(xmlInputDir.FullName + "\\" + udtCustomerAddr.FirstName + strConfigurationType + strSerializationName + ".xml"))
+                    {
+                        xmlSerializer.Serialize(fs, udtFACPForReportsAddr);
+                    }
                     strXMLFileName = xmlInputDir.FullName + "\\" + udtCustomerAddr.FirstName + strConfigurationType + strSerializationName + ".xml";
 
                 }
