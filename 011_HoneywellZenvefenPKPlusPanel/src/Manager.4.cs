@@ -370,6 +370,11 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                     objFACP.inspectionTesting.alarmInitiatingDevice.heatDetectors.quantityDevInstlld.strFeatureValue = Convert.ToString(intCount);
                     ((InitiatingDevices)objFACP.recordOfCompletion.heatDetectors).numOfDevices.strFeatureValue = Convert.ToString(intCount);
                 }
+                else
+                {
+                    objFACP.inspectionTesting.alarmInitiatingDevice.heatDetectors.quantityDevInstlld.strFeatureValue = Convert.ToString(0);
+                    ((InitiatingDevices)objFACP.recordOfCompletion.heatDetectors).numOfDevices.strFeatureValue = Convert.ToString(0);
+                }
             }
             else
             {
@@ -875,6 +880,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
             if (intNAC_Strobe != 0)
             {
                 objFACP.recordOfCompletion.alrmNotfnDevCircuitsNNAI.nacQtystrobes.strFeatureValue = Convert.ToString(intNAC_Strobe);
+                objFACP.inspectionTesting.alarmNotificationAppliance.nacQtystrobes.strFeatureValue = Convert.ToString(intNAC_Strobe);
             }
             //END:  2.3.1.1.2 Alarm Notification Appliance [Bell]
 
