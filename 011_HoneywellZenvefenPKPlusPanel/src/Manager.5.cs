@@ -377,7 +377,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                             {
                                 for (int j = 0; j < objFACP.deviceConfigData.udtDetectorTypes.Length; j++)
                                 {
-                                    if (objFACP.deviceConfigData.detector[i].DeviceTypeDescription.strFeatureValue == objFACP.deviceConfigData.udtDetectorTypes[j].strVal)
+                                    if (objFACP.deviceConfigData.udtDetectorTypes[j] != null && objFACP.deviceConfigData.detector[i].DeviceTypeDescription.strFeatureValue == objFACP.deviceConfigData.udtDetectorTypes[j].strVal)
                                     {
                                         objFACP.deviceConfigData.detector[i].DeviceTypeDescription.strFeatureValueDesc = objFACP.deviceConfigData.udtDetectorTypes[j].strDesc; ;
                                         strDeviceName = objFACP.deviceConfigData.detector[i].DeviceTypeDescription.strFeatureValueDesc;
@@ -401,7 +401,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                             {
                                 for (int j = 0; j < objFACP.deviceConfigData.udtModuleTypes.Length; j++)
                                 {
-                                    if (objFACP.deviceConfigData.module[i].DeviceTypeDescription.strFeatureValue == objFACP.deviceConfigData.udtModuleTypes[j].strVal)
+                                    if (objFACP.deviceConfigData.udtModuleTypes[j] != null && objFACP.deviceConfigData.module[i].DeviceTypeDescription.strFeatureValue == objFACP.deviceConfigData.udtModuleTypes[j].strVal)
                                     {
                                         objFACP.deviceConfigData.module[i].DeviceTypeDescription.strFeatureValueDesc = objFACP.deviceConfigData.udtModuleTypes[j].strDesc; ;
                                         strDeviceName = objFACP.deviceConfigData.module[i].DeviceTypeDescription.strFeatureValueDesc;
@@ -449,7 +449,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                         strVersionDb = ds.Tables[0].Rows[0]["Version"].ToString();
                         strVersionDb = strVersionDb.Substring(0, 1);
                         string str71500020 = strVersion.Substring(0, 3);
-                        if (Convert.ToDouble(str71500020) < 8.1)
+                        if (Convert.ToDouble(str71500020, System.Globalization.CultureInfo.InvariantCulture) < 8.1)
                         {
                             return UpdateUpgradeChanges(nPanelId1, nPanelID2, nPanelID3, strVersion, strTemplate);
 
@@ -482,7 +482,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                             strVersionDb = strVersionDb.Substring(0, 1);
 
                             string str71500020 = strVersion.Substring(0, 3);
-                            if (Convert.ToDouble(str71500020) < 8.1)
+                            if (Convert.ToDouble(str71500020, System.Globalization.CultureInfo.InvariantCulture) < 8.1)
                             {
                                 return UpdateUpgradeChanges(nPanelId1, nPanelID2, nPanelID3, strVersion, strTemplate);
 
