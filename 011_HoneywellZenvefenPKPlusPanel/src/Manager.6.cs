@@ -28,6 +28,9 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                 {
                     foreach (DataRow dr in dsConfigDetails.Tables[0].Rows)
                     {
+                        try
+                        {
+                        objFacp = new FACP();
                         byte[] tempSystemInfoBytes = (byte[])dr["SystemInfo"];
                         objFacp.systemConfigData = (SystemConfiguration)objBlob.deserialize(tempSystemInfoBytes);
 
@@ -52,6 +55,8 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                         }
                         FillFACPITROCCommonFields(ref objFacp);
                         FillFACPROCCommonFields(ref objFacp);
+                        tempROCBytes = objBlob.SerializeObject(objFacp.recordOfCompletion);
+                        tempITBytes = objBlob.SerializeObject(objFacp.inspectionTesting);
                         if (!blnIsDataModified)
                         {
                             strQuery = "update ConfigDetails set RecordOfCompletion=@RecordOfCompletion,InspectionTesting=@InspectionTesting where CustomerId = @CustomerId and ConfigType = @strConfigurationName";
@@ -110,6 +115,10 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
 
 
                         int updateStatus = dataAccessConfigure.ExecuteQuery(strQuery, objParams);
+                        }
+                        catch (Exception)
+                        {
+                        }
                     }
                 }
             }
@@ -578,9 +587,10 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
 		/// </summary>
 		private void AddColumnsInConfigDB(string strVersion)
 		{
+			OleDbConnection objOleDB_Configure = null;
 			try
 			{
-                OleDbConnection objOleDB_Configure = new OleDbConnection(strConnectionStringConfigureDB);
+                objOleDB_Configure = new OleDbConnection(strConnectionStringConfigureDB);
                 DataAccessLayerBaseClass dataAccessConfigure = DataAccessLayerFactory.GetDataAccessLayer(DataProviderType.OLEDB, strConnectionStringConfigureDB);
                 System.Data.DataTable objDataTable = new System.Data.DataTable();
                 DataSet dsOleDB_Configure = new DataSet();
@@ -686,6 +696,11 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
 			}
 			catch (Exception ex)
 			{
+			}
+			finally
+			{
+				if (objOleDB_Configure != null)
+					objOleDB_Configure.Close();
 			}
 		}
 	}
