@@ -65,6 +65,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                         }
                         else
                         {
+                            configCustomerID = 0;
                             blnAllConfigInserted = false;
                         }
                         //config details insertion
@@ -123,7 +124,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                                 idl_bytesystemInfo = objBlob.SerializeObject(objFACPData.systemConfigData);
                                 objblobSystemConfig.Value = idl_bytesystemInfo;
                             }
-                            else
+                            else if (objblobSystemConfig.Value == null)
                             {
                                 objblobSystemConfig.Value = aTempCustomerDataRow["SystemInfo"];
                             }
@@ -200,7 +201,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                         uploadTempDS = new DataSet();
                         string customerUploadTemSql = "select * from UploadInfo where customerId= " + iTempCustomerID;
                         uploadTempDS = objMigrationDALBase.ExecuteDataSet(customerUploadTemSql, CommandType.Text);
-                        if (uploadTempDS.Tables[0].Rows.Count > 0)
+                        if (configCustomerID > 0 && uploadTempDS.Tables[0].Rows.Count > 0)
                         {
                             foreach (DataRow aUploadTempDataRow in uploadTempDS.Tables[0].Rows)
                             {
