@@ -1046,7 +1046,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                             udtCompareResults.Add(udtTempCompareResults);
                         }
                     }
-                    else
+                    else if (objFacp1.systemConfigData.generalSystemSettings.bannerText1.strFeatureValueDesc != objFacp2.systemConfigData.generalSystemSettings.bannerText1.strFeatureValueDesc)
                     {
                         udtTempCompareResults = new SystemInformationV4();
                         udtTempCompareResults.strFeatureDesc = strFeatureDesc;
@@ -1074,7 +1074,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                             udtCompareResults.Add(udtTempCompareResults);
                         }
                     }
-                    else
+                    else if (objFacp1.systemConfigData.generalSystemSettings.bannerText2.strFeatureValueDesc != objFacp2.systemConfigData.generalSystemSettings.bannerText2.strFeatureValueDesc)
                     {
                         udtTempCompareResults = new SystemInformationV4();
                         udtTempCompareResults.strFeatureDesc = strFeatureDesc;
