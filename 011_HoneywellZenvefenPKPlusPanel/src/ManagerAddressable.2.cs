@@ -619,6 +619,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
         {
             try
             {
+                arlFeatureValueListDiffUploadDownload.Clear();
                 getZoneFeaturesDiffDownload(nPanelFirmwareID);
                 FillArraysConfiguredDownloaded(ref udtArrayConfiguredDownloadedFeatures, ref objFACP);
                 return 1;
@@ -634,6 +635,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
 
             try
             {
+                arlFeatureValueListDiffUploadDownload.Clear();
                 getSystemProgrammingFeaturesDiffDownload(nPanelFirmwareID);
                 FillArraysConfiguredDownloaded(ref udtArrayConfiguredDownloadedFeatures, ref objFACP);
                 return 1;
