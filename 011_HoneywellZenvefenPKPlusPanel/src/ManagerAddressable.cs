@@ -149,6 +149,8 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
 
                 foreach (DataRow drAnnunciators in dsACS.Tables[0].Rows)
                 {
+                    if (iCounter == objFACP.systemConfigData.optionalModules.annunciators.Length)
+                        break;
                     objFACP.systemConfigData.optionalModules.annunciators[iCounter].annAddress.strFeatureValue = drAnnunciators["ACSNumber"].ToString();
                     objFACP.systemConfigData.optionalModules.annunciators[iCounter].installed.strFeatureValue = drAnnunciators["Value"].ToString();
 
@@ -221,7 +223,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                     {
                         for (int iUserDefindCounter = 0; iUserDefindCounter < objFACP.deviceConfigData.udtDetectorTypes.Length; iUserDefindCounter++)
                         {
-                            if (objFACP.deviceConfigData.detector[iDetTypeIndex].DeviceTypeDescription.strFeatureValue == objFACP.deviceConfigData.udtDetectorTypes[iUserDefindCounter].strVal)
+                            if (objFACP.deviceConfigData.udtDetectorTypes[iUserDefindCounter] != null && objFACP.deviceConfigData.detector[iDetTypeIndex].DeviceTypeDescription.strFeatureValue == objFACP.deviceConfigData.udtDetectorTypes[iUserDefindCounter].strVal)
                             {
                                 objFACP.deviceConfigData.detector[iDetTypeIndex].DeviceTypeDescription.strFeatureValueDesc = objFACP.deviceConfigData.udtDetectorTypes[iUserDefindCounter].strDesc;
                                 break;
@@ -256,6 +258,8 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
 
                 foreach (DataRow drModule in dsModules.Tables[0].Rows)
                 {
+                    try
+                    {
                     iCounter = Convert.ToInt32(drModule["Address"].ToString());
 
                     if((objFACP as Facp9050)!=null && iCounter > 50)
@@ -299,6 +303,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                             catch (Exception)
                             {
                                 objFACP.deviceConfigData.module[iCounter].Zone1.strFeatureValue = "";
+                                iModuleAttachedZoneValue = int.MaxValue;
                             }
                             if (iModuleAttachedZoneValue > 19)
                                 objFACP.deviceConfigData.module[iCounter].Zone1.strFeatureValue = "";
@@ -324,6 +329,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                             catch (Exception)
                             {
                                 objFACP.deviceConfigData.module[iCounter].Zone2.strFeatureValue = "";
+                                iModuleAttachedZoneValue = int.MaxValue;
                             }
                             if (iModuleAttachedZoneValue > 19)
                                 objFACP.deviceConfigData.module[iCounter].Zone2.strFeatureValue = "";
@@ -349,6 +355,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                             catch (Exception)
                             {
                                 objFACP.deviceConfigData.module[iCounter].Zone3.strFeatureValue = "";
+                                iModuleAttachedZoneValue = int.MaxValue;
                             }
                             if (iModuleAttachedZoneValue > 19)
                                 objFACP.deviceConfigData.module[iCounter].Zone3.strFeatureValue = "";
@@ -374,6 +381,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                             catch (Exception)
                             {
                                 objFACP.deviceConfigData.module[iCounter].Zone4.strFeatureValue = "";
+                                iModuleAttachedZoneValue = int.MaxValue;
                             }
                             if (iModuleAttachedZoneValue > 19)
                                 objFACP.deviceConfigData.module[iCounter].Zone4.strFeatureValue = "";
@@ -399,6 +407,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                             catch (Exception)
                             {
                                 objFACP.deviceConfigData.module[iCounter].Zone5.strFeatureValue = "";
+                                iModuleAttachedZoneValue = int.MaxValue;
                             }
                             if (iModuleAttachedZoneValue > 19)
                                 objFACP.deviceConfigData.module[iCounter].Zone5.strFeatureValue = "";
@@ -467,6 +476,10 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                     objFACP.deviceConfigData.module[iCounter].DeviceTypeDescription.strFeatureValue = nModuleType.ToString();
                     //Description
                     objFACP.deviceConfigData.module[iCounter].AdditionalInfo.strFeatureValue = drModule["Info"].ToString();
+                    }
+                    catch (Exception)
+                    {
+                    }
                 }
             }
             catch (Exception)
@@ -527,7 +540,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                             objFACP.deviceConfigData.module[iModuleTypeIndex].PASEnabled.strFeatureValue = iModuleSilenceableValue.ToString();
                             iModuleSilenceableValue = checkForModuleSilenceable(objFACP.deviceConfigData.module[iModuleTypeIndex].DeviceTypeDescription.strFeatureValue, objFACP.deviceConfigData.module[iModuleTypeIndex].PreSignalEnabled.strFeatureValue, true);
                             objFACP.deviceConfigData.module[iModuleTypeIndex].PreSignalEnabled.strFeatureValue = iModuleSilenceableValue.ToString();
-                            if (objFACP.deviceConfigData.module[iModuleTypeIndex].DeviceTypeDescription.strFeatureValue == objFACP.deviceConfigData.udtModuleTypes[iUserDefindCounter].strVal)
+                            if (objFACP.deviceConfigData.udtModuleTypes[iUserDefindCounter] != null && objFACP.deviceConfigData.module[iModuleTypeIndex].DeviceTypeDescription.strFeatureValue == objFACP.deviceConfigData.udtModuleTypes[iUserDefindCounter].strVal)
                             {
                                 objFACP.deviceConfigData.module[iModuleTypeIndex].DeviceTypeDescription.strFeatureValueDesc = objFACP.deviceConfigData.udtModuleTypes[iUserDefindCounter].strDesc;
                                 break;
@@ -685,12 +698,11 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                         iCounter++;
                     }
                 }
-                
-                FillZoneDescriptions(ref objFACP, strFileName);
             }
             catch (Exception) 
             {
             }
+            FillZoneDescriptions(ref objFACP, strFileName);
         }
 
         private int FillCorrectZoneTypes_9050(int nZoneTypeCodePKPlus)
