@@ -212,7 +212,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                 {
                     arrNotused.Add(46);//Alarm-Low Temp
                     arrNotused.Add(47);//Alarm-Low Temp Restoral
-                    arrNotused.Add(84);//Open Point Shunt
+                    arrNotused.Add(86);//Open Point Shunt
                 }
                 else if (objFACP is Facp9600)
                 {
@@ -692,7 +692,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                     {
                         dataNotused.strActive = onedigitNotused;
                     }
-                    else if (IsTwoCharFormat(Convert.ToInt32(objFACP.systemConfigData.communicatorSettings.primaryCentralStation.communictaionFormat.strFeatureValue)) && objFACP.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes[i].Active.strFeatureValue.Length == 4)
+                    else if (IsTwoCharFormat(Convert.ToInt32(objFACP.systemConfigData.communicatorSettings.primaryCentralStation.communictaionFormat.strFeatureValue)))
                     {
                         dataNotused.strActive = twodigitNotused;
                     }
@@ -706,7 +706,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                         {
                             dataNotused.strRestoral = onedigitNotused;
                         }
-                        else if (IsTwoCharFormat(Convert.ToInt32(objFACP.systemConfigData.communicatorSettings.primaryCentralStation.communictaionFormat.strFeatureValue)) && objFACP.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes[i].Restoral.strFeatureValue.Length == 4)
+                        else if (IsTwoCharFormat(Convert.ToInt32(objFACP.systemConfigData.communicatorSettings.primaryCentralStation.communictaionFormat.strFeatureValue)))
                         {
                             dataNotused.strRestoral = twodigitNotused;
                         }
