@@ -190,11 +190,13 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                 // Create an instance of the XmlSerializer class;
                 // specify the type of object to serialize.
                 XmlSerializer serializer = new XmlSerializer(typeof(FACP));
-                FileStream writer = File.Create(objDirInfoToGetXMLOutputPath.FullName + "\\" + objTempCustomer.FirstName + "_" + strEnableToWriteToXml + ".xml");
+                using (FileStream writer = File.Create(objDirInfoToGetXMLOutputPath.FullName + "\\" + objTempCustomer.FirstName + "_" + strEnableToWriteToXml + ".xml"))
+                {
                 // Serialize the panel object, and close the stream.
 
                 serializer.Serialize(writer, objFacpForEventCodeDevMap);
                 writer.Close();
+                }
 
                 strXMLFileName = objDirInfoToGetXMLOutputPath.FullName + "\\" + objTempCustomer.FirstName + "_" + strEnableToWriteToXml + ".xml";
                 #endregion
@@ -266,6 +268,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
             {
                 BlobManager blobManager = new BlobManager();
                 int intSecondsTimeGet = Convert.ToInt32(DateTime.Now.Second.ToString());
+                DateTime dtStartTime = DateTime.Now;
 
                 #region "Device Configuration Data - Detectors,Input Modules, Output Modules"
 
@@ -294,7 +297,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
 
                 int intSecondsTimeGetAfterSection2 = Convert.ToInt32(DateTime.Now.Second.ToString());
 
-                int iFinalSeconds = intSecondsTimeGetAfterSection2 - intSecondsTimeGet;
+                int iFinalSeconds = (int)(DateTime.Now - dtStartTime).TotalSeconds;
 
                 return iFinalSeconds;
 
