@@ -259,7 +259,7 @@ namespace Honeywell.Zenvefen.PKPackage.Panel
                         strDBVersion = ds.Tables[0].Rows[0]["Version"].ToString();
                         string strTemp = strDBVersion.Substring(0, 1);
                         string strTmp = strDBVersion.Substring(0, 3);
-                        if (Convert.ToDouble(strTmp) < 8.1)
+                        if (Convert.ToDouble(strTmp, System.Globalization.CultureInfo.InvariantCulture) < 8.1)
                         { bool blntemp = UpdateNewModemInDataBase(); }
                         if (Convert.ToInt32(strTemp) >= 6)
                             return 0;
@@ -370,7 +370,7 @@ namespace Honeywell.Zenvefen.PKPackage.Panel
 
                                 idparams[3] = paramConfigType;
 
-                                OleDbParameter paramRevisionID = new OleDbParameter("@lngPanelRevisionID", OleDbType.VarChar);
+                                OleDbParameter paramRevisionID = new OleDbParameter("@lngPanelRevisionID", OleDbType.Integer);
                                 paramRevisionID.Value = dr["lngPanelRevisionID"];
 
                                 idparams[4] = paramRevisionID;
@@ -667,7 +667,7 @@ namespace Honeywell.Zenvefen.PKPackage.Panel
                         strMaintPassword = facp.strMaintenancePassword;
 
                         DataAccessLayerBaseClass objDataIn = DataAccessLayerFactory.GetDataAccessLayer(DataProviderType.OleDb, strConnectionStringDownloadDB);
-                        strSQLAddPsw = "UPDATE Configuration SET strProgrammingPassword ='" + (strProgPassword ?? "").Replace("'", "''") + "' ,strMaintenancePassword = '" + (strMaintPassword ?? "").Replace("'", "''") + "' WHERE lngCustomerID =" + intCustomerID;
+                        strSQLAddPsw = "UPDATE Configuration SET strProgrammingPassword ='" + (strProgPassword ?? "").Replace("'", "''") + "' ,strMaintenancePassword = '" + (strMaintPassword ?? "").Replace("'", "''") + "' WHERE lngCustomerID =" + intCustomerID + " AND strConfigType = 'Uploaded'";
                         i = objDataIn.ExecuteQuery(strSQLAddPsw, System.Data.CommandType.Text);
                         if (i <= 0) return false;
                     }
