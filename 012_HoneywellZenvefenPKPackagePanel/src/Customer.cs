@@ -242,7 +242,7 @@ namespace Honeywell.Zenvefen.PKPackage.Panel
 
 				strOdbcQuery = strOdbcQuery + "strPhoneNumber = '" + SqlText.Escape(strPhoneNumber) + "' , strInUse = '" + SqlText.Escape(strInUse) + "' , ";
 
-				strOdbcQuery = strOdbcQuery + "strPanelPhoneNo = '" + SqlText.Escape(strPanelPhoneNumber) + "' ";
+				strOdbcQuery = strOdbcQuery + "strPanelType = '" + SqlText.Escape(strPanelType) + "' , strPanelPhoneNo = '" + SqlText.Escape(strPanelPhoneNumber) + "' ";
 
 				strOdbcQuery = strOdbcQuery + "WHERE lngCustomerID = " + intCustomerID;
 
@@ -779,7 +779,7 @@ namespace Honeywell.Zenvefen.PKPackage.Panel
 					}
 					catch (System.NullReferenceException)
 					{
-						strPhoneNumber = "";
+						strPanelPhNo = "";
 						PanelPhoneNumber = strPanelPhNo;
 						return 2;
 					}
