@@ -323,12 +323,12 @@ namespace Honeywell.Zenvefen.PKPackage.Panel
         {
             try
             {
-                int intReturn = 0;
+                int intReturn = 0, intConfigReturn = 0;
                 //Check weather configuration is available for given panel and delete it
                 intReturn = CheckConfigurationExistsForCustomer(intCustomerID);
                 if (intReturn == 1)
                 {
-                    intReturn = deleteConfigDataOfCustomer(intCustomerID);
+                    intConfigReturn = deleteConfigDataOfCustomer(intCustomerID);
                 }
                 //Check weather upload data is available for given panel and delete it
                 intReturn = CheckUploadDataOfCustomer(intCustomerID);
@@ -337,8 +337,8 @@ namespace Honeywell.Zenvefen.PKPackage.Panel
                     intReturn = deleteUploadDataOfCustomer(intCustomerID);
                 }
 
-                //Check if error occurred while deleting upload data
-                if (intReturn < 0)
+                //Check if error occurred while deleting configuration or upload data
+                if (intReturn < 0 || intConfigReturn < 0)
                 {
                     return 1;
                 }
