@@ -113,7 +113,7 @@ namespace Honeywell.Zenvefen.PKPackage.Panel
 
                 if (retVal != 0)
                 {
-                    return 0;
+                    return retVal == -1 ? -1 : 0;
                 }
 
                 Honeywell.Zenvefen.PKPackage.Data.DataAccess.DataAccessLayerBaseClass objRADALAppDatabase;
