@@ -342,7 +342,7 @@ namespace Honeywell.Zenvefen.PKPackage.Panel
                     sbInsertQuery = "INSERT INTO Configuration ( lngCustomerID, lngPanelRevisionID, strConfigData, strConfigType, dtmLastModified,  strPanelSecretCode,strProgrammingPassword,strMaintenancePassword) ";
                   sbInsertQuery += "Values(" + intCustomerID + "," + objPanelObject.intRevisionID + ",@strConfigData"
                         + ",@strConfigType"
-                        + ",#" + System.DateTime.Now + "#,@strPanelSecretCode"
+                        + ",#" + System.DateTime.Now.ToString("MM/dd/yyyy HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "#,@strPanelSecretCode"
                     + ",'" + "" + "','" + "" + "')";
 
                     insertParms = new IDataParameter[3];
@@ -642,7 +642,7 @@ namespace Honeywell.Zenvefen.PKPackage.Panel
 
                         udtTempFeature.strFeatureValue = strValues[featureCount++];
                         
-                        if (udtTempFeature.udtDefault.Length > 0)
+                        if (udtTempFeature.udtDefault.Length > 0 && udtTempFeature.udtDefault[0].strVal != null)
                         {
                             for (int j = 0; j < udtTempFeature.udtDefault.Length; j++)
                             {
