@@ -86,7 +86,7 @@ namespace Honeywell.Zenvefen.PKPackage.Panel
 
         public int AddHistoryDataToDB(int intCustomerID, int GroupNo, int intUploadTypeID, string strLastClearedDate, string strUploadedDateTime, ref FACP facp)
         {
-            this.deleteHistorydDataForInsertion(intCustomerID, intUploadTypeID);
+            int intDeleteStatus = this.deleteHistorydDataForInsertion(intCustomerID, intUploadTypeID);
             DataAccessLayerBaseClass dataAccessLayer = DataAccessLayerFactory.GetDataAccessLayer(DataProviderType.MicrosoftAccess, strConnectionStringDownloadDB);
             string strSQL = null, END_STRQuery = null;
             this.udtPanelRevision.lngPanelRevisionID = 1;
@@ -155,7 +155,7 @@ namespace Honeywell.Zenvefen.PKPackage.Panel
                         return 1;
                     }
                 }
-                return 0;
+                return intDeleteStatus;
             }
             catch (Exception ex)
             {
@@ -168,7 +168,7 @@ namespace Honeywell.Zenvefen.PKPackage.Panel
         {
             try
             {
-                this.deleteHistorydDataForInsertion(intCustomerID, intUploadTypeID);
+                int intDeleteStatus = this.deleteHistorydDataForInsertion(intCustomerID, intUploadTypeID);
                 DataAccessLayerBaseClass dataAccessLayer = DataAccessLayerFactory.GetDataAccessLayer(DataProviderType.MicrosoftAccess, strConnectionStringDownloadDB);
                 string strSQL=null;
                 this.udtPanelRevision.lngPanelRevisionID = 1;
@@ -243,7 +243,7 @@ namespace Honeywell.Zenvefen.PKPackage.Panel
                         return 1;
                     }
                 }
-                return 0;
+                return intDeleteStatus;
             }
             catch (Exception ex)
             {
@@ -341,7 +341,7 @@ namespace Honeywell.Zenvefen.PKPackage.Panel
                             // get the groupName string for the upload type
                             strGroupName = dataAccessLayerBaseClass.ExecuteScalar("SELECT strUploadTypeDesc FROM UploadType WHERE lngUploadTypeID = " + dataRow["lngUploadedTypeID"].ToString(), CommandType.Text).ToString();
 
-                            facp.historyData[count] = GetHistoryDataFromDBForEachGroup(strGroupName.Trim(), dataRow["strUploadedData"].ToString(), ref facp);
+                            facp.historyData[int.Parse(dataRow["lngUploadedTypeID"].ToString()) - 1] = GetHistoryDataFromDBForEachGroup(strGroupName.Trim(), dataRow["strUploadedData"].ToString(), ref facp);
                             count = count + 1;
                         }
                     }
