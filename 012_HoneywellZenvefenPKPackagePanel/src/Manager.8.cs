@@ -557,8 +557,8 @@ namespace Honeywell.Zenvefen.PKPackage.Panel
 			try
 			{
 				udtHistoryEventTypes = new Default[4]; //Event Type
-				udtHistoryEventNumber = new Default[10]; //Event Description               
-				udtHistoryEventZoneTypes = new Default[23]; //Event Zone Type 
+				udtHistoryEventNumber = new Default[119]; //Event Description               
+				udtHistoryEventZoneTypes = new Default[24]; //Event Zone Type 
 
 				//Initialize Data structures
 
@@ -570,14 +570,14 @@ namespace Honeywell.Zenvefen.PKPackage.Panel
 				}
 
 				intCount = 0;
-				while(intCount < 10)
+				while(intCount < 119)
 				{
 					udtHistoryEventNumber[intCount] = new Default();
 					intCount++;
 				}
 
 				intCount = 0;
-				while(intCount < 23)
+				while(intCount < 24)
 				{
 					udtHistoryEventZoneTypes[intCount] = new Default();
 					intCount++;
@@ -741,7 +741,7 @@ namespace Honeywell.Zenvefen.PKPackage.Panel
 
 					intRetVal = objDBFunc.ExecuteQuery(strSQLQuery, System.Data.CommandType.Text);
 
-					if(intRetVal != 0) return -1;
+					if(intRetVal == 0) return -1;
 				}
 
 				return 0;
