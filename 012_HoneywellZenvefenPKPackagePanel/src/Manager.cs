@@ -218,7 +218,7 @@ namespace Honeywell.Zenvefen.PKPackage.Panel
 
                 int iStart = 0;
                 int iCounter = 0;
-                for (iCounter = iStart; iCounter < iStart + 8; iCounter++)
+                for (iCounter = iStart; iCounter < iStart + 8 && iCounter < ((Honeywell.Zenvefen.NFPA.RecordOfCompletion)objFACP.recordOfCompletion).lstAnnunciatorNFPAInfn.Count; iCounter++)
                 {
 
                     ((Honeywell.Zenvefen.NFPA.RecordOfCompletion)objFACP.recordOfCompletion).lstAnnunciatorNFPAInfn[iCounter].annTypes.strFeatureValue = objFACP.ConfigData.optionModules.annBus.annBusAddr[iCounter].moduleType.strFeatureValueDesc;
@@ -322,6 +322,7 @@ namespace Honeywell.Zenvefen.PKPackage.Panel
                 featureDetails.strFeatureDesc = "Secondary ANN Bus Enabled";
                 featureDetails.strConfigVal = objFacp.ConfigData.optionModules.annBus.annBusSecondaryEnabled.strFeatureValueDesc;
                 featureDetails.strDnUpVal = "N/A for target Panel";
+                arrData.Add(featureDetails);
                 return 0;
 
             }
@@ -421,6 +422,7 @@ namespace Honeywell.Zenvefen.PKPackage.Panel
                         else
                         {
                             bCustomerAppendedFlag = false;
+                            iLngCustomerID = 0;
                         }
 
                         if (iLngCustomerID > 0)
@@ -586,7 +588,7 @@ namespace Honeywell.Zenvefen.PKPackage.Panel
                             intCustID;
 
                         uploadDataSet = sourceDataAccess.ExecuteDataSet(strSQLStatement, CommandType.Text);
-                        if (uploadDataSet.Tables[0].Rows.Count > 0)
+                        if (iLngCustomerID > 0 && uploadDataSet.Tables[0].Rows.Count > 0)
                         {
                             foreach (DataRow uploadData in uploadDataSet.Tables[0].Rows)
                             {
@@ -982,6 +984,10 @@ namespace Honeywell.Zenvefen.PKPackage.Panel
 
                 #region fillFACP Object.
                 intOperationStatus = fillFACP(ref objPanelObject);
+                if (intOperationStatus != 0)
+                {
+                    return 3;
+                }
                 #endregion
 
                 #region Fill NFPA Information
@@ -1028,9 +1034,10 @@ namespace Honeywell.Zenvefen.PKPackage.Panel
 
                 dataAccessLayer = DataAccessLayerFactory.GetDataAccessLayer(DataProviderType.OleDb, strConnectionStringDownloadDB);
 
-                ds = dataAccessLayer.ExecuteDataSet(strSelectQuery, CommandType.Text);
+                if (strSelectQuery != null)
+                    ds = dataAccessLayer.ExecuteDataSet(strSelectQuery, CommandType.Text);
 
-                if (ds.Tables[0].Rows.Count > 0)
+                if (ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
                 {
                     //fill secred code to the strPanelSecretCode string variable 
                     objPanelObject.strPanelSecretCode = ds.Tables[0].Rows[0][0].ToString();
@@ -1050,7 +1057,15 @@ namespace Honeywell.Zenvefen.PKPackage.Panel
                 }
 
                 intOperationStatus = FillNFPAIT(ref objPanelObject);
+                if (intOperationStatus != 0)
+                {
+                    return 3;
+                }
                 intOperationStatus = FillNFPAROC(ref objPanelObject);
+                if (intOperationStatus != 0)
+                {
+                    return 3;
+                }
                 FillNFPAZonesAnnunciators(ref objPanelObject);
 
                 return 0;
