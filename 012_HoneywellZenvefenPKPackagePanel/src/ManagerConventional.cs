@@ -538,10 +538,12 @@ namespace Honeywell.Zenvefen.PKPackage.Panel
                         #region WalktestEventNumber
                         case "1":
                             #region for walkTest Event Number
+                            udtWalktestEventNumber = new Default[strWalktestVal.Length];
                             for (int intColCounter = 0; intColCounter < strWalktestVal.Length; intColCounter++)
                             {
                                 string[] strTemp = new string[2];
                                 strTemp = parseString(':', strWalktestVal[intColCounter]);
+                                udtWalktestEventNumber[intColCounter] = new Default();
                                 udtWalktestEventNumber[intColCounter].strVal = HexToDec(strTemp[0]);
                                 udtWalktestEventNumber[intColCounter].strDesc = strTemp[1];
                             }
@@ -551,10 +553,12 @@ namespace Honeywell.Zenvefen.PKPackage.Panel
                         #region walktestEventZoneTypes
                         case "2":
                             #region for walkTest Event Zone Types
+                            udtWalktestEventZoneTypes = new Default[strWalktestVal.Length];
                             for (int intColCounter = 0; intColCounter < strWalktestVal.Length; intColCounter++)
                             {
                                 string[] strTemp = new string[2];
                                 strTemp = parseString(':', strWalktestVal[intColCounter]);
+                                udtWalktestEventZoneTypes[intColCounter] = new Default();
                                 udtWalktestEventZoneTypes[intColCounter].strVal = HexToDec(strTemp[0]);
                                 udtWalktestEventZoneTypes[intColCounter].strDesc = strTemp[1];
 
