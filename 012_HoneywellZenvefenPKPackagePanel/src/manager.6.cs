@@ -377,6 +377,7 @@ namespace Honeywell.Zenvefen.PKPackage.Panel
                         }
                         else if (udtSelectedGroup.strFeatureDesc == "Primary # OPTION_CARD1_FAULT RESTORAL")
                         {
+                            udtSelectedGroup.strFeatureValueDesc = udtSelectedGroup.strFeatureValue;
                             objPanelObject.ConfigData.optionModules.dact.centralStation.primaryPhone.eventCodes.faultsRestoral.optionCard = udtSelectedGroup;
                         }
                         else if (udtSelectedGroup.strFeatureDesc == "Primary # DRILL_ACTIVE RESTORAL")
