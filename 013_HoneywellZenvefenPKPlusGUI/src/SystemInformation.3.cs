@@ -542,21 +542,21 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                    uctrlCentralStation1  =   uctrMS9050CentralStation1; 
                 }
   
-                iStatus = uctrlCentralStation1.FillControls(ref objFacp);
+                iStatus = Math.Min(iStatus, uctrlCentralStation1.FillControls(ref objFacp));
                 this.Refresh();
-                iStatus = this.uctrlPrimaryCentralStation1.FillControls(ref objFacp);
+                iStatus = Math.Min(iStatus, this.uctrlPrimaryCentralStation1.FillControls(ref objFacp));
                 this.Refresh();
-                iStatus = this.uctrlSecondaryCentralStation1.FillControls(ref objFacp);
+                iStatus = Math.Min(iStatus, this.uctrlSecondaryCentralStation1.FillControls(ref objFacp));
                 this.Refresh();
-                iStatus = this.uctrlRelaysZones1.FillControls(ref objFacp);
+                iStatus = Math.Min(iStatus, this.uctrlRelaysZones1.FillControls(ref objFacp));
                 this.Refresh();
-                iStatus = this.uctrlNAC11.FillControls(ref objFacp);
+                iStatus = Math.Min(iStatus, this.uctrlNAC11.FillControls(ref objFacp));
                 this.Refresh();
-                iStatus = this.uctrlNAC21.FillControls(ref objFacp);
+                iStatus = Math.Min(iStatus, this.uctrlNAC21.FillControls(ref objFacp));
                 if (!(objFacp is Facp9050))
                 {
-                    iStatus = this.uctrlNAC31.FillControls(ref objFacp);
-                    iStatus = this.uctrlNAC41.FillControls(ref objFacp);
+                    iStatus = Math.Min(iStatus, this.uctrlNAC31.FillControls(ref objFacp));
+                    iStatus = Math.Min(iStatus, this.uctrlNAC41.FillControls(ref objFacp));
                 }
                 if (objFacp is Facp9200 || objFacp is Facp9050)
                 {
@@ -566,9 +566,9 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 }
                 
                 this.Refresh();
-                iStatus = this.uctrlDetectors1.fillControls(ref objFacp);
+                iStatus = Math.Min(iStatus, this.uctrlDetectors1.fillControls(ref objFacp));
                 this.Refresh();
-                iStatus = this.uctrlModules1.fillControls(ref objFacp);
+                iStatus = Math.Min(iStatus, this.uctrlModules1.fillControls(ref objFacp));
 
                 if (objFacp is Facp9050)
                 {
@@ -585,7 +585,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 {
                     this.uctrl4_0.FillControls(ref objFacp);
                     this.uctrl4_0.toolStripLabel1.Text = "System Info -> ANN Bus Settings -> Global Options";
-                    iStatus = this.uctrlOptionalModules1.FillControls(ref objFacp);
+                    iStatus = Math.Min(iStatus, this.uctrlOptionalModules1.FillControls(ref objFacp));
                     this.uctrlprimaryANNBUSCap1.toolStripLabel1.Text = "System Info -> ANN Bus Settings -> Primary ANN Bus";
                     this.uctrlprimaryANNBUSCap1.FillControls(ref objFacp);
                     this.uctrlSecondaryANNBusCap1.toolStripLabel1.Text = "System Info -> ANN Bus Settings -> Secondary ANN Bus";
@@ -594,7 +594,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
                 if (objFacp is Facp9050)
                 {
-                    iStatus = uctrlLiteConnect1.FillControls(ref objFacp);
+                    iStatus = Math.Min(iStatus, uctrlLiteConnect1.FillControls(ref objFacp));
                 }
               
 
@@ -602,8 +602,8 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 ArrayList arlInputDeviceTypes = new ArrayList();
                 ArrayList arlOutputDeviceTypes = new ArrayList();
                 objFacpManager.getInputOutputDeviceTypesFromDB(objFacp.intRevisionID, ref arlInputDeviceTypes, ref arlOutputDeviceTypes, ref objFacp);
-                iStatus = uctrlVerifySetUp1.fillInputOutputdeviceTypes(arlInputDeviceTypes, arlOutputDeviceTypes);
-                iStatus = uctrlModules1.fillInputOutputdeviceTypes(arlInputDeviceTypes, arlOutputDeviceTypes);
+                iStatus = Math.Min(iStatus, uctrlVerifySetUp1.fillInputOutputdeviceTypes(arlInputDeviceTypes, arlOutputDeviceTypes));
+                iStatus = Math.Min(iStatus, uctrlModules1.fillInputOutputdeviceTypes(arlInputDeviceTypes, arlOutputDeviceTypes));
                 uctrlSimulationTabular1.fillInputOutputDeviceTypes(arlInputDeviceTypes, arlOutputDeviceTypes);
                 uctrlSimulationGraphical1.fillInputOutputDeviceTypes(arlInputDeviceTypes, arlOutputDeviceTypes);
                 
@@ -612,7 +612,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 {
                     uctrlSystemSettings1 = uctrlSystemSettingsMS90501;  
                 }
-                iStatus = uctrlSystemSettings1.FillControls(ref objFacp);
+                iStatus = Math.Min(iStatus, uctrlSystemSettings1.FillControls(ref objFacp));
 
                 this.Refresh();
                 this.fillInspectionandTestingControls();
