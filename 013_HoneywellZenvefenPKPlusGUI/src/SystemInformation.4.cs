@@ -208,7 +208,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             else if ((e.Node.Text.Equals("Optional Modules")) || (e.Node.Text.Equals("Ann Bus")))
             {
 
-                if (objFacp.intRevisionID == 6)
+                if (!boolUploadedFilesExist && objFacp.intRevisionID == 6)
                 {
                     if (objFacp.systemConfigData.annBus.AnnBusEnable.strFeatureValue == "1")
                     {
@@ -219,7 +219,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                         this.uctrlOptionalModules1.chkTerminalModeEnabled.Checked = false;
                     }
                 }
-                else if (objFacp.intRevisionID == 5)
+                else if (!boolUploadedFilesExist && objFacp.intRevisionID == 5)
                 {
                     if (objFacp.systemConfigData.annBus.AnnBusEnable.strFeatureValue == "1")
                     {
