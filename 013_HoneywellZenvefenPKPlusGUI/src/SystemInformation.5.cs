@@ -559,7 +559,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                                 try
                                 {
                                     treeView1.Focus();
-                                    treeView1.SelectedNode = treeView1.Nodes["NodeUploadInformation"].Nodes["NodeHistory"];
+                                    treeView1.SelectedNode = treeView1.Nodes["NodeUploadInformation"].Nodes["NodeWalktest"];
                                 }
                                 catch (Exception)
                                 { }
@@ -871,11 +871,12 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             try
             {
                 System.Xml.Serialization.XmlSerializer serializer = new System.Xml.Serialization.XmlSerializer(typeof(Facp9600));
-                System.IO.FileStream sw = System.IO.File.Create("d:\\facpsample.xml");
+                using (System.IO.FileStream sw = System.IO.File.Create("d:\\facpsample.xml"))
+                {
+                    serializer.Serialize(sw, objFacp);
 
-                serializer.Serialize(sw, objFacp);
-
-                sw.Close();
+                    sw.Close();
+                }
             }
             catch (Exception)
             {
