@@ -100,6 +100,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                                     }
                                     catch (System.TypeInitializationException)
                                     {
+                                        return -1;
                                     }
                                     break;
 
@@ -115,6 +116,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     {
                         System.Windows.Forms.MessageBox.Show(ioException.Message.ToString(), "PS-Tools Reports", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
                         System.Windows.Forms.MessageBox.Show("Report  is already opened for current customer or IO Problem occured during generating report for current customer.", "PS-Tools Reports", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
+                        return -1;
                     }
                 }
                 catch (System.IO.FileNotFoundException)
@@ -133,6 +135,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             catch (System.Exception)
             {
                 System.Windows.Forms.MessageBox.Show("PS-Tools unable to generate report file for selected customer.", "Error", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+                return -1;
             }
 
             return 1;
@@ -214,6 +217,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                                     }
                                     catch (System.TypeInitializationException)
                                     {
+                                        return -1;
                                     }
                                     break;
 
@@ -229,6 +233,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     {
                         System.Windows.Forms.MessageBox.Show(ioException.Message.ToString(), "PS-Tools Reports", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
                         System.Windows.Forms.MessageBox.Show("Report  is already opened for current customer or IO Problem occured during generating report for current customer.", "PS-Tools Reports", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
+                        return -1;
                     }
                 }
                 catch (System.IO.FileNotFoundException)
@@ -247,6 +252,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             catch (System.Exception)
             {
                 System.Windows.Forms.MessageBox.Show("PS-Tools unable to generate report file for selected customer.", "Error", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+                return -1;
             }
 
             return 1;
