@@ -36,6 +36,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             Graphics g = this.CreateGraphics();
             float x = g.DpiX;
             float y = g.DpiY;
+            g.Dispose();
 
             // Only an exact vertical DPI of 120 runs the adjustments; 96, 144 or any other value
             // leaves the form as the designer laid it out.
@@ -229,10 +230,10 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 uctrlNFPAITSupervisorySignalInitiatingDevicesCircuits1.label2.Font = fi;
                 uctrlNFPAITSupervisorySignalInitiatingDevicesCircuits1.label3.Font = fi;
                 uctrlNFPAITSupervisorySignalInitiatingDevicesCircuits1.label4.Font = fi;
-                uctrlNFPAITSystemPowerSupplies1.txtNominalVoltagePriPwr.SetBounds(uctrlNFPASystemPowerSupply1.txtNominalVoltagePriPwr.Location.X + 20, uctrlNFPASystemPowerSupply1.txtNominalVoltagePriPwr.Location.Y, uctrlNFPASystemPowerSupply1.txtNominalVoltagePriPwr.Width - 20, uctrlNFPASystemPowerSupply1.txtNominalVoltagePriPwr.Height);
-                uctrlNFPAITSystemPowerSupplies1.txtOvercurrentProtectionPriPwr.SetBounds(uctrlNFPASystemPowerSupply1.txtOvercurrentProtectionPriPwr.Location.X + 20, uctrlNFPASystemPowerSupply1.txtOvercurrentProtectionPriPwr.Location.Y, uctrlNFPASystemPowerSupply1.txtOvercurrentProtectionPriPwr.Width - 20, uctrlNFPASystemPowerSupply1.txtOvercurrentProtectionPriPwr.Height);
-                uctrlNFPAITSystemPowerSupplies1.txtLocationPrimaryPower.SetBounds(uctrlNFPASystemPowerSupply1.txtLocationPrimaryPower.Location.X + 15, uctrlNFPASystemPowerSupply1.txtLocationPrimaryPower.Location.Y, uctrlNFPASystemPowerSupply1.txtLocationPrimaryPower.Width - 15, uctrlNFPASystemPowerSupply1.txtLocationPrimaryPower.Height);
-                uctrlNFPAITSystemPowerSupplies1.txtDisconnectingMeansLocPriPwr.SetBounds(uctrlNFPASystemPowerSupply1.txtDisconnectingMeansLocPriPwr.Location.X + 15, uctrlNFPASystemPowerSupply1.txtDisconnectingMeansLocPriPwr.Location.Y, uctrlNFPASystemPowerSupply1.txtDisconnectingMeansLocPriPwr.Width - 15, uctrlNFPASystemPowerSupply1.txtDisconnectingMeansLocPriPwr.Height);
+                uctrlNFPAITSystemPowerSupplies1.txtNominalVoltagePriPwr.SetBounds(uctrlNFPAITSystemPowerSupplies1.txtNominalVoltagePriPwr.Location.X + 20, uctrlNFPAITSystemPowerSupplies1.txtNominalVoltagePriPwr.Location.Y, uctrlNFPAITSystemPowerSupplies1.txtNominalVoltagePriPwr.Width - 20, uctrlNFPAITSystemPowerSupplies1.txtNominalVoltagePriPwr.Height);
+                uctrlNFPAITSystemPowerSupplies1.txtOvercurrentProtectionPriPwr.SetBounds(uctrlNFPAITSystemPowerSupplies1.txtOvercurrentProtectionPriPwr.Location.X + 20, uctrlNFPAITSystemPowerSupplies1.txtOvercurrentProtectionPriPwr.Location.Y, uctrlNFPAITSystemPowerSupplies1.txtOvercurrentProtectionPriPwr.Width - 20, uctrlNFPAITSystemPowerSupplies1.txtOvercurrentProtectionPriPwr.Height);
+                uctrlNFPAITSystemPowerSupplies1.txtLocationPrimaryPower.SetBounds(uctrlNFPAITSystemPowerSupplies1.txtLocationPrimaryPower.Location.X + 15, uctrlNFPAITSystemPowerSupplies1.txtLocationPrimaryPower.Location.Y, uctrlNFPAITSystemPowerSupplies1.txtLocationPrimaryPower.Width - 15, uctrlNFPAITSystemPowerSupplies1.txtLocationPrimaryPower.Height);
+                uctrlNFPAITSystemPowerSupplies1.txtDisconnectingMeansLocPriPwr.SetBounds(uctrlNFPAITSystemPowerSupplies1.txtDisconnectingMeansLocPriPwr.Location.X + 15, uctrlNFPAITSystemPowerSupplies1.txtDisconnectingMeansLocPriPwr.Location.Y, uctrlNFPAITSystemPowerSupplies1.txtDisconnectingMeansLocPriPwr.Width - 15, uctrlNFPAITSystemPowerSupplies1.txtDisconnectingMeansLocPriPwr.Height);
 
                 // Only direct children of the group box are visited, and only TextBox instances
                 // change: each moves 25 pixels right and loses 25 in width, keeping its right
