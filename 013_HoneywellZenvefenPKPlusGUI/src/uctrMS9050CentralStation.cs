@@ -84,7 +84,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             {
                 if (objFacp.systemConfigData.communicatorSettings.secondaryCentralStation.phoneLine.strFeatureValueDesc == "Touch Tone")
                 {
-                    this.radioButton3.Select();
+                    this.radioButton3.Checked = true;
                 }
                 else if (objFacp.systemConfigData.communicatorSettings.secondaryCentralStation.phoneLine.strFeatureValueDesc == "Rotary 67/33")
                 {
@@ -137,11 +137,11 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 }
                 else if (objFacp.systemConfigData.communicatorSettings.primaryCentralStation.phoneLine.strFeatureValueDesc == "Rotary 67/33")
                 {
-                    this.rdbRotary67.Select();
+                    this.rdbRotary67.Checked = true;
                 }
                 else if (objFacp.systemConfigData.communicatorSettings.primaryCentralStation.phoneLine.strFeatureValueDesc == "Rotary 60/40")
                 {
-                    this.rdbRotary62.Select();
+                    this.rdbRotary62.Checked = true;
                 }
             }
 
