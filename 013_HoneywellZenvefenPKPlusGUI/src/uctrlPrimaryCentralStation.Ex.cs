@@ -1416,6 +1416,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             TextBox txtEditor = e.Control as TextBox;
             if (txtEditor != null)
             {
+                txtEditor.KeyPress -= new KeyPressEventHandler(gridPrimaryEventCodes_KeyPress);
                 txtEditor.KeyPress += new KeyPressEventHandler(gridPrimaryEventCodes_KeyPress);
             }
         }
@@ -1775,7 +1776,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
                     case 3:
                         if ((nRow >= 22 && nRow <= 31) || (nRow >= 34 && nRow <= 35) || (nRow >= 46 && nRow <= 47)
-                            || (nRow >= 63 && nRow <= 64) || nRow == 78 || nRow == 92 || (nRow >= 100 && nRow <= 105))
+                            || (nRow >= 63 && nRow <= 64) || nRow == 78 || nRow == 92 || (nRow >= 101 && nRow <= 106))
                         {
                             return true;
                         }
