@@ -123,9 +123,13 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
 
         private void checkDpi()
         {
-            Graphics g = this.CreateGraphics();
-            float dpiX = g.DpiX;
-            float dpiY = g.DpiY;
+            float dpiX;
+            float dpiY;
+            using (Graphics g = this.CreateGraphics())
+            {
+                dpiX = g.DpiX;
+                dpiY = g.DpiY;
+            }
 
             // Only an exact 120 dpi sets the flag; 96 or 144 dpi leave it false.
             if (dpiY == 120)
