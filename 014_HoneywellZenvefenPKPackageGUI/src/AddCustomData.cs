@@ -121,6 +121,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             System.Drawing.Graphics udtGraphics = this.CreateGraphics();
             float dpiX = udtGraphics.DpiX;
             float dpiY = udtGraphics.DpiY;
+            udtGraphics.Dispose();
             if (dpiY == 120)
             {
                 boolDpiCheck = true;

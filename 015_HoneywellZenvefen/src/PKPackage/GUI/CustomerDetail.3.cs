@@ -131,6 +131,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             Graphics g = this.CreateGraphics();
             float dpiX = g.DpiX;
             float dpiY = g.DpiY;
+            g.Dispose();
             if (dpiY == 120)
             {
                 boolDPIBig = true;

@@ -526,6 +526,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             Graphics graphics = this.CreateGraphics();
             float fltDpiX = graphics.DpiX;
             float fltDpiY = graphics.DpiY;
+            graphics.Dispose();
             if (fltDpiY == 120)
             {
                 boolDpiCheck = true;
