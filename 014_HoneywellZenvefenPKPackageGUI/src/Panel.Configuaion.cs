@@ -300,7 +300,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                     }
                     for (int intCount = 0; intCount < udtFACPForDataPopulation.ConfigData.optionModules.annBus.annBusAddr[0].moduleType.udtDefault.Length; intCount++)
                     {
-                        ColumnModule.Items.Add(udtFACPForDataPopulation.ConfigData.optionModules.annBus.annBusAddr[intCount].moduleType.udtDefault[intCount].strDesc);
+                        ColumnModule.Items.Add(udtFACPForDataPopulation.ConfigData.optionModules.annBus.annBusAddr[0].moduleType.udtDefault[intCount].strDesc);
                     }
                 }
                 catch (NullReferenceException NEx)
@@ -469,6 +469,9 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                                 }
                                 else if (boolUploadedType)
                                     currentRow.Cells["ColumnCustomlabel"].Value = udtFACPForDataPopulation.ConfigData.inputOutput.zone[intZoneCounter].zoneDescription.strFeatureValueDesc;
+                                boolResult = false;
+                                boolNounChecked = false;
+                                boolAdjectiveChecked = false;
 
                                 try
                                 {
@@ -715,6 +718,9 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                                 }
                                 else if (boolUploadedType)
                                     currentRow.Cells["CustomLabelLastFive"].Value = udtFACPForDataPopulation.ConfigData.inputOutput.zone[intZoneCounter].zoneDescription.strFeatureValueDesc;
+                                boolResult = false;
+                                boolNounChecked = false;
+                                boolAdjectiveChecked = false;
 
                                 try
                                 {
@@ -929,7 +935,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                                     }
                                     else if (currentRow.Cells["PassPreSignalLastFive"].Value.ToString().ToUpper() == "POSITIVE ALARM SEQUENCE")
                                     {
-                                        boolPreSetOnFirstFive = false;
+                                        boolPasSetOnFirstFive = true;
                                     }
                                 }
                                 catch (Exception err) { }
@@ -1353,6 +1359,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                 }
                 catch (Exception exc)
                 {
+                    return -1;
                 }
             }
             catch (FileNotFoundException FEx)
