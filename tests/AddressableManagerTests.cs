@@ -1,8 +1,12 @@
+extern alias Zenvefen;
 using System.Collections;
+using System.Configuration;
+using System.Data;
 using System.Linq;
 using Honeywell.Zenvefen.PKPackage.Data.DataAccess;
 using Honeywell.Zenvefen.PKPlus.Panel;
 using Xunit;
+using Zenvefen::System.Data.OleDb;
 
 namespace Zenvefen.Tests
 {
@@ -111,6 +115,22 @@ namespace Zenvefen.Tests
         }
 
         [Fact]
+        public void Saving_the_factory_default_again_keeps_the_other_templates_of_the_revision()
+        {
+            Manager manager = new Manager();
+            FACP facp = FactoryDefaults(manager);
+            manager.deleteTemplateData("Office", 5);
+            Assert.Equal(0, manager.InsertDefaultTemplate(5, "Factory Default", "Yes", ref facp));
+            Assert.Equal(0, manager.addTemplateData(0, 5, "Office", ref facp));
+
+            Assert.Equal(0, manager.InsertDefaultTemplate(5, "Factory Default", "Yes", ref facp));
+            string[] names = new string[manager.getTemplateCount(5)];
+            Assert.Equal(0, manager.getTemplateNames(ref names, 5));
+            Assert.Contains("Office", names);
+            Assert.Equal(0, manager.deleteTemplateData("Office", 5));
+        }
+
+        [Fact]
         public void Two_configurations_compare_with_one_zone_different_and_equal_settings()
         {
             Manager manager = new Manager();
@@ -195,6 +215,26 @@ namespace Zenvefen.Tests
                 Assert.Equal("00", facp.systemConfigData.communicatorSettings.centralStation.noOfRings.strFeatureValue);
                 Assert.Equal("14", facp.systemConfigData.communicatorSettings.primaryCentralStation.communictaionFormat.strFeatureValue);
             }
+        }
+
+        [Fact]
+        public void The_database_upgrade_gives_a_configuration_without_nfpa_records_its_own()
+        {
+            Manager manager = new Manager();
+            FACP facp = FactoryDefaults(manager);
+            facp.recordOfCompletion.protectedSiteInfn.sitename.strFeatureValue = "Central Library";
+            Assert.Equal(0, manager.insertConfigurationData(NewCustomer("Library"), "Saved", FACPType.Configuration, null, ref facp));
+            facp = FactoryDefaults(manager);
+            int id = NewCustomer("Older");
+            Assert.Equal(0, manager.insertConfigurationData(id, "Saved", FACPType.Configuration, null, ref facp));
+            DataAccessLayerFactory.GetDataAccessLayer(DataProviderType.OleDb, ConfigurationManager.AppSettings["ConnectionString"] + ConfigurationManager.AppSettings["DownloadDBPathAddressable"] + ConfigurationManager.AppSettings["Credentials"])
+                .ExecuteQuery("UPDATE ConfigDetails SET RecordOfCompletion = NULL, InspectionTesting = NULL WHERE CustomerId = @id", new IDataParameter[] { new OleDbParameter("@id", OleDbType.Integer) { Value = id } });
+
+            manager.SetVersionDetails("8.0.0");
+            Assert.Equal(0, manager.InstallationUpgrade(5, 6, 4, "8.0.0"));
+            FACP read = Panel(1, 40, 5);
+            Assert.Equal(0, manager.getROCITDataFromDB(id, FACPType.Configuration, "Saved", ref read));
+            Assert.NotEqual("Central Library", read.recordOfCompletion.protectedSiteInfn.sitename.strFeatureValue);
         }
     }
 }

@@ -56,6 +56,14 @@ namespace Zenvefen.Tests
         }
 
         [Fact]
+        public void AMissingConfigFileFails()
+        {
+            var (code, output) = RunTool(Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".config"), "IsServer", "false");
+            Assert.NotEqual(0, code);
+            Assert.DoesNotContain("successfully", output);
+        }
+
+        [Fact]
         public void WithNoArgumentsPrintsUsageAndFails()
         {
             var (code, output) = RunTool();

@@ -67,6 +67,32 @@ namespace Zenvefen.Tests
             Assert.False(download.checkCRC(packet));
         }
 
+        // A custom banner shorter than its twenty characters, in a 9600 6.x system packet (factory defaults of revision 5).
+        [Fact]
+        public void A_short_custom_banner_downloads_in_the_system_packet_and_uploads_back_equal()
+        {
+            DataAccessLayerFactory.CreateMissingDatabases();
+            var download = new Honeywell.Zenvefen.PKPlus.Communication.ProtocolManager9600UD_6x();
+            download.loadXML(5);
+            download.udtFACP = FacpObject.CreatePanelObject(1, 40);
+            download.udtFACP.intRevisionID = 5;
+            Manager manager = new Manager();
+            Assert.Equal(0, manager.getFeatureValueMap(5));
+            Assert.True(manager.fillFacpWithFactoryDefaults(ref download.udtFACP));
+            GeneralSystemSettings settings = download.udtFACP.systemConfigData.generalSystemSettings;
+            settings.bannerType.strFeatureValue = "1";
+            settings.bannerText1.strFeatureValue = "NORTH WING";
+            settings.bannerText2.strFeatureValue = "EXIT";
+
+            byte[] data = download.FormSystemProgrammingPacket();
+            Assert.NotNull(data);
+            var upload = new Honeywell.Zenvefen.PKPlus.Communication.ProtocolManager9600UD_6x();
+            upload.udtFACP = FacpObject.CreatePanelObject(1, 40);
+            Assert.Equal(0, upload.parseSystemProgrammingData(download.createTxPacket("SOH", new byte[] { 0x20, 0x10 }, data)));
+            Assert.Equal("NORTH WING", upload.udtFACP.systemConfigData.generalSystemSettings.bannerText1.strFeatureValue.TrimEnd());
+            Assert.Equal("EXIT", upload.udtFACP.systemConfigData.generalSystemSettings.bannerText2.strFeatureValue.TrimEnd());
+        }
+
         [Fact]
         public void A_conventional_zone_download_uploads_back_equal()
         {

@@ -63,6 +63,26 @@ namespace Zenvefen.Tests
         }
 
         [Fact]
+        public void ChangedPanelTypeIsUpdated()
+        {
+            customer.PanelType = "5/10 Zones Conv.";
+            Assert.Equal(0, customer.UpdateCustomer(customer.CustomerID));
+            Customer found = new Customer();
+            Assert.Equal(0, found.getCustomer(ref found, customer.CustomerID));
+            Assert.Equal("5/10 Zones Conv.", found.PanelType);
+        }
+
+        [Fact]
+        public void FactoryDefaultLoadsWithoutCustomer()
+        {
+            FACP facp = new FACP();
+            facp.PanelRevisionText = "5/10 Zones Conv.";
+            facp.intRevisionID = 1;
+            Assert.Equal(0, new Manager().getData(0, FACPType.FACTORY, "Factory Default", ref facp));
+            Assert.Equal("0000", facp.strPanelSecretCode);
+        }
+
+        [Fact]
         public void ConfigurationIsSavedAndLoadedBackEqual()
         {
             FACP facp = FactoryDefault();

@@ -53,6 +53,21 @@ namespace Zenvefen.Tests
         }
 
         [Fact]
+        public void A_computer_second_in_the_in_use_list_gets_write_access()
+        {
+            DataAccessLayerFactory.CreateMissingDatabases();
+            var customer = new Honeywell.Zenvefen.PKPlus.Panel.Customer { FirstName = "Cy", PanelType = "636 Point Addressable" };
+            Assert.Equal(0, customer.SaveCustomer());
+            Assert.Equal(0, customer.addCustomerToInUseCustData(customer.CustomerID, "PC1"));
+            Assert.Equal(0, customer.addCustomerToInUseCustData(customer.CustomerID, "PC2"));
+
+            Assert.Equal(0, customer.getWriteAccess(customer.CustomerID, "PC2"));
+            ArrayList inUse = new ArrayList();
+            Assert.Equal(0, customer.GetInUseData(customer.CustomerID, ref inUse));
+            Assert.Equal(new object[] { "PC2", "PC1" }, inUse.ToArray());
+        }
+
+        [Fact]
         public void The_upgrade_at_start_builds_the_factory_default_templates_of_a_new_database()
         {
             File.Delete(OleDbConnection.DataSourcePath(ConnectionString("DownloadDBPathAddressable")));

@@ -103,6 +103,17 @@ namespace Zenvefen.Tests
         }
 
         [Fact]
+        public void The_sprinkler_valve_count_box_takes_a_count_of_only_spaces()
+        {
+            Addressable.FACP facp = OpenAddressable(new Addressable.Facp9600());
+            uctrlNFPASupervisorySignalInitiating page = new uctrlNFPASupervisorySignalInitiating();
+            page.fillControlsAddr(ref facp);
+
+            Type(page.txtNumOfSupervisorySwitches, "   ");
+            Assert.Equal("   ", facp.recordOfCompletion.supervisorySignalSprinkler.numOfValves.strFeatureValue);
+        }
+
+        [Fact]
         public void The_addressable_alarm_initiating_test_page_shows_the_record_and_stores_edits()
         {
             Addressable.FACP facp = OpenAddressable(new Addressable.Facp9050());
@@ -158,6 +169,28 @@ namespace Zenvefen.Tests
             Assert.Equal("", facp.inspectionTesting.lstZoneInfn[0].quantity.strFeatureValue);
             page.gridZoneInfn[2, 1].Value = "7a";
             Assert.Equal("4", facp.inspectionTesting.lstZoneInfn[1].quantity.strFeatureValue);
+        }
+
+        [Fact]
+        public void The_notification_appliance_test_page_takes_a_typed_description()
+        {
+            uctrlNFPAITAlarmNotificationApplianceCircuitInfn page = new uctrlNFPAITAlarmNotificationApplianceCircuitInfn();
+            TextBox box = (TextBox)page.Controls.Find("txtOtherAlarmNotiDesc", true)[0];
+            Assert.False(KeyRefused(box, 'a'));
+            Assert.False(KeyRefused(box, '7'));
+            Assert.False(KeyRefused(box, '\b'));
+            Assert.True(KeyRefused(box, '.'));
+        }
+
+        [Fact]
+        public void The_conventional_annunciator_page_keeps_its_eight_entries_when_shown_again()
+        {
+            Conventional.FACP facp = OpenConventional();
+            uctrlNFPAAnnunciators page = new uctrlNFPAAnnunciators();
+
+            page.fillControlsConv(ref facp);
+            page.fillControlsConv(ref facp);
+            Assert.Equal(8, facp.recordOfCompletion.lstAnnunciatorNFPAInfn.Count);
         }
 
         [Fact]

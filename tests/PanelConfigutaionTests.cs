@@ -47,8 +47,10 @@ namespace Zenvefen.Tests
         static T Control<T>(PanelConfigutaion form, string strName) =>
             (T)typeof(PanelConfigutaion).GetField(strName, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public).GetValue(form);
 
-        // Clicks a button; the message boxes it opens are answered OK or Yes, and their texts kept.
-        static ArrayList Click(Button button)
+        // Clicks a button, or takes another step; the message boxes it opens are answered OK or Yes, and their texts kept.
+        static ArrayList Click(Button button) => Answering(button.PerformClick);
+
+        static ArrayList Answering(Action act)
         {
             ArrayList arlShown = new ArrayList();
             System.Windows.Forms.Timer answer = new System.Windows.Forms.Timer { Interval = 200 };
@@ -61,7 +63,7 @@ namespace Zenvefen.Tests
                 }
             };
             answer.Start();
-            button.PerformClick();
+            act();
             answer.Stop();
             return arlShown;
         }
@@ -87,6 +89,22 @@ namespace Zenvefen.Tests
             Assert.Contains("Save Configuration", arlShown.Cast<string>());
             ArrayList arlDifferences = new ArrayList();
             Assert.Equal(0, new Manager().compareConfiguration(before, Stored(id, FACPType.CONVENTIONAL, "Saved"), ref arlDifferences));
+        }
+
+        [Fact]
+        public void An_unknown_noun_in_a_later_zone_is_turned_to_the_default_as_in_the_first()
+        {
+            int id = NewCustomer("Noun");
+            FACP facp = Stored(id, FACPType.FACTORY, "Factory Default");
+            facp.ConfigData.inputOutput.zone[0].zoneNoun.strFeatureValue = "BASEMENT";
+            facp.ConfigData.inputOutput.zone[1].zoneNoun.strFeatureValue = "N" + id;
+            Assert.Equal(0, new Manager().addConfigurationData(id, "Saved", ref facp));
+
+            PanelConfigutaion form = null;
+            ArrayList arlShown = Answering(() => form = Open(id, "Saved"));
+            Assert.Equal("NORTH", Control<DataGridView>(form, "gridZoneFirstFive")["ColumnNoun", 1].Value);
+            Assert.Contains("Custom Noun", arlShown.Cast<string>());
+            Click(Control<Button>(form, "btnReturnToMainScreen"));
         }
 
         [Fact]
