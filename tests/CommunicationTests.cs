@@ -117,6 +117,31 @@ namespace Zenvefen.Tests
             }
         }
 
+        [Fact]
+        public void A_conventional_system_programming_download_with_a_start_month_of_October_uploads_back_equal()
+        {
+            DataAccessLayerFactory.CreateMissingDatabases();
+            ConventionalFACP facp = new ConventionalFACP();
+            facp.strPanelFirmwareString = "310";
+            foreach (var nac in facp.ConfigData.inputOutput.nACs)
+                nac.nACCoding.strFeatureValue = "2";
+            var setup = facp.ConfigData.systemSetup;
+            setup.banner.bannerText.strFeatureValue = "";
+            setup.timer.pASDelay.strFeatureValue = setup.timer.presignal.strFeatureValue = "60";
+            setup.timer.aCLossDelay.strFeatureValue = setup.timer.waterFlow.strFeatureValue = "0";
+            setup.dayLightSavings.startMonth.strFeatureValue = "10";
+            setup.dayLightSavings.endMonth.strFeatureValue = "11";
+            ConventionalProtocol protocol = new ConventionalProtocol();
+            byte[] data = protocol.FormSystemProgrammingDataPacket(ref facp);
+            Assert.NotNull(data);
+
+            ConventionalProtocol.intCommModeTest = 1;
+            ConventionalFACP uploaded = new ConventionalFACP();
+            uploaded.strPanelFirmwareString = "310";
+            Assert.Equal(0, protocol.DecodeUploadRxPacket(protocol.createTxPacket("SOH", new byte[] { 0x20, 0x10 }, data), ref uploaded));
+            Assert.Equal("10", uploaded.ConfigData.systemSetup.dayLightSavings.startMonth.strFeatureValue);
+        }
+
         static void IOZoneValues(ConventionalFACP facp, int i, string strEnabled, string strFunction, string strDescription)
         {
             var zone = facp.ConfigData.inputOutput.zone[i];

@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.IO.Ports;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -65,6 +66,28 @@ namespace Zenvefen.Tests
             Assert.Equal(new[] { "PK5 sent Manual evac data to be downloaded." }, Log);
             Assert.Equal(ProtocolManager.ACK, Comm.bytResponse[12]);
             Assert.True(Comm.blnReceivedACK);
+        }
+
+        [Fact]
+        public void An_answer_whose_last_bytes_come_after_the_first_read_is_read_whole()
+        {
+            byte[] answer = new ProtocolManager().createTxPacket("SOH", new byte[] { 0x20, 0xB0 }, new byte[] { ProtocolManager.ACK });
+            using (SerialPort panelEnd = new SerialPort(strDir + "/panel"))
+            {
+                panelEnd.Open();
+                Comm.objComm.Open();
+                Comm.bytRequest = new ProtocolManager().createTxPacket("SOH", new byte[] { 0x20, 0xB0 }, new byte[0]);
+                Comm.exitFlag = false;
+                Comm.Write();
+                panelEnd.Write(answer, 0, 13);
+                Thread.Sleep(200);
+                Comm.Read();
+                panelEnd.Write(answer, 13, answer.Length - 13);
+                Thread.Sleep(200);
+                Comm.Read();
+            }
+
+            Assert.Equal(answer, Comm.bytResponse);
         }
 
         [Fact]
