@@ -767,7 +767,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             if (gridNacEvents.CurrentCell.ColumnIndex == 1 || gridNacEvents.CurrentCell.ColumnIndex == 2)
             {
                 TextBox tb = e.Control as TextBox;
-                if (tb != null) { tb.KeyPress -= new KeyPressEventHandler(txtEdit_KeyPress); tb.KeyPress += new KeyPressEventHandler(txtEdit_KeyPress); }
+                if (tb != null) tb.KeyPress += new KeyPressEventHandler(txtEdit_KeyPress);
             }
         }
 
@@ -887,7 +887,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             if (gridUploadDownLoadOnPrimaryEvents.CurrentCell.ColumnIndex == 1 || gridUploadDownLoadOnPrimaryEvents.CurrentCell.ColumnIndex == 2)
             {
                 TextBox tb = e.Control as TextBox;
-                if (tb != null) { tb.KeyPress -= new KeyPressEventHandler(txtEdit_KeyPress); tb.KeyPress += new KeyPressEventHandler(txtEdit_KeyPress); }
+                if (tb != null) tb.KeyPress += new KeyPressEventHandler(txtEdit_KeyPress);
             }
         }
 
@@ -896,7 +896,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             if (gridSystemEvents.CurrentCell.ColumnIndex == 1 || gridSystemEvents.CurrentCell.ColumnIndex == 2)
             {
                 TextBox tb = e.Control as TextBox;
-                if (tb != null) { tb.KeyPress -= new KeyPressEventHandler(txtEdit_KeyPress); tb.KeyPress += new KeyPressEventHandler(txtEdit_KeyPress); }
+                if (tb != null) tb.KeyPress += new KeyPressEventHandler(txtEdit_KeyPress);
             }
 
         }
@@ -905,7 +905,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             if (gridSecondaryEvents.CurrentCell.ColumnIndex != 1 || gridSecondaryEvents.CurrentCell.ColumnIndex != 0)
             {
                 TextBox tb = e.Control as TextBox;
-                if (tb != null) { tb.KeyPress -= new KeyPressEventHandler(txtEditSecondary_KeyPress); tb.KeyPress += new KeyPressEventHandler(txtEditSecondary_KeyPress); }
+                if (tb != null) tb.KeyPress += new KeyPressEventHandler(txtEditSecondary_KeyPress);
             }
 
         }
@@ -915,7 +915,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             if (gridZoneEventsOnPrimary.CurrentCell.ColumnIndex != 1 || gridZoneEventsOnPrimary.CurrentCell.ColumnIndex != 0)
             {
                 TextBox tb = e.Control as TextBox;
-                if (tb != null) { tb.KeyPress -= new KeyPressEventHandler(txtEdit_KeyPress); tb.KeyPress += new KeyPressEventHandler(txtEdit_KeyPress); }
+                if (tb != null) tb.KeyPress += new KeyPressEventHandler(txtEdit_KeyPress);
             }
         }
 
@@ -924,7 +924,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             if (gridNacEventsSecondary.CurrentCell.ColumnIndex == 1 || gridNacEventsSecondary.CurrentCell.ColumnIndex == 2)
             {
                 TextBox tb = e.Control as TextBox;
-                if (tb != null) { tb.KeyPress -= new KeyPressEventHandler(txtEditSecondary_KeyPress); tb.KeyPress += new KeyPressEventHandler(txtEditSecondary_KeyPress); }
+                if (tb != null) tb.KeyPress += new KeyPressEventHandler(txtEditSecondary_KeyPress);
             }
 
         }
@@ -934,7 +934,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             if (gridSystemEventsSecondary.CurrentCell.ColumnIndex == 1 || gridSystemEventsSecondary.CurrentCell.ColumnIndex == 2)
             {
                 TextBox tb = e.Control as TextBox;
-                if (tb != null) { tb.KeyPress -= new KeyPressEventHandler(txtEditSecondary_KeyPress); tb.KeyPress += new KeyPressEventHandler(txtEditSecondary_KeyPress); }
+                if (tb != null) tb.KeyPress += new KeyPressEventHandler(txtEditSecondary_KeyPress);
             }
 
         }
@@ -945,7 +945,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             {
 
                 TextBox tb = e.Control as TextBox;
-                if (tb != null) { tb.KeyPress -= new KeyPressEventHandler(txtEditSecondary_KeyPress); tb.KeyPress += new KeyPressEventHandler(txtEditSecondary_KeyPress); }
+                if (tb != null) tb.KeyPress += new KeyPressEventHandler(txtEditSecondary_KeyPress);
             }
         }
 

@@ -275,7 +275,6 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             Graphics graphics = this.CreateGraphics();
             float dpiX = graphics.DpiX;
             float dpiY = graphics.DpiY;
-            graphics.Dispose();
             if (dpiY == 120)
             {
                 boolCheckDpi120 = true;

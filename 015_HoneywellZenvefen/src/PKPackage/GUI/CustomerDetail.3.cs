@@ -131,7 +131,6 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             Graphics g = this.CreateGraphics();
             float dpiX = g.DpiX;
             float dpiY = g.DpiY;
-            g.Dispose();
             if (dpiY == 120)
             {
                 boolDPIBig = true;

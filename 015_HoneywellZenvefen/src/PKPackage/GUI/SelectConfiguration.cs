@@ -180,7 +180,6 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
 			Graphics g = this.CreateGraphics();
 			float dpiX = g.DpiX;
 			float dpiY = g.DpiY;
-			g.Dispose();
 
 			// check for "Large (120 DPI)"
 			if(dpiY == 120)

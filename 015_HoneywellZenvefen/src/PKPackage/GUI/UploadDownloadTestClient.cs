@@ -1156,7 +1156,6 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
 
             float dpix = graph.DpiX;
             float dpiy = graph.DpiY;
-            graph.Dispose();
 
 
             // An exact match is required, so 144 DPI also leaves the flag false.

@@ -526,7 +526,6 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             Graphics graphics = this.CreateGraphics();
             float fltDpiX = graphics.DpiX;
             float fltDpiY = graphics.DpiY;
-            graphics.Dispose();
             if (fltDpiY == 120)
             {
                 boolDpiCheck = true;
