@@ -556,6 +556,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             AboutBoxForPkPlus objAbout = new AboutBoxForPkPlus();
 
             objAbout.ShowDialog();
+            objAbout.Dispose();
         }
 
         /* Method  Name:uploadDownLoadToolStripMenuItem1_Click 
@@ -844,11 +845,11 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                             Manager objManager = new Manager();
                             FillNFPACommonData();
                             int intResult = objManager.saveConfigurationData(CustomerDetail.intCustomerIdForConfigure, 1, "Saved", ref udtFACPForDataPopulation);
-                            writeMessage(CustomerDetail.strCustomerNameForCommunication, CustomerDetail.strSelectedPhNo, "Saved");
                             this.Enabled = true;
                             switch (intResult)
                             {
                                 case 0:
+                                    writeMessage(CustomerDetail.strCustomerNameForCommunication, CustomerDetail.strSelectedPhNo, "Saved");
                                     if (boolValueUpdated)
                                     {
                                         boolValueUpdated = false;
