@@ -33,7 +33,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                         {
                             FunctionVal = this.gridZoneFirstFive[2, e.RowIndex].Value.ToString();
 
-                            if (FunctionVal != "2 Wire Det" || FunctionVal != "N O Contact")
+                            if (FunctionVal != "2-Wire Det" && FunctionVal != "N O Contact")
                             {
                                 if (udtFACPForDataPopulation.ConfigData.inputOutput.zone[e.RowIndex].zoneVerification.strFeatureValue == "1")
                                 {
@@ -279,7 +279,6 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                                             if (FunctionVal != "2-Wire Det" && gridZoneFirstFive["ColumnPassPreDelay", rowIndex].Value.ToString().Trim().ToUpper() == "POSITIVE ALARM SEQUENCE")
                                             {
                                                 gridZoneFirstFive["ColumnPassPreDelay", e.RowIndex].Value = "Immediate";
-                                                return;
                                             }
                                         }
                                         catch (InvalidOperationException ex)
@@ -560,7 +559,6 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                                             if (FunctionVal != "2-Wire Det" && gridZoneFirstFive["ColumnPassPreDelay", rowIndex].Value.ToString().Trim().ToUpper() == "POSITIVE ALARM SEQUENCE")
                                             {
                                                 gridZoneFirstFive["ColumnPassPreDelay", e.RowIndex].Value = "Immediate";
-                                                return;
                                             }
                                         }
                                         catch (Exception ex)
@@ -841,7 +839,6 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                                             if (FunctionVal != "2-Wire Det" && gridZoneFirstFive["ColumnPassPreDelay", rowIndex].Value.ToString().Trim().ToUpper() == "POSITIVE ALARM SEQUENCE")
                                             {
                                                 gridZoneFirstFive["ColumnPassPreDelay", e.RowIndex].Value = "Immediate";
-                                                return;
                                             }
                                         }
                                         catch (InvalidOperationException ex)
@@ -1125,7 +1122,6 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                                             if (FunctionVal != "2-Wire Det" && gridZoneFirstFive["ColumnPassPreDelay", rowIndex].Value.ToString().Trim().ToUpper() == "POSITIVE ALARM SEQUENCE")
                                             {
                                                 gridZoneFirstFive["ColumnPassPreDelay", e.RowIndex].Value = "Immediate";
-                                                return;
                                             }
                                         }
                                         catch (InvalidOperationException ex)
@@ -1403,7 +1399,6 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                                             if (FunctionVal != "2-Wire Det" && gridZoneFirstFive["ColumnPassPreDelay", rowIndex].Value.ToString().Trim().ToUpper() == "POSITIVE ALARM SEQUENCE")
                                             {
                                                 gridZoneFirstFive["ColumnPassPreDelay", e.RowIndex].Value = "Immediate";
-                                                return;
                                             }
                                         }
                                         catch (InvalidOperationException ex)
