@@ -23,7 +23,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                     }
                   
                 }
-                for (int i = 0; i < udtFACPForDataPopulation.ConfigData.inputOutput.nACs[0].nACSilenceInhibit.udtDefault.Length; i++)
+                for (int i = 0; i < udtFACPForDataPopulation.ConfigData.inputOutput.nACs[1].nACSilenceInhibit.udtDefault.Length; i++)
                 { // populates strFeatureValue
                     if (udtFACPForDataPopulation.ConfigData.inputOutput.nACs[1].nACSilenceInhibit.udtDefault[i].strDesc == udtFACPForDataPopulation.ConfigData.inputOutput.nACs[1].nACSilenceInhibit.strFeatureValueDesc)
                     {
@@ -32,7 +32,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                     }
 
                 }
-                for (int i = 0; i < udtFACPForDataPopulation.ConfigData.inputOutput.nACs[0].nACSilenceInhibit.udtDefault.Length; i++)
+                for (int i = 0; i < udtFACPForDataPopulation.ConfigData.inputOutput.nACs[2].nACSilenceInhibit.udtDefault.Length; i++)
                 { // populates strFeatureValue
                     if (udtFACPForDataPopulation.ConfigData.inputOutput.nACs[2].nACSilenceInhibit.udtDefault[i].strDesc == udtFACPForDataPopulation.ConfigData.inputOutput.nACs[2].nACSilenceInhibit.strFeatureValueDesc)
                     {
@@ -95,7 +95,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                             if (e.ColumnIndex == 1)
                             {
                                 udtFACPForDataPopulation.ConfigData.inputOutput.relays[1].relayFunction.strFeatureValueDesc = gridRelayIpOp["ColumnRelayType", iRelayRow].Value.ToString();
-                                for (int i = 0; i < udtFACPForDataPopulation.ConfigData.inputOutput.relays[2].relayFunction.udtDefault.Length; i++)
+                                for (int i = 0; i < udtFACPForDataPopulation.ConfigData.inputOutput.relays[1].relayFunction.udtDefault.Length; i++)
                                 {
                                     if (udtFACPForDataPopulation.ConfigData.inputOutput.relays[1].relayFunction.udtDefault[i].strDesc == udtFACPForDataPopulation.ConfigData.inputOutput.relays[1].relayFunction.strFeatureValueDesc)
                                     {
@@ -284,6 +284,8 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
 
                     int rowindex = e.RowIndex; // will contain row index of the grid that was modified
                     int colindex = e.ColumnIndex; // will contain colum index of the grid that was modified
+                    if (gridZoneEventsOnPrimary[e.ColumnIndex, e.RowIndex].Value == null)
+                        gridZoneEventsOnPrimary[e.ColumnIndex, e.RowIndex].Value = string.Empty;
                     if (udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.primaryPhone.communicationformat.strFeatureValue == "2")
                     {
                         switch (e.ColumnIndex)    // only the ddl are present in the grid
