@@ -29,10 +29,8 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
         private void gridSystemEvents_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
             // The whole body sits in a try whose catch is empty, so any exception is swallowed and
-            // the handler just returns. This covers a null cell Value: Value.ToString() throws
-            // before the assignment, so neither strFeatureValue nor strFeatureValueDesc of that
-            // entry changes. The model then keeps its previous code while the grid shows the empty
-            // cell.
+            // the handler just returns. A null cell Value is first replaced by an empty string, so
+            // a cleared cell stores an empty code and the model matches the grid.
             try
             {
                 // Writes happen only while boolForFirstTimeLoading is true. When it is false the
@@ -50,6 +48,8 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                     // faultsRestoral exactly as they were.
                     if (boolCommPrimaryChanged)
                         return;
+                    if (this.gridSystemEvents[e.ColumnIndex, e.RowIndex].Value == null)
+                        this.gridSystemEvents[e.ColumnIndex, e.RowIndex].Value = string.Empty;
 
                     // The format test is an ordinal string comparison against "2". A null, empty
                     // or differently spelled value such as " 2" or "02" fails it and sends the
@@ -76,9 +76,6 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                             // is not "2".
                             case 0:
                                 // The cell is read again through the indexer for each assignment.
-                                // A null Value throws on this first read, before anything is
-                                // assigned, so the entry is left unchanged rather than
-                                // half-written.
                                 udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.primaryPhone.eventCodes.faults.earth.strFeatureValue = this.gridSystemEvents[e.ColumnIndex, e.RowIndex].Value.ToString();
                                 // strFeatureValueDesc receives the same text as strFeatureValue.
                                 // Every case in this method keeps the two fields identical, so
