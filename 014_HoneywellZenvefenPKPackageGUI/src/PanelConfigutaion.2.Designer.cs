@@ -353,7 +353,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                                 gridHistory.Rows[intIndex7].Visible = false;
                             }
                         }
-                        btnHistory.Enabled = true;
+                        btnHistory.Enabled = intResult != -1;
                         #endregion
                         try
                         {
@@ -387,6 +387,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                             structUploadValidate.boolWalkTest = true;
                             btnWalkTestData.Enabled = false;
                             UploadDownload.udtUploadedFlags.blnWalkTestData = false;
+                            Upload_Download_Conventional.udtUploadedFlags.blnWalkTestData = false;
                         }
                         arrWalktestPrnt.Clear();
                         gridWalkTest.Rows.Clear();
@@ -671,7 +672,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                                 gridWalkTest.Rows[intIndex].Visible = false;
                             }
                         }
-                        btnWalkTestData.Enabled = true;
+                        btnWalkTestData.Enabled = intResult != -1;
                         try
                         {
                             if (intPossible1stEvents < 27)
@@ -1082,7 +1083,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                                 else
                                     strTime.Append(udtFACPForDataPopulation.timeDateData.Seconds.strFeatureValue);
                                 strDateTime.Append(udtFACPForDataPopulation.timeDateData.Month.strFeatureValue + "/");
-                                if (udtFACPForDataPopulation.timeDateData.Year.strFeatureValue.StartsWith("0") || udtFACPForDataPopulation.timeDateData.Year.strFeatureValue.Length == 1)
+                                if (udtFACPForDataPopulation.timeDateData.Year.strFeatureValue.Length == 1)
                                     strDateTime.Append(udtFACPForDataPopulation.timeDateData.Day.strFeatureValue + "/200");
                                 else
                                     strDateTime.Append(udtFACPForDataPopulation.timeDateData.Day.strFeatureValue + "/20");
@@ -1097,8 +1098,9 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                         }
 
                         #endregion
-                        btnTimeDateData.Enabled = true;
-                        btnTimeDateData.PerformClick();
+                        btnTimeDateData.Enabled = intResult != -1;
+                        if (intResult != -1)
+                            btnTimeDateData.PerformClick();
                     }
                     else
                     {
