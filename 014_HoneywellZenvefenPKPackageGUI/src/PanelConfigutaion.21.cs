@@ -28,6 +28,10 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                         return;
                     }
                     int iRow = e.RowIndex;
+                    if (gridNacEventsSecondary[e.ColumnIndex, e.RowIndex].Value == null)
+                    {
+                        gridNacEventsSecondary[e.ColumnIndex, e.RowIndex].Value = string.Empty;
+                    }
                     int jCol = e.ColumnIndex;
                     
                     if (udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.communicationformat.strFeatureValue == "2")
@@ -175,6 +179,10 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                         return;
                     }
                     int iRow = e.RowIndex;
+                    if (gridUploadDownLoadSecondary[e.ColumnIndex, e.RowIndex].Value == null)
+                    {
+                        gridUploadDownLoadSecondary[e.ColumnIndex, e.RowIndex].Value = string.Empty;
+                    }
                     int jCol = e.ColumnIndex;
 
                     if (udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.communicationformat.strFeatureValue == "2")
