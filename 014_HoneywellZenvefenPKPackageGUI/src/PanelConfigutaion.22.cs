@@ -28,8 +28,9 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
         {
             // Every step sits inside this try, including the flag updates. A failure anywhere goes
             // to the catch at the end, and the handler then ends with no message and without
-            // writing the pair for that cell. Examples are a null cell Value or a null object
-            // along the long model path.
+            // writing the pair for that cell, such as a null object along the long model path. A
+            // null cell Value is first replaced by an empty string, so a cleared cell stores an
+            // empty code.
             try
             {
                 // When boolForFirstTimeLoading is false, the whole body is skipped. The model
@@ -56,6 +57,8 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                     // in every switch and cell lookup below.
                     int intRowIndex = e.RowIndex;
                     int intColIndex = e.ColumnIndex;
+                    if (gridSystemEventsSecondary[e.ColumnIndex, e.RowIndex].Value == null)
+                        gridSystemEventsSecondary[e.ColumnIndex, e.RowIndex].Value = string.Empty;
 
                     // The format is compared as text with ordinal string equality, so only the
                     // exact string "2" takes this branch. Any other text, or a null
@@ -80,9 +83,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                                 case 0:
                                     // The cell text is read twice, once for the value and once for
                                     // the description, so after a successful edit both fields hold
-                                    // the same string. If Value is null, the first read throws and
-                                    // neither field changes, because the exception comes before
-                                    // either assignment completes.
+                                    // the same string.
                                     udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faults.earth.strFeatureValue = gridSystemEventsSecondary[e.ColumnIndex, e.RowIndex].Value.ToString();
                                     udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faults.earth.strFeatureValueDesc = gridSystemEventsSecondary[e.ColumnIndex, e.RowIndex].Value.ToString();
                                     break;
