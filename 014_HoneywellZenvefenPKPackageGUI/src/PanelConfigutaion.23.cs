@@ -190,6 +190,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
 		{
 			if (PanelConfigutaion.boolForFirstTimeLoading)
 			{
+				PanelConfigutaion.boolValueUpdated = true;
 				try{
 					if (this.tbxOfflineTimer.Text.Trim().Length == 0)
 					{
@@ -224,6 +225,9 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
 				}
 				catch (Exception)
 				{
+					this.tbxOfflineTimer.Text = "60";
+					PanelConfigutaion.udtFACPForDataPopulation.ConfigData.optionModules.annBus.annBusPrinter.annBusPrinterOfflineTimer.strFeatureValue = this.tbxOfflineTimer.Text.Trim();
+					PanelConfigutaion.udtFACPForDataPopulation.ConfigData.optionModules.annBus.annBusPrinter.annBusPrinterOfflineTimer.strFeatureValueDesc = this.tbxOfflineTimer.Text.Trim();
 				}
 				finally{
 					this.lblConte.Text = "";
@@ -381,7 +385,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
 						{
 							PanelConfigutaion.udtFACPForDataPopulation.ConfigData.optionModules.annBus.annBusRelay[4].relayType.strFeatureValueDesc = this.gridAnnRelay["ColANNRelayType", rowIndex].Value.ToString();
 							num = 0;
-							while (num < PanelConfigutaion.udtFACPForDataPopulation.ConfigData.optionModules.annBus.annBusRelay[1].relayType.udtDefault.Length)
+							while (num < PanelConfigutaion.udtFACPForDataPopulation.ConfigData.optionModules.annBus.annBusRelay[4].relayType.udtDefault.Length)
 							{
 								if (PanelConfigutaion.udtFACPForDataPopulation.ConfigData.optionModules.annBus.annBusRelay[4].relayType.udtDefault[num].strDesc == PanelConfigutaion.udtFACPForDataPopulation.ConfigData.optionModules.annBus.annBusRelay[4].relayType.strFeatureValueDesc)
 								{
@@ -421,7 +425,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
 						{
 							PanelConfigutaion.udtFACPForDataPopulation.ConfigData.optionModules.annBus.annBusRelay[6].relayType.strFeatureValueDesc = this.gridAnnRelay["ColANNRelayType", rowIndex].Value.ToString();
 							num = 0;
-							while (num < PanelConfigutaion.udtFACPForDataPopulation.ConfigData.optionModules.annBus.annBusRelay[1].relayType.udtDefault.Length)
+							while (num < PanelConfigutaion.udtFACPForDataPopulation.ConfigData.optionModules.annBus.annBusRelay[6].relayType.udtDefault.Length)
 							{
 								if (PanelConfigutaion.udtFACPForDataPopulation.ConfigData.optionModules.annBus.annBusRelay[6].relayType.udtDefault[num].strDesc == PanelConfigutaion.udtFACPForDataPopulation.ConfigData.optionModules.annBus.annBusRelay[6].relayType.strFeatureValueDesc)
 								{
@@ -461,7 +465,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
 						{
 							PanelConfigutaion.udtFACPForDataPopulation.ConfigData.optionModules.annBus.annBusRelay[8].relayType.strFeatureValueDesc = this.gridAnnRelay["ColANNRelayType", rowIndex].Value.ToString();
 							num = 0;
-							while (num < PanelConfigutaion.udtFACPForDataPopulation.ConfigData.optionModules.annBus.annBusRelay[1].relayType.udtDefault.Length)
+							while (num < PanelConfigutaion.udtFACPForDataPopulation.ConfigData.optionModules.annBus.annBusRelay[8].relayType.udtDefault.Length)
 							{
 								if (PanelConfigutaion.udtFACPForDataPopulation.ConfigData.optionModules.annBus.annBusRelay[8].relayType.udtDefault[num].strDesc == PanelConfigutaion.udtFACPForDataPopulation.ConfigData.optionModules.annBus.annBusRelay[8].relayType.strFeatureValueDesc)
 								{
