@@ -102,7 +102,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                     {
                         strBanner1 = tbxBannerText.Text;
                         int intDiffToAdd = tbxBannerText.Text.Length;
-                        for (int intCounter = intDiffToAdd - 1; intCounter < 20; intCounter++)
+                        for (int intCounter = intDiffToAdd; intCounter < 20; intCounter++)
                         {
                             strBanner1 = strBanner1 + " ";
                         }
@@ -426,8 +426,8 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                     if (tbxPhoneNumberSecondary.Text.Trim().Length < 20)
                     {
                         StringBuilder sbr = new StringBuilder();
-                        tbxPhoneNumberSecondary.Text.ToUpper();
-                        char[] TextCharArray = tbxPhoneNumberSecondary.Text.ToCharArray();
+                        tbxPhoneNumberSecondary.Text = tbxPhoneNumberSecondary.Text.ToUpper();
+                        char[] TextCharArray = tbxPhoneNumberSecondary.Text.Trim().ToCharArray();
                         if (tbxPhoneNumberSecondary.Text.Trim().Length < 20)
                         {
                             int intLength = (tbxPhoneNumberSecondary.Text.Trim().Length);
@@ -484,14 +484,14 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                         }
                     }
                     int intCheckLessThan2359 = int.Parse(tbx24HourTestTimeSecondary.Text.Trim());
-                    if (intCheckLessThan2359 > 2359)
+                    if (intCheckLessThan2359 > 2359 || intCheckLessThan2359 % 100 > 59)
                     {
                         tbx24HourTestTimeSecondary.Text = "0200";
                         return;
                     }
                     StringBuilder sbr = new StringBuilder();
                     char[] TextCharArray = tbx24HourTestTimeSecondary.Text.Trim().ToCharArray();
-                    if (tbx24HourTestTimeSecondary.Text.Length < 4)
+                    if (tbx24HourTestTimeSecondary.Text.Trim().Length < 4)
                     {
                         int intLength = (tbx24HourTestTimeSecondary.Text.Trim().Length);
                         int intLoopCounter = 4 - intLength;
@@ -571,7 +571,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                     }
                     StringBuilder sbr = new StringBuilder();
                     char[] TextCharArray = tbxAccountCodeSecondary.Text.Trim().ToCharArray();
-                    if (tbxAccountCodeSecondary.Text.Length < 4)
+                    if (tbxAccountCodeSecondary.Text.Trim().Length < 4)
                     {
                         int intLength = (tbxAccountCodeSecondary.Text.Trim().Length);
                         int intLoopCounter = 4 - intLength;
@@ -590,7 +590,6 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                     {
                         udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.accountCode.strFeatureValue = tbxAccountCodeSecondary.Text.Trim();
                         udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.accountCode.strFeatureValueDesc = tbxAccountCodeSecondary.Text.Trim();
-                        udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.primaryPhone.accountCode.strFeatureValue = tbxAccountCodePrimary.Text.Trim();
                     }
 
                 }
