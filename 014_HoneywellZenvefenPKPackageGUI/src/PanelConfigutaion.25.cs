@@ -84,9 +84,9 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
 
                     int int24TestTime = int.Parse(tbx24TestTimePrimary.Text.Trim());
 
-                    if (int24TestTime > 2359)
+                    if (int24TestTime > 2359 || int24TestTime % 100 > 59)
                     {
-                        lblConte.Text = "Invalid value found\nvalid values are between\n0000 to 2359";
+                        MessageBox.Show("Invalid value found. Please enter valid value between 0000 to 2359.", "Primary 24 Hour Test Time", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 
                         tbx24TestTimePrimary.Text = "0100";
 
@@ -99,7 +99,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
 
                         char[] aAccountCode = tbx24TestTimePrimary.Text.Trim().ToCharArray();
 
-                        if (tbx24TestTimePrimary.Text.Length < 4)
+                        if (tbx24TestTimePrimary.Text.Trim().Length < 4)
                         {
                             int intNoOfEntries = tbx24TestTimePrimary.Text.Trim().Length;
                             int intAppendwithZeros = 4 - intNoOfEntries;
@@ -168,7 +168,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
 
                         char[] aAccountCode = tbxAccountCodePrimary.Text.Trim().ToCharArray();
 
-                        if (tbxAccountCodePrimary.Text.Length < 4)
+                        if (tbxAccountCodePrimary.Text.Trim().Length < 4)
                         {
                             int intNoOfEntries = tbxAccountCodePrimary.Text.Trim().Length;
                             int intAppendwithZeros = 4 - intNoOfEntries;
@@ -294,7 +294,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
 
                     if (intErrorID != 0)
                     {
-                        MessageBox.Show("");
+                        MessageBox.Show("Unable to load event codes for " + cbxCommPrimaryCentral.Text.Trim() + " communication format.");
                         boolCommPrimaryChanged = false;
                         this.lblOnPrimaryEvents.Text = "";
                         return;
@@ -329,8 +329,9 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
 
                         if (intErrorID != 0)
                         {
-                            MessageBox.Show("");
+                            MessageBox.Show("Unable to load event codes for " + cbxCommPrimaryCentral.Text.Trim() + " communication format.");
                             boolCommPrimaryChanged = false;
+                            this.lblOnPrimaryEvents.Text = "";
                             return;
                         }
                      
@@ -528,9 +529,9 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                     {
                         StringBuilder sbPhoneNumber = new StringBuilder();
 
-                        tbxPhoneprimaryCentral.Text.ToUpper();
+                        tbxPhoneprimaryCentral.Text = tbxPhoneprimaryCentral.Text.ToUpper();
 
-                        char[] aPhoneNumber = tbxPhoneprimaryCentral.Text.ToCharArray();
+                        char[] aPhoneNumber = tbxPhoneprimaryCentral.Text.Trim().ToCharArray();
 
                         if (tbxPhoneprimaryCentral.Text.Trim().Length < 20)
                         {
