@@ -581,7 +581,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             for (int i = 0; i < arrCharacterArray.Length; i++)
             {
                 int temp = arrCharacterArray[i];
-                if (temp >= (int)'A' && temp <= 92 || temp >= (int)'0' && temp <= (int)'9')
+                if (temp >= (int)'A' && temp <= (int)'Z' || temp >= (int)'0' && temp <= (int)'9')
                 {
 
                 }
@@ -764,9 +764,10 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
         /// <param name="e"></param>
         private void gridNacEvents_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
         {
+            TextBox tb = e.Control as TextBox;
+            if (tb != null) tb.KeyPress -= new KeyPressEventHandler(txtEdit_KeyPress);
             if (gridNacEvents.CurrentCell.ColumnIndex == 1 || gridNacEvents.CurrentCell.ColumnIndex == 2)
             {
-                TextBox tb = e.Control as TextBox;
                 if (tb != null) tb.KeyPress += new KeyPressEventHandler(txtEdit_KeyPress);
             }
         }
@@ -782,7 +783,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             try
             {
                 int intTest = Convert.ToInt32(charTest);
-                if (intTest >= (int)'A' || intTest <= (int)'Z' || intTest >= (int)'1' || intTest <= (int)'9' || intTest == 8 /* Backspcace*/)
+                if ((intTest >= (int)'A' && intTest <= (int)'Z') || (intTest >= (int)'0' && intTest <= (int)'9') || intTest == 8 /* Backspcace*/)
                 {
                     return true;
                 }
@@ -884,27 +885,30 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
 
         private void gridUploadDownLoadOnPrimaryEvents_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
         {
+            TextBox tb = e.Control as TextBox;
+            if (tb != null) tb.KeyPress -= new KeyPressEventHandler(txtEdit_KeyPress);
             if (gridUploadDownLoadOnPrimaryEvents.CurrentCell.ColumnIndex == 1 || gridUploadDownLoadOnPrimaryEvents.CurrentCell.ColumnIndex == 2)
             {
-                TextBox tb = e.Control as TextBox;
                 if (tb != null) tb.KeyPress += new KeyPressEventHandler(txtEdit_KeyPress);
             }
         }
 
         private void gridSystemEvents_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
         {
+            TextBox tb = e.Control as TextBox;
+            if (tb != null) tb.KeyPress -= new KeyPressEventHandler(txtEdit_KeyPress);
             if (gridSystemEvents.CurrentCell.ColumnIndex == 1 || gridSystemEvents.CurrentCell.ColumnIndex == 2)
             {
-                TextBox tb = e.Control as TextBox;
                 if (tb != null) tb.KeyPress += new KeyPressEventHandler(txtEdit_KeyPress);
             }
 
         }
         private void gridSecondaryEvents_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
         {
+            TextBox tb = e.Control as TextBox;
+            if (tb != null) tb.KeyPress -= new KeyPressEventHandler(txtEditSecondary_KeyPress);
             if (gridSecondaryEvents.CurrentCell.ColumnIndex != 1 || gridSecondaryEvents.CurrentCell.ColumnIndex != 0)
             {
-                TextBox tb = e.Control as TextBox;
                 if (tb != null) tb.KeyPress += new KeyPressEventHandler(txtEditSecondary_KeyPress);
             }
 
@@ -912,18 +916,20 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
 
         private void gridZoneEventsOnPrimary_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
         {
+            TextBox tb = e.Control as TextBox;
+            if (tb != null) tb.KeyPress -= new KeyPressEventHandler(txtEdit_KeyPress);
             if (gridZoneEventsOnPrimary.CurrentCell.ColumnIndex != 1 || gridZoneEventsOnPrimary.CurrentCell.ColumnIndex != 0)
             {
-                TextBox tb = e.Control as TextBox;
                 if (tb != null) tb.KeyPress += new KeyPressEventHandler(txtEdit_KeyPress);
             }
         }
 
         private void gridNacEventsSecondary_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
         {
+            TextBox tb = e.Control as TextBox;
+            if (tb != null) tb.KeyPress -= new KeyPressEventHandler(txtEditSecondary_KeyPress);
             if (gridNacEventsSecondary.CurrentCell.ColumnIndex == 1 || gridNacEventsSecondary.CurrentCell.ColumnIndex == 2)
             {
-                TextBox tb = e.Control as TextBox;
                 if (tb != null) tb.KeyPress += new KeyPressEventHandler(txtEditSecondary_KeyPress);
             }
 
@@ -931,9 +937,10 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
 
         private void gridSystemEventsSecondary_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
         {
+            TextBox tb = e.Control as TextBox;
+            if (tb != null) tb.KeyPress -= new KeyPressEventHandler(txtEditSecondary_KeyPress);
             if (gridSystemEventsSecondary.CurrentCell.ColumnIndex == 1 || gridSystemEventsSecondary.CurrentCell.ColumnIndex == 2)
             {
-                TextBox tb = e.Control as TextBox;
                 if (tb != null) tb.KeyPress += new KeyPressEventHandler(txtEditSecondary_KeyPress);
             }
 
@@ -941,10 +948,11 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
 
         private void gridUploadDownLoadSecondary_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
         {
+            TextBox tb = e.Control as TextBox;
+            if (tb != null) tb.KeyPress -= new KeyPressEventHandler(txtEditSecondary_KeyPress);
             if (gridUploadDownLoadSecondary.CurrentCell.ColumnIndex == 1 || gridUploadDownLoadSecondary.CurrentCell.ColumnIndex == 2)
             {
 
-                TextBox tb = e.Control as TextBox;
                 if (tb != null) tb.KeyPress += new KeyPressEventHandler(txtEditSecondary_KeyPress);
             }
         }
