@@ -288,10 +288,10 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             catch (Exception ex3)
             {
                 // Any failure in the description fill, whether from the source grids or from
-                // udtZoneDescriptionContent, shows a box with the fixed text "Trace". Execution
+                // udtZoneDescriptionContent, shows a box with the exception's message. Execution
                 // then continues with the NAC grid, and rows filled before the failure keep their
                 // descriptions.
-                MessageBox.Show("Trace");
+                MessageBox.Show(ex3.Message);
             }
 
             // NAC block. There are two rows per NAC: even rows for the disable event and odd rows
@@ -537,10 +537,11 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             catch (Exception)
             {
                     // Reached when any step of the NAC block throws, for example because fewer
-                    // than eight rows exist or an array has fewer than four entries. It appends
-                    // eight rows without labels, codes or styles. Cells written before the
+                    // than eight rows exist or an array has fewer than four entries. It pads the
+                    // grid to eight rows without labels, codes or styles. Cells written before the
                     // exception keep their values.
-                    this.gridNacEvents.Rows.Add(8);
+                    if (this.gridNacEvents.Rows.Count < 8)
+                        this.gridNacEvents.Rows.Add(8 - this.gridNacEvents.Rows.Count);
             }
 
 
@@ -1035,12 +1036,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                 else
                 {
 
-                        gridSystemEvents.Rows[22].Cells["ColActiveCodesOnSystemEventsOnPrimaryEventsCode"].Value = "00000";
-
-                        gridSystemEvents.Rows[22].Cells["ColActiveCodesOnSystemEventsOnPrimaryEventsCode"].Style.BackColor = System.Drawing.Color.Khaki;
-                        gridSystemEvents.Rows[22].Cells["ColActiveCodesOnSystemEventsOnPrimaryEventsCode"].Style.ForeColor = System.Drawing.Color.Black;
-                        gridSystemEvents.Rows[22].Cells["ColActiveCodesOnSystemEventsOnPrimaryEventsCode"].Style.SelectionBackColor = System.Drawing.Color.Khaki;
-                        gridSystemEvents.Rows[22].Cells["ColActiveCodesOnSystemEventsOnPrimaryEventsCode"].Style.SelectionForeColor = System.Drawing.Color.Black;
+                        gridSystemEvents.Rows[22].Cells["ColActiveCodesOnSystemEventsOnPrimaryEventsCode"].Value = udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.primaryPhone.eventCodes.faults.ack.strFeatureValue;
 
                 }
                 gridSystemEvents.Rows[22].Cells["ColActiveCodesOnSystemEventsOnPrimaryEventsCode"].Value = udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.primaryPhone.eventCodes.faults.ack.strFeatureValue;
@@ -1057,12 +1053,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                 else
                 {
 
-                        gridSystemEvents.Rows[23].Cells["ColActiveCodesOnSystemEventsOnPrimaryEventsCode"].Value = "00000";
-                        gridSystemEvents.Rows[23].Cells["ColActiveCodesOnSystemEventsOnPrimaryEventsCode"].Value = "00000";
-                        gridSystemEvents.Rows[23].Cells["ColActiveCodesOnSystemEventsOnPrimaryEventsCode"].Style.BackColor = System.Drawing.Color.Khaki;
-                        gridSystemEvents.Rows[23].Cells["ColActiveCodesOnSystemEventsOnPrimaryEventsCode"].Style.ForeColor = System.Drawing.Color.Black;
-                        gridSystemEvents.Rows[23].Cells["ColActiveCodesOnSystemEventsOnPrimaryEventsCode"].Style.SelectionBackColor = System.Drawing.Color.Khaki;
-                        gridSystemEvents.Rows[23].Cells["ColActiveCodesOnSystemEventsOnPrimaryEventsCode"].Style.SelectionForeColor = System.Drawing.Color.Black;
+                        gridSystemEvents.Rows[23].Cells["ColActiveCodesOnSystemEventsOnPrimaryEventsCode"].Value = udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.primaryPhone.eventCodes.faults.reset.strFeatureValue;
 
                 }
 
@@ -1344,11 +1335,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                 }
                 else
                 {
-                        gridSystemEvents.Rows[22].Cells["ColRestoralCodeOnSystemEventOnPrimaryEventsCode"].Value = "00000";
-                        gridSystemEvents.Rows[22].Cells["ColRestoralCodeOnSystemEventOnPrimaryEventsCode"].Style.BackColor = System.Drawing.Color.Khaki;
-                        gridSystemEvents.Rows[22].Cells["ColRestoralCodeOnSystemEventOnPrimaryEventsCode"].Style.ForeColor = System.Drawing.Color.Black;
-                        gridSystemEvents.Rows[22].Cells["ColRestoralCodeOnSystemEventOnPrimaryEventsCode"].Style.SelectionBackColor = System.Drawing.Color.Khaki;
-                        gridSystemEvents.Rows[22].Cells["ColRestoralCodeOnSystemEventOnPrimaryEventsCode"].Style.SelectionForeColor = System.Drawing.Color.Black;
+                        gridSystemEvents.Rows[22].Cells["ColRestoralCodeOnSystemEventOnPrimaryEventsCode"].Value = udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.primaryPhone.eventCodes.faultsRestoral.ack.strFeatureValue;
                 }
 
                 if (udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.primaryPhone.eventCodes.faultsRestoral.reset.strFeatureValue != null
@@ -1362,11 +1349,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                 }
                 else
                 {
-                        gridSystemEvents.Rows[23].Cells["ColRestoralCodeOnSystemEventOnPrimaryEventsCode"].Value = "00000";
-                        gridSystemEvents.Rows[23].Cells["ColRestoralCodeOnSystemEventOnPrimaryEventsCode"].Style.BackColor = System.Drawing.Color.Khaki;
-                        gridSystemEvents.Rows[23].Cells["ColRestoralCodeOnSystemEventOnPrimaryEventsCode"].Style.ForeColor = System.Drawing.Color.Black;
-                        gridSystemEvents.Rows[23].Cells["ColRestoralCodeOnSystemEventOnPrimaryEventsCode"].Style.SelectionBackColor = System.Drawing.Color.Khaki;
-                        gridSystemEvents.Rows[23].Cells["ColRestoralCodeOnSystemEventOnPrimaryEventsCode"].Style.SelectionForeColor = System.Drawing.Color.Black;
+                        gridSystemEvents.Rows[23].Cells["ColRestoralCodeOnSystemEventOnPrimaryEventsCode"].Value = udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.primaryPhone.eventCodes.faultsRestoral.reset.strFeatureValue;
                 }
                 
             }
