@@ -774,15 +774,15 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             }
             else
             {
-                gridSystemEventsSecondary.Rows[22].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Value = "00000";
-                gridSystemEventsSecondary.Rows[22].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Style.BackColor = Color.Khaki;
+                gridSystemEventsSecondary.Rows[22].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Value = udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faults.ack.strFeatureValue;
+                gridSystemEventsSecondary.Rows[22].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Style.BackColor = Color.White;
                 gridSystemEventsSecondary.Rows[22].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Style.ForeColor = Color.Black;
-                gridSystemEventsSecondary.Rows[22].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Style.SelectionBackColor = Color.Khaki;
-                gridSystemEventsSecondary.Rows[22].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Style.SelectionForeColor = Color.Black;
+                gridSystemEventsSecondary.Rows[22].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Style.SelectionBackColor = SystemColors.Highlight;
+                gridSystemEventsSecondary.Rows[22].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Style.SelectionForeColor = Color.White;
                 }
-            if (udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faults.ack.strFeatureValue == "00000")
+            if (udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faults.reset.strFeatureValue == "00000")
             {
-                gridSystemEventsSecondary.Rows[23].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Value = udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faults.ack.strFeatureValue;
+                gridSystemEventsSecondary.Rows[23].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Value = udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faults.reset.strFeatureValue;
                 gridSystemEventsSecondary.Rows[23].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Style.BackColor = Color.Khaki;
                 gridSystemEventsSecondary.Rows[23].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Style.ForeColor = Color.Black;
                 gridSystemEventsSecondary.Rows[23].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Style.SelectionBackColor = Color.Khaki;
@@ -790,11 +790,11 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
              }
             else
             {
-                gridSystemEventsSecondary.Rows[23].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Style.BackColor = Color.Khaki;
+                gridSystemEventsSecondary.Rows[23].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Style.BackColor = Color.White;
                 gridSystemEventsSecondary.Rows[23].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Style.ForeColor = Color.Black;
-                gridSystemEventsSecondary.Rows[23].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Style.SelectionBackColor = Color.Khaki;
-                gridSystemEventsSecondary.Rows[23].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Style.SelectionForeColor = Color.Black;
-                gridSystemEventsSecondary.Rows[23].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Value = "00000";
+                gridSystemEventsSecondary.Rows[23].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Style.SelectionBackColor = SystemColors.Highlight;
+                gridSystemEventsSecondary.Rows[23].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Style.SelectionForeColor = Color.White;
+                gridSystemEventsSecondary.Rows[23].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Value = udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faults.reset.strFeatureValue;
             }
 
             if (udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faultsRestoral.earth.strFeatureValue == "00000")
@@ -1023,11 +1023,11 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             }
             else
             {
-                gridSystemEventsSecondary.Rows[22].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Value = "00000";
+                gridSystemEventsSecondary.Rows[22].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Value = udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faultsRestoral.ack.strFeatureValue;
                 gridSystemEventsSecondary.Rows[22].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Style.ForeColor = Color.Black;
-                gridSystemEventsSecondary.Rows[22].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Style.BackColor = Color.Khaki;
-                gridSystemEventsSecondary.Rows[22].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Style.SelectionForeColor = Color.Black;
-                gridSystemEventsSecondary.Rows[22].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Style.SelectionBackColor = Color.Khaki;
+                gridSystemEventsSecondary.Rows[22].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Style.BackColor = Color.White;
+                gridSystemEventsSecondary.Rows[22].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Style.SelectionForeColor = Color.White;
+                gridSystemEventsSecondary.Rows[22].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Style.SelectionBackColor = SystemColors.Highlight;
                 }
             if (udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faultsRestoral.reset.strFeatureValue == "00000")
             {
@@ -1042,9 +1042,9 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                 gridSystemEventsSecondary.Rows[23].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Value = "00000";
                 gridSystemEventsSecondary.Rows[23].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Value = udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faultsRestoral.reset.strFeatureValue;
                 gridSystemEventsSecondary.Rows[23].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Style.ForeColor = Color.Black;
-                gridSystemEventsSecondary.Rows[23].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Style.BackColor = Color.Khaki;
-                gridSystemEventsSecondary.Rows[23].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Style.SelectionForeColor = Color.Black;
-                gridSystemEventsSecondary.Rows[23].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Style.SelectionBackColor = Color.Khaki;
+                gridSystemEventsSecondary.Rows[23].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Style.BackColor = Color.White;
+                gridSystemEventsSecondary.Rows[23].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Style.SelectionForeColor = Color.White;
+                gridSystemEventsSecondary.Rows[23].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Style.SelectionBackColor = SystemColors.Highlight;
                 }
             }
             catch (Exception ex)
