@@ -73,6 +73,8 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                     {
                         // Add the event handler. 
                         ComboNoun.DropDownStyle = ComboBoxStyle.DropDownList;
+                        ComboNoun.SelectedIndexChanged -= new EventHandler(this.ComboAdjective_Index);
+                        ComboNoun.SelectedIndexChanged -= new EventHandler(this.ComboNoun_Index);
                         ComboNoun.SelectedIndexChanged += new EventHandler(this.ComboNoun_Index);
                         intZone = this.gridZoneFirstFive.CurrentCell.RowIndex;
                     }
@@ -85,6 +87,8 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                     {
                         // Add the event handler. 
                         ComboAdjective.DropDownStyle = ComboBoxStyle.DropDownList;
+                        ComboAdjective.SelectedIndexChanged -= new EventHandler(this.ComboNoun_Index);
+                        ComboAdjective.SelectedIndexChanged -= new EventHandler(this.ComboAdjective_Index);
                         ComboAdjective.SelectedIndexChanged += new EventHandler(this.ComboAdjective_Index);
                     }
                 }
@@ -92,7 +96,10 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                 {
                     TextBoxCustomLabel = e.Control as System.Windows.Forms.TextBox;
                     if (TextBoxCustomLabel != null)
+                    {
+                        TextBoxCustomLabel.KeyPress -= new KeyPressEventHandler(TextBoxCustomLabel_Press);
                         TextBoxCustomLabel.KeyPress += new KeyPressEventHandler(TextBoxCustomLabel_Press);
+                    }
                 }
             }
             catch (Exception exec)
@@ -595,7 +602,6 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
 		{
 			try
 			{
-                MessageBox.Show("ddd");
                 gridNacEvents.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
                 gridSystemEvents.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
                 gridUploadDownLoadOnPrimaryEvents.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
@@ -681,7 +687,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                     {
                         string strFilePath = "";
                         nReturnValue = this.GenerateXmlData(strType, nReportType, m_oFACP, ref m_oCustomer, ref strFilePath, CustomerDetail.intCustId);
-                        if (nReturnValue != 0)
+                        if (nReturnValue != 0 && nReturnValue != -1)
                         {
                             return -1;
                         }
@@ -726,6 +732,8 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                                 }
                                 catch (TypeInitializationException exceptionType)
                                 {
+                                    MessageBox.Show("Problem generating print report for " + strType + " upload.", "PS-Tools Print", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                                    return -1;
                                 }
                                 break;
                             case -1:
@@ -733,6 +741,10 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                                 break;
                         }
 
+                    }
+                    catch (System.IO.FileNotFoundException)
+                    {
+                        throw;
                     }
                     catch (System.IO.IOException exceptionIO)
                     {
