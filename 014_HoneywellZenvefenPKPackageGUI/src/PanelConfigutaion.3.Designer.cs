@@ -100,11 +100,13 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             {
             }
 
+            bool boolNacRowsAdded = boolForFirstTimeLoading;
             try
             {
                 if (boolForFirstTimeLoading == false)
                 {
                     gridNacEvents.Rows.Add(udtManagerForFillingFACP.udtPanelRevision.lngNACs * 2);
+                    boolNacRowsAdded = true;
                 }
                 if (boolForFirstTimeLoading == false)
                 {
@@ -166,15 +168,20 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             }
             catch(Exception)
             {
-                gridNacEvents.Rows.Add(8);
+                if (!boolNacRowsAdded)
+                {
+                    gridNacEvents.Rows.Add(8);
+                }
             }
 
 
+            bool boolUploadRowsAdded = boolForFirstTimeLoading;
             try
             {
                 if (boolForFirstTimeLoading == false)
                 {
                     gridUploadDownLoadOnPrimaryEvents.Rows.Add(4);
+                    boolUploadRowsAdded = true;
                 }
                 if (boolForFirstTimeLoading == false)
                 {
@@ -224,7 +231,10 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             }
             catch(Exception)
             {
-                gridUploadDownLoadOnPrimaryEvents.Rows.Add(4);
+                if (!boolUploadRowsAdded)
+                {
+                    gridUploadDownLoadOnPrimaryEvents.Rows.Add(4);
+                }
             }
 
             try
