@@ -23,7 +23,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                     intRet = udtManagerForFillingFACP.fillFACPwithEventCodes(ref udtFACPForDataPopulation, udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.primaryPhone.communicationformat.strFeatureValue, udtFACPForDataPopulation.intRevisionID, "Primary");
                     if (intRet != 0)
                     {
-                        MessageBox.Show("");
+                        MessageBox.Show("Unable to Fill Event Codes");
                         boolCommPrimaryChanged = false;
                         lblOnPrimaryEvents.Text = "";
                     }
@@ -46,7 +46,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                     intRet = udtManagerForFillingFACP.fillFACPwithEventCodes(ref udtFACPForDataPopulation, udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.primaryPhone.communicationformat.strFeatureValue, udtFACPForDataPopulation.intRevisionID, "Primary");
                     if (intRet != 0)
                     {
-                        MessageBox.Show("");
+                        MessageBox.Show("Unable to Fill Event Codes");
                         boolCommPrimaryChanged = false;
                     }
                     else
@@ -79,6 +79,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                         MessageBox.Show("Exception in Filling Event Codes");
                         lblOnSecondaryEvents.Text = "";
                         boolCommSecondaryChanged = false;
+                        return;
                     }
                     fillEventCodesSecondaryAdemco();
                     fillEventCodesForAdemcoSecondary();
@@ -98,6 +99,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                     {
                         MessageBox.Show("Unable to Fill Event Codes");
                         boolCommSecondaryChanged = false;
+                        return;
                     }
                     fillEventCodesSecondarySIA();
                     fillEventCodesInGUIForSIASecondary();
