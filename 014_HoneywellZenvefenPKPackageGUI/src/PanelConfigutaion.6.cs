@@ -61,6 +61,8 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                 {
                     ComboNounLastFive.DropDownStyle = ComboBoxStyle.DropDownList;
                     // Attach event handlers
+                    ComboNounLastFive.SelectedIndexChanged -= new EventHandler(ComboAdjectiveLastFive_Index);
+                    ComboNounLastFive.SelectedIndexChanged -= new EventHandler(ComboNounLastFive_Index);
                     ComboNounLastFive.SelectedIndexChanged += new EventHandler(ComboNounLastFive_Index);
                 }
             }
@@ -75,6 +77,8 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                 {
                     ComboAdjectiveLastFive.DropDownStyle = ComboBoxStyle.DropDownList;
                     // Attach event handlers
+                    ComboAdjectiveLastFive.SelectedIndexChanged -= new EventHandler(ComboNounLastFive_Index);
+                    ComboAdjectiveLastFive.SelectedIndexChanged -= new EventHandler(ComboAdjectiveLastFive_Index);
                     ComboAdjectiveLastFive.SelectedIndexChanged += new EventHandler(ComboAdjectiveLastFive_Index);
 
                 }
@@ -84,7 +88,10 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             {
                 TextBoxCustomLabelLastFive = e.Control as TextBox;
                 if (TextBoxCustomLabelLastFive != null)
+                {
+                    TextBoxCustomLabelLastFive.KeyPress -= new KeyPressEventHandler(TextBoxCustomLabelLastFive_Press);
                     TextBoxCustomLabelLastFive.KeyPress += new KeyPressEventHandler(TextBoxCustomLabelLastFive_Press);
+                }
             }
         }
 
@@ -414,7 +421,8 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                 }
                 catch (System.Exception)
                 {
-
+                    MessageBox.Show("Error genrated while saving configuration to database", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    e.Cancel = true;
                 }
             }
         }
@@ -515,11 +523,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
 
                             else
                             {
-                                string strAdjective = setAdjectiveDescription(currentRow.Cells["ColumnAdjective"].Value.ToString());
-
-                                string strNoun = setNounDescription(currentRow.Cells["ColumnNoun"].Value.ToString());
-
-                                udtZoneDescriptionContent.Add((strAdjective + strNoun));
+                                udtZoneDescriptionContent.Add(currentRow.Cells["ColumnCustomlabel"].Value.ToString());
 
                             }
 
@@ -558,11 +562,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
 
                             else
                             {
-                                string strAdjective = setAdjectiveDescription(currentRow.Cells["AdjectiveLastFive"].Value.ToString());
-
-                                string strNoun = setNounDescription(currentRow.Cells["NounLastFive"].Value.ToString());
-
-                                udtZoneDescriptionContent.Add((strAdjective + strNoun));
+                                udtZoneDescriptionContent.Add(currentRow.Cells["CustomLabelLastFive"].Value.ToString());
 
                             }
 
@@ -888,7 +888,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             {
               
 
-                if (e.ColumnIndex == 1 || e.ColumnIndex == 0)
+                if (e.ColumnIndex <= 1)
                     return;
 
                 if (e.RowIndex == -1)
