@@ -30,7 +30,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
         {
             try
             {
-                if ((e.ColumnIndex == 0) || e.RowIndex == -1)
+                if ((e.ColumnIndex <= 0) || e.RowIndex == -1)
                 {
                     return;
                 }
