@@ -281,7 +281,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                     {
                         this.strBanner2 = this.tbxBannerText2.Text;
                         int intLength = this.tbxBannerText2.Text.Length;
-                        for (int intCounter = intLength - 1; intCounter < 20; intCounter++)
+                        for (int intCounter = intLength; intCounter < 20; intCounter++)
                         {
                             this.strBanner2 += " ";
                         }
