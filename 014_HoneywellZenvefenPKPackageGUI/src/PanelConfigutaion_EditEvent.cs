@@ -55,8 +55,8 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                             // box.
                             string zoneType = gridZoneLastFive[2, e.RowIndex].Value.ToString();
 
-                            if ((zoneType != "2 Wire Det"
-                                || zoneType != "N O Contact"))
+                            if ((zoneType != "2-Wire Det"
+                                && zoneType != "N O Contact"))
                             {
                                 // The zone's stored verification value of "1" is checked before
                                 // the switch writes anything for this edit. Setting column 7 to
@@ -417,12 +417,6 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                                                     // column 6. That nested call stores the delay's
                                                     // description and value for this zone.
                                                     gridZoneLastFive["PassPreSignalLastFive", e.RowIndex].Value = "Immediate";
-                                                    // Returning here skips the switch-type message step
-                                                    // and the function lookup below. On this pass only
-                                                    // the type's description is stored. strFeatureValue
-                                                    // and the alarm event codes keep their earlier
-                                                    // values.
-                                                    return;
                                                 }
                                             }
                                         }
@@ -785,7 +779,6 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                                                 if (gridZoneLastFive["PassPreSignalLastFive", e.RowIndex].Value.ToString().Trim().ToUpper() == "POSITIVE ALARM SEQUENCE")
                                                 {
                                                     gridZoneLastFive["PassPreSignalLastFive", e.RowIndex].Value = "Immediate";
-                                                    return;
                                                 }
                                             }
                                         }
@@ -1078,7 +1071,6 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                                                 if (gridZoneLastFive["PassPreSignalLastFive", e.RowIndex].Value.ToString().Trim().ToUpper() == "POSITIVE ALARM SEQUENCE")
                                                 {
                                                     gridZoneLastFive["PassPreSignalLastFive", e.RowIndex].Value = "Immediate";
-                                                    return;
                                                 }
                                             }
                                         }
@@ -1364,7 +1356,6 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                                                 if (gridZoneLastFive["PassPreSignalLastFive", e.RowIndex].Value.ToString().Trim().ToUpper() == "POSITIVE ALARM SEQUENCE")
                                                 {
                                                     gridZoneLastFive["PassPreSignalLastFive", e.RowIndex].Value = "Immediate";
-                                                    return;
                                                 }
                                             }
                                         }
@@ -1642,7 +1633,6 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                                                 if (gridZoneLastFive["PassPreSignalLastFive", e.RowIndex].Value.ToString().Trim().ToUpper() == "POSITIVE ALARM SEQUENCE")
                                                 {
                                                     gridZoneLastFive["PassPreSignalLastFive", e.RowIndex].Value = "Immediate";
-                                                    return;
                                                 }
                                             }
                                         }
