@@ -279,6 +279,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             {
                 boolCheckDpi120 = true;
             }
+            graphics.Dispose();
             graphics = null;
         }
 
