@@ -313,8 +313,8 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                 // rows.
                 btnCollapseAll.PerformClick();
 
-                // Resets the owner's cursor only on this success path, after both objects have
-                // loaded.
+                // Resets the owner's cursor after both objects have loaded; the finally block
+                // below also resets it when loading ends early.
                 this.Owner.Cursor = Cursors.Default;
                 // Resizing comes after grid one is filled, so its existing cells get the scaled
                 // font.
@@ -324,6 +324,13 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             }
             catch (Exception)
             {
+            }
+            finally
+            {
+                if (this.Owner != null)
+                {
+                    this.Owner.Cursor = Cursors.Default;
+                }
             }
         }
 
