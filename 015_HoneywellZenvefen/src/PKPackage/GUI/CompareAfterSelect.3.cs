@@ -1077,8 +1077,10 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
 
                 #endregion [ System Setup ]
             }
-            catch (Exception)
-            { }
+            catch (Exception ex)
+            {
+                MessageBox.Show("Some configuration data could not be displayed; the comparison is incomplete.\n" + ex.Message);
+            }
             #endregion [ DACT Option ]
             //Config Two Grid Data Load
 
