@@ -1114,6 +1114,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             }
             catch (Exception ex)
             {
+                MessageBox.Show(this, ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                
             }
             finally
