@@ -125,7 +125,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                 int iLast = 0;
                 for (int iCurrent = e.RowIndex + 1; iCurrent < gridConfigTwo.Rows.Count; iCurrent++)
                 {
-                    if (gridConfigOne[0, iCurrent].Value == null)
+                    if (gridConfigTwo[0, iCurrent].Value == null)
                         continue;
                     if (gridConfigTwo[0, iCurrent].Value.ToString().Contains("+")
                         || gridConfigTwo[0, iCurrent].Value.ToString().Contains("-"))
@@ -219,13 +219,13 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                             intCounter++;
                         }
                         int iDiff;
-                        if (gridConfigOne.Rows.Count < 29)
+                        if (gridConfigOne.Rows.Count < 17)
                         {
                             iDiff = 17 - gridConfigOne.Rows.Count;
                             gridConfigOne.Rows.Add(iDiff);
                         }
 
-                        if (gridConfigTwo.Rows.Count < 29)
+                        if (gridConfigTwo.Rows.Count < 17)
                         {
                             iDiff = 17 - gridConfigTwo.Rows.Count;
                             gridConfigTwo.Rows.Add(iDiff);
