@@ -69,6 +69,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             g = this.CreateGraphics();
             xDpi = g.DpiX;
             yDpi = g.DpiY;
+            g.Dispose();
 
 
             // The test is an exact match, so 96 or 144 DPI leaves the designer layout unchanged.
