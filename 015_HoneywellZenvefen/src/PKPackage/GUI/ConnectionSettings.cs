@@ -557,6 +557,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             Graphics graphics = this.CreateGraphics();
             float dpiX = graphics.DpiX;
             float dpiY = graphics.DpiY;
+            graphics.Dispose();
 
             if (dpiY == (float)120)//120 for LARGE FONT SYSTEM
             {
