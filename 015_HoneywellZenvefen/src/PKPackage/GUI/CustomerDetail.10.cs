@@ -545,6 +545,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                     this.Cursor = Cursors.WaitCursor;
                     this.Refresh();
                     objSystemInformation.ShowDialog(this);
+                    objSystemInformation.Dispose();
                     this.Enabled = true;
                     this.Cursor = Cursors.Default;
                 }
@@ -597,6 +598,9 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                 userManualToolStripMenuItem.Enabled = true;
             }
             catch (NullReferenceException)
+            {
+            }
+            catch (ArgumentOutOfRangeException)
             {
             }
         }
@@ -662,6 +666,10 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                     catch(Exception)
                     {
                     }
+                    finally
+                    {
+                        objConn.Close();
+                    }
 
                     if (objTableNamesList.Contains(strAddressable))
                     {
@@ -717,10 +725,11 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                     strDatabaseFileName = strDatabaseFileName.Substring(12);
                     strDatabaseFileName = strDatabaseFileName.Remove(strDatabaseFileName.Length - 1);                    
 
+                    System.IO.File.Copy(destination, strDatabaseFileName + ".tmp", true);
                     FileInfo SourceFile = new FileInfo(strDatabaseFileName);
                     SourceFile.Delete();
 
-                    System.IO.File.Copy(destination, strDatabaseFileName);
+                    System.IO.File.Move(strDatabaseFileName + ".tmp", strDatabaseFileName);
                     bIsRestoreDb = true;
                     MessageBox.Show("Closing the application due to database restoration. Restart the application to view data of the new database.", "Close", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     this.Close();
