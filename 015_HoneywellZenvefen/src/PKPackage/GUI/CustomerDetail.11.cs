@@ -85,6 +85,9 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                     progressBarMS5.Value = progressBarMS5.Value + 2;
                     if (iCustomerTerritory != 0)
                     {
+                        MessageBox.Show(udtMessages[120].ToString(), udtMessages[118].ToString(), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        progressBarMS5.Visible = false;
+                        lblHelperToDisplayMessage.Text = "";
                         return;
                     }
                     // Convert.ToString formats the current time in the current culture. Slashes
@@ -170,6 +173,8 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                                 if (!isUpdatedReports)
                                 {
                                     MessageBox.Show(udtMessages[117].ToString(), udtMessages[118].ToString(), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                                    progressBarMS5.Visible = false;
+                                    lblHelperToDisplayMessage.Text = "";
                                     return;
                                 }
                                 // Only Excel and Word output get a confirmation naming the saved
@@ -182,10 +187,11 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                             }
                             catch (System.TypeInitializationException)
                             {
+                                MessageBox.Show(udtMessages[117].ToString(), udtMessages[118].ToString(), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                             }
                             // A TypeInitializationException from the report library's static setup
-                            // is swallowed by the empty catch just above, so the switch ends
-                            // normally with no message.
+                            // is reported by the catch just above, and the switch then ends
+                            // normally.
                             break;
                         // This code is treated as fatal for the form: an error message from the
                         // table is shown, boolErrorOccured is set, and the form is closed.
@@ -268,6 +274,9 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                     progressBarMS5.Value = progressBarMS5.Value + 2;
                     if (iCustomerTerritory != 0)
                     {
+                        MessageBox.Show(udtMessages[120].ToString(), udtMessages[118].ToString(), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        progressBarMS5.Visible = false;
+                        lblHelperToDisplayMessage.Text = "";
                         return;
                     }
                     // Both timestamps are cleaned of slashes and colons so they can form a file
@@ -340,6 +349,8 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                                 if (!isUpdatedReports)
                                 {
                                     MessageBox.Show(udtMessages[117].ToString(), udtMessages[118].ToString(), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                                    progressBarMS5.Visible = false;
+                                    lblHelperToDisplayMessage.Text = "";
                                     return;
                                 }
                                 // PDF output is not confirmed with a message; Excel and Word
@@ -352,6 +363,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                             }
                             catch (System.TypeInitializationException)
                             {
+                                MessageBox.Show(udtMessages[117].ToString(), udtMessages[118].ToString(), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                             }
                             break;
                         case -1:
@@ -475,6 +487,9 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                     // Any non-zero result ends the method before folders are checked.
                     if (iCustomerTerritory != 0)
                     {
+                        MessageBox.Show("PS-Tools unable to generate report file for selected customer.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        progressBarMS5.Visible = false;
+                        lblHelperToDisplayMessage.Text = "";
                         return;
                     }
 				
@@ -591,9 +606,11 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                             }
                             catch(System.TypeInitializationException )
                             {
+                                MessageBox.Show("Problem generating report for current customer.",
+                                    "PS-Tools Reports", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                             }
                             // A TypeInitializationException from the library's static setup is
-                            // swallowed by the empty catch above, and the switch simply ends.
+                            // reported by the catch above, and the switch then ends.
                             break;
                         case -1:
                             // Reached only when the upload check passed but the lookup still
@@ -689,13 +706,16 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                         return;
                     }
                     // The PKPlus Customer is filled by ref for the chosen id. A non-zero result
-                    // ends the method without any further output.
+                    // is reported and ends the method.
                     Honeywell.Zenvefen.PKPlus.Panel.Customer udtConventionalCustomer = new Honeywell.Zenvefen.PKPlus.Panel.Customer();
                     int iCustomerTerritory = udtConventionalCustomer.getCustomer(ref udtConventionalCustomer, intCustId);
                     progressBarMS5.Value = progressBarMS5.Value + 2;
 
                     if (iCustomerTerritory != 0)
                     {
+                        MessageBox.Show("PS-Tools unable to generate report file for selected customer.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        progressBarMS5.Visible = false;
+                        lblHelperToDisplayMessage.Text = "";
                         return;
                     }
 
@@ -806,6 +826,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                             }
                             catch (System.TypeInitializationException )
                             {
+                                MessageBox.Show("Problem generating report for current customer.", "PS-Tools Reports", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                             }
                             break;
                         case -1:
