@@ -148,9 +148,9 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                         bool boolReportGenerated = true;
 
                         // If the report library's type initializer fails, the
-                        // TypeInitializationException is caught by the empty handler that closes
-                        // this block. The user then sees no message, and the method goes on to the
-                        // cleanup at the end.
+                        // TypeInitializationException is caught by the handler that closes
+                        // this block. It warns the user, and the method goes on to the cleanup at
+                        // the end.
                         try
 						{
 					
@@ -173,7 +173,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
 						catch (Exception exp)
 						{
 							// Rethrows whatever the library raised so that the outer handlers pick
-							// the message; a TypeInitializationException goes to the empty catch
+							// the message; a TypeInitializationException goes to the catch
 							// that ends this case.
 							throw exp;
 						}
@@ -206,6 +206,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
 						}
 						catch (TypeInitializationException)
 						{
+							MessageBox.Show("Problem generating report for current customer.", "PS-Tools Reports", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         }
                         break;
 				
@@ -391,7 +392,9 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
 					}
 					}
                     catch (TypeInitializationException)
-                    { }
+                    {
+                        MessageBox.Show(udtMessages[117].ToString(), udtMessages[118].ToString(), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    }
 										
 					break;
 				
@@ -573,7 +576,9 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                             }
                         }
                         catch (TypeInitializationException)
-                        { }
+                        {
+                            MessageBox.Show(udtMessages[117].ToString(), udtMessages[118].ToString(), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        }
 
                         break;
 
@@ -716,6 +721,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
 					}
 					catch (TypeInitializationException)
 					{
+						MessageBox.Show(udtMessages[117].ToString(), udtMessages[118].ToString(), MessageBoxButtons.OK, MessageBoxIcon.Warning);
 					}
 
 					
@@ -791,6 +797,10 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                 // library receives below.
                 int iStatus = objCustomer.getCustomer(ref objCustomer, CompareFiles.intCustIdForFirstCustomer);
                 progressBarMS5.Value = progressBarMS5.Value + 2;
+                if (iStatus != 0)
+                {
+                    return;
+                }
 
                 //to append date and time while generating report each time.
                 DateTime dt = DateTime.Now;
@@ -849,6 +859,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
 						}
                         catch (TypeInitializationException)
                         {
+                            MessageBox.Show(udtMessages[117].ToString(), udtMessages[118].ToString(), MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         }
                         break;
 
@@ -1035,7 +1046,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
 						catch (Exception exp)
 						{
 							// Rethrown to the handlers outside; a TypeInitializationException
-							// lands in the empty catch that ends this case.
+							// lands in the catch that ends this case.
 							throw exp;
 						}
 
@@ -1066,6 +1077,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
 						}
 						catch (TypeInitializationException)
 						{
+							MessageBox.Show("Problem generating report for current customer.", "PS-Tools Reports", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         }
                         break;
 				
