@@ -131,6 +131,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             Graphics g = this.CreateGraphics();
             float dpiX = g.DpiX;
             float dpiY = g.DpiY;
+            g.Dispose();
             if (dpiY == 120)
             {
                 boolDPIBig = true;
@@ -232,12 +233,12 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                         switchToServerToolStripMenuItem.Enabled = false;
 
                     }
-                    if (boolNetworkDB == true && bIsClient == true && strIsLocalDBInClient.ToUpper() == "TRUE")
+                    if (boolNetworkDB == true && bIsClient == true && strIsLocalDBInClient != null && strIsLocalDBInClient.ToUpper() == "TRUE")
                     {
                         switchToClientToolStripMenuItem.Enabled = false;
                         switchToServerToolStripMenuItem.Enabled = true;
                     }
-                    else if (boolNetworkDB == true && bIsClient == true && strIsLocalDBInClient.ToUpper() == "FALSE")
+                    else if (boolNetworkDB == true && bIsClient == true && strIsLocalDBInClient != null && strIsLocalDBInClient.ToUpper() == "FALSE")
                     {
                         switchToClientToolStripMenuItem.Enabled = true;
                     }
@@ -298,6 +299,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                         MessageBox.Show(udtMessages[64].ToString(), udtMessages[12].ToString(), MessageBoxButtons.OK, MessageBoxIcon.Hand);
                         boolErrorOccured = true;
                         Close();
+                        return;
                     }
 
                     if (gridCustomer.Enabled == true)
@@ -339,7 +341,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                         gridCustomerCellClickHelper();
                     }
 
-                    String strColumnOrder = System.Configuration.ConfigurationManager.AppSettings["OrderOfColumns"];
+                    String strColumnOrder = System.Configuration.ConfigurationManager.AppSettings["OrderOfColumns"] ?? "";
                     int[] intTemp1 = new int[strColumnOrder.Length];
                     char[] charArrTemp = strColumnOrder.ToCharArray();
                     for (int i = 0; i < charArrTemp.Length; i++)
@@ -362,6 +364,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                     btnCancelOnCustomer.Enabled = false;
                     this.btnNewCustomer.Focus();
 
+                    bool boolLastCustomerFound = false;
                     try //This try is provided to set the focus of last configured panel on its own
                     {
                         if (intLastConfiguredCustId > 0)
@@ -371,6 +374,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                                 if (dgvr.Cells["ColCustomerId"].Value.ToString() == intLastConfiguredCustId.ToString())
                                 {
                                     boolInLoading = true;
+                                    boolLastCustomerFound = true;
                                     dgvr.Selected = true;
                                     dgvr.Cells[1].Selected = true;
                                     gridCustomerCellClickHelper();
@@ -383,7 +387,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                     {
                     }
 
-                    if (boolInLoading == false)
+                    if (boolLastCustomerFound == false)
                     {
                         gridCustomer.Rows[0].Selected = true;
                         gridCustomer.Rows[0].Cells[1].Selected = true;
@@ -439,8 +443,9 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, strPS_Tools, MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
         }
         private void GetPanelName(int i, ref string strTempPanelType)
