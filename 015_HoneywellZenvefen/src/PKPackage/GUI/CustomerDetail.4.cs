@@ -72,6 +72,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                                             MessageBox.Show("Application did not find database for loading the configuration database for the selected customer.  Application has to be restarted to load the latest database.", strPS_Tools, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                                             boolErrorOccured = true;
                                             this.Close();
+                                            return;
                                         }
                                     }
                                 }
@@ -84,6 +85,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                                             MessageBox.Show("Application did not find database for loading the configuration database for the selected customer.  Application has to be restarted to load the latest database.", strPS_Tools, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                                             boolErrorOccured = true;
                                             this.Close();
+                                            return;
                                         }
                                     }
                                 }
@@ -108,6 +110,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                                         MessageBox.Show("PS-Tools found some other client accessing the application database in network. Application need to restart for running in network database.", "PS-Tools Network Client", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                                         boolErrorOccured = true;
                                         this.Close();
+                                        return;
                                     }
                                 }
                                 else
@@ -127,6 +130,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                                         MessageBox.Show("PS-Tools found some other client accessing the application database in network. Application need to restart for running in network database.", "PS-Tools Network Client", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                                         boolErrorOccured = true;
                                         this.Close();
+                                        return;
                                     }
                                 }
                                 //Set write access
@@ -208,6 +212,8 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                             }
                             catch (Exception)
                             {
+                                MessageBox.Show("Application did not find database for running PS-Tools.", strPS_Tools, MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                                return;
                             }
                             #endregion
                         }
@@ -385,6 +391,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                         finally
                         {
                             if (objFormNetCommand != null) objFormNetCommand.Dispose();
+                            frmConfig.Dispose();
                         }
                         #endregion
                     }
@@ -402,6 +409,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             }
             catch (System.Exception)
             {
+                MessageBox.Show(strErrorExistingCustomer, strPS_Tools, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }
         }
         #endregion
@@ -643,6 +651,8 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             }
             catch (Exception)
             {
+                MessageBox.Show(strErrorExistingCustomer, strPS_Tools, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                return;
             }
 
 
@@ -668,7 +678,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             {
                 this.Refresh();
                 string strCustomerID = gridCustomer["ColCustomerId", gridCustomer.SelectedCells[1].RowIndex].Value.ToString();
-                strCustomerNameForCommunication = gridCustomer["ColFirstNameGridCustomer", gridCustomer.SelectedCells[1].RowIndex].Value.ToString() + " " + gridCustomer["ColLastNameGridCustomer", gridCustomer.SelectedCells[1].RowIndex].Value.ToString();
+                strCustomerNameForCommunication = gridCustomer["ColFirstNameGridCustomer", gridCustomer.SelectedCells[1].RowIndex].Value.ToString() + " " + Convert.ToString(gridCustomer["ColLastNameGridCustomer", gridCustomer.SelectedCells[1].RowIndex].Value);
                 GetPanelName(gridCustomer.SelectedCells[1].RowIndex, ref strPanelTypeForCommunication);
 
                 intCustId = Convert.ToInt32(strCustomerID);
@@ -721,6 +731,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             }
             catch (Exception)
             {
+                MessageBox.Show(strErrorExistingCustomer, strPS_Tools, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }
         }
 
