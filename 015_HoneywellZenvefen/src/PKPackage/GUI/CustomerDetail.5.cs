@@ -71,7 +71,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
 
                                             Refresh();
                                             int iCustomerCreate = udtOjectCheckExistense.UpdateCustomer(udtOjectCheckExistense.CustomerID);
-                                            int iConfigError;
+                                            int iConfigError = 0;
                                             if (udtFACP.uploadDataFlags.blnSavedConfig)
                                             {
                                                 try
@@ -114,8 +114,9 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                                             }
                                             catch (Exception ex)
                                             {
+                                                iConfigError = -1;
                                             }
-                                            if (iCustomerCreate == 0)
+                                            if (iCustomerCreate == 0 && iConfigError == 0)
                                             {
                                                 Refresh();
 
@@ -305,6 +306,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                         }
                         catch (Exception ex)
                         {
+                            MessageBox.Show(udtMessages[54].ToString(), udtMessages[55].ToString(), MessageBoxButtons.OK, MessageBoxIcon.Error);
                         }
                         break;
                     default:
@@ -408,7 +410,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             dgOpenFileDialog.Title = udtMessages[42].ToString();
             dgOpenFileDialog.Multiselect = false;
             dgOpenFileDialog.Filter = IOMediaManager.Filter;
-            dgOpenFileDialog.InitialDirectory=IOMediaManager.FilePath;
+            dgOpenFileDialog.InitialDirectory=dirExceptName.FullName;
             if (dgOpenFileDialog.ShowDialog() == DialogResult.OK)
             {
                 if (dgOpenFileDialog.CheckFileExists)
@@ -574,6 +576,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                                                 Refresh();
                                                 if (udtFACP.objUploadFlags.bIsSavedConfig)
                                                 {
+                                                    CheckULCanadaConv(ref udtFACP);
                                                     iConfigError = udtManager.addConfigurationData(udtObjTobeImpCust.CustomerID, udtMessages[5].ToString(), ref udtFACP);
                                                 }
                                                 else
@@ -730,6 +733,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                             }
                             catch (Exception ex)
                             {
+                                MessageBox.Show(udtMessages[54].ToString(), udtMessages[55].ToString(), MessageBoxButtons.OK, MessageBoxIcon.Error);
                             }
                             break;
                         default:
