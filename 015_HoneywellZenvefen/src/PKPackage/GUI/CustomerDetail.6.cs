@@ -140,7 +140,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
 							MessageBox.Show(udtMessages[10].ToString(),udtMessages[11].ToString(),MessageBoxButtons.OK, MessageBoxIcon.Hand);
 							boolErrorOccured=true;
 							Close();
-							break;
+							return;
 						case 0:
 						default:
 							// Saved Configuration doesn't exist for that particular customer so display error message.
@@ -157,6 +157,8 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                 }
                 catch (Exception)
                 {
+                    MessageBox.Show(udtMessages[10].ToString(), udtMessages[11].ToString(), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    return;
                 }
 				
 				// get customer detail based on customer id
@@ -167,6 +169,12 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                 }
                 catch (Exception)
                 {
+                    intRetValCustomer = -1;
+                }
+                if (intRetValCustomer != 0)
+                {
+                    MessageBox.Show("Export of configuration data failed for customer.", "Export", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    return;
                 }
 				// display file save dialog box
 				SaveFileDialog saveFileDialog1 = new SaveFileDialog();
@@ -326,6 +334,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                     progressBarMS5.Visible = false;
                     lblHelperToDisplayMessage.Text = "";
                     this.Refresh();
+                    return;
                 }
             }
             
@@ -418,6 +427,8 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                 }
                 catch (Exception) 
                 { 
+                    MessageBox.Show("Export of configuration data failed for customer.", "Export", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    return;
                 }
             }
 
@@ -568,7 +579,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                                 lblHelperToDisplayMessage.Text = "";
                                 this.Refresh();
                             }
-                            if (intRetVal < 0)
+                            else if (intRetVal < 0)
                             {
                                 System.Windows.Forms.MessageBox.Show("Export of configuration data failed for customer " + strTabPage + ".", ("Export"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                                 progressBarMS5.Visible = false;
