@@ -51,6 +51,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                     MessageBox.Show(udtMessages[63].ToString(), udtMessages[62].ToString(), MessageBoxButtons.OK, MessageBoxIcon.Error);
                     boolErrorOccured = true;
                     Close();
+                    return;
                 }
             }
             catch (NullReferenceException)
@@ -77,7 +78,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                 }
 
                 iCheckUploadData = objManagerAddr.CheckUploadDataOfCustomer(intCustID);
-                if (IsCustomerUploaded)
+                if (iCheckUploadData == 1)
                 {
                     IsCustomerUploaded = true;
                 }
@@ -328,7 +329,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                             iResult = objCustomer.SaveCustomer();
 
                             //following code is for duplicating customer configuration
-                            if (objManager.CheckConfigurationExistsForCustomer(intCustId) == 1)
+                            if (iResult == 0 && objManager.CheckConfigurationExistsForCustomer(intCustId) == 1)
                             {
                                 #region duplicate_customer_configuration
 
@@ -405,7 +406,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                             iResult = objCustomer.SaveCustomer();
 
                             //following code is for duplicating customer configuration
-                            if (objManagerAddressable.ConfigurationExists(intCustomerId, objPanelRevision.lngPanelRevisionID))
+                            if (iResult == 0 && objManagerAddressable.ConfigurationExists(intCustomerId, objPanelRevision.lngPanelRevisionID))
                             {
                                 #region duplicate_customer_configuration
 
@@ -443,6 +444,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                                             IOManager.writeConfigSettings("NetworkDB", "true");
                                             MessageBox.Show("PS-Tools found some other client accessing the application database in network. Application need to restart for running in network database.", "PS-Tools Network Client", MessageBoxButtons.OK, MessageBoxIcon.Information);
                                             this.Close();
+                                            return;
 
                                         }
                                         int lclCustomerID;
@@ -620,6 +622,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             lblHelperToDisplayMessage.Text = "";
             Delete_Customer deleteCust = new Delete_Customer();
             deleteCust.ShowDialog();
+            deleteCust.Dispose();
         }
 
 
