@@ -521,7 +521,6 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             }
             else if (e.KeyChar.Equals('\\'))
             {
-                return;
             }
             else if (e.KeyChar.Equals('^'))
             {
@@ -1049,6 +1048,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                 {
                     btnSaveOnCustomer.Enabled = false;
                     btnCancelOnCustomer.Enabled = false;
+                    IsUpdating = false;
                     boolStateUpdated = false;
                 }
                 else
