@@ -214,7 +214,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                                     this.gridCustomer["ColPanelTypes",               iIndexCustomerGrid].Value = customer.PanelType;
                                     this.gridCustomer.Rows[iCustomerCount].Selected = true;
                                     iCustomerCount = iCustomerCount + 1;
-                                    iScrollIndex = this.udtCustomerList1.Count;
+                                    iScrollIndex = iIndexCustomerGrid;
                                     this.udtCustomerList1.Add(customer);
                                 }
                                 else if (bIsAddressable)
@@ -231,7 +231,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                                     this.gridCustomer["ColPanelTypes", iIndexCustomerGrid].Value = customerAddressable.PanelType;
                                     this.gridCustomer.Rows[iCustomerCount].Selected = true;
                                     iCustomerCount = iCustomerCount + 1;
-                                    iScrollIndex = this.udtCustomerList1.Count;
+                                    iScrollIndex = iIndexCustomerGrid;
                                     this.udtCustomerList2.Add(customerAddressable);
                                 }
 								gridCustomerCellClickHelper();
@@ -315,7 +315,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
 				}
 				if(IsUpdating)
 				{
-					if(gridCustomer.SelectedCells[0].RowIndex > udtCustomerList1.Count+udtCustomerList2.Count)
+					if(gridCustomer.SelectedCells[0].RowIndex >= udtCustomerList1.Count+udtCustomerList2.Count)
 					{
 						MessageBox.Show(udtMessages[32].ToString(),
 							udtMessages[109].ToString());
@@ -803,11 +803,11 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                     this.switchToClientToolStripMenuItem.Enabled = false;
                     this.switchToServerToolStripMenuItem.Enabled = false;
                 }
-                if (boolNetworkDB && bIsClient && bTipDb_flag.ToUpper() == "TRUE")
+                if (boolNetworkDB && bIsClient && bTipDb_flag != null && bTipDb_flag.ToUpper() == "TRUE")
                 {
                     this.switchToClientToolStripMenuItem.Enabled = false;
                 }
-                else if (boolNetworkDB && bIsClient && bTipDb_flag.ToUpper() == "FALSE")
+                else if (boolNetworkDB && bIsClient && bTipDb_flag != null && bTipDb_flag.ToUpper() == "FALSE")
                 {
                     this.switchToClientToolStripMenuItem.Enabled = true;
                 }
