@@ -50,7 +50,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                     this.Refresh();
                     dataFilePath = dialog.FileName;
                     int pos = dataFilePath.LastIndexOf(".");
-                    String fileExtenstion = dataFilePath.Substring(pos).ToString();
+                    String fileExtenstion = dataFilePath.Substring(pos).ToString().ToLowerInvariant();
                     connectionString = System.Configuration.ConfigurationManager.AppSettings["ConnectionString"];
                     connectionString = connectionString + "Data Source=" + dataFilePath;
                     switch (fileExtenstion)
@@ -61,6 +61,11 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                                 query = "Select * from Version";
                                 dataAccessDatabaseConfigure = DataAccessLayerFactory.GetDataAccessLayer(DataProviderType.MSAccess, connectionString);
                                 dataSetGroup = dataAccessDatabaseConfigure.ExecuteDataSet(query, CommandType.Text);
+                                if (!HasSupportedPKVersion(dataSetGroup))
+                                {
+                                    MessageBox.Show("PS-Tools cannot perform migration for the selected database.", strPS_Tools, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                                    break;
+                                }
                                 foreach (DataRow drDataRow in dataSetGroup.Tables[0].Rows)
                                 {
                                     if (drDataRow["PK Version"].ToString() == "3.0")
@@ -202,6 +207,11 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                                 query = "Select * from Version";
                                 dataAccessDatabaseConfigure = DataAccessLayerFactory.GetDataAccessLayer(DataProviderType.MSAccess, connectionString);
                                 dataSetGroup = dataAccessDatabaseConfigure.ExecuteDataSet(query, CommandType.Text);
+                                if (!HasSupportedPKVersion(dataSetGroup))
+                                {
+                                    MessageBox.Show("PS-Tools cannot perform migration for the selected database.", strPS_Tools, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                                    break;
+                                }
                                 foreach (DataRow drDataRow in dataSetGroup.Tables[0].Rows)
                                 {
                                     if (drDataRow["PK Version"].ToString() == "3.0")
@@ -342,6 +352,11 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                                 query = "Select * from Version";
                                 dataAccessDatabaseConfigure = DataAccessLayerFactory.GetDataAccessLayer(DataProviderType.MSAccess, connectionString);
                                 dataSetGroup = dataAccessDatabaseConfigure.ExecuteDataSet(query, CommandType.Text);
+                                if (!HasSupportedPKVersion(dataSetGroup))
+                                {
+                                    MessageBox.Show("PS-Tools cannot perform migration for the selected database.", strPS_Tools, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                                    break;
+                                }
                                 foreach (DataRow drDataRow in dataSetGroup.Tables[0].Rows)
                                 {
                                     if (drDataRow["PK Version"].ToString() == "3.0")
@@ -476,7 +491,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             catch (Exception ex)
             {
                 string strExcep = ex.Message.ToString();
-                MessageBox.Show("PS-Tools did not find the required table to perform migration.  PS-Tools cannot perform migration for the selected database.", strPS_Tools, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show("PS-Tools did not find the required table to perform migration.  PS-Tools cannot perform migration for the selected database.  " + strExcep, strPS_Tools, MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
 
             finally
@@ -485,6 +500,19 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             }
         }
         #endregion Member Events
+
+        private bool boolInCellClickFallback = false;
+
+        private static bool HasSupportedPKVersion(DataSet versionDataSet)
+        {
+            foreach (DataRow versionRow in versionDataSet.Tables[0].Rows)
+            {
+                string version = versionRow["PK Version"].ToString();
+                if (version == "3.0" || version == "3.1")
+                    return true;
+            }
+            return false;
+        }
 
 
         /// <summary>
@@ -544,7 +572,12 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                 {
                     gridCustomer.Rows[0].Selected = true;
                     gridCustomer.Rows[0].Cells[1].Selected = true;
-                    gridCustomerCellClickHelper();
+                    if (!boolInCellClickFallback)
+                    {
+                        boolInCellClickFallback = true;
+                        try { gridCustomerCellClickHelper(); }
+                        finally { boolInCellClickFallback = false; }
+                    }
                     if (gridCustomer.Rows[0].Cells["ColCustomerId"].Value != null)
                     {
                         checkCustomerInNetwork(gridCustomer.Rows[0].Cells["ColCustomerId"].Value.ToString());
@@ -658,13 +691,13 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                         switchToServerToolStripMenuItem.Enabled = false;
                     }
 
-                    if (boolNetworkDB && bIsClient && strIsLocalDBInClient.ToUpper() == "TRUE")
+                    if (boolNetworkDB && bIsClient && strIsLocalDBInClient != null && strIsLocalDBInClient.ToUpper() == "TRUE")
                     {
                         switchToClientToolStripMenuItem.Enabled = false;
                         switchToServerToolStripMenuItem.Enabled = true;
 
                     }
-                    else if (boolNetworkDB && bIsClient && strIsLocalDBInClient.ToUpper() == "FALSE")
+                    else if (boolNetworkDB && bIsClient && strIsLocalDBInClient != null && strIsLocalDBInClient.ToUpper() == "FALSE")
                     {
                         switchToClientToolStripMenuItem.Enabled = true;
                     }
