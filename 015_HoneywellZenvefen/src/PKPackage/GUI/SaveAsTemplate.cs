@@ -323,11 +323,15 @@ namespace  Honeywell.Zenvefen.PKPackage.GUI
                     {
                         lstExistingtemplates.Visible = false;
                     }
-                    lstExistingtemplates.SelectedIndex = 0;
+                    if (lstExistingtemplates.Items.Count > 0)
+                    {
+                        lstExistingtemplates.SelectedIndex = 0;
+                    }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show("An error occurred while saving the template: " + ex.Message, "Save Template", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
