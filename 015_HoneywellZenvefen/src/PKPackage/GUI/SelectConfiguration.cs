@@ -187,6 +187,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
 				boolDpiCheck=true;
 				lblConfigType.Text="Select\nConfiguration";
 			}
+			g.Dispose();
 			g=null;
 		}
 
