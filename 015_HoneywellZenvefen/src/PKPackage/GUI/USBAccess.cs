@@ -32,7 +32,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
         public static int iPanelType = 0;
 
         /// <summary>
-        /// Maps list position to enumeration index, with room for 20 devices.
+        /// Maps list position to enumeration index; room for 20 devices, doubled when full.
         /// </summary>
         private int[] dev_index = new int[20];
         private bool open_status = false;
@@ -81,6 +81,8 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                 {
                     // Indices without a usable path are skipped, so position and index can differ,
                     // e.g. paths at indices 0 and 2 give dev_index 0 and 2.
+                    if (init_hid_count == dev_index.Length)
+                        System.Array.Resize(ref dev_index, dev_index.Length * 2);
                     dev_index[init_hid_count] = i;
                     deviceContainer.Add(objUsbMgr.DevicePathName);
                     init_hid_count++;
@@ -174,6 +176,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                 }
 
                 objUsbMgr.Custom_CloseHandle(objUsbMgr.HidHandle);
+                return -1;
             }
             else
             {
