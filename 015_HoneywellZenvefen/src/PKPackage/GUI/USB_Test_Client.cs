@@ -1644,6 +1644,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                     // the display keep the previous packet.
                     DateTimeForm udtDateTime = new DateTimeForm();
                     udtDateTime.ShowDialog();
+                    udtDateTime.Dispose();
                     if (DateTimeForm.boolCancel)
                     {
                         return;
@@ -1737,12 +1738,12 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                     }
                     else
                     {
-                        // Modem frame: 0, 14, the packet from index 2, and 13 written at index 16
-                        // before the packet is copied in.
+                        // Modem frame: 0, 14, the packet from index 2, and 13 at index 26 (2 +
+                        // 24).
                         byteForSerialWrite = new byte[64];
                         byteForSerialWrite[0] = 0;
                         byteForSerialWrite[1] = 14;
-                        byteForSerialWrite[16] = 13;
+                        byteForSerialWrite[26] = 13;
                         byteDownlaodPacket.CopyTo(byteForSerialWrite, 2);
                         byteDownlaodPacket = new byte[64];
                         byteForSerialWrite.CopyTo(byteDownlaodPacket, 0);
@@ -2707,10 +2708,10 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                     filters.blnHistoryData = true;
                     commMgr.intHistoryGroupFlag = 1;
                     ByteCurrentPacketUSB1 = commMgr.Upload(filters);
-                    // intCommModemFlag 200 is the Serial setting. Every other mode, including USB
-                    // (300), uses the 64-byte layout: 0, 14, the request from index 2, and 13 at
-                    // 16.
-                    if (intCommModemFlag == 200)
+                    // Serial (200) and USB (300) use the 65-byte layout: 0, 0, 14, the request
+                    // from index 3, and 13 at 17. The modem (100) uses the 64-byte layout: 0, 14,
+                    // the request from index 2, and 13 at 16.
+                    if (intCommModemFlag != 100)
                     {
                         if (ByteCurrentPacketUSB1 != null)
                         {
@@ -2739,7 +2740,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                     
                     commMgr.intHistoryGroupFlag = 2;
                     ByteCurrentPacketUSB2 = commMgr.Upload(filters);
-                    if (intCommModemFlag == 200)
+                    if (intCommModemFlag != 100)
                     {
                         if (ByteCurrentPacketUSB2 != null)
                         {
@@ -2748,7 +2749,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                             byteForSerialWrite2[1] = 0;
                             byteForSerialWrite2[2] = 14; //Data bytes according to Upload_Download functionality
                             byteForSerialWrite2[17] = 13;
-                            ByteCurrentPacketUSB2.CopyTo(byteForSerialWrite2, 2);
+                            ByteCurrentPacketUSB2.CopyTo(byteForSerialWrite2, 3);
                         }                    
                     }
                     else
@@ -2766,7 +2767,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                     
                     commMgr.intHistoryGroupFlag = 3;
                     ByteCurrentPacketUSB3 = commMgr.Upload(filters);
-                    if (intCommModemFlag == 200)
+                    if (intCommModemFlag != 100)
                     {
                         if (ByteCurrentPacketUSB3 != null)
                         {
@@ -2775,7 +2776,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                             byteForSerialWrite3[1] = 0;
                             byteForSerialWrite3[2] = 14; //Data bytes according to Upload_Download functionality
                             byteForSerialWrite3[17] = 13;
-                            ByteCurrentPacketUSB3.CopyTo(byteForSerialWrite3, 2);
+                            ByteCurrentPacketUSB3.CopyTo(byteForSerialWrite3, 3);
                         }                        
                     }
                     else
@@ -2792,7 +2793,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                     addHistoryDataIntoControl(byteForSerialWrite3, 3, "History");
                     commMgr.intHistoryGroupFlag = 4;
                     ByteCurrentPacketUSB4 = commMgr.Upload(filters);
-                    if (intCommModemFlag == 200)
+                    if (intCommModemFlag != 100)
                     {
                         if (ByteCurrentPacketUSB4 != null)
                         {
@@ -2801,7 +2802,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                             byteForSerialWrite4[1] = 0;
                             byteForSerialWrite4[2] = 14; //Data bytes according to Upload_Download functionality
                             byteForSerialWrite4[17] = 13;
-                            ByteCurrentPacketUSB4.CopyTo(byteForSerialWrite4, 2);
+                            ByteCurrentPacketUSB4.CopyTo(byteForSerialWrite4, 3);
                         }                       
                     }
                     else
@@ -2816,8 +2817,9 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                         }                        
                     }
                     addHistoryDataIntoControl(byteForSerialWrite4, 4, "History");
-                    // Packet 1 is the default target, and it has to be assigned here: radPacket1
-                    // starts checked, so choosing it again raises no CheckedChanged.
+                    // Packet 1 is the default target: its radio is checked, and the frame is also
+                    // assigned here, because an already checked radPacket1 raises no CheckedChanged.
+                    radPacket1.Checked = true;
                     byteForSerialWrite = byteForSerialWrite1;
                     gbxSelectCommands.Visible = true;
                     // The filter flag is cleared so later uploads through the same filters object
@@ -2840,9 +2842,9 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                     filters.blnWalkTestData = true;
                     commMgr.intWalktestGroupFlag = 1;
                     ByteCurrentPacketUSB1 = commMgr.Upload(filters);
-                    // As in history, only the Serial setting (200) gives the 65-byte layout; modem
-                    // and USB both get 0, 14, the request from index 2, and 13 at 16.
-                    if (intCommModemFlag == 200)
+                    // As in history, Serial (200) and USB (300) get the 65-byte layout; the modem
+                    // gets 0, 14, the request from index 2, and 13 at 16.
+                    if (intCommModemFlag != 100)
                     {
                         if (ByteCurrentPacketUSB1 != null)
                         {
@@ -2851,7 +2853,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                             byteForSerialWrite1[1] = 0;
                             byteForSerialWrite1[2] = 14; //Data bytes according to Upload_Download functionality
                             byteForSerialWrite1[17] = 13;
-                            ByteCurrentPacketUSB1.CopyTo(byteForSerialWrite1, 2);
+                            ByteCurrentPacketUSB1.CopyTo(byteForSerialWrite1, 3);
                         }                       
                     }
                     else
@@ -2869,7 +2871,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                    
                     commMgr.intWalktestGroupFlag = 2;
                     ByteCurrentPacketUSB2 = commMgr.Upload(filters);
-                    if (intCommModemFlag == 200)
+                    if (intCommModemFlag != 100)
                     {
                         if (ByteCurrentPacketUSB2 != null)
                         {                            
@@ -2878,7 +2880,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                             byteForSerialWrite2[1] = 0;
                             byteForSerialWrite2[2] = 14; //Data bytes according to Upload_Download functionality
                             byteForSerialWrite2[17] = 13;
-                            ByteCurrentPacketUSB2.CopyTo(byteForSerialWrite2, 2);
+                            ByteCurrentPacketUSB2.CopyTo(byteForSerialWrite2, 3);
                         }                      
                     }
                     else
@@ -2896,7 +2898,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                    
                     commMgr.intWalktestGroupFlag = 3;
                     ByteCurrentPacketUSB3 = commMgr.Upload(filters);
-                    if (intCommModemFlag == 200)
+                    if (intCommModemFlag != 100)
                     {
                         if (ByteCurrentPacketUSB3 != null)
                         {                            
@@ -2905,7 +2907,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                             byteForSerialWrite3[1] = 0;
                             byteForSerialWrite3[2] = 14; //Data bytes according to Upload_Download functionality
                             byteForSerialWrite3[17] = 13;
-                            ByteCurrentPacketUSB3.CopyTo(byteForSerialWrite3, 2);
+                            ByteCurrentPacketUSB3.CopyTo(byteForSerialWrite3, 3);
                         }                       
                     }
                     else
@@ -2923,7 +2925,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                    
                     commMgr.intWalktestGroupFlag = 4;
                     ByteCurrentPacketUSB4 = commMgr.Upload(filters);
-                    if (intCommModemFlag == 200)
+                    if (intCommModemFlag != 100)
                     {
                         if (ByteCurrentPacketUSB4 != null)
                         {                            
@@ -2932,7 +2934,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                             byteForSerialWrite4[1] = 0;
                             byteForSerialWrite4[2] = 14; //Data bytes according to Upload_Download functionality
                             byteForSerialWrite4[17] = 13;
-                            ByteCurrentPacketUSB4.CopyTo(byteForSerialWrite4, 2);
+                            ByteCurrentPacketUSB4.CopyTo(byteForSerialWrite4, 3);
                         }                       
                     }
                     else
@@ -2947,8 +2949,9 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                         }                        
                     }
                     addHistoryDataIntoControl(byteForSerialWrite4, 4, "Walktest");
-                    // Request 1 is made the frame to send, for the same reason as in the history
-                    // branch: the checked Packet 1 radio cannot raise its handler again.
+                    // Request 1 is made the frame to send, with its radio checked, for the same
+                    // reason as in the history branch.
+                    radPacket1.Checked = true;
                     byteForSerialWrite = byteForSerialWrite1;
                     gbxSelectCommands.Visible = true;
                     // Clearing the walktest flag keeps it from affecting later Upload calls.
@@ -3436,9 +3439,9 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                     byteDownloadPacketTemp[byteDownlaodPacket.Length] = (byte)13;
                     // ascii value of 13 is carriage return
                     #region Communication packets
-                    if (byteDownloadPacketTemp.Length < 64)
+                    if (byteDownloadPacketTemp.Length < 63)
                     {
-                        // Up to 63 bytes, including the 13, fit one frame. USB: 0, 0, the length,
+                        // Up to 62 bytes, including the 13, fit one frame. USB: 0, 0, the length,
                         // then the data from index 3. For example, 40 packet bytes plus the 13
                         // fill indexes 3 to 43, and 44 to 64 stay 0.
                         if (cbxCommMode.Text == "USB")
@@ -3487,7 +3490,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                     }
                     else if (byteDownloadPacketTemp.Length < 128)
                     {
-                        // 64 to 127 bytes: a 130-byte staging array gets the length byte at 0 and
+                        // 63 to 127 bytes: a 130-byte staging array gets the length byte at 0 and
                         // the data from index 1, and is cut into 64-byte chunks at offsets 0 and
                         // 64, each placed after the 0 report byte. For example, 100 packet bytes
                         // plus the 13 occupy staging 1 to 101 with 100 at index 0, so frame 0
@@ -4001,7 +4004,8 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
 		{				
                 // Both handles open USBAccess.devicepathName as found by detection: the read
                 // handle for overlapped reads and the write handle separately. A handle of 0 means
-                // that open failed, and the checks below close the other handle.
+                // that open failed, and the checks below close the other handle and end the
+                // exchange.
                 int readHandle = usbManager.Custom_CreateFileReadOverLapped(USBAccess.devicepathName);
                 int writeHandle = usbManager.Custom_CreateFile(USBAccess.devicepathName);                
                 try
@@ -4010,11 +4014,15 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                     {
                         if (readHandle != 0)
                             usbManager.Custom_CloseHandle(readHandle);
+                        readHandle = 0;
                     }
                     if (readHandle == 0)
                     {
                         if (writeHandle != 0)
                             usbManager.Custom_CloseHandle(writeHandle);
+                        writeHandle = 0;
+                        this.txtUplaodPacket.Text += "\nUnable to write data to panel USB";
+                        return;
                     }
                     int success;
                     // A result of 0 means the frames were handed to the device; only then are
@@ -4026,6 +4034,8 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                     {                       
                         int readFileHandle = usbManager.Custom_CreateFileRead(USBAccess.devicepathName);                        
                         
+                        if (readFileHandle != 0)
+                            usbManager.Custom_CloseHandle(readFileHandle);
                         // A null or empty report is shown as a response time out. The extra reads
                         // below still run.
                         byte[] data = usbManager.Custom_ReadFile(65, readHandle, USBAccess.devicepathName);
@@ -4048,8 +4058,8 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                         }                        
                         if (radDactUplaod.Checked || radSysProgUplaod.Checked || radOtionUpload.Checked || radPanelStatusUplaod.Checked || radHistoryUplaod.Checked || radWalkTestUplaod.Checked || radEventCodeUpload.Checked || radZoneDataUpload.Checked)
                         { 
-                            // A null report here throws in the foreach, and the empty catch ends
-                            // the exchange without a message.
+                            // A null report here throws in the foreach, and the catch ends the
+                            // exchange with a response time out message.
                             byte[] data2 = usbManager.Custom_ReadFile(65, readHandle, USBAccess.devicepathName);
                             StringBuilder sb3 = new StringBuilder();
                             foreach (byte bData in data2)
@@ -4086,13 +4096,18 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                         }
                     }                   
                 }
-                catch (Exception) { }
+                catch (Exception)
+                {
+                    txtUplaodPacket.Text += "\nResponse Time Out\n";
+                }
                 finally
                 {
-                    // Both handles are closed on every path: after success, after a failed write
-                    // and after an exception.
-                    usbManager.Custom_CloseHandle(writeHandle);
-                    usbManager.Custom_CloseHandle(readHandle);
+                    // Each handle still open is closed on every path: after success, after a
+                    // failed open or write and after an exception.
+                    if (writeHandle != 0)
+                        usbManager.Custom_CloseHandle(writeHandle);
+                    if (readHandle != 0)
+                        usbManager.Custom_CloseHandle(readHandle);
                 }
         }
 
@@ -4123,7 +4138,8 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             // 3 send two frames, 4 sends five, 5 sends six, 6 sends as many as
             // intTestPacketForCustomData says, and any other value sends the single
             // byteForSerialWrite. The multi-frame helpers report their own status, and this method
-            // returns 0 after them, so only the single-frame path can return -1.
+            // returns 0 after them, unless usbWriteForOptions raises a failed write, which returns -1
+            // like a failed single-frame write.
             try
             {
                 if (commMgr.intDownloadConfigDataFlag == 3 || commMgr.intDownloadConfigDataFlag == 2 || commMgr.intDownloadConfigDataFlag == 1)
@@ -4166,8 +4182,8 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
 
         /// <summary>
         /// Writes the two frames of a system programming, DACT or option download, 100 ms apart.
-        /// The status text reflects only the first write, and any exception is swallowed without a
-        /// message.
+        /// The status text reflects both writes; a failed write is passed on to the caller as an
+        /// exception, and other exceptions are swallowed without a message.
         /// </summary>
         private void usbWriteForOptions(int intHandle)
         {
@@ -4175,10 +4191,12 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             {
                 int success = usbManager.Custom_WriteFile(byteForSerialWrite, intHandle);
                 Thread.Sleep(100);
-                usbManager.Custom_WriteFile(byteForSerialWrite1, intHandle);
+                if (usbManager.Custom_WriteFile(byteForSerialWrite1, intHandle) == -1)
+                    success = -1;
                 if (success == -1)
                 {
                     this.txtUplaodPacket.Text += "Unable to write data to panel USB";
+                    throw new InvalidOperationException("Unable to write data to panel USB");
                 }
                 else
                 {
@@ -4186,12 +4204,14 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                 }
 
             }
+            catch (InvalidOperationException) { throw; }
             catch (Exception) { }
         }
       
         /// <summary>
         /// Writes the six event code frames, byteForSerialWrite through byteForSerialWrite5, with
-        /// 100 ms between them. Only the first write's result decides the status text.
+        /// 100 ms between them. Any failed write decides the status text and is passed on to the
+        /// caller as an exception.
         /// </summary>
         private void usbWriteForEvents(int intHandle)
         {
@@ -4199,18 +4219,24 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             {
                 int success = usbManager.Custom_WriteFile(byteForSerialWrite, intHandle);
                 Thread.Sleep(100);
-                usbManager.Custom_WriteFile(byteForSerialWrite1, intHandle);
+                if (usbManager.Custom_WriteFile(byteForSerialWrite1, intHandle) == -1)
+                    success = -1;
                 Thread.Sleep(100);
-                usbManager.Custom_WriteFile(byteForSerialWrite2, intHandle);
+                if (usbManager.Custom_WriteFile(byteForSerialWrite2, intHandle) == -1)
+                    success = -1;
                 Thread.Sleep(100);
-                usbManager.Custom_WriteFile(byteForSerialWrite3, intHandle);
+                if (usbManager.Custom_WriteFile(byteForSerialWrite3, intHandle) == -1)
+                    success = -1;
                 Thread.Sleep(100);
-                usbManager.Custom_WriteFile(byteForSerialWrite4, intHandle);
+                if (usbManager.Custom_WriteFile(byteForSerialWrite4, intHandle) == -1)
+                    success = -1;
                 Thread.Sleep(100);
-                usbManager.Custom_WriteFile(byteForSerialWrite5, intHandle);               
+                if (usbManager.Custom_WriteFile(byteForSerialWrite5, intHandle) == -1)
+                    success = -1;
                 if (success == -1)
                 {
                     this.txtUplaodPacket.Text += "Unable to write data to panel USB";
+                    throw new InvalidOperationException("Unable to write data to panel USB");
                 }
                 else
                 {
@@ -4218,12 +4244,14 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                 }
 
             }
+            catch (InvalidOperationException) { throw; }
             catch (Exception) { }
         }
 
         /// <summary>
         /// Writes the five zone frames, byteForSerialWrite through byteForSerialWrite4, with 100 ms
-        /// between them. Only the first write's result decides the status text.
+        /// between them. Any failed write decides the status text and is passed on to the caller as
+        /// an exception.
         /// </summary>
         private void usbWriteForZones(int intHandle)
         {            
@@ -4231,16 +4259,21 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             {
                 int success = usbManager.Custom_WriteFile(byteForSerialWrite, intHandle);
                 Thread.Sleep(100);
-                usbManager.Custom_WriteFile(byteForSerialWrite1, intHandle);
+                if (usbManager.Custom_WriteFile(byteForSerialWrite1, intHandle) == -1)
+                    success = -1;
                 Thread.Sleep(100);
-                usbManager.Custom_WriteFile(byteForSerialWrite2, intHandle);
+                if (usbManager.Custom_WriteFile(byteForSerialWrite2, intHandle) == -1)
+                    success = -1;
                 Thread.Sleep(100);
-                usbManager.Custom_WriteFile(byteForSerialWrite3, intHandle);
+                if (usbManager.Custom_WriteFile(byteForSerialWrite3, intHandle) == -1)
+                    success = -1;
                 Thread.Sleep(100);
-                usbManager.Custom_WriteFile(byteForSerialWrite4, intHandle);               
+                if (usbManager.Custom_WriteFile(byteForSerialWrite4, intHandle) == -1)
+                    success = -1;
                 if (success == -1)
                 {
                     this.txtUplaodPacket.Text += "Unable to write data to panel USB";
+                    throw new InvalidOperationException("Unable to write data to panel USB");
                 }
                 else
                 {
@@ -4248,6 +4281,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                 }
 
             }
+            catch (InvalidOperationException) { throw; }
             catch (Exception) { }
         }
         /// <summary>
@@ -4460,7 +4494,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
 				
 				
 				// 300 sends writes to writeForUSB and makes the history and walktest branches use
-				// the 64-byte frame layout.
+				// the 65-byte frame layout.
 				intCommModemFlag = 300;
 			}
 		}
@@ -4486,19 +4520,21 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             udtModemManager.InitializeSerialPort(ModemManager.intBaudrateModem);
 
             int status = udtUplDownDlg.initModemForConnection();
-			// -1 from initialisation stops before dialing and shows the failure text.
+			// -1 from initialisation stops before dialing, closes the port and shows the failure text.
 			if(status == -1)
 			{
+				udtModemManager.closePort();
 				lblInformation.Text = "Modem Init Failed";	
                 this.Cursor = Cursors.Default;
 			}
 			else
 			{
-				// A failed dial leaves the label and the disabled groups as they were; only the
-				// cursor is reset.
+				// A failed dial leaves the label and the disabled groups as they were; the port is
+				// closed and the cursor is reset.
 				status = udtUplDownDlg.callPhoneNumber();
 				if(status == -1)
 				{
+					udtModemManager.closePort();
                     this.Cursor = Cursors.Default;
                 }
 				else
