@@ -613,12 +613,12 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             str = str + byteResponse[12].ToString("X");
             if (str.Length == 3)
             {
-                str = "0" + str;
+                str = str.Insert(2, "0");
             }
             string dec = CommunicationConventional.Utility.HexToDec(str);
             int num = int.Parse(dec);
             int num2 = num + 13;
-            if (num2 < 0x40)
+            if (num2 <= 0x40)
             {
                 return 1;
             }
