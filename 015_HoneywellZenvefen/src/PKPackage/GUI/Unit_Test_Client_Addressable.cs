@@ -138,7 +138,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
         /// transaction bytes, have pack frame them with a payload, copy the frame into a 256-byte
         /// buffer ending in 0x0d, and show the hex. Radio buttons are exclusive only within their
         /// own group box, so if each group has a checked button, the first one tested in this chain
-        /// wins. Any exception ends the handler silently through the outer catch.
+        /// wins. Any exception ends the handler through the outer catch, which shows a message.
         /// </summary>
         public override void btnCreatePacket_Click(object sender, EventArgs e)
         {
@@ -951,8 +951,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                     ModemManagerAddressable.intPacketLength = 16;
 
                     // A packet number is required. The box accepts one character, and a non-digit
-                    // makes Convert.ToInt32 throw, which the outer catch absorbs without a
-                    // message.
+                    // makes Convert.ToInt32 throw, which the outer catch turns into a message.
                     if (txtPointUploadHelper.Text == "")
                     {
                         MessageBox.Show("Please provide packet number.");
@@ -2043,7 +2042,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                     byteReq[0] = 10;
 
                     // Convert.ToByte(int) throws OverflowException outside 0-255, and the outer
-                    // catch ends the handler silently.
+                    // catch ends the handler with a message.
                     byteReq[1] = Convert.ToByte(udtAdjectiveSingular);
 
                     byteReq[2] = Convert.ToByte(udtAdjectiveNoun);
@@ -2094,7 +2093,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             }
             catch (Exception)
             {
-
+                MessageBox.Show("Packet not created, please try again");
             }
         }
 
@@ -2158,9 +2157,10 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
         {
             udtCust.setModemFlags();
 
-            // The writer's return value is not checked, so a failed write still goes on to the
-            // read.
+            // A failed write returns here without going on to the read.
             int intValue = modemWriteForSingleMessage(byteForSerialWriteAddR);
+            if (intValue == -1)
+                return;
 
             System.Threading.Thread.Sleep(100);
             // boolTestChecker is set only for the duration of readResponseFromModem and cleared
@@ -2241,12 +2241,11 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
 
         /// <summary>
         /// Override of the base hook for sending one message. It forwards to the chunked writer and
-        /// always reports 0, dropping the -1 that writer returns on an exception.
+        /// returns that writer's result, including the -1 it returns on an exception.
         /// </summary>
         public override int modemWriteForSingleMessage(byte[] ByteRequestUSB)
         {            
-            modemWriteForSingleMessageTestClient(ByteRequestUSB);
-            return 0;
+            return modemWriteForSingleMessageTestClient(ByteRequestUSB);
         }
 
         #endregion
@@ -2357,14 +2356,14 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
         }
 
         /// <summary>
-        /// Releases the link for the mode shown in the box. In modem mode it hangs up when a call
-        /// was connected, then closes the static modem port. In serial mode it closes the shared
+        /// Releases the link for the mode shown in the box. In modem mode, or whenever a call was
+        /// connected, it hangs up if connected, then closes the static modem port. In serial mode it closes the shared
         /// serial port when comMgr.IsOpen() returns 0. This class itself adds only "Serial" to the
         /// mode list.
         /// </summary>
         public override void USB_Test_Client_FormClosing(object sender, FormClosingEventArgs e)
         {
-            if (cbxCommMode.Text == "Modem")
+            if (cbxCommMode.Text == "Modem" || boolAdressableConnected)
             {
                 if (boolAdressableConnected)
                 {
@@ -2378,7 +2377,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                 if (ModemManagerAddressable.objCom.IsOpen)
                     ModemManagerAddressable.objCom.Close();
             }
-            else if (cbxCommMode.Text == "Serial")
+            if (cbxCommMode.Text == "Serial")
             {
                 if (UploadDownload.comMgr.IsOpen() == 0)
                     UploadDownload.comMgr.objCom.Close();
@@ -2484,10 +2483,6 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                     System.Threading.Thread.Sleep(1200);
                     i = udtModemManager.Write(byteForSerialWriteAddR10);
 
-                    System.Threading.Thread.Sleep(1200);
-
-                    i = udtModemManager.Write(byteForSerialWriteAddR11);
-
                     if (intNumberofPackets == 11)
                     {
                         System.Threading.Thread.Sleep(100);
@@ -2495,6 +2490,8 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                     }
                     else
                     {
+                        System.Threading.Thread.Sleep(1200);
+                        i = udtModemManager.Write(byteForSerialWriteAddR11);
                         System.Threading.Thread.Sleep(1000);
                         i = udtModemManager.Write(byteForSerialWriteAddR12);
                         System.Threading.Thread.Sleep(100);
