@@ -446,6 +446,11 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                     }
 
                     intRetCode = usbWriteForSinglePacket(intwriteHandle, byteActualPackt);
+                    if (intRetCode != 0 && varReadHandle != 0 && intwriteHandle != 0)
+                    {
+                        usbManager.Custom_CloseHandle(varReadHandle);
+                        usbManager.Custom_CloseHandle(intwriteHandle);
+                    }
                     // Gives the panel 100 ms to answer before the overlapped handle is read for a
                     // 65-byte report.
                     System.Threading.Thread.Sleep(100);
@@ -454,6 +459,9 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                         int varReadForBytes = usbManager.Custom_CreateFileRead(USBAccess.devicepathName);
 
                         byte[] byteRetArray = usbManager.Custom_ReadFile(65, varReadHandle, USBAccess.devicepathName);
+                        usbManager.Custom_CloseHandle(varReadForBytes);
+                        usbManager.Custom_CloseHandle(varReadHandle);
+                        usbManager.Custom_CloseHandle(intwriteHandle);
 
                         // An empty or null read counts as no answer and returns false without a
                         // list message.
@@ -633,12 +641,20 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                     }
 
                     intRetCode = usbWriteForSinglePacket(intwriteHandle, byteActualPackt);
+                    if (intRetCode != 0 && varReadHandle != 0 && intwriteHandle != 0)
+                    {
+                        usbManager.Custom_CloseHandle(varReadHandle);
+                        usbManager.Custom_CloseHandle(intwriteHandle);
+                    }
                     System.Threading.Thread.Sleep(100);
                     if (intRetCode == 0)
                     {
                         int varReadForBytes = usbManager.Custom_CreateFileRead(USBAccess.devicepathName);
 
                         byte[] byteRetArray = usbManager.Custom_ReadFile(65, varReadHandle, USBAccess.devicepathName);
+                        usbManager.Custom_CloseHandle(varReadForBytes);
+                        usbManager.Custom_CloseHandle(varReadHandle);
+                        usbManager.Custom_CloseHandle(intwriteHandle);
 
                         if (byteRetArray == null || byteRetArray.Length == 0)
                         {
@@ -812,6 +828,11 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                             usbManager.Custom_CloseHandle(intwriteHandle);
                     }
                     intRetCode = usbWriteForSinglePacket(intwriteHandle, byteActualPackt);
+                    if (intRetCode != 0 && varReadHandle != 0 && intwriteHandle != 0)
+                    {
+                        usbManager.Custom_CloseHandle(varReadHandle);
+                        usbManager.Custom_CloseHandle(intwriteHandle);
+                    }
                     System.Threading.Thread.Sleep(100);
 
                     if (intRetCode == 0)
@@ -819,6 +840,9 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                         int varReadForBytes = usbManager.Custom_CreateFileRead(USBAccess.devicepathName);
 
                         byte[] byteRetArray = usbManager.Custom_ReadFile(65, varReadHandle, USBAccess.devicepathName);
+                        usbManager.Custom_CloseHandle(varReadForBytes);
+                        usbManager.Custom_CloseHandle(varReadHandle);
+                        usbManager.Custom_CloseHandle(intwriteHandle);
                         // Clears the USB manager's static timeout flag so a timeout here does not
                         // carry over to the next read.
                         if (USBManager.boolTimeOutInUSBManager)
@@ -859,7 +883,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                 {
                     byteActualPackt = new byte[64];
                     byteActualPackt[0] = 0x00;
-                    byteActualPackt[1] = Convert.ToByte(18);
+                    byteActualPackt[1] = 0x0E;
                     arrFinal.CopyTo(byteActualPackt, 2);
 
                     int intRetCoder = 0; 
@@ -1041,6 +1065,11 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
 
 
                     retCode = usbWriteForSinglePacket(intwriteHandle, byteActualPackt);
+                    if (retCode != 0 && varReadHandle != 0 && intwriteHandle != 0)
+                    {
+                        usbManager.Custom_CloseHandle(varReadHandle);
+                        usbManager.Custom_CloseHandle(intwriteHandle);
+                    }
 
                     // -1 is the only write failure returned early. Any other non-zero code skips
                     // the read and falls through to the final return.
@@ -1055,6 +1084,9 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                         int varReadForBytes = usbManager.Custom_CreateFileRead(USBAccess.devicepathName);
 
                         byte[] byteRetArray = usbManager.Custom_ReadFile(65, varReadHandle, USBAccess.devicepathName);
+                        usbManager.Custom_CloseHandle(varReadForBytes);
+                        usbManager.Custom_CloseHandle(varReadHandle);
+                        usbManager.Custom_CloseHandle(intwriteHandle);
                         if (byteRetArray == null || byteRetArray.Length == 0)
                         {
                             return false;
@@ -1125,9 +1157,9 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                     else
                         setListBoxMessage("Time date data not uploaded.");
                 }
-                // Both branches reach this point after a failed translation, and the method still
-                // returns true.
-                return true;
+                // Both branches reach this point after a failed translation, and the method
+                // returns false.
+                return false;
             }
             catch (Exception e)
             {
