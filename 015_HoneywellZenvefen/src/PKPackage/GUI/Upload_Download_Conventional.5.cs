@@ -72,6 +72,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                             Upload_Download_Conventional.strPSUpload, MessageBoxButtons.OK,
                             MessageBoxIcon.Error);
                         setControlsEnable(false);
+                        return;
                     }
                 }
                 catch (ObjectDisposedException)
@@ -90,6 +91,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
 
         internal bool readResponseFromModem(Byte[] byteRequest)
         {
+            timerModem.Elapsed -= new ElapsedEventHandler(this.timerModem_Tick);
             timerModem.Elapsed += new ElapsedEventHandler(this.timerModem_Tick);
             timerModem.Start();
             intTimerForModemRead = 200;
@@ -166,6 +168,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             boolPhoneCalling = true;
             ModemManager.intTimeOut = 0;
             timerModem.Interval = 600;
+            timerModem.Elapsed -= new ElapsedEventHandler(this.timerModem_Tick);
             timerModem.Elapsed += new ElapsedEventHandler(this.timerModem_Tick);
             timerModem.Start();
             while (!ModemManager.exitFlag)
@@ -179,6 +182,10 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                         return false;
                     }
                     Application.DoEvents();
+                }
+                else
+                {
+                    ModemManager.exitFlag = true;
                 }
             }
             timerModem.Stop();
@@ -347,8 +354,10 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
         private int forNoCarrierCondition()
         {
             bNoCarrierFlag = true;
-            ModemManager.exitFlag = true;
+            if (timerModem != null)
+                timerModem.Stop();
             setModemFlags();
+            ModemManager.exitFlag = true;
             setListBoxMessage(ModemManager.strATNOCARRIER);
             hangingUp();
             try
