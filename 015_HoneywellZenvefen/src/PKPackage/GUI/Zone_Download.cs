@@ -189,7 +189,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
         /// </summary>
         private void btnOK_Click(object sender, EventArgs e)
         {
-            // Any exception thrown while saving is swallowed: no message appears and the form
+            // Any exception thrown while saving shows the strError message and the form
             // stays open.
             try
             {
@@ -270,11 +270,14 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                         MessageBox.Show("Zone data not stored in database.", "Zone enabled disabled", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         return;
                     // For code 4 the setup is stored again through saveConfigurationData, passing
-                    // 1. Only -1 from that call shows an error, and the form closes in both cases.
+                    // 1. Only -1 from that call shows an error and keeps the form open with its data.
                     case 4:
                         int nErrorSave = udtManagerForFillingFACP.saveConfigurationData(CustomerDetail.intCustId, 1, "Saved", ref udtFACPForDataPopulation);
                         if (nErrorSave == -1)
+                        {
                             MessageBox.Show("Zone data not stored in database.", "Zone enabled disabled", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            return;
+                        }
                         break;
                     // Every other return code is treated as success.
                     default:
@@ -292,6 +295,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             }
             catch (Exception)
             {
+                MessageBox.Show(strError, strPSTOOLS, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
