@@ -250,6 +250,9 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                                 strOperatingSystem = "Windows 8.1";
                             }
                             break;
+                        case 10:
+                            strOperatingSystem = (osInfo.Version.Build >= 22000) ? "Windows 11" : "Windows 10";
+                            break;
                         default:
                             {
                                 strOperatingSystem = "Unknown";
