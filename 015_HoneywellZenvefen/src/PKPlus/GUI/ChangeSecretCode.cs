@@ -102,9 +102,10 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                
                 byte[] bSendBytes = new byte[0];
 
-                // PC-only path; the KeyPress and Leave handlers keep the four characters to
-                // digits.
-                if((tbxNewSecretCode.Text.Length == 4) && (!boolSecretCodeChangeInPanelSide ) )
+                // PC-only path; both paths take four digits only, as pasted text passes the
+                // KeyPress and Leave handlers.
+                if((tbxNewSecretCode.Text.Length == 4) && checkCorrectInput(tbxNewSecretCode.Text.ToCharArray())
+                    && (!boolSecretCodeChangeInPanelSide ) )
                 {
                     // Zero means the new code was saved, and any other value leaves the record
                     // unchanged; the form closes in both cases.
@@ -124,7 +125,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     }
                 }
                 else if((tbxNewSecretCode.Text.Trim().Length == 4) && (tbxOldSecretCode.Text.Length == 4 ) 
-                    && boolSecretCodeChangeInPanelSide)
+                    && checkCorrectInput(tbxNewSecretCode.Text.Trim().ToCharArray()) && boolSecretCodeChangeInPanelSide)
                 {
                     // Panel path: both codes must be four characters after trimming, and the wait
                     // cursor stays until finally restores it.
@@ -189,6 +190,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             }
             catch (Exception)
             {
+                MessageBox.Show("Secret code change failed.", "Change Secret Code", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }
             finally
             {
