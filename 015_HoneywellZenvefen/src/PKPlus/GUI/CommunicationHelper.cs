@@ -22,6 +22,8 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             if ((byteResponseFromPanel == null) && (intRetries < 2))
             {
                 retriesLogic(byteResponseFromPack, ref byteResponseFromPanel, intExpectedLength, comMgr);
+                if (byteResponseFromPanel != null)
+                    return 0;
             }
             else
             {
