@@ -43,7 +43,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             {
                 return -3;
             }
-            if (byteResponse[12] == 15)
+            if (byteResponse[12] == 0x15)
             {
                 return -1;
             }
@@ -64,7 +64,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             {
                 return -3;
             }
-            if (byteResponse[12] == 15)
+            if (byteResponse[12] == 0x15)
             {
                 return -1;
             }
