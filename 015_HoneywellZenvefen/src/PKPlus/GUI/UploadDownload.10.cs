@@ -38,7 +38,10 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     CommunicationHelper.FormTransactionCode(strTransCode, ref transactionCode);
                     byteResponseFromPack = pack.createTxPacket("SOH", transactionCode, byteParameterForPacket);
                     if (byteResponseFromPack == null)
+                    {
                         MessageBox.Show(strPanelPacketinCorrect);
+                        return;
+                    }
                     if (Connectionsettings.iFlagForAddressableCommunication == 1)
                     {
                         iretVal = comMgr.Write(byteResponseFromPack);
@@ -85,6 +88,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             }
             catch (Exception e1)
             {
+                setDisplayOnListBox(strClearWalktestFailed);
             }
             finally
             {
@@ -98,10 +102,12 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
         private void btnCommand_Click(object sender, EventArgs e)
         {
-            USB_Test_Client udtUSB_Client = new Unit_Test_Client_Addressable();
-            intBaudrate = Convert.ToInt32(cbxPortBaudRate.Text);
-            Honeywell.Zenvefen.PKPlus.Communication.ModemManagerAddressable.intBaudrateModem = UploadDownload.intBaudrate;
-            udtUSB_Client.ShowDialog(this);
+            using (USB_Test_Client udtUSB_Client = new Unit_Test_Client_Addressable())
+            {
+                intBaudrate = Convert.ToInt32(cbxPortBaudRate.Text);
+                Honeywell.Zenvefen.PKPlus.Communication.ModemManagerAddressable.intBaudrateModem = UploadDownload.intBaudrate;
+                udtUSB_Client.ShowDialog(this);
+            }
         }
 
         protected override void Dispose(bool disposing)
