@@ -104,8 +104,6 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     result = udtModemManager.Write(byteForSerialWriteAddR9);
                     System.Threading.Thread.Sleep(1000);
                     result = udtModemManager.Write(byteForSerialWriteAddR10);
-                    System.Threading.Thread.Sleep(1000);
-                    result = udtModemManager.Write(byteForSerialWriteAddR11);
 
 
                     if (intNumberofPackets == 11)
@@ -115,6 +113,8 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     }
 
 
+                    System.Threading.Thread.Sleep(1000);
+                    result = udtModemManager.Write(byteForSerialWriteAddR11);
                     System.Threading.Thread.Sleep(1000);
                     result = udtModemManager.Write(byteForSerialWriteAddR12);
                     System.Threading.Thread.Sleep(100);
@@ -665,7 +665,6 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 string strResponse = "";
                result = udtModemManager.decodeModemResponseForInitialization(BytereadData, ref strResponse);
                 
-                   strResponse = "OK";
 
                 
                 if (strResponse == "OK")
@@ -749,6 +748,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
         internal bool readResponseFromModem(byte[] byteRequest)
         {
 
+            timerModem.Elapsed -= new ElapsedEventHandler(timerModem_Tick);
             timerModem.Elapsed +=new ElapsedEventHandler(timerModem_Tick);
             timerModem.Start();
             intTimerForModemRead = 100;
@@ -884,6 +884,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 boolPhoneCalling = true;
                 ModemManagerAddressable.intTimeOut = 0;
                 timerModem.Interval = 600;
+                timerModem.Elapsed -= new ElapsedEventHandler(timerModem_Tick);
                 timerModem.Elapsed += new ElapsedEventHandler(timerModem_Tick);
                 timerModem.Start();
                 while (ModemManagerAddressable.exitFlag == false)
@@ -951,7 +952,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     ModemManagerAddressable.intPacketLength = 15;
                     setModemFlags();
                     intNumberofPackets = 1;
-                    this.createPacketForModemAddressable(1, byteResponseFromPack);
+                    if (this.createPacketForModemAddressable(1, byteResponseFromPack) == -1) return -1;
                     iResult = modemWriteForSingleMessage(this.byteForSerialWriteAddR);
 
                     System.Threading.Thread.Sleep(100);
