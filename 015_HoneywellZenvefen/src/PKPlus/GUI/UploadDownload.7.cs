@@ -256,6 +256,11 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 {
                     setDisplayOnListBox(strDisconnect);
                     discoonectModem();
+                    if (Connectionsettings.iFlagForAddressableCommunication == 1)
+                    {
+                        comMgr.closePort();
+                        btnConnectOnUpDown.Enabled = true;
+                    }
                     return;
                 }
                 bResultFlag = checkPacketForCorrectnessAndCRC(ref byteResponseFromPanel);
@@ -263,6 +268,11 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 {
                     setDisplayOnListBox(strDisconnect);
                     discoonectModem();
+                    if (Connectionsettings.iFlagForAddressableCommunication == 1)
+                    {
+                        comMgr.closePort();
+                        btnConnectOnUpDown.Enabled = true;
+                    }
                     return;
                 }
                 if (byteResponseFromPanel != null && byteResponseFromPanel.Length >= intPackLength)
@@ -416,7 +426,19 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     }
                 }
                 }
-            catch (Exception) { }
+            catch (Exception)
+            {
+                setDisplayOnListBox(strDisconnect);
+                try
+                {
+                    if (Connectionsettings.iFlagForAddressableCommunication == 1)
+                        comMgr.closePort();
+                    else
+                        discoonectModem();
+                }
+                catch (Exception) { }
+                setConnectionControls(false);
+            }
             finally
             {
                 btnViewUploadFiles.Enabled = false;
@@ -530,6 +552,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             {
                 boolDpiCheck = true;
             }
+            graphics.Dispose();
             graphics = null;
         }
         #endregion
