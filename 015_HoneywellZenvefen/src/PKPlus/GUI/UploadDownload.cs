@@ -128,7 +128,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
                     return 0;
                 }
-                return 0;
+                return -2;
 
             }
 
@@ -257,7 +257,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     if (byteResponseFromPanel[12] == 21)
                     {
                         setDisplayOnListBox(strRequestDenied);
-
+                        return 0;
                     }
 
                     intReturnCode = pack.parseTroubleShootData(byteResponseFromPanel);
@@ -362,6 +362,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 if (byteResponseFromPanel.Length >= intBytesRead)
                 {
                     intReturnCode = pack.parsePanelStatusData(byteResponseFromPanel);
+                    if (intReturnCode != 0) return -2;
                     intReturnCode = udtManager.getUploadTypeId(strSystemStatus);
                     intReturnCode = udtManager.insertUploadinfo(CustomerDetail.intCustId, intReturnCode, pack.udtFACP);
                     if (intReturnCode == 1)
@@ -425,10 +426,12 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                         if (CustomerDetail.objPanelRevision.lngPanelRevisionID == 5 || CustomerDetail.objPanelRevision.lngPanelRevisionID == 6)
                         {
                             ProtocolManager.optionACS = true;
-                            intReturnCode = uploadOptionsData();
+                            int intOptionsReturnCode = uploadOptionsData();
                             ProtocolManager.optionACS = false;
                             Thread.Sleep(300);
                             intReturnCode = uploadANNBusData();
+                            if (intOptionsReturnCode < 0)
+                                intReturnCode = intOptionsReturnCode;
                         }
                         else
                         {
@@ -723,13 +726,13 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     if (bReturnCode == false) return -3; // invalid packet
 
                     if (byteResponseFromPanel == null) return -1;
+                    if (byteResponseFromPanel.Length == 15 && byteResponseFromPanel[12].ToString() == "21")
+                    {
+                        setDisplayOnListBox(strEventCodeRequestDenied);
+                        return 0;
+                    }
                     if (byteResponseFromPanel.Length >= intBytesRead)
                     {
-                        if (byteResponseFromPanel.Length == 15 && byteResponseFromPanel[12].ToString() == "21")
-                        {
-                            setDisplayOnListBox(strEventCodeRequestDenied);
-                            return 0;
-                        }
                         intReturnCode = pack.parseEventCodeData(byteResponseFromPanel);
                         if (intReturnCode == 0)
                         {
