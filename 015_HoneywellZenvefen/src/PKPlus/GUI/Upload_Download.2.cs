@@ -38,7 +38,10 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 CommunicationHelper.FormTransactionCode(strTransCode, ref transactionCode);
                 byteResponseFromPack = pack.createTxPacket("SOH", transactionCode, bytedata);
                 if (byteResponseFromPack == null)
+                {
                     MessageBox.Show(strPanelPacketinCorrect);
+                    return;
+                }
                 if (Connectionsettings.iFlagForAddressableCommunication == (int)Connectionsettings.DownloadCommunication.SERIAL)
                 {
                     comMgr.InitializeSerialPort();
@@ -148,6 +151,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             }
             catch (Exception )
             {
+                setDisplayOnListBox(strClearHistoryFailed);
             }
             finally
             {
@@ -209,6 +213,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 if (CustomerDetail.objPanelRevision.lngPanelRevisionID == (int)ZenveFenPlus.PanelRevisionID.PID2 || CustomerDetail.objPanelRevision.lngPanelRevisionID == (int)ZenveFenPlus.PanelRevisionID.AFP1010 || CustomerDetail.objPanelRevision.lngPanelRevisionID == (int)ZenveFenPlus.PanelRevisionID.GENESIS_E_POKE)
                 {
                     MessageBox.Show(strWalkTestNotSupported_9050, strPSTOOLS, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    return;
                 }
                 if (MessageBox.Show(strEraseWalkTestMessage, "Erase Walktest", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
                 {
@@ -221,7 +226,10 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 CommunicationHelper.FormTransactionCode(strTransCode, ref transactionCode);
                 byteResponseFromPack = pack.createTxPacket("SOH", transactionCode, bytedata);
                 if (byteResponseFromPack == null)
+                {
                     MessageBox.Show(strPanelPacketinCorrect);
+                    return;
+                }
                 if (Connectionsettings.iFlagForAddressableCommunication == (int)Connectionsettings.DownloadCommunication.SERIAL)
                 {
                     intsucceed = comMgr.Write(byteResponseFromPack);
@@ -314,20 +322,22 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     setDisplayOnListBox(strPanelPasswordADDR);
                     return;
                 }
-                if (byteResponseFromPanel != null && byteResponseFromPanel.Length >= SerialCommunicationManager.intPacketLength)
+                if (byteResponseFromPanel != null && byteResponseFromPanel.Length >= 15)
                 {
                     if (byteResponseFromPanel[12] == (byte)IUC.PositiveResponse156)
                     {
                         setDisplayOnListBox("Walktest data cleared.");
                         udtManager.DeleteUploadFiles(CustomerDetail.intCustId, ((Int32)Uploader.UploadDownLoad.ClearWalkTest));
+                        return;
                     }
-                    return;
                 }
+                setDisplayOnListBox(strClearWalktestFailed);
 
 
             }
             catch (Exception)
             {
+                setDisplayOnListBox(strClearWalktestFailed);
             }
             finally
             {
@@ -386,7 +396,10 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 CommunicationHelper.FormTransactionCode(strTransCode, ref transactionCode);
                 byteResponseFromPack = pack.createTxPacket("SOH", transactionCode, bytedata);
                 if (byteResponseFromPack == null)
+                {
                     MessageBox.Show(strPanelPacketinCorrect);
+                    return;
+                }
                 if (Connectionsettings.iFlagForAddressableCommunication == (int)Connectionsettings.DownloadCommunication.SERIAL)
                 {
                     comMgr.InitializeSerialPort();
@@ -487,6 +500,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             }
             catch (Exception)
             {
+                setDisplayOnListBox(strTroubleSilenceFailed);
             }
             finally
             {
@@ -543,7 +557,10 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 CommunicationHelper.FormTransactionCode(strTransCode, ref transactionCode);
                 byteResponseFromPack = pack.createTxPacket("SOH", transactionCode, bytedata);
                 if (byteResponseFromPack == null)
+                {
                     MessageBox.Show(strPanelPacketinCorrect);
+                    return;
+                }
                 if (Connectionsettings.iFlagForAddressableCommunication == (int)Connectionsettings.DownloadCommunication.SERIAL)
                 {
                     comMgr.InitializeSerialPort();
@@ -642,6 +659,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             }
             catch (Exception)
             {
+                setDisplayOnListBox(strAlarmSilencefailed);
                 return;
             }
             finally
