@@ -86,11 +86,10 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     btnDownloadToPanel.Enabled = false;
                     return;
                 }
-                // The flag is set before the build, so later clicks reuse the in-memory panel
+                // The flag is set once the build succeeds, so later clicks reuse the in-memory panel
                 // object until btnViewConfigFile_Click clears it. Date download never builds it.
                 if (!boolFACPReadyInMemory && !radDateDownload.Checked)
                 {
-                    boolFACPReadyInMemory = true;
                     ProtocolManager.intCustomerID = CustomerDetail.intCustId;
                     // The return value of createFACPForProtocol is not checked; only a -1 from
                     // GetFACPForDownload stops the click.
@@ -99,6 +98,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     int intReadyToDnld = pack.GetFACPForDownload(CustomerDetail.intCustId);
                     if (intReadyToDnld == -1) // error
                         return;
+                    boolFACPReadyInMemory = true;
                 }
 
                 // Sends configuration types 1 through 6 in turn and stops at the first fatal
