@@ -96,7 +96,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             {
                 // A firmware ID that differs from ProtocolManager.intVERSIONID stops the upload,
                 // unless isV4Panel is set. Convert.ToInt32 throws on a non-numeric ID, and the
-                // catch below then ends the handler quietly.
+                // catch below then reports the failure and ends the handler.
                 if (ProtocolManager.intVERSIONID != Convert.ToInt32(CustomerDetail.objPanelRevision.strFirmwareVersionID))
                 {
                     if (!isV4Panel)
@@ -169,12 +169,16 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             }
             catch (Exception EX)
             {
+                setDisplayOnListBox(strUploadFailed);
+                btnUploadNFPA.Enabled = true;
+                btnSetSecretCodeInPanel.Enabled = true;
+                btnSetSecretCodeInPC.Enabled = true;
                 return;
             }
             finally
             {
 
-                // Runs on every exit, including the early returns and the swallowed exception, so
+                // Runs on every exit, including the early returns and the caught exception, so
                 // the wait cursor never stays on.
                 this.Cursor = Cursors.Default;
             }
