@@ -248,7 +248,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 return -1;
             }
 
-            if (byteResponseFromPanel != null && byteResponseFromPanel.Length >= packetsize)
+            if (byteResponseFromPanel != null && byteResponseFromPanel.Length >= packetsize && byteResponseFromPanel.Length > 12)
             {
                 if (byteResponseFromPanel[12] == 0x06)
                 {
@@ -304,7 +304,15 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 }
             }
             else
-                return 0;
+            {
+                setDisplayOnListBox("Panel disconnected.");
+                if (!SystemInformation.bIsNFPAComm)
+                    setControlForConnectionFails();
+                else
+                    setCommControlForNFPAConnection(false);
+                discoonectModem();
+                return -1;
+            }
         }
 
         int sendProductIDforPreV4_0Panels()
