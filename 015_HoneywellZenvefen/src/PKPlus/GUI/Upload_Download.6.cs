@@ -302,7 +302,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 							byteResponseFromPanel = new byte[SerialCommunicationManager.udtArrayResponse.Count];
 							SerialCommunicationManager.udtArrayResponse.CopyTo(byteResponseFromPanel);
 						}
-						else
+						else if(Connectionsettings.iFlagForAddressableCommunication == 2)
 						{
 							Thread.Sleep(300);
 							setModemFlags();
@@ -336,6 +336,17 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 					         ModemManagerAddressable.udtArrayResponse.CopyTo(byteResponseFromPanel);
                        }
 
+						else
+						{
+							int iResult = USBProcessing(ref bytePointRequest, ref byteResponseFromPanel);
+							if (iResult == -1)
+								return -1;
+							if (iResult == -100)
+							{
+								setDisplayOnListBox("PointProgramming data upload request denied.");
+								return -1;
+							}
+						}
                         if (byteResponseFromPanel == null)
 							return -1;
 
@@ -450,12 +461,13 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 if (byteResponseFromPanel == null)
                     return -1;
 
-                pack.parseCustomData(byteResponseFromPanel);   
-                setDisplayOnListBox(strCustomUploadDataSaved);
                 if ( byteResponseFromPanel != null && byteResponseFromPanel[12] == 0x15 )
                 {
                     setDisplayOnListBox("PointProgramming data upload request denied.");
+                    return -10;
                 }
+                pack.parseCustomData(byteResponseFromPanel);   
+                setDisplayOnListBox(strCustomUploadDataSaved);
                 this.Cursor = Cursors.Default;
                 if (Connectionsettings.iFlagForAddressableCommunication != 3)
                     uploadCustomAdjectiveNoun(); 
@@ -501,6 +513,8 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                                 {
                                 }
                                 iTxByteCount = udtManager.updateConfigurationData(CustomerDetail.intCustId, strSavedMessage, ref pack.udtFACP);
+                                if (iTxByteCount != (int)ErrorType.NO_ERROR)
+                                    return -1;
                                 setDisplayOnListBox(strUploadDataSavedInDB);
                                 boolSavedInDataBase = true;
                                 
@@ -511,6 +525,8 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                                 return 0;
                             }
                         }
+                        else
+                            return -1;
                     }
                 }
                 return 0;
@@ -521,6 +537,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             }
             finally
             {
+                this.Cursor = Cursors.Default;
                 if ( ( ProtocolManager.iFirmwareVer_For_Panels == (int) FAS_FIRMWARE_VERSION.FAS_RELEASE_V1_3 
                      && Honeywell.Zenvefen.PKPackage.GUI.CustomerDetail.objPanelRevision.intPanelType == (int)PanelType.POWERSERIES) ||
                      ProtocolManager.iFirmwareVer_For_Panels ==  (int) FAS_FIRMWARE_VERSION.FAS_RELEASE_V4_2)
