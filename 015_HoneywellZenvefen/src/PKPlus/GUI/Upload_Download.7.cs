@@ -259,12 +259,13 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 						}
 					if(byteResponseFromPanel==null)
 						return -1;
-					pack.parseCustomData(byteResponseFromPanel);
-					setDisplayOnListBox(strCustomUploadDataSaved);
 					if(byteResponseFromPanel!=null && byteResponseFromPanel[12]==21)
 					{
 						setDisplayOnListBox("PointProgramming data upload request denied.");
+						return -10;
 					}
+					pack.parseCustomData(byteResponseFromPanel);
+					setDisplayOnListBox(strCustomUploadDataSaved);
 
 				this.Cursor=Cursors.Default;
 
@@ -318,6 +319,8 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 							{}
 
 							intSaveStatus=udtManager.updateConfigurationData(CustomerDetail.intCustId,strSavedMessage,ref pack.udtFACP);
+							if(intSaveStatus!=0)
+								return -1;
 							setDisplayOnListBox(strUploadDataSavedInDB);
 						}
 						else
@@ -617,12 +620,13 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 				}
 				if(byteResponseFromPanel==null)
 					return -1;
-				pack.parseCustomData(byteResponseFromPanel);
-				setDisplayOnListBox(strCustomUploadDataSaved);
 				if(byteResponseFromPanel!=null && byteResponseFromPanel[12]==21)
 				{
 					setDisplayOnListBox("PointProgramming data upload request denied.");
+					return -10;
 				}
+				pack.parseCustomData(byteResponseFromPanel);
+				setDisplayOnListBox(strCustomUploadDataSaved);
 
 				this.Cursor=Cursors.Default;
 
@@ -676,6 +680,8 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 							{}
 
 							intSaveStatus=udtManager.updateConfigurationData(CustomerDetail.intCustId,strSavedMessage,ref pack.udtFACP);
+							if(intSaveStatus!=0)
+								return -1;
 							setDisplayOnListBox(strUploadDataSavedInDB);
 						}
 						else
