@@ -428,12 +428,12 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                         return -1;
                     }
                 }
-                if (byteResponseFromPanel.Length >= 11)
+                if (byteResponseFromPanel.Length >= 13)
                 {
                     if (byteResponseFromPanel[12] == 0x15)
                     {
                         setDisplayOnListBox("System programming data download request denied.");
-                        return 0;
+                        return -1;
                     }
                 }
 
@@ -577,12 +577,12 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                         return -1;
                     }
                 }
-                if (byteResponseFromPanel.Length >= 11)
+                if (byteResponseFromPanel.Length >= 13)
                 {
                     if (byteResponseFromPanel[12] == 0x15)
                     {
                         setDisplayOnListBox(strDactDownloadRequestDenied);
-                        return 0;
+                        return -1;
                     }
                 }
 
