@@ -196,7 +196,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     setDisplayOnListBox(strPanelPasswordADDR);
                     return -1;
                 }
-                else if ((byteResponseFromPanel.Length >= 11) && (byteResponseFromPanel[12] == 21))
+                else if ((byteResponseFromPanel.Length >= 13) && (byteResponseFromPanel[12] == 21))
                 {
                     setDisplayOnListBox(strZoneDownloadDenied);
                     if (radAllConfigDownload.Checked == true)
@@ -281,7 +281,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     setDisplayOnListBox(strSecurityDownloaed);
                     return 0;
                 }
-                else if ((byteResponseFromPanel.Length >= 11) && (byteResponseFromPanel[12] == 21))
+                else if ((byteResponseFromPanel.Length >= 13) && (byteResponseFromPanel[12] == 21))
                 {
                     setDisplayOnListBox(strSecurityDownloadDenied);
                     return 0;
@@ -568,6 +568,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                             {
                                 SerialCommunicationManager.boolNACKPackRecived = false;
                                 setDisplayOnListBox(strPointDownloadRequestDenied);
+                                return -1;
                             }
                         }
                     }
