@@ -67,12 +67,14 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 				for (iCntr = 0; iCntr < objFacp1.deviceConfigData.detector.Length; iCntr++)
 				{
 					bFlag = true;
+					bool bRowsAdded = false;
 					try
 					{
 						if ((objFacp1.deviceConfigData.detector[iCntr].DeviceAddress.strFeatureValueDesc != "" && null != objFacp1.deviceConfigData.detector[iCntr].DeviceAddress.strFeatureValueDesc)
 							|| (objFacp2.deviceConfigData.detector[iCntr].DeviceAddress.strFeatureValueDesc != "" && null != objFacp2.deviceConfigData.detector[iCntr].DeviceAddress.strFeatureValueDesc))
 						{
 							dataGridDetectors.Rows.Add(2);
+							bRowsAdded = true;
 
 							bNoData = false;
 							dataGridDetectors[0, m_iCount].Value = "File1";
@@ -204,6 +206,19 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 					}
 					catch (System.NullReferenceException)
 					{
+						if (bRowsAdded)
+						{
+							m_iCount += 2;
+						}
+					}
+					catch (System.IndexOutOfRangeException)
+					{
+						if (bRowsAdded)
+						{
+							arlDetectorDifferIndex.Add(m_iCount);
+							arlDetectorDifferIndex.Add(m_iCount + 1);
+							m_iCount += 2;
+						}
 					}
 				}
 				foreach (int icount in arlDetectorDifferIndex)
@@ -233,12 +248,14 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 				for (int iCntr = 0; iCntr < objFacp1.deviceConfigData.module.Length; iCntr++)
 				{
 					bFlag = true;
+					bool bRowsAdded = false;
 					try
 					{
 						if ((objFacp1.deviceConfigData.module[iCntr].DeviceAddress.strFeatureValueDesc != "" && null != objFacp1.deviceConfigData.module[iCntr].DeviceAddress.strFeatureValueDesc)
 							|| (objFacp2.deviceConfigData.module[iCntr].DeviceAddress.strFeatureValueDesc != "" && null != objFacp2.deviceConfigData.module[iCntr].DeviceAddress.strFeatureValueDesc))
 						{
 							dataGridModules.Rows.Add(2);
+							bRowsAdded = true;
 							bNoData = false;
 							dataGridModules[0, m_iflag].Value = "File1";
 							dataGridModules[0, m_iflag + 1].Value = "File2";
@@ -396,6 +413,19 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 					}
 					catch (System.NullReferenceException)
 					{
+						if (bRowsAdded)
+						{
+							m_iflag += 2;
+						}
+					}
+					catch (System.IndexOutOfRangeException)
+					{
+						if (bRowsAdded)
+						{
+							arlModuleDifferIndex.Add(m_iflag);
+							arlModuleDifferIndex.Add(m_iflag + 1);
+							m_iflag += 2;
+						}
 					}
 				}
 			}
@@ -466,6 +496,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 					}
 					catch (System.NullReferenceException nulExp)
 					{
+						m_iCount += 2;
 					}
 				}
 				foreach (int icount in arlZoneDifferIndex)
