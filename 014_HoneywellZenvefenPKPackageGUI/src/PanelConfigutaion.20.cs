@@ -20,6 +20,8 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
 
                     int row = e.RowIndex;
                     int column = e.ColumnIndex;
+                    if (gridNacEvents[e.ColumnIndex, e.RowIndex].Value == null)
+                        gridNacEvents[e.ColumnIndex, e.RowIndex].Value = string.Empty;
                     if (udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.primaryPhone.communicationformat.strFeatureValue == "2")
                     {
                         switch (row)
@@ -202,6 +204,8 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
 
                 int row = e.RowIndex;
                 int column = e.ColumnIndex;
+                if (gridUploadDownLoadOnPrimaryEvents[e.ColumnIndex, e.RowIndex].Value == null)
+                    gridUploadDownLoadOnPrimaryEvents[e.ColumnIndex, e.RowIndex].Value = string.Empty;
                 if (udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.primaryPhone.communicationformat.strFeatureValue == "2")
                 {
                     switch (row)
@@ -314,6 +318,8 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
 
                     int row = e.RowIndex;
                     int column = e.ColumnIndex;
+                    if (gridSecondaryEvents[e.ColumnIndex, e.RowIndex].Value == null)
+                        gridSecondaryEvents[e.ColumnIndex, e.RowIndex].Value = string.Empty;
                     if (udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.communicationformat.strFeatureValue == "2")
                     {
                         switch (e.ColumnIndex)
