@@ -10,7 +10,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
         {
             try
             {
-                if (e.ColumnIndex == 0)
+                if (e.ColumnIndex <= 0)
                     return;
                 if (e.RowIndex == -1)
                     return;
@@ -179,7 +179,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
         {
             try
             {
-                if (e.ColumnIndex == 0)
+                if (e.ColumnIndex <= 0)
                     return;
                 if (e.RowIndex == -1)
                     return;
@@ -278,7 +278,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
         {
             try
             {
-                if (e.ColumnIndex == 0 || e.ColumnIndex == 1)
+                if (e.ColumnIndex <= 1)
                     return;
                 if (e.RowIndex == -1)
                     return;

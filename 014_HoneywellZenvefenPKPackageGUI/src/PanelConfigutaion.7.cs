@@ -11,7 +11,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
     {
       try
       {
-        if (e.ColumnIndex == 0)
+        if (e.ColumnIndex <= 0)
           return;
 
         if (e.RowIndex == -1)

@@ -13,7 +13,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
         {
             try
             {
-                if (e.ColumnIndex == 0) return;
+                if (e.ColumnIndex <= 0) return;
                 if (e.RowIndex == -1) return;
 
                 if (udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.communicationformat.strFeatureValue != "2")
