@@ -19,6 +19,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             System.Drawing.Graphics g = this.CreateGraphics();
             float x = g.DpiX;
             float y = g.DpiY;
+            g.Dispose();
             if (y == 120)
             {
                 boolCheckDpi = true;

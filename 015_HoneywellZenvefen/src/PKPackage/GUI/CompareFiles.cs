@@ -693,6 +693,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
 			Graphics g = this.CreateGraphics();
 			float X = g.DpiX;
 			float Y = g.DpiY;
+			g.Dispose();
 		
 			// This is an exact float comparison, so values such as 96 or 144 leave the labels and
 			// boolCheckDpi unchanged.

@@ -1156,6 +1156,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
 
             float dpix = graph.DpiX;
             float dpiy = graph.DpiY;
+            graph.Dispose();
 
 
             // An exact match is required, so 144 DPI also leaves the flag false.

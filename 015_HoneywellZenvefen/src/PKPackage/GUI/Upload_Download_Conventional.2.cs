@@ -749,6 +749,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                 Graphics graphics = CreateGraphics();
                 float X = graphics.DpiX;
                 float Y = graphics.DpiY;
+                graphics.Dispose();
 
                 if (Y == 120)
                 {

@@ -1007,6 +1007,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             Graphics graphics = this.CreateGraphics();
             float dpiX = graphics.DpiX;
             float dpiY = graphics.DpiY;
+            graphics.Dispose();
             if (dpiY == 120)
             {
                 // The steps depend on their order. The form first shrinks by 100 in each
