@@ -130,6 +130,13 @@ int rename(const char *from, const char *to)
     return next(map(from, mappedFrom), map(to, mappedTo));
 }
 
+int link(const char *from, const char *to)
+{
+    char mappedFrom[PATH_MAX], mappedTo[PATH_MAX];
+    NEXT(link);
+    return next(map(from, mappedFrom), map(to, mappedTo));
+}
+
 int utime(const char *path, const struct utimbuf *times)
 {
     char mapped[PATH_MAX];
