@@ -990,7 +990,6 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
 
                 string strResponse = "";
                 intRetVal = udtModemManager.decodeModemResponseForInitialization(responseFromModem, ref strResponse);
-                strResponse = "OK";
 
                  if (strResponse == "OK")
                  {
