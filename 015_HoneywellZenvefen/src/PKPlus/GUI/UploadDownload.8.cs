@@ -53,8 +53,10 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
                 //to check whether the packet is null , maybe on wrong manipulations of data
                 if (byteResponseFromPack == null)
-                
+                {
                     MessageBox.Show(strPanelPacketinCorrect);
+                    return;
+                }
                 
                 /*To check whether 
                          * Serial or modem communication*/

@@ -266,7 +266,11 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
                byteResponseFromPack = pack.createTxPacket("SOH", transactionCode, data);
 
-               if (byteResponseFromPack == null) MessageBox.Show(strPanelPacketinCorrect);
+               if (byteResponseFromPack == null)
+               {
+                   MessageBox.Show(strPanelPacketinCorrect);
+                   return;
+               }
 
                if (Connectionsettings.iFlagForAddressableCommunication == 1)
                {
@@ -366,7 +370,11 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
                 byteResponseFromPack = pack.createTxPacket("SOH", transactionCode, data);
 
-                if (byteResponseFromPack == null) MessageBox.Show(strPanelPacketinCorrect);
+                if (byteResponseFromPack == null)
+                {
+                    MessageBox.Show(strPanelPacketinCorrect);
+                    return;
+                }
 
                 if (Connectionsettings.iFlagForAddressableCommunication == 1)
                 {
@@ -464,7 +472,11 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
                 byteResponseFromPack = pack.createTxPacket("SOH", transactionCode, data);
 
-                if (byteResponseFromPack == null) MessageBox.Show(strPanelPacketinCorrect);
+                if (byteResponseFromPack == null)
+                {
+                    MessageBox.Show(strPanelPacketinCorrect);
+                    return;
+                }
 
                 if (Connectionsettings.iFlagForAddressableCommunication == 1)
                 {

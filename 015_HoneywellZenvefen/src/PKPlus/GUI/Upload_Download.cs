@@ -418,7 +418,10 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     "SOH", transactionCode, buffer);
 
                 if (byteResponseFromPack == null)
+                {
                     MessageBox.Show(strPanelPacketinCorrect);
+                    return;
+                }
                 #endregion packet formation
 
                 if (Connectionsettings.iFlagForAddressableCommunication == 1)
@@ -628,7 +631,10 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     "SOH", transactionCode, buffer);
 
                 if (byteResponseFromPack == null)
+                {
                     MessageBox.Show(strPanelPacketinCorrect);
+                    return;
+                }
                 #endregion packet formation
 
                 if (Connectionsettings.iFlagForAddressableCommunication == 1)
