@@ -227,7 +227,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                                                     return 0;
                                             }
                                         }
-                                        else if (byteResponseFromPanel.Length >= 11 && Convert.ToInt32(byteResponseFromPanel[12]) == 21)
+                                        else if (byteResponseFromPanel.Length >= 13 && Convert.ToInt32(byteResponseFromPanel[12]) == 21)
                                         {
                                             setDisplayOnListBox(strEventCodeDownloadDenied);
                                                 return 0;

@@ -82,7 +82,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     setDisplayOnListBox(strOptionDownloaded);
                     return 0;
                 }
-                if (byteResponseFromPanel.Length >= 11 && byteResponseFromPanel[12] == (byte)21)
+                if (byteResponseFromPanel.Length >= 13 && byteResponseFromPanel[12] == (byte)21)
                 {
                     setDisplayOnListBox(strOptiionDataDenied);
                     return 0;
@@ -188,7 +188,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     setDisplayOnListBox(strAnnuBusDataDownloaded);
                     return 0;
                 }
-                if (byteResponseFromPanel.Length >= 11 && byteResponseFromPanel[12] == (byte)21)
+                if (byteResponseFromPanel.Length >= 13 && byteResponseFromPanel[12] == (byte)21)
                 {
                     setDisplayOnListBox(strANNRequestDenied);
                     return 0;
