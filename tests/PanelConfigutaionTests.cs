@@ -167,6 +167,25 @@ namespace Zenvefen.Tests
         }
 
         [Fact]
+        public void A_zone_leaving_2_wire_det_with_positive_alarm_sequence_saves_its_new_type()
+        {
+            int id = NewCustomer("Pas");
+            PanelConfigutaion form = Open(id, "Factory Default");
+            DataGridView gridZones = Control<DataGridView>(form, "gridZoneFirstFive");
+            Assert.Equal("2-Wire Det", gridZones["ColumnType", 1].Value);
+            Answering(() => gridZones["ColumnPassPreDelay", 1].Value = "Positive Alarm Sequence");
+
+            gridZones["ColumnType", 1].Value = "Pull Station";
+
+            Assert.Equal("Immediate", gridZones["ColumnPassPreDelay", 1].Value);
+            Click(Control<Button>(form, "btnSaveToDatabase"));
+            Click(Control<Button>(form, "btnReturnToMainScreen"));
+            FACP saved = Stored(id, FACPType.CONVENTIONAL, "Saved");
+            Assert.Equal("1", saved.ConfigData.inputOutput.zone[1].zoneFunction.strFeatureValue);
+            Assert.Equal("0", saved.ConfigData.inputOutput.zone[1].zoneDelay.strFeatureValue);
+        }
+
+        [Fact]
         public void Printing_an_uploaded_walk_test_writes_the_rows_shown()
         {
             int id = NewCustomer("Walk");
