@@ -186,6 +186,25 @@ namespace Zenvefen.Tests
         }
 
         [Fact]
+        public void A_short_first_banner_line_keeps_the_second_line_in_its_place_when_saved()
+        {
+            int id = NewCustomer("Banner");
+            PanelConfigutaion form = Open(id, "Factory Default");
+            Action<Control> leave = box => typeof(Control).GetMethod("OnLeave", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(box, new object[] { EventArgs.Empty });
+            Control<ComboBox>(form, "cbxBannerDisplay").Text = "User";
+            foreach (string strBox in new[] { "tbxBannerText", "tbxBannerText2" })
+            {
+                TextBox box = Control<TextBox>(form, strBox);
+                box.Text = strBox == "tbxBannerText" ? "LOBBY" : "WEST WING";
+                leave(box);
+            }
+            leave(Control<GroupBox>(form, "gbxBanner"));
+            Click(Control<Button>(form, "btnSaveToDatabase"));
+            Click(Control<Button>(form, "btnReturnToMainScreen"));
+            Assert.Equal("LOBBY".PadRight(20) + "WEST WING".PadRight(20), Stored(id, FACPType.CONVENTIONAL, "Saved").ConfigData.systemSetup.banner.bannerText.strFeatureValue);
+        }
+
+        [Fact]
         public void Printing_an_uploaded_walk_test_writes_the_rows_shown()
         {
             int id = NewCustomer("Walk");
