@@ -205,6 +205,40 @@ namespace Zenvefen.Tests
         }
 
         [Fact]
+        public void A_later_zone_typed_N_O_Contact_keeps_its_alarm_verification()
+        {
+            int id = NewCustomer("Verify");
+            FACP facp = Stored(id, FACPType.FACTORY, "Factory Default");
+            facp.ConfigData.inputOutput.zone[5].zoneVerification.strFeatureValue = "1";
+            facp.ConfigData.inputOutput.zone[5].zoneVerification.strFeatureValueDesc = "Enable";
+            Assert.Equal(0, new Manager().addConfigurationData(id, "Saved", ref facp));
+
+            PanelConfigutaion form = Open(id, "Saved");
+            DataGridView gridZones = Control<DataGridView>(form, "gridZoneLastFive");
+            gridZones["TypeLastFive", 0].Value = "N O Contact";
+            Assert.Equal("Enable", gridZones["AlarmVerficationLastFive", 0].Value);
+            Click(Control<Button>(form, "btnReturnToMainScreen"));
+        }
+
+        [Fact]
+        public void The_secondary_acknowledge_and_reset_codes_show_as_stored()
+        {
+            int id = NewCustomer("Secondary");
+            FACP facp = Stored(id, FACPType.FACTORY, "Factory Default");
+            facp.ConfigData.optionModules.dact.centralStation.secondaryPhone.communicationformat.strFeatureValue = "1";
+            facp.ConfigData.optionModules.dact.centralStation.secondaryPhone.communicationformat.strFeatureValueDesc = "SIA DCS 20";
+            facp.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faults.ack.strFeatureValue = "0AK11";
+            facp.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faults.reset.strFeatureValue = "0RS22";
+            Assert.Equal(0, new Manager().addConfigurationData(id, "Saved", ref facp));
+
+            PanelConfigutaion form = Open(id, "Saved");
+            DataGridView gridSystem = Control<DataGridView>(form, "gridSystemEventsSecondary");
+            Assert.Equal("0AK11", gridSystem["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes", 22].Value);
+            Assert.Equal("0RS22", gridSystem["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes", 23].Value);
+            Click(Control<Button>(form, "btnReturnToMainScreen"));
+        }
+
+        [Fact]
         public void Printing_an_uploaded_walk_test_writes_the_rows_shown()
         {
             int id = NewCustomer("Walk");
