@@ -407,6 +407,37 @@ namespace Zenvefen.Tests
             File.Delete("/tmp/zenvefen-pc");
         }
 
+        // Pasted text passes the KeyPress and Leave checks, so OK itself keeps a code that is not four digits out of the PC record.
+        [Fact]
+        public void A_pasted_secret_code_with_letters_is_not_saved_at_the_PC()
+        {
+            DataAccessLayerFactory.CreateMissingDatabases();
+            var customer = new Honeywell.Zenvefen.PKPackage.Panel.Customer { FirstName = "Cy", LastName = "Code", PanelType = "5/10 Zones Conv." };
+            Assert.Equal(0, customer.SaveCustomer());
+            CustomerDetail.intCustId = customer.CustomerID;
+            CustomerDetail.bIsAddressable = false;
+            ChangeSecretCode.boolSecretCodeChangeInPanelSide = false;
+            Assert.Equal(0, new Honeywell.Zenvefen.PKPackage.Panel.Manager().updateSecretCode("1234", customer.CustomerID));
+            using (var form = new ChangeSecretCode())
+            {
+                form.Show();
+                form.Controls["tbxNewSecretCode"].Text = "12ab";
+                var answer = new System.Windows.Forms.Timer { Interval = 200 };
+                answer.Tick += delegate
+                {
+                    foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f != form).ToArray())
+                    {
+                        Button ok = open.Controls.OfType<Button>().FirstOrDefault(b => b.Text == "OK");
+                        if (ok != null) open.BeginInvoke((Action)ok.PerformClick);
+                    }
+                };
+                answer.Start();
+                typeof(ChangeSecretCode).GetMethod("btnOk_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { form, EventArgs.Empty });
+                answer.Stop();
+            }
+            Assert.Equal("1234", Honeywell.Zenvefen.PKPackage.Panel.Security.GetSecreteCode(customer.CustomerID));
+        }
+
         // The whole saved configuration downloaded over USB is then the customer's Downloaded configuration; a later download replaces it.
         [Fact]
         public void A_configuration_downloaded_over_USB_is_stored_as_the_customers_Downloaded_configuration()
