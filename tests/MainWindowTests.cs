@@ -122,6 +122,21 @@ namespace Zenvefen.Tests
         }
 
         [Fact]
+        public void Clicking_an_empty_row_when_the_sort_puts_empty_rows_first_keeps_the_window()
+        {
+            StoredCustomer();
+            form.Show();
+            Application.DoEvents();
+            // An empty row, as the grid holds below ten customers; sorting downward puts it first.
+            Grid.Rows.Add();
+            Grid.Sort(Grid.Columns["ColFirstNameGridCustomer"], System.ComponentModel.ListSortDirection.Descending);
+            Assert.Null(Grid.Rows[0].Cells["ColFirstNameGridCustomer"].Value);
+            typeof(DataGridView).GetMethod("OnCellClick", Members).Invoke(Grid, new object[] { new DataGridViewCellEventArgs(1, 0) });
+
+            Assert.False(form.IsDisposed);
+        }
+
+        [Fact]
         public void An_addressable_customer_another_computer_uses_enables_get_write_access()
         {
             var customer = new Honeywell.Zenvefen.PKPlus.Panel.Customer { FirstName = strName, PanelType = "636 Point Addressable" };
