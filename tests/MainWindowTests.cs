@@ -216,6 +216,45 @@ namespace Zenvefen.Tests
         }
 
         [Fact]
+        public void Restoring_the_live_database_as_its_own_backup_keeps_its_customers()
+        {
+            ConventionalCustomer customer = StoredCustomer();
+            string strLive = Path.GetFullPath(Path.Combine("Data", "PSTools-Database", "ConfigureDB_Conventional.mdb"));
+            Assert.True(File.Exists(strLive));
+            // The open dialog starts at the desktop folder, as on a user's machine.
+            Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Desktop));
+            // The open dialog is answered with the live database itself.
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += delegate
+            {
+                foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f != form && f.Visible).ToList())
+                {
+                    ComboBox fileName = AllControls(dialog).OfType<ComboBox>().FirstOrDefault(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown);
+                    Button open = AllControls(dialog).OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Open");
+                    if (fileName == null || open == null)
+                        continue;
+                    timer.Stop();
+                    fileName.Text = strLive;
+                    open.PerformClick();
+                }
+            };
+            timer.Start();
+            try
+            {
+                Answering("RestoreBkuptoolStripMenuItem1_Click", "OK");
+            }
+            finally
+            {
+                timer.Stop();
+                CustomerDetail.bIsRestoreDb = false;
+            }
+
+            ConventionalCustomer read = new ConventionalCustomer();
+            Assert.Equal(0, read.getCustomer(ref read, customer.CustomerID));
+            Assert.Equal(strName, read.FirstName);
+        }
+
+        [Fact]
         public void Compare_of_two_stored_configurations_shows_their_difference()
         {
             var manager = new Honeywell.Zenvefen.PKPackage.Panel.Manager();
