@@ -68,6 +68,17 @@ namespace Zenvefen.Tests
                 Assert.False(upload.Enabled);
             }
         }
+        [Fact]
+        public void Connect_can_be_tried_again_after_no_panel_answers_on_the_serial_line()
+        {
+            using (UploadDownload screen = Screen("1234"))
+            {
+                // The panel's own end of the pair: what the screen writes there reaches no panel.
+                CustomerDetail.strComportForModem = Path.Combine(Path.GetDirectoryName(strProgramEnd), "panel");
+                Click(screen, "btnConnectOnUpDown_Click");
+                Assert.True(((Button)Private(screen, "btnConnectOnUpDown")).Enabled);
+            }
+        }
         static object Private(UploadDownload screen, string strName)
         {
             return typeof(UploadDownload).GetField(strName, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(screen);
