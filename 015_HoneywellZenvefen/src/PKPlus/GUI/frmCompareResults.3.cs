@@ -50,7 +50,6 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                         dataGridEventCodes[0, rowIndex + 1].Value = "File2";
 
                         dataGridEventCodes.Rows[rowIndex + 1].DefaultCellStyle.BackColor = Color.FromArgb(236, 236, 236);
-                        Font font_sc_value = new Font(gridSystemConfig.DefaultCellStyle.Font.FontFamily, 8, FontStyle.Bold);
 
 
                         dataGridEventCodes[1, rowIndex].Value = objFacp1.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes[Pri_EventCodes_Count].EventDescription.strFeatureValueDesc;
@@ -203,7 +202,6 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                         dataGridEventCodes[0, rowIndex + 1].Value = "File2";
 
                         dataGridEventCodes.Rows[rowIndex + 1].DefaultCellStyle.BackColor = Color.FromArgb(236, 236, 236);
-                        Font myFontnew = new Font(gridSystemConfig.DefaultCellStyle.Font.FontFamily, 8, FontStyle.Bold);
 
                         dataGridEventCodes[1, rowIndex].Value = objFacp1.systemConfigData.communicatorSettings.secondaryCentralStation.eventCodes[Sec_EventCodes_Count].EventDescription.strFeatureValueDesc;
                         dataGridEventCodes[1, rowIndex + 1].Value = objFacp2.systemConfigData.communicatorSettings.secondaryCentralStation.eventCodes[Sec_EventCodes_Count].EventDescription.strFeatureValueDesc;
@@ -350,6 +348,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             }
             catch (Exception exp)
             {
+                MessageBox.Show(exp.Message);
             }
         }
         #endregion
