@@ -1689,7 +1689,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             }
             catch (NullReferenceException)
             { }
-            if (mismatchCount == 3)
+            if (mismatchCount == 2)
             {
                 arlSystemConfigSimilarIndex.Add(99);
                 arlHeaderSimilarIndexForSystemConfig.Add(99);
