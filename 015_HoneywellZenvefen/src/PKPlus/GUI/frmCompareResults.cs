@@ -185,7 +185,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
                         }
                     }
-                    catch (NullReferenceException) { }
+                    catch (NullReferenceException) { j++; }
 
                     gridSystemConfig[0, j].Value = strSubString + "PhoneLine2 TouchTone/Rotary";
                     try
@@ -204,7 +204,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
                         }
                     }
-                    catch (NullReferenceException) { }
+                    catch (NullReferenceException) { j++; }
                     gridSystemConfig[0, j].Value = strSubString + "Secondary PhoneLine Supervision";
                     gridSystemConfig[1, j].Value = objFacp1.systemConfigData.communicatorSettings.centralStation.secondaryPhoneSupervision.strFeatureValueDesc;
                     gridSystemConfig[2, j].Value = objFacp2.systemConfigData.communicatorSettings.centralStation.secondaryPhoneSupervision.strFeatureValueDesc;
@@ -265,7 +265,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
                         }
                     }
-                    catch (NullReferenceException) { }
+                    catch (NullReferenceException) { j++; }
 
                     gridSystemConfig[0, j].Value = strSubString + "Account Code";
                     try
@@ -284,7 +284,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
                         }
                     }
-                    catch (NullReferenceException) { }
+                    catch (NullReferenceException) { j++; }
 
                     gridSystemConfig[0, j].Value = strSubString + "Test Time Interval";
                     try
@@ -302,7 +302,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                             arlSystemConfigDifferIndex.Add(j++);
                         }
                     }
-                    catch (NullReferenceException) { }
+                    catch (NullReferenceException) { j++; }
 
                     gridSystemConfig[0, j].Value = strSubString + "Test Start Time";
                     try
@@ -326,7 +326,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                             arlSystemConfigDifferIndex.Add(j++);
                         }
                     }
-                    catch (NullReferenceException) { }
+                    catch (NullReferenceException) { j++; }
                     //Secondary central station sub-items
                     if (k == 5)
                     {
@@ -357,7 +357,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
                         }
                     }
-                    catch (NullReferenceException) { }
+                    catch (NullReferenceException) { j++; }
 
                     gridSystemConfig[0, j].Value = strSubString + "Communication Format";
                     try
@@ -376,7 +376,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
                         }
                     }
-                    catch (NullReferenceException) { }
+                    catch (NullReferenceException) { j++; }
 
                     gridSystemConfig[0, j].Value = strSubString + "Account Code";
                     try
@@ -395,7 +395,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
                         }
                     }
-                    catch (NullReferenceException) { }
+                    catch (NullReferenceException) { j++; }
 
                     gridSystemConfig[0, j].Value = strSubString + "Test Time Interval";
                     try
@@ -412,7 +412,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                             arlSystemConfigDifferIndex.Add(j++);
                         }
                     }
-                    catch (NullReferenceException) { }
+                    catch (NullReferenceException) { j++; }
 
                     gridSystemConfig[0, j].Value = strSubString + "Test Start Time";
                     try
@@ -437,7 +437,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
                         }
                     }
-                    catch (NullReferenceException) { }
+                    catch (NullReferenceException) { j++; }
                     if (k == 5)
                     {
                         arlSystemConfigSimilarIndex.Add(19);
@@ -484,7 +484,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                                 }
                             }
                         }
-                        catch (NullReferenceException) { }
+                        catch (NullReferenceException) { j++; }
 
 
                         gridSystemConfig[0, j].Value = strSubString + "1Minute Silence Inhibit Enabled";
@@ -504,7 +504,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
                             }
                         }
-                        catch (NullReferenceException) { }
+                        catch (NullReferenceException) { j++; }
 
                         gridSystemConfig[0, j].Value = strSubString + "NAC" + i + " Silenceable";
                         try
@@ -523,7 +523,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
                             }
                         }
-                        catch (NullReferenceException) { }
+                        catch (NullReferenceException) { j++; }
 
                         gridSystemConfig[0, j].Value = strSubString + "NAC" + i + " AutoSilence";
                         try
@@ -542,7 +542,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
                             }
                         }
-                        catch (NullReferenceException) { }
+                        catch (NullReferenceException) { j++; }
 
 
                         gridSystemConfig[0, j].Value = strSubString + "NAC" + i + " Coding";
@@ -562,7 +562,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
                             }
                         }
-                        catch (NullReferenceException) { }
+                        catch (NullReferenceException) { j++; }
 
 
                         gridSystemConfig[0, j].Value = strSubString + "NAC" + i + " TypeCode";
@@ -582,7 +582,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
                             }
                         }
-                        catch (NullReferenceException) { }
+                        catch (NullReferenceException) { j++; }
 
 
                         gridSystemConfig[0, j].Value = strSubString + "NAC" + i + " Override";
@@ -602,7 +602,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
                             }
                         }
-                        catch (NullReferenceException) { }
+                        catch (NullReferenceException) { j++; }
 
 
                         gridSystemConfig[0, j].Value = strSubString + "NAC" + i + " Activate";
@@ -622,7 +622,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
                             }
                         }
-                        catch (NullReferenceException) { }
+                        catch (NullReferenceException) { j++; }
 
 
                         gridSystemConfig[0, j].Value = strSubString + "NAC" + i + " SynchronizationType";
@@ -642,7 +642,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
                             }
                         }
-                        catch (NullReferenceException) { }
+                        catch (NullReferenceException) { j++; }
 
 
                         gridSystemConfig[0, j].Value = strSubString + "NAC" + i + " Zone1";
@@ -672,7 +672,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                                 }
                             }
                         }
-                        catch (NullReferenceException) { }
+                        catch (NullReferenceException) { j++; }
 
 
                         gridSystemConfig[0, j].Value = strSubString + "NAC" + i + " Zone2";
@@ -702,7 +702,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                                 }
                             }
                         }
-                        catch (NullReferenceException) { }
+                        catch (NullReferenceException) { j++; }
 
 
                         gridSystemConfig[0, j].Value = strSubString + "NAC" + i + " Zone3";
@@ -732,7 +732,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                                 }
                             }
                         }
-                        catch (NullReferenceException) { }
+                        catch (NullReferenceException) { j++; }
 
                         gridSystemConfig[0, j].Value = strSubString + "NAC" + i + " Zone4";
                         try
@@ -761,7 +761,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                                 }
                             }
                         }
-                        catch (NullReferenceException) { }
+                        catch (NullReferenceException) { j++; }
 
                         gridSystemConfig[0, j].Value = strSubString + "NAC" + i + " Zone5";
                         try
@@ -790,7 +790,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                                 }
                             }
                         }
-                        catch (NullReferenceException) { }
+                        catch (NullReferenceException) { j++; }
                         if (k == 14)
                         {
                             arlSystemConfigSimilarIndex.Add(25 + (15 * (i - 1)));
@@ -822,7 +822,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
                         }
                     }
-                        catch (NullReferenceException) { }
+                        catch (NullReferenceException) { j++; }
 
                     gridSystemConfig[0, j].Value = strSubString + "Relay2";
                     try
@@ -840,7 +840,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                             arlSystemConfigDifferIndex.Add(j++);
                         }
                     }
-                    catch (NullReferenceException) { }
+                    catch (NullReferenceException) { j++; }
 
                     gridSystemConfig[0, j].Value = strSubString + "Relay3";
                     try
@@ -859,7 +859,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
                         }
                     }
-                    catch (NullReferenceException) { }
+                    catch (NullReferenceException) { j++; }
                     if (k == 3)
                     {
                         arlSystemConfigSimilarIndex.Add(85);
@@ -891,7 +891,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
                         }
                     }
-                    catch (NullReferenceException) { }
+                    catch (NullReferenceException) { j++; }
 
                     gridSystemConfig[0, j].Value = strSubString + "Alarm Presignal Delay";
                     try
@@ -909,7 +909,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                             arlSystemConfigDifferIndex.Add(j++);
                         }
                     }
-                    catch (NullReferenceException) { }
+                    catch (NullReferenceException) { j++; }
 
                     gridSystemConfig[0, j].Value = strSubString + "Waterflow Retard";
                     try
@@ -928,7 +928,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
                         }
                     }
-                    catch (NullReferenceException) { }
+                    catch (NullReferenceException) { j++; }
 
                     gridSystemConfig[0, j].Value = strSubString + "Canadian Option";
                     try
@@ -947,7 +947,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
                         }
                     }
-                    catch (NullReferenceException) { }
+                    catch (NullReferenceException) { j++; }
 
                     gridSystemConfig[0, j].Value = strSubString + "AC Loss Delay";
                     try
@@ -967,7 +967,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
                         }
                     }
-                    catch (NullReferenceException) { }
+                    catch (NullReferenceException) { j++; }
 
                     gridSystemConfig[0, j].Value = strSubString + "Clock Format";
                     try
@@ -985,7 +985,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
                         }
                     }
-                    catch (NullReferenceException) { }
+                    catch (NullReferenceException) { j++; }
 
                     gridSystemConfig[0, j].Value = strSubString + "Trouble Reminder Enabled";
                     try
@@ -1005,7 +1005,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
                         }
                     }
-                    catch (NullReferenceException) { }
+                    catch (NullReferenceException) { j++; }
 
                     gridSystemConfig[0, j].Value = strSubString + "WaterFlow Devices Silenceable";
                     try
@@ -1025,7 +1025,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
                         }
                     }
-                    catch (NullReferenceException) { }
+                    catch (NullReferenceException) { j++; }
 
                     gridSystemConfig[0, j].Value = strSubString + "MNS Override";
                     try
@@ -1045,7 +1045,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
                         }
                     }
-                    catch (NullReferenceException) { }
+                    catch (NullReferenceException) { j++; }
 
                     //Enable Day light savings
                     gridSystemConfig[0, j].Value = strSubString + "Enable DayLight Savings Time";
@@ -1066,7 +1066,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
                         }
                     }
-                    catch (NullReferenceException) { }
+                    catch (NullReferenceException) { j++; }
                     //DayLight Start Week
                     gridSystemConfig[0, j].Value = strSubString + "DayLight Savings Time StartWeek";
                     try
@@ -1086,7 +1086,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
                         }
                     }
-                    catch (NullReferenceException) { }
+                    catch (NullReferenceException) { j++; }
                     //DayLight End Week
                     gridSystemConfig[0, j].Value = strSubString + "DayLight Savings Time EndWeek";
                     try
@@ -1106,7 +1106,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
                         }
                     }
-                    catch (NullReferenceException) { }
+                    catch (NullReferenceException) { j++; }
 
                     //DayLight Start Month
                     gridSystemConfig[0, j].Value = strSubString + "DayLight Savings Time StartMonth";
@@ -1126,7 +1126,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
                         }
                     }
-                    catch (NullReferenceException) { }
+                    catch (NullReferenceException) { j++; }
 
                     
                     //Day Light End Month
@@ -1148,7 +1148,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
                         }
                     }
-                    catch (NullReferenceException) { }
+                    catch (NullReferenceException) { j++; }
 
                     gridSystemConfig[0, j].Value = strSubString + "PC/Printer Installed";
                     try
@@ -1167,7 +1167,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
                         }
                     }
-                    catch (NullReferenceException) { }
+                    catch (NullReferenceException) { j++; }
 
                     gridSystemConfig[0, j].Value = strSubString + "Printer Baud";
                     try
@@ -1186,7 +1186,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                             arlSystemConfigDifferIndex.Add(j++);
                         }
                     }
-                    catch (NullReferenceException) { }
+                    catch (NullReferenceException) { j++; }
 
                     gridSystemConfig[0, j].Value = strSubString + "Banner Type";
                     try
@@ -1206,7 +1206,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
                         }
                     }
-                    catch (NullReferenceException) { }
+                    catch (NullReferenceException) { j++; }
 
                     gridSystemConfig[0, j].Value = strSubString + "Banner Text1";
                     try
@@ -1225,7 +1225,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
                         }
                     }
-                    catch (NullReferenceException) { }
+                    catch (NullReferenceException) { j++; }
 
                     gridSystemConfig[0, j].Value = strSubString + "Banner Text2";
                     try
@@ -1245,7 +1245,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
                         }
                     }
-                    catch (NullReferenceException) { }
+                    catch (NullReferenceException) { j++; }
                     if (k == 19)
                     {
                         arlSystemConfigSimilarIndex.Add(89);
@@ -1280,7 +1280,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
                         }
                     }
-                    catch (NullReferenceException) { }
+                    catch (NullReferenceException) { j++; }
 
                     gridSystemConfig[0, j].Value = strSubString + "UDACT-F Enabled";
                     try
@@ -1299,7 +1299,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
                         }
                     }
-                    catch (NullReferenceException) { }
+                    catch (NullReferenceException) { j++; }
 
                     gridSystemConfig[0, j].Value = strSubString + "Annunciators";
                     try
@@ -1318,7 +1318,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
                         }
                     }
-                    catch (NullReferenceException) { }
+                    catch (NullReferenceException) { j++; }
 
                     int intAnnIndex, intAnnIndex1, intCounter;
                     try
@@ -1935,7 +1935,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 collapseAllSystemConfig();
 
             }
-            catch (Exception) { }
+            catch (Exception ex) { MessageBox.Show(ex.Message); }
         }
         #endregion
     }
