@@ -550,27 +550,26 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
          
             // RowIndex is -1 for a click on the column header row, which has no cell value to
-            // toggle.
-            if (e.RowIndex == -1)
+            // toggle; group headers stand in column 0 only.
+            if (e.RowIndex == -1 || e.ColumnIndex != 0)
                 return;
             this.Refresh();
-            // Reads the clicked cell's own column, while the collapse and expand scans test column
-            // 0 for group boundaries. A click on a cell that starts with neither '+' nor '-'
-            // changes nothing except the fold buttons below.
+            // A click on a cell that starts with neither '+' nor '-' changes nothing except the
+            // fold buttons below.
             string strValue = this.gridSystemConfig[e.ColumnIndex, e.RowIndex].Value.ToString();
             // '-' marks an unfolded group, so the marker is flipped first and then the group's
             // rows are hidden; '+' does the reverse. Flipping before scanning works because the
             // scans start at the next row.
             if (strValue.StartsWith("-"))
             {
-                strValue = strValue.Replace("-", "+");
+                strValue = "+" + strValue.Substring(1);
                 this.gridSystemConfig[e.ColumnIndex, e.RowIndex].Value = strValue;
                 this.gridSystemConfig.Refresh();
                 this.CollapseRowsForSystemConfig(e.RowIndex);
             }
             else if (strValue.StartsWith("+"))
             {
-                strValue = strValue.Replace("+", "-");
+                strValue = "-" + strValue.Substring(1);
                 this.gridSystemConfig[e.ColumnIndex, e.RowIndex].Value = strValue;
                 this.gridSystemConfig.Refresh();
                 this.ExpandRowsForSystemConfig(e.RowIndex);
@@ -903,8 +902,8 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
         private void dataGridEventCodes_CellContentClick_1(object sender, DataGridViewCellEventArgs e)
         {
             // Works like gridSystemConfig_CellContentClick_2 but for event codes; a click on the
-            // column header row is ignored.
-            if (e.RowIndex == -1)
+            // column header row and cells outside column 0 are ignored.
+            if (e.RowIndex == -1 || e.ColumnIndex != 0)
                 return;
             this.Refresh();
             string strValue = this.dataGridEventCodes[e.ColumnIndex, e.RowIndex].Value.ToString();
@@ -989,6 +988,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     ctrl.Scale(scale);
                     ctrl.Font = font;
                 }
+                tmpForm.Dispose();
                 // Scaling can make the settings grid smaller than its content, so both scroll bars
                 // are enabled. The two buttons are widened by 4 pixels, and btn_OtherFiles is also
                 // moved down by 4.
@@ -1137,9 +1137,9 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             }
             catch (Exception ex1)
             {
-                // Any exception is caught and its stack trace is read into an unused local, so a
-                // failed report shows nothing to the user.
+                // Any exception is caught and its message is shown to the user.
                 string stackTrace = ex1.StackTrace;
+                MessageBox.Show(ex1.Message, "PS-Tools", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
         /// <summary>
