@@ -51,6 +51,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 			catch (Exception exp)
 			{
 				Owner.Cursor = Cursors.Default;
+				MessageBox.Show(exp.Message);
 				return -1;
 			}
 			return 1;
