@@ -131,8 +131,8 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                 gridZoneFirstFive.AutoSize = false;
                 udtFACPForDataPopulation.PanelRevisionText = "5/10 Zones Conv.";
                 PKPackage.Panel.PanelRevision udtPanelRevisionObject = new PKPackage.Panel.PanelRevision();
-                udtPanelRevisionObject = (PKPackage.Panel.PanelRevision)udtManagerForFillingFACP.getPanelRevision(udtFACPForDataPopulation.PanelRevisionText);
-                udtFACPForDataPopulation.intRevisionID = (int)udtPanelRevisionObject.lngPanelRevisionID;
+                udtPanelRevisionObject = udtManagerForFillingFACP.getPanelRevision(udtFACPForDataPopulation.PanelRevisionText);
+                udtFACPForDataPopulation.intRevisionID = udtPanelRevisionObject.lngPanelRevisionID;
 
                 bIsPanelLoading = true;
                 switch(loadPanelConfigurationScreen())

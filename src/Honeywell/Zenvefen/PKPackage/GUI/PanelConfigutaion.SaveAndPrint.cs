@@ -491,9 +491,9 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             {
                 // The tooltip is reset only when the label text differs from it, so it is not set
                 // again on every mouse move over the label.
-                if (string.Compare(toolTip2.GetToolTip((Control)lblCustomerOninformationPanel), lblCustomerOninformationPanel.Text) != 0)
+                if (string.Compare(toolTip2.GetToolTip(lblCustomerOninformationPanel), lblCustomerOninformationPanel.Text) != 0)
                 {
-                    toolTip2.SetToolTip((Control)lblCustomerOninformationPanel,
+                    toolTip2.SetToolTip(lblCustomerOninformationPanel,
                         lblCustomerOninformationPanel.Text);
                 }
             }
