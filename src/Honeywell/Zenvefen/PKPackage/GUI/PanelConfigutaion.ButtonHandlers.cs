@@ -827,7 +827,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                 switch (udtManagerForFillingFACP.addConfigurationData(CustomerDetail.intCustomerIdForConfigure, "Saved",
                     ref udtFACPForDataPopulation))
                 {
-                    case 0:
+                    case (int)Manager.ePanelManager.kiManagerConfigurationSaved:
                         MessageBox.Show("Configuration data saved successfully in database.", "Save configuration", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         writeMessage(CustomerDetail.strCustomerNameForCommunication, CustomerDetail.strSelectedPhNo, "Saved");
                         if (boolValueUpdated)
@@ -835,7 +835,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                             boolValueUpdated = false;
                         }
                         break;
-                    case 4:
+                    case (int)Manager.ePanelManager.kiManagerConfigSettingsExists:
                         //Ask whether to overwrite the existing records
                         if (MessageBox.Show("Saved configuration details already exists for customer.\nDo you want to overwrite details in database?", "Save Configuration",
                             MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
@@ -868,7 +868,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                         {
                         }
                         break;
-                    case -1:
+                    case (int)Manager.ePanelManager.kiFAILURE:
                         if (CustomerDetail.boolNetworkDB == true)
                         {
                             MessageBox.Show("Application could not find database for loading configuration.",

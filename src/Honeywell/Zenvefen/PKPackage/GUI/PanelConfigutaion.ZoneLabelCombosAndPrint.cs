@@ -661,7 +661,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             try
             {
                 this.Cursor = Cursors.WaitCursor;
-                Honeywell.Zenvefen.PKPackage.Panel.FACP.iReportType = 2;
+                Honeywell.Zenvefen.PKPackage.Panel.FACP.iReportType = (int)Honeywell.Zenvefen.PKPackage.Panel.FACP.REPORT_TYPE.HISTORY;
                 this.GenerateCustomerData("History", Honeywell.Zenvefen.PKPackage.Panel.FACP.iReportType);
             }
             catch (Exception ex)
