@@ -10,7 +10,7 @@ namespace Honeywell.Zenvefen.PKPackage.Panel
 {
     public partial class Manager
     {
-        #region ChangeLogForXA3030ZoneValidation
+        #region ZoneValidation
 
         /// <summary>
         /// This function is used to change the event codes of primary phone and secondary phone
@@ -151,7 +151,7 @@ namespace Honeywell.Zenvefen.PKPackage.Panel
 
         #endregion 
 
-        #region RequiredInTCP1121: when Option "Canadian Option" is "yes"validate DACT Communication Format, Presignal Delay Options and NAC Silence inhibit setting
+        #region When Option "Canadian Option" is "yes"validate DACT Communication Format, Presignal Delay Options and NAC Silence inhibit setting
         public bool ValidateCanadianOPtion(ref FACP udtFACP)
         {
             try
