@@ -114,7 +114,7 @@ namespace Honeywell.Zenvefen.PKPackage.Panel
                         if (int.Parse(dr["lngUploadedTypeID"].ToString()) >= 5 & int.Parse(dr["lngUploadedTypeID"].ToString()) <= 8)
                         {
 
-                            strDesc = ((object)objDataAccessLayerFixedDB.ExecuteScalar("SELECT strUploadTypeDesc FROM UploadType WHERE lngUploadTypeID = " + dr["lngUploadedTypeID"].ToString(), System.Data.CommandType.Text)).ToString();
+                            strDesc = objDataAccessLayerFixedDB.ExecuteScalar("SELECT strUploadTypeDesc FROM UploadType WHERE lngUploadTypeID = " + dr["lngUploadedTypeID"].ToString(), System.Data.CommandType.Text).ToString();
                             
                             facp.walktestData[i] = GetWalktestDataFromDBForEachGroup(strDesc.Trim(), dr["strUploadedData"].ToString(), ref facp);
                             i = i + 1;
@@ -159,7 +159,7 @@ namespace Honeywell.Zenvefen.PKPackage.Panel
                     {
                         if (int.Parse(dr["lngUploadedTypeID"].ToString()) >= 5 & int.Parse(dr["lngUploadedTypeID"].ToString()) <= 8)
                         {
-                            strDesc = ((object)objDataAccessLayerFixedDB.ExecuteScalar("SELECT strUploadTypeDesc FROM UploadType WHERE lngUploadTypeID = " + dr["lngUploadedTypeID"].ToString(), System.Data.CommandType.Text)).ToString();
+                            strDesc = objDataAccessLayerFixedDB.ExecuteScalar("SELECT strUploadTypeDesc FROM UploadType WHERE lngUploadTypeID = " + dr["lngUploadedTypeID"].ToString(), System.Data.CommandType.Text).ToString();
 
                             switch (int.Parse(dr["lngUploadedTypeID"].ToString()))
                             {
