@@ -197,14 +197,14 @@ namespace Honeywell.Zenvefen.PKPackage.Panel
 
                 if (lngCount > 0)
                 {
-                    return 4;
+                    return (int)ePanelManager.kiManagerConfigSettingsExists;
                 }
 
                 return addData(intCustomerID, FACPType.Configuration, strConfigType, ref objPanelObject);
             }
             catch (Exception)
             {
-                return -1;
+                return (int)ePanelManager.kiFAILURE;
             }
         }
 
