@@ -42,9 +42,9 @@ namespace Honeywell.Zenvefen.PKPackage.Panel
 								{
 									case 0:
 						
-                            int intEventtypedummy;
-                            intEventtypedummy = Convert.ToInt32(strColumns[0]);
-                            switch (intEventtypedummy)
+                            int intEventType;
+                            intEventType = Convert.ToInt32(strColumns[0]);
+                            switch (intEventType)
                             {
                                 case 1:
                                     udtHistory.historyEvents[intRowCount].historyEventType.strFeatureValueDesc = "Active Alarm";
@@ -63,9 +63,9 @@ namespace Honeywell.Zenvefen.PKPackage.Panel
 										break;
 									case 1:
 						
-                            int intEventDescdummy;
-                            intEventDescdummy = Convert.ToInt32(strColumns[1]);
-                            switch (intEventDescdummy)
+                            int intEventNumber;
+                            intEventNumber = Convert.ToInt32(strColumns[1]);
+                            switch (intEventNumber)
                             {
                                 case 0:
                                     udtHistory.historyEvents[intRowCount].historyEventNumber.strFeatureValue = "Zone 1 Active";
