@@ -1365,7 +1365,7 @@ namespace ApplicationNFPA
             char c = e.KeyChar;
             string sInputString = c.ToString();
             // Valid inputs from 0-9
-            bool a = ValidateInput(sInputString);
+            bool bIsValidKey = ValidateInput(sInputString);
 
             //if user provides any entry set Boolean value that something is changed and need to be saved.
             if (bIsAddressable)
@@ -1574,7 +1574,7 @@ namespace ApplicationNFPA
             char c = e.KeyChar;
             string sInputString = c.ToString();
             // Valid inputs from 0-9
-            bool a = ValidateInput(sInputString);
+            bool bIsValidKey = ValidateInput(sInputString);
 
             //if user provides any entry set Boolean value that something is changed and need to be saved.
             if (bIsAddressable)
@@ -1592,10 +1592,10 @@ namespace ApplicationNFPA
                 }
             }
 
-            // When a is true, the second test matters only for Backspace, the one control code
+            // When bIsValidKey is true, the second test matters only for Backspace, the one control code
             // ValidateInput lets through. Every other accepted character is a letter or digit and
             // passes.
-            if (a)
+            if (bIsValidKey)
             {
                 if (!char.IsLetterOrDigit(e.KeyChar) && !char.IsControl(e.KeyChar) || char.IsWhiteSpace(e.KeyChar))
                 {

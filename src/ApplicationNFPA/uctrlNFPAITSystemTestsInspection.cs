@@ -1424,9 +1424,9 @@ namespace ApplicationNFPA
                     {
                         // Converts the character to its UTF-16 code for the single exception
                         // tested below.
-                        int a = (int)(chkInput[i]);
+                        int nCharCode = (int)(chkInput[i]);
                         // Code 92 is exempt and passes even though it fails the test above.
-                        if (a == 92)
+                        if (nCharCode == 92)
                         {
                             //do nothing
                         }

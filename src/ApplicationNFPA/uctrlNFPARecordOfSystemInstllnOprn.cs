@@ -802,8 +802,8 @@ namespace ApplicationNFPA
         {  
             // On a 1920 by 1080 screen the factors are 1920/1325, about 1.449, and 1080/768 =
             // 1.40625; on a 1325 by 768 screen both are 1 and Scale changes nothing.
-            SizeF SplWinMsgViewSizeScale= new SizeF(Convert.ToSingle(Screen.PrimaryScreen.Bounds.Width) / 1325.0f, Convert.ToSingle(Screen.PrimaryScreen.Bounds.Height) / 768.0f);
-            this.Scale(SplWinMsgViewSizeScale);
+            SizeF screenScale= new SizeF(Convert.ToSingle(Screen.PrimaryScreen.Bounds.Width) / 1325.0f, Convert.ToSingle(Screen.PrimaryScreen.Bounds.Height) / 768.0f);
+            this.Scale(screenScale);
             // Control.Scale multiplies a child's location and size and carries into its own
             // children, so every direct child ends up scaled by both this factor and the screen
             // factor; a size of (1, 1) leaves only the screen factor.
@@ -824,8 +824,8 @@ namespace ApplicationNFPA
             // On 1920 by 1080 the width factor is 1920/1025, about 1.873, against about 1.449 in
             // ResolutionHelper, so this variant stretches further horizontally; the height factor
             // stays 1.40625.
-            SizeF SplWinMsgViewSizeScale = new SizeF(Convert.ToSingle(Screen.PrimaryScreen.Bounds.Width) / 1025.00f, Convert.ToSingle(Screen.PrimaryScreen.Bounds.Height) / 768.0f);
-            this.Scale(SplWinMsgViewSizeScale);
+            SizeF screenScale = new SizeF(Convert.ToSingle(Screen.PrimaryScreen.Bounds.Width) / 1025.00f, Convert.ToSingle(Screen.PrimaryScreen.Bounds.Height) / 768.0f);
+            this.Scale(screenScale);
             foreach (Control cnt in this.Controls)
             {
                 cnt.Scale(size);

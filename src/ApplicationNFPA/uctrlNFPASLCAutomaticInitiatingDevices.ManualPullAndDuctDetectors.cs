@@ -247,8 +247,8 @@ namespace ApplicationNFPA
             {
                 if (txtNumOfDuctDetectors.Text.Trim().Length > 0)
                 {
-                    int a = inputCheckerQuantity(txtNumOfDuctDetectors.Text.Trim());
-                    if (a == -1)
+                    int iRetVal = inputCheckerQuantity(txtNumOfDuctDetectors.Text.Trim());
+                    if (iRetVal == -1)
                     {
                         txtNumOfDuctDetectors.Select();
                         return;
@@ -317,8 +317,8 @@ namespace ApplicationNFPA
             {
                 if (txtCoverageType.Text.Trim().Length > 0)
                 {
-                    int a = inputChecker(txtCoverageType.Text.Trim());
-                    if (a == -1)
+                    int iRetVal = inputChecker(txtCoverageType.Text.Trim());
+                    if (iRetVal == -1)
                     {
                         txtCoverageType.Select();
                         return;
@@ -707,8 +707,8 @@ namespace ApplicationNFPA
             {
                 if (txtlNumHeatDetectors.Text.Trim().Length > 0)
                 {
-                    int a = inputCheckerQuantity(txtlNumHeatDetectors.Text.Trim());
-                    if (a == -1)
+                    int iRetVal = inputCheckerQuantity(txtlNumHeatDetectors.Text.Trim());
+                    if (iRetVal == -1)
                     {
                         txtlNumHeatDetectors.Select();
                         return;

@@ -201,7 +201,7 @@ namespace ApplicationNFPA
         /// <param name="e"></param>
         private void txtQuantityAlarmInitiating_Leave(object sender, EventArgs e)
         {
-            int strcheckInput;
+            int iRetVal;
 
             if (bIsAddressable)
             {
@@ -221,8 +221,8 @@ namespace ApplicationNFPA
 
                 {
 
-                    strcheckInput = inputCheckerQuantity(txtQuantityAlarmInitiating.Text.Trim());
-                    if (strcheckInput == -1)
+                    iRetVal = inputCheckerQuantity(txtQuantityAlarmInitiating.Text.Trim());
+                    if (iRetVal == -1)
                     {
                         txtQuantityAlarmInitiating.Select();
                         return;
@@ -383,8 +383,8 @@ namespace ApplicationNFPA
                     if (!((char.IsLetterOrDigit(strchar[i]) || char.IsWhiteSpace(strchar[i]) || char.IsControl(strchar[i]) ||
                         strchar[i].Equals('-') || strchar[i].Equals('#') || strchar[i].Equals('/') || strchar[i].Equals('^') || strchar[i].Equals('_')) || strchar[i].Equals(',')))
                     {
-                        int strInfoChar = strchar[i];
-                        if (strInfoChar == 92)
+                        int nCharCode = strchar[i];
+                        if (nCharCode == 92)
                         {
                             continue;
                         }
@@ -418,8 +418,8 @@ namespace ApplicationNFPA
                     if (!((char.IsLetterOrDigit(strchar[i]) || char.IsWhiteSpace(strchar[i]) || char.IsControl(strchar[i]) ||
                          strchar[i].Equals('-') || strchar[i].Equals('#') || strchar[i].Equals('/') || strchar[i].Equals('^') || strchar[i].Equals('_')) || strchar[i].Equals(',')))
                     {
-                        int strInfoChar = strchar[i];
-                        if (strInfoChar == 92)
+                        int nCharCode = strchar[i];
+                        if (nCharCode == 92)
                         {
                             continue;
                         }
@@ -505,7 +505,7 @@ namespace ApplicationNFPA
 
         private void txtClassAlrmInitiatingLoop1_Leave(object sender, EventArgs e)
         {
-            int strcheckInput;
+            int iRetVal;
 
             if (bIsAddressable)
             {
@@ -522,8 +522,8 @@ namespace ApplicationNFPA
             {
                 if (txtClassAlrmInitiatingLoop1.Text.Trim().Length > 0)
                 {
-                    strcheckInput = inputChecker(txtClassAlrmInitiatingLoop1.Text.Trim());
-                    if (strcheckInput == -1)
+                    iRetVal = inputChecker(txtClassAlrmInitiatingLoop1.Text.Trim());
+                    if (iRetVal == -1)
                     {
                         txtClassAlrmInitiatingLoop1.Select();
                         return;

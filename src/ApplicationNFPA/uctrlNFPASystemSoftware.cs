@@ -483,10 +483,10 @@ namespace ApplicationNFPA
                     }
                     else
                     {
-                        var r = (int)chCheck[iCnt];
+                        var nCharCode = (int)chCheck[iCnt];
                         // A character whose code is 92 is let through as well instead of being
                         // rejected.
-                        if (r == 92)
+                        if (nCharCode == 92)
                         {
                             continue;
                         }
@@ -529,8 +529,8 @@ namespace ApplicationNFPA
                     }
                     else
                     {
-                        var r = (int)chCheck[iCnt];
-                        if (r == 92)
+                        var nCharCode = (int)chCheck[iCnt];
+                        if (nCharCode == 92)
                         {
                             continue;
                         }
