@@ -478,7 +478,7 @@ namespace ApplicationNFPA
                         !(char.IsControl(arrChar[j])) && !(arrChar[j].Equals('-')) && !(arrChar[j].Equals('#')) &&
                         !(arrChar[j].Equals('/')) && !(arrChar[j].Equals('^')) && !(arrChar[j].Equals('_')) && !(arrChar[j].Equals(',')))
                     {
-                        if ((char)arrChar[j] == (char)92)
+                        if (arrChar[j] == (char)92)
                         {
 
                         }
