@@ -74,7 +74,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                     objEventCodesDiff.strEventCodeDesc = arrEventText[nIndex].ToString();
                     if (this.IsOneCharFormat(Convert.ToInt32(objFACP.systemConfigData.communicatorSettings.primaryCentralStation.communictaionFormat.strFeatureValue)))
                     {
-                        //SPR : 2258 Report should only show the last digit of the event codes as
+                        //Report should only show the last digit of the event codes as
                         //this is a one char communicator
                         objEventCodesDiff.strActive = objFACP.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes[nIndex].Active.strFeatureValue.Remove(1).ToString();
                     }
@@ -83,14 +83,14 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                         objEventCodesDiff.strActive = objFACP.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes[nIndex].Active.strFeatureValue;
                     }
 
-                    //SPR : 2907 Primary- Suppress Restoral and Secondary- Allow Restoral - Even when
+                    //Primary- Suppress Restoral and Secondary- Allow Restoral - Even when
                     //Primary is chosen the dealer sees States ...this is incorrect
                     if (objFACP.systemConfigData.communicatorSettings.primaryCentralStation.communictaionFormat.strFeatureValue != "14")
                     {
 
                         if (this.IsOneCharFormat(Convert.ToInt32(objFACP.systemConfigData.communicatorSettings.primaryCentralStation.communictaionFormat.strFeatureValue)))
                         {
-                            //SPR : 2258 Report should only show the last digit of the event codes as
+                            //Report should only show the last digit of the event codes as
                             //this is a one char communicator
                             objEventCodesDiff.strRestoral = objFACP.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes[nIndex].Restoral.strFeatureValue.Remove(1).ToString();
                         }
@@ -141,7 +141,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                     objEventCodesDiff.strEventCodeDesc = arrEventText[npos].ToString();
                     if (this.IsOneCharFormat(Convert.ToInt32(objFACP.systemConfigData.communicatorSettings.primaryCentralStation.communictaionFormat.strFeatureValue)))
                     {
-                        //SPR : 2258 Report should only show the last digit of the event codes as
+                        //Report should only show the last digit of the event codes as
                         //this is a one char communicator
                         objEventCodesDiff.strActive = objFACP.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes[npos].Active.strFeatureValue.Remove(1).ToString();
                     }
@@ -160,7 +160,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
 
                         if (this.IsOneCharFormat(Convert.ToInt32(objFACP.systemConfigData.communicatorSettings.primaryCentralStation.communictaionFormat.strFeatureValue)))
                         {
-                            //SPR : 2258 Report should only show the last digit of the event codes as
+                            //Report should only show the last digit of the event codes as
                             //this is a one char communicator
                             objEventCodesDiff.strRestoral = objFACP.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes[npos].Restoral.strFeatureValue.Remove(1).ToString();
                         }
@@ -242,7 +242,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                     objEventCodesDiff.strEventCodeDesc = arrEventText[nIndex].ToString();
                     if (this.IsOneCharFormat(Convert.ToInt32(objFACP.systemConfigData.communicatorSettings.secondaryCentralStation.communictaionFormat.strFeatureValue)))
                     {
-                        //SPR : 2258 Report should only show the last digit of the event codes as
+                        //Report should only show the last digit of the event codes as
                         //this is a one char communicator
                         objEventCodesDiff.strActive = objFACP.systemConfigData.communicatorSettings.secondaryCentralStation.eventCodes[nIndex].Active.strFeatureValue.Remove(1).ToString();
                     }
@@ -256,7 +256,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
 
                         if (this.IsOneCharFormat(Convert.ToInt32(objFACP.systemConfigData.communicatorSettings.secondaryCentralStation.communictaionFormat.strFeatureValue)))
                         {
-                            //SPR : 2258 Report should only show the last digit of the event codes as
+                            //Report should only show the last digit of the event codes as
                             //this is a one char communicator
                             objEventCodesDiff.strRestoral = objFACP.systemConfigData.communicatorSettings.secondaryCentralStation.eventCodes[nIndex].Restoral.strFeatureValue.Remove(1).ToString();
                         }
@@ -307,7 +307,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                     objEventCodesDiff.strEventCodeDesc = arrEventText[npos].ToString();
                     if (this.IsOneCharFormat(Convert.ToInt32(objFACP.systemConfigData.communicatorSettings.secondaryCentralStation.communictaionFormat.strFeatureValue)))
                     {
-                        //SPR : 2258 Report should only show the last digit of the event codes as
+                        //Report should only show the last digit of the event codes as
                         //this is a one char communicator
                         objEventCodesDiff.strActive = objFACP.systemConfigData.communicatorSettings.secondaryCentralStation.eventCodes[npos].Active.strFeatureValue.Remove(1).ToString();
                     }
@@ -326,7 +326,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
 
                         if (this.IsOneCharFormat(Convert.ToInt32(objFACP.systemConfigData.communicatorSettings.secondaryCentralStation.communictaionFormat.strFeatureValue)))
                         {
-                            //SPR : 2258 Report should only show the last digit of the event codes as
+                            //Report should only show the last digit of the event codes as
                             //this is a one char communicator
                             objEventCodesDiff.strRestoral = objFACP.systemConfigData.communicatorSettings.secondaryCentralStation.eventCodes[npos].Restoral.strFeatureValue.Remove(1).ToString();
                         }
@@ -626,10 +626,10 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                     case 1:
                         this.GetSeqEventCode(nPanelFirmwareID, ref arrSeq);
                         if (objFACP is Facp9200)
-                        {   //SPR1135: Removed the first sequence of numbers
+                        {   //Removed the first sequence of numbers
                             arrSeq.RemoveRange(arrSeq.Count - 3, 3);
 
-                            //SPR: 993 File->Open("configs/92-0022_Bad_Sample.pr2"):"Event Codes Difference Report" does not Display Event Code descriptions
+                            //File->Open("configs/92-0022_Bad_Sample.pr2"):"Event Codes Difference Report" does not Display Event Code descriptions
 
                             arrSeq.Add("113");  //Hardwired Dialer
                             arrSeq.Add("114");  //Network Failure
@@ -678,7 +678,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                         {//Removed the first sequence of numbers
                             arrSeq.RemoveRange(arrSeq.Count - 3, 3);
 
-                            //SPR: 993 File->Open("configs/92-0022_Bad_Sample.pr2"):"Event Codes Difference Report" does not Display Event Code descriptions
+                            //File->Open("configs/92-0022_Bad_Sample.pr2"):"Event Codes Difference Report" does not Display Event Code descriptions
 
                             arrSeq.Add("113");  //Hardwired Dialer
                             arrSeq.Add("114");  //Network Failure

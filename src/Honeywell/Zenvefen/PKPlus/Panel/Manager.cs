@@ -40,7 +40,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
         /// Identification number of customer.
         /// </summary>
         public int nCustomerId = 0;
-        // Constants to check for the baudrate change. If baud rate changes       IDR_162334
+        // Constants to check for the baudrate change. If baud rate changes
         //then the device loader and alarm device addresses are to be altered to store
         //into EventAction_ROM table where event and address along with baud rate are the primary keys. 
         private const string strBaudRate = "08";
