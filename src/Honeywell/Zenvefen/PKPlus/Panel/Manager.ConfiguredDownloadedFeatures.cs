@@ -45,7 +45,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                                 }
                             } 
                         }
-                        else if (objPanelObject.intRevisionID == (int)PanelRevision.P2UL || objPanelObject.intRevisionID == (int)PanelRevision.P2NL) 
+                        else if (objPanelObject.intRevisionID == PanelRevision.P2UL || objPanelObject.intRevisionID == PanelRevision.P2NL) 
                         {
                             if (featureMapDiffDownload_1.strFeatureName == "Secondary Phone Line Supervision")
                             {

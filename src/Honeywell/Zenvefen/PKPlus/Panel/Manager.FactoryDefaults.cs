@@ -61,8 +61,8 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                             continue;
                         }
 
-                        if (objPanelObject.intRevisionID == (int)PKPLUS.PanelRevision.P2UL ||
-                            objPanelObject.intRevisionID == (int)PKPLUS.PanelRevision.P2NL)
+                        if (objPanelObject.intRevisionID == PKPLUS.PanelRevision.P2UL ||
+                            objPanelObject.intRevisionID == PKPLUS.PanelRevision.P2NL)
                         {
                             if (currentFeatureMap.strFeatureName == "Secondary Phone Line Supervision")
                             {
@@ -836,15 +836,15 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                             }
                         }
                         if (objPanelObject is Facp9050 ||
-                            objPanelObject.PanelRevisionId == (int)PKPLUS.PanelRevision.P2UL ||
-                            objPanelObject.PanelRevisionId == (int)PKPLUS.PanelRevision.P2NL)
+                            objPanelObject.PanelRevisionId == PKPLUS.PanelRevision.P2UL ||
+                            objPanelObject.PanelRevisionId == PKPLUS.PanelRevision.P2NL)
                         {
                             if (currentFeatureMap.strFeatureName == "Ann Bus Enabled")
                             {
                                 objPanelObject.systemConfigData.annBus.AnnBusEnable = currentFeatureMap;
                             }
                         }
-                        if (objPanelObject.PanelRevisionId == (int)PKPLUS.PanelRevision.P2UL ||
+                        if (objPanelObject.PanelRevisionId == PKPLUS.PanelRevision.P2UL ||
                             objPanelObject is Facp9050)
                         {
                             if (currentFeatureMap.strFeatureName == "Secondary Ann Bus Enabled")
@@ -858,8 +858,8 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
 
 
                     if (objPanelObject is Facp9050 ||
-                        (objPanelObject.PanelRevisionId == (int)PKPLUS.PanelRevision.P2UL ||
-                        objPanelObject.PanelRevisionId == (int)PKPLUS.PanelRevision.P2NL))
+                        (objPanelObject.PanelRevisionId == PKPLUS.PanelRevision.P2UL ||
+                        objPanelObject.PanelRevisionId == PKPLUS.PanelRevision.P2NL))
                     {
                         if (currentFeatureMap.strGroupDesc == "ANN BUS Printer Options")
                         {
@@ -902,8 +902,8 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                     }
 
                     if (objPanelObject is Facp9050 ||
-                        (objPanelObject.PanelRevisionId == (int)PKPLUS.PanelRevision.P2UL ||
-                         objPanelObject.PanelRevisionId == (int)PKPLUS.PanelRevision.P2NL))
+                        (objPanelObject.PanelRevisionId == PKPLUS.PanelRevision.P2UL ||
+                         objPanelObject.PanelRevisionId == PKPLUS.PanelRevision.P2NL))
                     {
                         if (currentFeatureMap.strGroupDesc == "ANN 80 Options")
                         {
@@ -935,8 +935,8 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                     }
 
                     if (objPanelObject is Facp9050 ||
-                       (objPanelObject.PanelRevisionId == (int)PKPLUS.PanelRevision.P2UL ||
-                        objPanelObject.PanelRevisionId == (int)PKPLUS.PanelRevision.P2NL))
+                       (objPanelObject.PanelRevisionId == PKPLUS.PanelRevision.P2UL ||
+                        objPanelObject.PanelRevisionId == PKPLUS.PanelRevision.P2NL))
                     {
                         if (currentFeatureMap.strGroupDesc == "ANN Global Settings")
                         {
@@ -1135,9 +1135,9 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                         }
                     }
 
-                    if (objPanelObject.PanelRevisionId == (int)PKPLUS.PanelRevision.P2NL ||
-                        objPanelObject.PanelRevisionId == (int)PKPLUS.PanelRevision.P1Flex ||
-                        objPanelObject.PanelRevisionId == (int)PKPLUS.PanelRevision.P2UL)
+                    if (objPanelObject.PanelRevisionId == PKPLUS.PanelRevision.P2NL ||
+                        objPanelObject.PanelRevisionId == PKPLUS.PanelRevision.P1Flex ||
+                        objPanelObject.PanelRevisionId == PKPLUS.PanelRevision.P2UL)
                     {
                         if (currentFeatureMap.strGroupDesc == "ANN LED Options")
                         {
@@ -1270,7 +1270,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                 throw ex;
             }
 
-            if (objPanelObject.intRevisionID == (int)PKPLUS.PanelRevision.P1Flex)
+            if (objPanelObject.intRevisionID == PKPLUS.PanelRevision.P1Flex)
             {
                 getEventTypeCodesFromDB(objPanelObject.intRevisionID, (int)XMLSelect.Existing, "PrimaryCentralStation", ref objPanelObject);
 
@@ -1282,7 +1282,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
 
                 }
 
-                objPanelObject.intRevisionID = (int)PKPLUS.PanelRevision.P1Flex;
+                objPanelObject.intRevisionID = PKPLUS.PanelRevision.P1Flex;
             }
             else
             {
