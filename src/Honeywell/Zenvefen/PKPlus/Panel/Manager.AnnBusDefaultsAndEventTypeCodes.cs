@@ -40,7 +40,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
 
                     if (featureMap.strGroupDesc == "CentralStation")
                     {
-                        if (objPanelObject.intRevisionID == 6 || objPanelObject.intRevisionID == 5)
+                        if (objPanelObject.intRevisionID == PanelRevision.P2UL || objPanelObject.intRevisionID == PanelRevision.P2NL)
                         {
                             if (featureMap.strFeatureName == "Secondary Phone Line Supervision")
                             {
@@ -198,7 +198,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                     // Annunciator Settings.
                     if (featureMap.strGroupDesc == "Annunciators")
                     {
-                        if ((objPanelObject is Facp9050) || (objPanelObject.PanelRevisionId == 5 || (objPanelObject.PanelRevisionId == 6)))
+                        if ((objPanelObject is Facp9050) || (objPanelObject.PanelRevisionId == PanelRevision.P2NL || (objPanelObject.PanelRevisionId == PanelRevision.P2UL)))
                         {
                             if (featureMap.strFeatureName == "Ann Bus Enabled")
                             {
@@ -208,7 +208,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                                 }
                             }
                         }
-                        if ((objPanelObject.PanelRevisionId == 6 || ((objPanelObject is Facp9050))))
+                        if ((objPanelObject.PanelRevisionId == PanelRevision.P2UL || ((objPanelObject is Facp9050))))
                         {
                             if (featureMap.strFeatureName == "Secondary Ann Bus Enabled")
                             {
@@ -220,7 +220,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                         }
                     }
 
-                    if (((objPanelObject is Facp9050) || (objPanelObject.PanelRevisionId == 5 || objPanelObject.PanelRevisionId == 6)))
+                    if (((objPanelObject is Facp9050) || (objPanelObject.PanelRevisionId == PanelRevision.P2NL || objPanelObject.PanelRevisionId == PanelRevision.P2UL)))
                     {
                         if (featureMap.strGroupDesc == "ANN BUS Printer Options")
                         {
@@ -276,7 +276,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                         }
                     }
 
-                    if (((objPanelObject is Facp9050) || (objPanelObject.PanelRevisionId == 5 || objPanelObject.PanelRevisionId == 6)))
+                    if (((objPanelObject is Facp9050) || (objPanelObject.PanelRevisionId == PanelRevision.P2NL || objPanelObject.PanelRevisionId == PanelRevision.P2UL)))
                     {
                         if (featureMap.strGroupDesc == "ANN 80 Options")
                         {
@@ -325,7 +325,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                         }
                     }
 
-                    if (((objPanelObject is Facp9050) || (objPanelObject.PanelRevisionId == 5 || objPanelObject.PanelRevisionId == 6)))
+                    if (((objPanelObject is Facp9050) || (objPanelObject.PanelRevisionId == PanelRevision.P2NL || objPanelObject.PanelRevisionId == PanelRevision.P2UL)))
                     {
                         if (featureMap.strGroupDesc == "ANN Global Settings")
                         {
@@ -565,7 +565,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                             }
                         }
                     }
-                    if (objPanelObject.PanelRevisionId == 6 || objPanelObject.PanelRevisionId == 4)
+                    if (objPanelObject.PanelRevisionId == PanelRevision.P2UL || objPanelObject.PanelRevisionId == PanelRevision.P1Flex)
                     {
                         if (featureMap.strGroupDesc == "ANN LED Options")
                         {
@@ -689,11 +689,11 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
         {
             string strSelect = "Description,Contact_Id_Format";
             string strSql = null;
-            if ((intPanelRevisionId == 5))
+            if ((intPanelRevisionId == PanelRevision.P2NL))
             {
                 strSql = "SELECT " + strSelect + " FROM v4Event WHERE PanelRevisionId = " + intPanelRevisionId;
             }
-            else if (intPanelRevisionId == 6)
+            else if (intPanelRevisionId == PanelRevision.P2UL)
             {
                 strSql = "SELECT " + strSelect + " FROM v4Event WHERE PanelRevisionId = " + intPanelRevisionId;
             }
@@ -713,11 +713,11 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                 dsEventCodes = null;
                 // now retrieve SIA Data
                 strSelect = "Description,SIA_ACTIVE,SIA_RESTORAL";
-                if ((intPanelRevisionId == 5))
+                if ((intPanelRevisionId == PanelRevision.P2NL))
                 {
                     strSql = "SELECT " + strSelect + " FROM v4Event WHERE PanelRevisionId = " + intPanelRevisionId;
                 }
-                else if (intPanelRevisionId == 6)
+                else if (intPanelRevisionId == PanelRevision.P2UL)
                 {
                     strSql = "SELECT " + strSelect + " FROM v4Event WHERE PanelRevisionId = " + intPanelRevisionId;
                 }

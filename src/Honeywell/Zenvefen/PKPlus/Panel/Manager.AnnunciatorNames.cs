@@ -23,7 +23,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                 string strSecondaryName = "Secondary ANN Bus Address ";
                 Zenvefen.NFPA.Annunciator objAnnunciator = null;
                 int iAnnClusterIndex;
-                if (objFacp is Facp9200 || objFacp.PanelRevisionId == 6)
+                if (objFacp is Facp9200 || objFacp.PanelRevisionId == PanelRevision.P2UL)
                 {
                     for (int i = 0; i < objFacp.systemConfigData.optionalModules.annunciators.Length - 1; i++)
                     {
@@ -74,7 +74,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                         }
                     }
                 }
-                else if (objFacp is Facp9050 || objFacp.PanelRevisionId == 4)
+                else if (objFacp is Facp9050 || objFacp.PanelRevisionId == PanelRevision.P1Flex)
                 {
                     for (int i = 0; i < objFacp.systemConfigData.optionalModules.annunciators.Length / 4; i++)
                     {
@@ -90,7 +90,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                         }
                     }
                 }
-                else if (objFacp is Facp9600 || objFacp.PanelRevisionId == 5)
+                else if (objFacp is Facp9600 || objFacp.PanelRevisionId == PanelRevision.P2NL)
                 {
                     for (int i = 0; i < objFacp.systemConfigData.optionalModules.annunciators.Length - 1; i++)
                     {

@@ -62,7 +62,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                     return 2;
                 }
 
-                if (objFacp1.PanelRevisionId == 5 || objFacp1.PanelRevisionId == 6)
+                if (objFacp1.PanelRevisionId == PanelRevision.P2NL || objFacp1.PanelRevisionId == PanelRevision.P2UL)
                 {
                     blnGAMType = true;
                 }
@@ -237,7 +237,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                     //Files of different revisions hold incompatible devices
                     return 2;
                 }
-                if (objFacp1.PanelRevisionId == 5 || objFacp1.PanelRevisionId == 6)
+                if (objFacp1.PanelRevisionId == PanelRevision.P2NL || objFacp1.PanelRevisionId == PanelRevision.P2UL)
                 {
                     blnGAMType = true;
                 }
@@ -427,7 +427,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                 {
                     return 2;
                 }
-                if (objFacp1.PanelRevisionId == 5 || objFacp1.PanelRevisionId == 6)
+                if (objFacp1.PanelRevisionId == PanelRevision.P2NL || objFacp1.PanelRevisionId == PanelRevision.P2UL)
                 {
                     blnGAMType = true;
                 }

@@ -25,7 +25,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                 {
                     return 2;
                 }
-                if (objFacp1.PanelRevisionId == 5 || objFacp1.PanelRevisionId == 6)
+                if (objFacp1.PanelRevisionId == PanelRevision.P2NL || objFacp1.PanelRevisionId == PanelRevision.P2UL)
                 {
                     isFirmwareChanged = true;
                 }
@@ -302,7 +302,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                         try
                         {
                             objFACP = FacpObject.CreatePanelObject(nPanelType, nFirmwareId);
-                            objFACP.intRevisionID = 5;
+                            objFACP.intRevisionID = PanelRevision.P2NL;
 
                             FillAdjectiveNoun(ref objFACP, strFileName);
 
@@ -336,7 +336,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                         try
                         {
                             objFACP = FacpObject.CreatePanelObject(nPanelType, nFirmwareId);
-                            objFACP.intRevisionID = 6;
+                            objFACP.intRevisionID = PanelRevision.P2UL;
 
                             FillAdjectiveNoun(ref objFACP, strFileName);
 
@@ -369,7 +369,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                         try
                         {
                             objFACP = FacpObject.CreatePanelObject(nPanelType, nFirmwareId);
-                            objFACP.intRevisionID = 4;
+                            objFACP.intRevisionID = PanelRevision.P1Flex;
 
                             FillAdjectiveNoun(ref objFACP, strFileName);
 
@@ -585,7 +585,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
 
         public int FillEventCodeVal_Version4_0(int nEventValue, int iRevId)
         {
-            if (iRevId == 6)
+            if (iRevId == PanelRevision.P2UL)
             {
                 if (nEventValue <= 15)
                 {
@@ -629,7 +629,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                 }
                 return nEventValue;
             }
-            else if (iRevId == 5)
+            else if (iRevId == PanelRevision.P2NL)
             {
                 if (nEventValue <= 15)
                 {

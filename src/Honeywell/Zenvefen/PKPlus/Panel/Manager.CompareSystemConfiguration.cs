@@ -38,7 +38,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                 strFeatureVal = "";
                 if (objFacp1.PanelRevisionId != objFacp2.PanelRevisionId)
                     return (int)FuncCompareSystemConfigurationReturnValues.Incompatible;
-                if (objFacp1.PanelRevisionId == 5 || objFacp1.PanelRevisionId == 6)
+                if (objFacp1.PanelRevisionId == PanelRevision.P2NL || objFacp1.PanelRevisionId == PanelRevision.P2UL)
                     bHidden = true;
                 if (objFacp1.Equals(objFacp2))
                     return (int)FuncCompareSystemConfigurationReturnValues.Failed;
@@ -1109,7 +1109,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                 catch (NullReferenceException ne1)
                 {
                 }
-                if (objFacp1.intRevisionID == 5 || objFacp1.intRevisionID == 6)
+                if (objFacp1.intRevisionID == PanelRevision.P2NL || objFacp1.intRevisionID == PanelRevision.P2UL)
                 {
                     strFeatureVal = "UDACT-F Enabled";
                     try

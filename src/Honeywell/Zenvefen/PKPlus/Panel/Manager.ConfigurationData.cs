@@ -244,7 +244,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel {
                 }
 
                 validateAsciiDACTFeatures(ref objPanelObject);
-                if (objPanelObject.intRevisionID != 5) {
+                if (objPanelObject.intRevisionID != PanelRevision.P2NL) {
                     ValidateCanadianNACSilInhibit(ref objPanelObject);
                 }
             }

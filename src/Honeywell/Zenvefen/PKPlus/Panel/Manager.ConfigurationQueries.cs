@@ -897,7 +897,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
             string strSqlQuery = null;
 
             //get description from dbo.EventCodes
-            if (intPanelRevisionId == 5 || intPanelRevisionId == 6)
+            if (intPanelRevisionId == PanelRevision.P2NL || intPanelRevisionId == PanelRevision.P2UL)
             {
                 strSqlQuery = "SELECT Description FROM EventCodes WHERE PanelRevisionId = " + intPanelRevisionId;
             }

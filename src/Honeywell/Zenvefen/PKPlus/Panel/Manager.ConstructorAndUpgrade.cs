@@ -153,7 +153,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
             // Fill FACP Common fields
             int nResult = 0;
 
-            if (objFACP is Facp9600 || objFACP.PanelRevisionId == 5)
+            if (objFACP is Facp9600 || objFACP.PanelRevisionId == PanelRevision.P2NL)
             {
                 nResult = getNumberOfDevicesPresent(1, objFACP);
                 if (nResult != -1)
@@ -235,7 +235,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
             objFACP.inspectionTesting.supervisorySignalInitiatingDevice.generatorEngineRunning.circuitStyle.strFeatureValue = objFACP.systemConfigData.generalSystemSettings.loop1style.strFeatureValueDesc;
             objFACP.inspectionTesting.supervisorySignalInitiatingDevice.otherSupervisorySignalInitiatingDevice.circuitStyle.strFeatureValue = objFACP.systemConfigData.generalSystemSettings.loop1style.strFeatureValueDesc;
 
-            if (objFACP is Facp9600 || objFACP.PanelRevisionId == 5)
+            if (objFACP is Facp9600 || objFACP.PanelRevisionId == PanelRevision.P2NL)
             {
                 objFACP.recordOfCompletion.signalLineCircuitsLoop2.style.strFeatureValue = objFACP.systemConfigData.generalSystemSettings.loop2style.strFeatureValueDesc;
                 objFACP.inspectionTesting.signalingLineCircuitLoop2.styles.strFeatureValue = objFACP.systemConfigData.generalSystemSettings.loop2style.strFeatureValueDesc;
@@ -254,7 +254,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
             try
             {
                 int nCount = 0;
-                if (objFACP is Facp9600 || objFACP.PanelRevisionId == 5)
+                if (objFACP is Facp9600 || objFACP.PanelRevisionId == PanelRevision.P2NL)
                 {
                     if (LoopNumber == 1)
                     {

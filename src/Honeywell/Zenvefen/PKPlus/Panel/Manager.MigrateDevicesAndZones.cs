@@ -267,7 +267,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
 
                     try
                     {
-                        if (objFACP.intRevisionID == 5 && drModule["Loop"].ToString() == "2")
+                        if (objFACP.intRevisionID == PanelRevision.P2NL && drModule["Loop"].ToString() == "2")
                         {
                             iCounter += 159;
                             iCounter--;
@@ -441,7 +441,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                     objFACP.deviceConfigData.module[iCounter].LoopId.strFeatureValue = drModule["Loop"].ToString();
                     objFACP.deviceConfigData.module[iCounter].LoopId.strFeatureValueDesc = drModule["Loop"].ToString();
 
-                    if (objFACP.intRevisionID == 5 || objFACP.intRevisionID == 6)
+                    if (objFACP.intRevisionID == PanelRevision.P2NL || objFACP.intRevisionID == PanelRevision.P2UL)
                     {
                         nTempModuleTypeValue = Convert.ToInt32(drModule["Type"]);
                         if (nTempModuleTypeValue >= 22 && nTempModuleTypeValue <= 72)
@@ -466,7 +466,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                                 nModuleType = Convert.ToInt32(drModule["Type"]);
                         }
                     }
-                    if (objFACP.intRevisionID == 5 || objFACP.intRevisionID == 6 || objFACP.intRevisionID == 4)
+                    if (objFACP.intRevisionID == PanelRevision.P2NL || objFACP.intRevisionID == PanelRevision.P2UL || objFACP.intRevisionID == PanelRevision.P1Flex)
                     {
                         if (nModuleType == 66)
                         {

@@ -197,7 +197,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                         nRow = 0;
                         foreach (DataRow drowRow in dsEventCodes.Tables[0].Rows)
                         {
-                            if ((objFACP.intRevisionID == 5) || (objFACP.intRevisionID == 6))
+                            if ((objFACP.intRevisionID == PanelRevision.P2NL) || (objFACP.intRevisionID == PanelRevision.P2UL))
                             {
                                 if (objFACP is Facp9600)
                                 {
@@ -409,7 +409,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                         nRow = 0;
                         foreach (DataRow drowRow in dsEventCodes.Tables[0].Rows)
                         {
-                            if ((objFACP.intRevisionID == 5) || (objFACP.intRevisionID == 6))
+                            if ((objFACP.intRevisionID == PanelRevision.P2NL) || (objFACP.intRevisionID == PanelRevision.P2UL))
                             {
                                 if (objFACP is Facp9600)
                                 {
@@ -586,7 +586,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                         //Below logic is to fill the value based on the loop
                         //population of the device depending on the loop is done here Loop A or Loop B
                         //We split both the loops and hence the addressing is different
-                        if ((objFACP.intRevisionID == 5) && (drowRow["Loop"].ToString() == "2"))
+                        if ((objFACP.intRevisionID == PanelRevision.P2NL) && (drowRow["Loop"].ToString() == "2"))
                         {
                             loopBAddressValue = nAddrValue + 159; //If device belongs to device addr is (xyz + 159) xyz = device address
                             nAddrValue = loopBAddressValue - 1;

@@ -397,7 +397,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
             {
             }
 
-            if (objFACP is Facp9050 || objFACP.PanelRevisionId == 4)
+            if (objFACP is Facp9050 || objFACP.PanelRevisionId == PanelRevision.P1Flex)
             {
                 intDeviceType = IEventCodeEnd_9600;
                 intCount = getNumberOfDevicesConfigured(intDeviceType, objFACP);
@@ -429,7 +429,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                 {
                 }
             }
-            else if (objFACP is Facp9200 || objFACP is Facp9600 || objFACP.PanelRevisionId == 5 || objFACP.PanelRevisionId == 6)
+            else if (objFACP is Facp9200 || objFACP is Facp9600 || objFACP.PanelRevisionId == PanelRevision.P2NL || objFACP.PanelRevisionId == PanelRevision.P2UL)
             {
                 intDeviceType = 38;
                 intCount = getNumberOfDevicesConfigured(intDeviceType, objFACP);
@@ -514,7 +514,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
             }
             /// START:  Alarm Initiating Devices, Supersory Switches, Quantity devices Installed
 
-            if (objFACP is Facp9050 || objFACP.PanelRevisionId == 4)
+            if (objFACP is Facp9050 || objFACP.PanelRevisionId == PanelRevision.P1Flex)
             {
                 intDeviceType = 40;
                 intCount = getNumberOfDevicesConfigured(intDeviceType, objFACP);
@@ -567,7 +567,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                     }
                 }
             }
-            else if (objFACP is Facp9200 || objFACP is Facp9600 || objFACP.PanelRevisionId == 5 || objFACP.PanelRevisionId == 6)
+            else if (objFACP is Facp9200 || objFACP is Facp9600 || objFACP.PanelRevisionId == PanelRevision.P2NL || objFACP.PanelRevisionId == PanelRevision.P2UL)
             {
                 intDeviceType = 50;
                 intCount = getNumberOfDevicesConfigured(intDeviceType, objFACP);
@@ -650,7 +650,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
             objFACP.inspectionTesting.alarmInitiatingDevice.alarmVerficationEnabled.strFeatureValue = blnResult.ToString();
 
             ///Alarm Notification Appliance Bells Started.
-            if (objFACP is Facp9050 || objFACP.PanelRevisionId == 4)
+            if (objFACP is Facp9050 || objFACP.PanelRevisionId == PanelRevision.P1Flex)
             {
                 intDeviceType = 66;
                 intCount = getNumberOfDevicesConfigured(intDeviceType, objFACP);
@@ -673,7 +673,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                     objFACP.recordOfCompletion.alrmNotfnDevCircuitsNNAI.bells.number.strFeatureValue = Convert.ToString(0);
                 }
             }
-            else if (objFACP is Facp9200 || objFACP is Facp9600 || objFACP.PanelRevisionId == 5 || objFACP.PanelRevisionId == 6)
+            else if (objFACP is Facp9200 || objFACP is Facp9600 || objFACP.PanelRevisionId == PanelRevision.P2NL || objFACP.PanelRevisionId == PanelRevision.P2UL)
             {
                 intDeviceType = 76;
                 intCount = getNumberOfDevicesConfigured(intDeviceType, objFACP);
@@ -697,7 +697,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                 }
             }
             ///Alarm Notification Appliance Horns Started.
-            if (objFACP is Facp9050 || objFACP.PanelRevisionId == 4)
+            if (objFACP is Facp9050 || objFACP.PanelRevisionId == PanelRevision.P1Flex)
             {
                 intDeviceType = 67;
                 intCount = getNumberOfDevicesConfigured(intDeviceType, objFACP);
@@ -720,7 +720,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                     objFACP.recordOfCompletion.alrmNotfnDevCircuitsNNAI.horns.number.strFeatureValue = Convert.ToString(0);
                 }
             }
-            else if (objFACP is Facp9200 || objFACP is Facp9600 || objFACP.PanelRevisionId == 5 || objFACP.PanelRevisionId == 6)
+            else if (objFACP is Facp9200 || objFACP is Facp9600 || objFACP.PanelRevisionId == PanelRevision.P2NL || objFACP.PanelRevisionId == PanelRevision.P2UL)
             {
                 intDeviceType = 77;
                 intCount = getNumberOfDevicesConfigured(intDeviceType, objFACP);
@@ -744,7 +744,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                 }
             }
             ///Alarm Notification Appliance Strobes Started.  
-            if (objFACP is Facp9050 || objFACP.PanelRevisionId == 4)
+            if (objFACP is Facp9050 || objFACP.PanelRevisionId == PanelRevision.P1Flex)
             {
                 intDeviceType = 70;
                 intCount = getNumberOfDevicesConfigured(intDeviceType, objFACP);
@@ -764,7 +764,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                     objFACP.inspectionTesting.alarmNotificationAppliance.strobes.quantityDevInstlld.strFeatureValue = Convert.ToString(0);
                 }
             }
-            else if (objFACP is Facp9200 || objFACP is Facp9600 || objFACP.PanelRevisionId == 5 || objFACP.PanelRevisionId == 6)
+            else if (objFACP is Facp9200 || objFACP is Facp9600 || objFACP.PanelRevisionId == PanelRevision.P2NL || objFACP.PanelRevisionId == PanelRevision.P2UL)
             {
                 intDeviceType = 80;
                 intCount = getNumberOfDevicesConfigured(intDeviceType, objFACP);
@@ -795,7 +795,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
             {
                 FillAnnunciators(ref objFACP);
 
-                if (objFACP is Facp9200 || objFACP.PanelRevisionId == 6)
+                if (objFACP is Facp9200 || objFACP.PanelRevisionId == PanelRevision.P2UL)
                 {
                     intHLValue = 31;
                     for (int i = intHLValue, j = 0; i < intHLValue + 8; i++, j++)
@@ -809,7 +809,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                     }
 
                 }
-                else if (objFACP is Facp9050 || objFACP.PanelRevisionId == 4)
+                else if (objFACP is Facp9050 || objFACP.PanelRevisionId == PanelRevision.P1Flex)
                 {
                     intHLValue = 0;
                     for (int i = intHLValue, j = 0; i < intHLValue + 8; i++, j++)
@@ -817,7 +817,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                         objFACP.recordOfCompletion.lstAnnunciatorNFPAInfn[i].annTypes.strFeatureValue = objFACP.systemConfigData.annBus.annAddress[j].annAddresstype.strFeatureValueDesc;
                     }
                 }
-                else if (objFACP is Facp9600 || objFACP.PanelRevisionId == 5)
+                else if (objFACP is Facp9600 || objFACP.PanelRevisionId == PanelRevision.P2NL)
                 {
                     intHLValue = 31;
                     for (int i = intHLValue, j = 0; i < intHLValue + 8; i++, j++)
@@ -907,11 +907,11 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
             }
 
             ///2.3.6 START:  Nacs - Audible Notification Appliance Circuits
-            if (objFACP is Facp9050 || objFACP.PanelRevisionId == 4)
+            if (objFACP is Facp9050 || objFACP.PanelRevisionId == PanelRevision.P1Flex)
             {
                 objFACP.recordOfCompletion.nacsAudibleSystems.quantity.strFeatureValue = "2";
             }
-            else if (objFACP is Facp9200 || objFACP is Facp9600 || objFACP.PanelRevisionId == 5 || objFACP.PanelRevisionId == 6)
+            else if (objFACP is Facp9200 || objFACP is Facp9600 || objFACP.PanelRevisionId == PanelRevision.P2NL || objFACP.PanelRevisionId == PanelRevision.P2UL)
             {
                 objFACP.recordOfCompletion.nacsAudibleSystems.quantity.strFeatureValue = "4";
             }

@@ -45,7 +45,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                             objPanelObject.systemConfigData.communicatorSettings.centralStation.csBackupReporting.udtDefault = featureObj.udtDefault;
                             continue;
                         }
-                        if (objPanelObject.intRevisionID == 6 || objPanelObject.intRevisionID == 5)
+                        if (objPanelObject.intRevisionID == PanelRevision.P2UL || objPanelObject.intRevisionID == PanelRevision.P2NL)
                         {
                             if (featureObj.strFeatureName == "Secondary Phone Line Supervision")
                             {
@@ -716,14 +716,14 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                             }
                         }
 
-                        if (objPanelObject is Facp9050 || objPanelObject.PanelRevisionId == 5 || objPanelObject.PanelRevisionId == 6)
+                        if (objPanelObject is Facp9050 || objPanelObject.PanelRevisionId == PanelRevision.P2NL || objPanelObject.PanelRevisionId == PanelRevision.P2UL)
                         {
                             if (featureObj.strFeatureName == "Ann Bus Enabled")
                             {
                                 objPanelObject.systemConfigData.annBus.AnnBusEnable.udtDefault = featureObj.udtDefault;
                             }
                         }
-                        if (objPanelObject.PanelRevisionId == 6 || objPanelObject is Facp9050)
+                        if (objPanelObject.PanelRevisionId == PanelRevision.P2UL || objPanelObject is Facp9050)
                         {
                             if (featureObj.strFeatureName == "Secondary Ann Bus Enabled")
                             {
@@ -736,7 +736,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                         }
                     }
 
-                    if (objPanelObject is Facp9050 || objPanelObject.PanelRevisionId == 5 || objPanelObject.PanelRevisionId == 6)
+                    if (objPanelObject is Facp9050 || objPanelObject.PanelRevisionId == PanelRevision.P2NL || objPanelObject.PanelRevisionId == PanelRevision.P2UL)
                     {
                         if (featureObj.strGroupDesc == "ANN BUS Printer Options")
                         {
@@ -775,7 +775,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                         }
                     }
 
-                    if (objPanelObject is Facp9050 || objPanelObject.PanelRevisionId == 5 || objPanelObject.PanelRevisionId == 6)
+                    if (objPanelObject is Facp9050 || objPanelObject.PanelRevisionId == PanelRevision.P2NL || objPanelObject.PanelRevisionId == PanelRevision.P2UL)
                     {
                         if (featureObj.strGroupDesc == "ANN 80 Options")
                         {
@@ -806,7 +806,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                         }
                     }
 
-                    if (objPanelObject is Facp9050 || objPanelObject.PanelRevisionId == 5 || objPanelObject.PanelRevisionId == 6)
+                    if (objPanelObject is Facp9050 || objPanelObject.PanelRevisionId == PanelRevision.P2NL || objPanelObject.PanelRevisionId == PanelRevision.P2UL)
                     {
                         if (featureObj.strGroupDesc == "ANN Global Settings")
                         {
@@ -1298,7 +1298,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                     {
                         string strTrace = e.StackTrace;
                     }
-                    if (objPanelObject.PanelRevisionId == 6 || objPanelObject.PanelRevisionId == 4 || objPanelObject.PanelRevisionId == 5)
+                    if (objPanelObject.PanelRevisionId == PanelRevision.P2UL || objPanelObject.PanelRevisionId == PanelRevision.P1Flex || objPanelObject.PanelRevisionId == PanelRevision.P2NL)
                     {
                         if (featureObj.strGroupDesc == "ANN LED Options")
                         {
@@ -1352,7 +1352,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                     string strNAC3MNSActivate = "NAC3MNSActivate";
                     string strNAC4MNSActivate = "NAC4MNSActivate";
 
-                    if (objPanelObject.PanelRevisionId == 6 || objPanelObject.PanelRevisionId == 5)
+                    if (objPanelObject.PanelRevisionId == PanelRevision.P2UL || objPanelObject.PanelRevisionId == PanelRevision.P2NL)
                     {
                         if (featureObj.strGroupDesc == "NAC1")
                         {

@@ -147,7 +147,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                 int intTotalLenPrimary = 29;
                 string strStationPrimary = "PrimaryCentralStation";
                 string strStationSecondary = "SecondaryCentralStation";
-                int intPanelRevisionId = 4; //5.0.X panel revision id=4
+                int intPanelRevisionId = PanelRevision.P1Flex; //5.0.X panel revision id=4
 
 
                 EventCodes[] ExistingPrimaryStationEventCodes = new EventCodes[objFacp.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes.Length];
@@ -324,7 +324,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                 int intTotalLenPrimary = 3;
                 int intExistingLenPrimary = 8;
 
-                int intPanelRevisionId = 6;
+                int intPanelRevisionId = PanelRevision.P2UL;
 
                 string strStationPrimary = "PrimaryCentralStation";
                 string strStationSecondary = "SecondaryCentralStation";

@@ -325,7 +325,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                     if (objFacpEvntCdDevType.deviceConfigData.module[iModuleIndex].DeviceTypeDescription.strFeatureValue != null && objFacpEvntCdDevType.deviceConfigData.module[iModuleIndex].DeviceTypeDescription.strFeatureValue != "")
                     {
                         bDataPresent = true;
-                        if (objFacpEvntCdDevType.intRevisionID != 4)
+                        if (objFacpEvntCdDevType.intRevisionID != PanelRevision.P1Flex)
                         {
                             if (objFacpEvntCdDevType.deviceConfigData.module[iModuleIndex].DeviceTypeDescription.strFeatureValue == "65" ||
                                 objFacpEvntCdDevType.deviceConfigData.module[iModuleIndex].DeviceTypeDescription.strFeatureValue == "66" ||

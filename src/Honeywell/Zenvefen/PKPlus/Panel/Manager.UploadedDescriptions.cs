@@ -23,7 +23,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                     }
                 }
 
-                if (objFacp.intRevisionID == 6 || objFacp.intRevisionID == 5)
+                if (objFacp.intRevisionID == PanelRevision.P2UL || objFacp.intRevisionID == PanelRevision.P2NL)
                 {
                     for (intDefaultCount = 0; intDefaultCount < objFacp.systemConfigData.communicatorSettings.centralStation.secondaryPhoneSupervision.udtDefault.Length; intDefaultCount++)
                     {
@@ -525,7 +525,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
 
                 objFacp.systemConfigData.generalSystemSettings.programmingPassword.strFeatureValueDesc = objFacp.systemConfigData.generalSystemSettings.programmingPassword.strFeatureValue;
 
-                if (objFacp.intRevisionID == 5 || objFacp.intRevisionID == 6 || objFacp.intRevisionID == 4)
+                if (objFacp.intRevisionID == PanelRevision.P2NL || objFacp.intRevisionID == PanelRevision.P2UL || objFacp.intRevisionID == PanelRevision.P1Flex)
                 {
                     for (intDefaultCount = 0; intDefaultCount < objFacp.systemConfigData.generalSystemSettings.canadianOption.udtDefault.Length; intDefaultCount++)
                     {
@@ -722,7 +722,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                     }
                 }
 
-                if (objFacp is Facp9050 || ((objFacp.PanelRevisionId == 5) || (objFacp.PanelRevisionId == 6)))
+                if (objFacp is Facp9050 || ((objFacp.PanelRevisionId == PanelRevision.P2NL) || (objFacp.PanelRevisionId == PanelRevision.P2UL)))
                 {
                     for (intDefaultCount = 0; intDefaultCount < objFacp.systemConfigData.annBus.AnnBusEnable.udtDefault.Length; intDefaultCount++)
                     {
@@ -736,7 +736,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                         }
                     }
 
-                    if (objFacp.PanelRevisionId == 6 || objFacp.PanelRevisionId == 4)
+                    if (objFacp.PanelRevisionId == PanelRevision.P2UL || objFacp.PanelRevisionId == PanelRevision.P1Flex)
                     {
                         for (intDefaultCount = 0; intDefaultCount < objFacp.systemConfigData.annBus.SecondaryAnnBusEnable.udtDefault.Length; intDefaultCount++)
                         {
@@ -892,7 +892,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                         }
                     }
 
-                    if (objFacp.PanelRevisionId == 6)
+                    if (objFacp.PanelRevisionId == PanelRevision.P2UL)
                     {
                         for (int intSubCount = 0; intSubCount < objFacp.systemConfigData.annBus.annAddress.Length; intSubCount++)
                         {
@@ -945,7 +945,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                         }
                     }
 
-                    if (objFacp.PanelRevisionId == 6)
+                    if (objFacp.PanelRevisionId == PanelRevision.P2UL)
                     {
                         for (int intSubCount = 0; intSubCount < objFacp.systemConfigData.annBus.annAddress.Length; intSubCount++)
                         {
@@ -994,7 +994,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                             }
                         }
                     }
-                    if (objFacp.PanelRevisionId == 6)
+                    if (objFacp.PanelRevisionId == PanelRevision.P2UL)
                     {
                         for (int intSubCount = 0; intSubCount < objFacp.systemConfigData.annBus.annAddress.Length; intSubCount++)
                         {
@@ -1057,7 +1057,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                         }
                     }
 
-                    if (objFacp.PanelRevisionId == 6)
+                    if (objFacp.PanelRevisionId == PanelRevision.P2UL)
                     {
                         for (int intSubCount = 0; intSubCount < objFacp.systemConfigData.annBus.annAddress.Length; intSubCount++)
                         {
@@ -1318,7 +1318,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                         }
                         objFacp.deviceConfigData.module[iCounter].Zone5.strFeatureValueDesc = objFacp.deviceConfigData.module[iCounter].Zone5.strFeatureValue;
                     }
-                    if (objFacp.PanelRevisionId == 6 || objFacp.PanelRevisionId == 4 || objFacp.PanelRevisionId == 5)
+                    if (objFacp.PanelRevisionId == PanelRevision.P2UL || objFacp.PanelRevisionId == PanelRevision.P1Flex || objFacp.PanelRevisionId == PanelRevision.P2NL)
                     {
                         for (intDefaultCount = 0; intDefaultCount < objFacp.systemConfigData.annBus.annLedOptions.lamptestEnable.udtDefault.Length; intDefaultCount++)
                         {
