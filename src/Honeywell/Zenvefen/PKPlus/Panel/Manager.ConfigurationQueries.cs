@@ -59,15 +59,15 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
         /// </summary>
         /// <param name="intCustomerID">Customer ID.</param>
         /// <param name="intPanelRevisionID">Panel Revision ID.</param>
-        /// <returns>Return the Budget Name List.</returns>
+        /// <returns>Return the Configuration Type List.</returns>
         public string[] getConfigurationType(int intCustomerID, int intPanelRevisionID)
         {
             try
             {
                 // Strings to hold the sql query
                 string strSqlQuery;
-                DataSet dsBudgetName = new DataSet();
-                string[] strBudgetName = new string[3];
+                DataSet dsConfigTypes = new DataSet();
+                string[] strConfigTypes = new string[3];
                 int x = 0;
 
                 //check for null customer name
@@ -83,17 +83,17 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
 
                 DataAccessLayerBaseClass objDataAccess = DataAccessLayerFactory.GetDataAccessLayer(DataProviderType.MSSql, this.strConnectionStringConfigureDB);
 
-                dsBudgetName = objDataAccess.ExecuteDataSet(strSqlQuery, CommandType.Text);
+                dsConfigTypes = objDataAccess.ExecuteDataSet(strSqlQuery, CommandType.Text);
 
-                if (dsBudgetName.Tables[0].Rows.Count > 0)
+                if (dsConfigTypes.Tables[0].Rows.Count > 0)
                 {
-                    foreach (DataRow rw in dsBudgetName.Tables[0].Rows)
+                    foreach (DataRow rw in dsConfigTypes.Tables[0].Rows)
                     {
-                        strBudgetName[x++] = rw["ConfigType"].ToString();
+                        strConfigTypes[x++] = rw["ConfigType"].ToString();
                     }
                 }
 
-                return strBudgetName;
+                return strConfigTypes;
 
             }
             catch (Exception)
@@ -106,26 +106,26 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
         /// function to get the Template for a given panel version.
         /// </summary>
         /// <param name="intPanelRevisionID">Panel Revision ID.</param>
-        /// <returns>Count of Taemplate Budget Name.</returns>
+        /// <returns>Count of Templates.</returns>
         public int getTemplateCount(int intPanelRevisionID)
         {
             int iCount = 0;
             try
             {
-                DataSet dsBudgetName = new DataSet();
-                string strBudgetName = null;
+                DataSet dsTemplates = new DataSet();
+                string strSqlQuery = null;
 
                 // Form the query
                 if (intPanelRevisionID != 0)
-                    strBudgetName = "SELECT * FROM Template WHERE PanelRevisionId= " + intPanelRevisionID;
+                    strSqlQuery = "SELECT * FROM Template WHERE PanelRevisionId= " + intPanelRevisionID;
 
                 DataAccessLayerBaseClass objDataAccess = DataAccessLayerFactory.GetDataAccessLayer(DataProviderType.MSSql, this.strConnectionStringConfigureDB);
 
-                dsBudgetName = objDataAccess.ExecuteDataSet(strBudgetName, CommandType.Text);
+                dsTemplates = objDataAccess.ExecuteDataSet(strSqlQuery, CommandType.Text);
 
-                if (dsBudgetName.Tables[0].Rows.Count > 0)
+                if (dsTemplates.Tables[0].Rows.Count > 0)
                 {
-                    iCount = dsBudgetName.Tables[0].Rows.Count;
+                    iCount = dsTemplates.Tables[0].Rows.Count;
                 }
 
                 return iCount;
@@ -139,34 +139,34 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
         }
 
         /// <summary>
-        /// function to obtain the budget names from template table
+        /// function to obtain the template names from template table
         /// </summary>
-        /// <param name="strNames">List of template budget names.</param>
+        /// <param name="strNames">List of template names.</param>
         /// <param name="iPanelVersionId">Panel Revision ID.</param>
         /// <returns>Returns 0, if successful.</returns>
         public int getTemplateNames(ref string[] strNames, int iPanelVersionId)
         {
 
-            DataSet dsBudgetName = new DataSet();
+            DataSet dsTemplateNames = new DataSet();
 
             try
             {
 
-                // get the budget names from Template which have panel version given
+                // get the template names from Template which have panel version given
                 string strSqlQuery = "SELECT TemplateName FROM Template WHERE PanelRevisionId= " + iPanelVersionId;
 
                 DataAccessLayerBaseClass objDataAccess = DataAccessLayerFactory.GetDataAccessLayer(DataProviderType.MSSql, this.strConnectionStringConfigureDB);
 
-                dsBudgetName = objDataAccess.ExecuteDataSet(strSqlQuery, CommandType.Text);
+                dsTemplateNames = objDataAccess.ExecuteDataSet(strSqlQuery, CommandType.Text);
 
-                if (dsBudgetName.Tables[0].Rows.Count == 0)
+                if (dsTemplateNames.Tables[0].Rows.Count == 0)
                 {
                     return 1;
                 }
 
-                for (int i = 0; i < dsBudgetName.Tables[0].Rows.Count; i++)
+                for (int i = 0; i < dsTemplateNames.Tables[0].Rows.Count; i++)
                 {
-                    strNames[i] = dsBudgetName.Tables[0].Rows[i][0].ToString();
+                    strNames[i] = dsTemplateNames.Tables[0].Rows[i][0].ToString();
                 }
 
                 return 0;
@@ -194,9 +194,9 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
 
                 DataAccessLayerBaseClass objDataAccess = DataAccessLayerFactory.GetDataAccessLayer(DataProviderType.MSSql, this.strConnectionStringConfigureDB);
 
-                DataSet dsBudgetName = objDataAccess.ExecuteDataSet(strSqlQuery, CommandType.Text);
+                DataSet dsConfigDetails = objDataAccess.ExecuteDataSet(strSqlQuery, CommandType.Text);
 
-                if (dsBudgetName.Tables[0].Rows.Count == 0)
+                if (dsConfigDetails.Tables[0].Rows.Count == 0)
                 {
                     return false;
                 }

@@ -448,8 +448,8 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                     {
                         strVersionDb = ds.Tables[0].Rows[0]["Version"].ToString();
                         strVersionDb = strVersionDb.Substring(0, 1);
-                        string str71500020 = strVersion.Substring(0, 3);
-                        if (Convert.ToDouble(str71500020, System.Globalization.CultureInfo.InvariantCulture) < 8.1)
+                        string strMajorMinorVersion = strVersion.Substring(0, 3);
+                        if (Convert.ToDouble(strMajorMinorVersion, System.Globalization.CultureInfo.InvariantCulture) < 8.1)
                         {
                             return UpdateUpgradeChanges(nPanelId1, nPanelID2, nPanelID3, strVersion, strTemplate);
 
@@ -481,8 +481,8 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                             strVersionDb = ds.Tables[0].Rows[0]["Version"].ToString();
                             strVersionDb = strVersionDb.Substring(0, 1);
 
-                            string str71500020 = strVersion.Substring(0, 3);
-                            if (Convert.ToDouble(str71500020, System.Globalization.CultureInfo.InvariantCulture) < 8.1)
+                            string strMajorMinorVersion = strVersion.Substring(0, 3);
+                            if (Convert.ToDouble(strMajorMinorVersion, System.Globalization.CultureInfo.InvariantCulture) < 8.1)
                             {
                                 return UpdateUpgradeChanges(nPanelId1, nPanelID2, nPanelID3, strVersion, strTemplate);
 

@@ -470,20 +470,20 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                 //Get the Active DataAccessLayer from DataAccessLayerFactory without specifying the Configuration file name
                 DataAccessLayerBaseClass dataAccessConfigure = DataAccessLayerFactory.GetDataAccessLayer(DataProviderType.MSAccess, sConnString);
                 strSqlStmtConfig = "select dtmLastModified from ConfigDetails";
-                DataSet ay = new DataSet();
-                ay = dataAccessConfigure.ExecuteDataSet(strSqlStmtConfig, System.Data.CommandType.Text);
-                if (ay.Tables[0].Rows.Count > 0)
+                DataSet dsResult = new DataSet();
+                dsResult = dataAccessConfigure.ExecuteDataSet(strSqlStmtConfig, System.Data.CommandType.Text);
+                if (dsResult.Tables[0].Rows.Count > 0)
                 {
                 }
 
 
                 //fetch the version information from the database and compare it with the current software version
-                ay.Clear();
+                dsResult.Clear();
                 strSqlStmtConfig = "select * from VersionInfoAddr";
-                ay = dataAccessConfigure.ExecuteDataSet(strSqlStmtConfig, System.Data.CommandType.Text);
-                if (ay.Tables[0].Rows.Count > 0)
+                dsResult = dataAccessConfigure.ExecuteDataSet(strSqlStmtConfig, System.Data.CommandType.Text);
+                if (dsResult.Tables[0].Rows.Count > 0)
                 {
-                    strVersionNumber = ay.Tables[0].Rows[0]["Version"].ToString();
+                    strVersionNumber = dsResult.Tables[0].Rows[0]["Version"].ToString();
                     strVersionNumber = strVersionNumber.Substring(0, 1);
                     if (strVersionNumber==Manager.strVersionNum)
                     {
@@ -515,8 +515,8 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
 
                 strDatabasePath = "Data Source="+strDatabasePath+";";
 
-                DataSet ay = new DataSet();
-                DataSet ayConventional = new DataSet();               
+                DataSet dsResult = new DataSet();
+                DataSet dsResultConventional = new DataSet();               
 
                 string sConnString = ConfigurationManager.AppSettings["ConnectionString"] + strDatabasePath + ConfigurationManager.AppSettings["Credentials"];
 
@@ -525,12 +525,12 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
 
                 if (bIsAddressable)
                 {
-                    ay.Clear();
+                    dsResult.Clear();
                     strSqlStmtConfig = "select * from VersionInfoAddr";
-                    ay = dataAccessConfigure.ExecuteDataSet(strSqlStmtConfig, System.Data.CommandType.Text);
-                    if (ay.Tables[0].Rows.Count > 0)
+                    dsResult = dataAccessConfigure.ExecuteDataSet(strSqlStmtConfig, System.Data.CommandType.Text);
+                    if (dsResult.Tables[0].Rows.Count > 0)
                     {
-                        strVersionNumber = ay.Tables[0].Rows[0]["Version"].ToString();
+                        strVersionNumber = dsResult.Tables[0].Rows[0]["Version"].ToString();
                         strVersionNumber = strVersionNumber.Substring(0, 1);
                         if (strVersionNumber == Manager.strVersionNum)
                         {
@@ -544,10 +544,10 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                     dataAccessConfigure = DataAccessLayerFactory.GetDataAccessLayer(DataProviderType.MSAccess, sConnString);
 
                     strSqlStmtConventional = "select * from VersionInfoConv";
-                    ayConventional = dataAccessConfigure.ExecuteDataSet(strSqlStmtConventional, System.Data.CommandType.Text);
-                    if (ayConventional.Tables[0].Rows.Count > 0)
+                    dsResultConventional = dataAccessConfigure.ExecuteDataSet(strSqlStmtConventional, System.Data.CommandType.Text);
+                    if (dsResultConventional.Tables[0].Rows.Count > 0)
                     {
-                        strVersionNumber = ayConventional.Tables[0].Rows[0]["Version"].ToString();
+                        strVersionNumber = dsResultConventional.Tables[0].Rows[0]["Version"].ToString();
                         strVersionNumber = strVersionNumber.Substring(0, 1);
                         if(Convert.ToInt32(strVersionNumber)>=6)
                         {
@@ -585,9 +585,9 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                     strSqlStmtConfig = "select dtmDateTimeModified from AppEventLog";
                 }
 
-                DataSet ay = new DataSet();
-                ay = dataAccessConfigure.ExecuteDataSet(strSqlStmtConfig, System.Data.CommandType.Text);
-                if (ay.Tables[0].Rows.Count > 0)
+                DataSet dsResult = new DataSet();
+                dsResult = dataAccessConfigure.ExecuteDataSet(strSqlStmtConfig, System.Data.CommandType.Text);
+                if (dsResult.Tables[0].Rows.Count > 0)
                 {
                 }
                 return false;
