@@ -39,7 +39,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
         {
             try
             {
-                //Issue 46 - to refresh all panels
+                //to refresh all panels
                 this.Refresh();
 
                 if (e.ColumnIndex != 0) return;
@@ -112,7 +112,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
 
             try
             {
-                //Issue 46 - to refresh all panels
+                //to refresh all panels
                 this.Refresh();
 
                 if (e.ColumnIndex != 0) return;
@@ -338,7 +338,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
         {
             try
             {
-                this.Refresh(); //Issue 46 - to refresh all panels
+                this.Refresh(); //to refresh all panels
                 System.Windows.Forms.Help.ShowHelp(this, CustomerDetail.strStaticHelpFile, HelpNavigator.TopicId, Convert.ToInt32(HelpIds.HelpID.CompareConfiguration).ToString()); /* Added for help */
             }
             catch (Exception)

@@ -255,7 +255,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                                     {
                                         GetPanelName(gridCustomer.SelectedCells[0].RowIndex, ref strPanelType);
                                     }
-                                    bIsAddressable = objManagerAddressable.isAddressablePanel(strPanelType); // Changes for Phase II
+                                    bIsAddressable = objManagerAddressable.isAddressablePanel(strPanelType);
                                     #endregion
                                     if (bIsAddressable == true)
                                     {
@@ -467,7 +467,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             {
                 strPanelType = gridCustomer.Rows[e.RowIndex].Cells["colPanelTypes"].Value.ToString();
                 GetPanelName(e.RowIndex, ref strPanelType);
-                bIsAddressable = objManagerAddressable.isAddressablePanel(strPanelType); // Changes for Phase II
+                bIsAddressable = objManagerAddressable.isAddressablePanel(strPanelType);
 
             }
             #endregion
@@ -645,9 +645,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                 strPhoneNumberForCommunication = gridCustomer["ColPhoneNumberGridCustomer", gridCustomer.SelectedCells[1].RowIndex].Value.ToString();
                 GetPanelName(gridCustomer.SelectedCells[1].RowIndex, ref strPanelTypeForCommunication);
 
-                #region Changes done for Phase II
-                bIsAddressable = objManagerAddressable.isAddressablePanel(strPanelTypeForCommunication); // Changes made for Phase II
-                #endregion
+                bIsAddressable = objManagerAddressable.isAddressablePanel(strPanelTypeForCommunication);
             }
             catch (Exception)
             {

@@ -94,7 +94,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             }
             ////////// check config data end //////////
 
-            ////////// step 1 :delete a customer - if no config data is saved for such customer //////////
+            ////////// delete a customer - with a warning if config data or uploaded data is saved for such customer //////////
             if (IsCustomerConfigSaved || IsCustomerUploaded)
             {
                 if (MessageBox.Show(udtMessages[64].ToString() + "\n" + udtMessages[65].ToString(), udtMessages[62].ToString(), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
