@@ -679,7 +679,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
 		{
 			try
 			{
-				if (!bFix_MKS8349) cbxFindOnCustomer.SelectedIndex = 0;
+				if (!bShowingSelectedCustomer) cbxFindOnCustomer.SelectedIndex = 0;
 				else
 				{
 					gridCustomer.Refresh();

@@ -12,7 +12,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
     {
         #region Data Members
         private Honeywell.Zenvefen.PKPlus.Panel.FACP objFACP = new Honeywell.Zenvefen.PKPlus.Panel.FACP();
-        bool bFix_MKS8349 = false;
+        bool bShowingSelectedCustomer = false;
 
         public string strHelpFile = System.Configuration.ConfigurationManager.AppSettings["DefaultChmHelpFilePath"];
         String strMessage = "Unable to find PS-Tools Help file, Please reinstall the application for launching the application.";

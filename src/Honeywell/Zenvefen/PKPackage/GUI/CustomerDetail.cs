@@ -562,11 +562,11 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                     lblHelperToDisplayMessage.Text = udtMessages[(int)udtMessageCategory.SelectCheckPanelCustomerInformation].ToString();
                     btnSaveOnCustomer.Enabled = false;
 
-                    bFix_MKS8349 = true;
+                    bShowingSelectedCustomer = true;
                     toolStripLabelOnCustomerDetail.Text = "Customer Details";
                     btnCancelOnCustomer.Enabled = false;
                     btnSaveOnCustomer.Enabled = false;
-                    bFix_MKS8349 = false;
+                    bShowingSelectedCustomer = false;
                 }
                 catch (NullReferenceException null_Ref_Exception)
                 {
