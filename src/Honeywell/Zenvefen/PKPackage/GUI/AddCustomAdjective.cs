@@ -723,7 +723,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             {
                 // The item is taken from lstAll only, so a selected adjective has to be moved out
                 // before it can be deleted.
-                string str = (string)this.lstAll.SelectedItem.ToString();
+                string str = this.lstAll.SelectedItem.ToString();
                 if (str != null)
                 {
                     // Code 0 refetches only the unselected list, because deletion touches only

@@ -255,8 +255,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
         {
             try
             {
-                int xPosition = gridConfigOne.FirstDisplayedScrollingRowIndex;
-                gridConfigTwo.FirstDisplayedScrollingRowIndex = xPosition;
+                gridConfigTwo.FirstDisplayedScrollingRowIndex = gridConfigOne.FirstDisplayedScrollingRowIndex;
             }
             catch (Exception)
             { }
@@ -271,8 +270,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
         {
             try
             {
-                int xPosition = gridConfigTwo.FirstDisplayedScrollingRowIndex;
-                gridConfigOne.FirstDisplayedScrollingRowIndex = xPosition;
+                gridConfigOne.FirstDisplayedScrollingRowIndex = gridConfigTwo.FirstDisplayedScrollingRowIndex;
             }
             catch (Exception)
             { }
