@@ -597,8 +597,8 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                 try
                 {
                     objMan.CheckUploadDatStatus(i, ref udtUploadDataFlags);
-                    int boolIsPanelInProductionMode = objMan.CheckConfigurationExists(i, objMan.udtPanelRevision.lngPanelRevisionID, "Saved");
-                    if (boolIsPanelInProductionMode == 1)
+                    int intSavedConfigExists = objMan.CheckConfigurationExists(i, objMan.udtPanelRevision.lngPanelRevisionID, "Saved");
+                    if (intSavedConfigExists == 1)
                     {
                         ExportToolStripMenuItem.Enabled = true;
                         exportToExcelToolStripMenuItem.Enabled = true;
@@ -738,8 +738,8 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             this.Refresh();
             TopMost = false;
             lblHelperToDisplayMessage.Text = "";
-            CompareFiles objFirmware = new CompareFiles();
-            objFirmware.ShowDialog();
+            CompareFiles objCompareFiles = new CompareFiles();
+            objCompareFiles.ShowDialog();
         }
 
         private void databseBackupToolStripMenuItem_Click(object sender, EventArgs e)
@@ -766,9 +766,9 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                 DirectoryInfo dirInfo = new DirectoryInfo(udtMessages[35].ToString());
                 DateTime d = DateTime.Now;
                 string strNewDate = System.Convert.ToString(d);
-                string strTest = strNewDate.Replace("/", "_");
-                string strTest1 = strTest.Replace(":", "_");
-                dlgSaveFile.FileName = udtMessages[36].ToString() + strTest1;
+                string strDateNoSlashes = strNewDate.Replace("/", "_");
+                string strDateForFileName = strDateNoSlashes.Replace(":", "_");
+                dlgSaveFile.FileName = udtMessages[36].ToString() + strDateForFileName;
                 if (dirInfo.Exists == true)
                 {
                     dlgSaveFile.InitialDirectory = "C:\\PS-Tools\\DBBackUp";
@@ -787,9 +787,9 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                         try
                         {
                             int intIndex = strDownloadDBPathPKLITE.IndexOf('=');
-                            string strD = strDownloadDBPathPKLITE.Substring(intIndex + 1);
-                            string strdef3 = strD.Replace(";", "");
-                            FileInfo fi = new FileInfo(strdef3);
+                            string strDataSource = strDownloadDBPathPKLITE.Substring(intIndex + 1);
+                            string strDatabaseFile = strDataSource.Replace(";", "");
+                            FileInfo fi = new FileInfo(strDatabaseFile);
                             fi.CopyTo(dlgSaveFile.FileName, true);
 
                             FileInfo flInfo = new FileInfo(dlgSaveFile.FileName);
