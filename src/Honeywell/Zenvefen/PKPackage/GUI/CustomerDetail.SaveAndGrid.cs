@@ -420,7 +420,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
 										try
 										{
 											this.tbxSearchOnCustomer.Text = strSearch.Trim();
-											bool218Fixed = true;
+											boolSearchTextRestored = true;
 										}
 										catch(Exception exc)
 										{
@@ -608,9 +608,9 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                     if (!boolNewAdded)
                     {
                         this.btnSaveOnCustomer.PerformClick();
-                        if (this.bool218Fixed)
+                        if (this.boolSearchTextRestored)
                         {
-                            this.bool218Fixed = false;
+                            this.boolSearchTextRestored = false;
                             if (!this.btnSearch.Enabled)
                                 this.btnSearch.Enabled = true;
                             this.boolNoCustomer = true;

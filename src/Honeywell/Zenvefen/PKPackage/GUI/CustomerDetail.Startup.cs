@@ -59,7 +59,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
         private bool boolIsImported = false;
         private bool boolMatchedRecordDisplay = false;
         private bool boolMatchOnlyDisplaying = false;
-        private bool bool218Fixed = false;
+        private bool boolSearchTextRestored = false;
         private bool IsCoumnHeaderClicked = false;
         private bool boolCheckWriteAccess = false;
         private int intLastConfiguredCustId = 0;
