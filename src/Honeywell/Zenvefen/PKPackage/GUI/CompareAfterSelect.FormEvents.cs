@@ -31,13 +31,13 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             {
                 // For example, 800x600 gives 0.78125 for both ratios; 1024x768 gives exactly 1 and
                 // skips all scaling.
-                float screenWidthDpi =
+                float screenWidthRatio =
        Convert.ToSingle(Screen.PrimaryScreen.Bounds.Width) / 1024;
-                float screenHeightDpi =
+                float screenHeightRatio =
        Convert.ToSingle(Screen.PrimaryScreen.Bounds.Height) / 768;
                 // Both ratios must be below 1, so a 1280x720 screen (1.25 and 0.9375) is left
                 // unscaled.
-                if ((screenWidthDpi < 1) && (screenHeightDpi < 1))
+                if ((screenWidthRatio < 1) && (screenHeightRatio < 1))
                 {
                     try
                     {
