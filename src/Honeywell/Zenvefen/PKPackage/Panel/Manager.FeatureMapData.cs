@@ -366,9 +366,9 @@ namespace Honeywell.Zenvefen.PKPackage.Panel
                 if (status > 0)
                 {
                     if (objPanelObject.strPanelSecretCode != null && objPanelObject.strPanelSecretCode.Length > 1)
-                        updateSecretCode_FixFor9410(objPanelObject.strPanelSecretCode, intCustomerID);
+                        updateSecretCodeIfNotSet(objPanelObject.strPanelSecretCode, intCustomerID);
                     else
-                        updateSecretCode_FixFor9410("0000", intCustomerID);
+                        updateSecretCodeIfNotSet("0000", intCustomerID);
 
                     if (enmFACPType == FACPType.Template)
                     {

@@ -105,7 +105,7 @@ namespace Honeywell.Zenvefen.PKPackage.Panel
             }
         }//updateSecretCode
 
-        public int updateSecretCode_FixFor9410(string strSecretCode, int intCustomerId)
+        public int updateSecretCodeIfNotSet(string strSecretCode, int intCustomerId)
         {
             try
             {
