@@ -388,7 +388,6 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
             try
             {
                 XmlReaderPK.readXMLForEventCodeUploadDownload60(ref intEventCodeInputFromProtocol, ref intEventCodeSequence);
-                // Changed on 6/13/2007 for TOS issue - added else if loop for 2nd Station
                 if (iCentralStationNumber == 1)
                 {
                     byteRequest[intpacketSequenceEventCode++] = 1;
@@ -447,7 +446,6 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                             return -1;
                         }
                     }
-                    //changed from if to else if .TOS  Issue 6/12/2007
                     else if (intCommunicationFormat == 14)
                     {
                         iRetVal = createContactIDPacketPrimary(ref byteRequest, ref  udtFACP);
@@ -456,7 +454,6 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                             return -1;
                         }
                     }
-                    // changed from else if to else if .TOS  Issue 6/12/2007
                     else if (intCommunicationFormat == 15 || intCommunicationFormat == 16)
                     {
                         iRetVal = createPacketEventCodePrimary(ref byteRequest, ref  udtFACP);
@@ -491,7 +488,6 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                     }
                     else if (intCommunicationFormat == 14)
                     {
-                        // TOS issue
                         ArrayList arrUnavailable = new ArrayList();
                         panelManager.getSecondaryEventCodeIndex(udtFACP, ref arrUnavailable);
                         for (int i = 0; i < arrUnavailable.Count; i++)
@@ -507,7 +503,6 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                     }
                     else if (intCommunicationFormat == 15 || intCommunicationFormat == 16)
                     {
-                        // TOS issue
                         ArrayList arrUnavailable = new ArrayList();
                         panelManager.getSecondaryEventCodeIndex(udtFACP, ref arrUnavailable);
                         for (int i = 0; i < arrUnavailable.Count; i++)

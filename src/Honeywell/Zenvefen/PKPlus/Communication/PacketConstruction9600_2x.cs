@@ -1102,7 +1102,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
 
         public static int create9600OEventCodePacket(ref byte[] byteRequest, ref Honeywell.Zenvefen.PKPlus.Panel.FACP udtFACP)
         {
-            // SIA FORMAT SIA ISSUE FIX
+            // SIA format
             Boolean bIsChanged = false;
             objFACPEventCodes = null;
             bIsSia = false;
@@ -1275,7 +1275,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
             }
             finally
             {
-                // SIA FORMAT SIA ISSUE FIX
+                // SIA format
                 if (objFACPEventCodes != null)
                 {
                     if (bIsChanged)
