@@ -117,7 +117,7 @@ namespace Honeywell.Zenvefen.PKPackage.CommunicationConventional
 					case DownloadProgramCode.TIME_DATE_DOWNLOAD:
 						strProgramCode= Enum.Format(typeof(DownloadProgramCode),DownloadProgramCode.TIME_DATE_DOWNLOAD,"X").TrimStart('0');
 						bytData = protoMgr.FormTimeDate();
-						bytPacket= new byte [(int)bytData.Length + 12];
+						bytPacket= new byte [bytData.Length + 12];
 						break;
 
 					case (DownloadProgramCode.MANUAL_EVACUATE):
@@ -247,7 +247,7 @@ namespace Honeywell.Zenvefen.PKPackage.CommunicationConventional
 						bytPacket= new byte [14];
 					else            
 						//To create a proper byte array msg based on the size of bytData.
-						bytPacket= new byte [(int)bytData.Length +14];
+						bytPacket= new byte [bytData.Length +14];
 
 				}
 
@@ -376,7 +376,7 @@ namespace Honeywell.Zenvefen.PKPackage.CommunicationConventional
 						bytTransCode = new byte[14];
 					else
 						//To create a proper byte array msg based on the size of bytData.
-						bytTransCode = new byte[(int)bytData1.Length +14];         
+						bytTransCode = new byte[bytData1.Length +14];         
 			
 				
 					bytTransCode=objProtocolManager.createTxPacket("SOH", bytData, bytData1);
@@ -457,7 +457,7 @@ namespace Honeywell.Zenvefen.PKPackage.CommunicationConventional
 							bytTransCode = new byte[14];
 						else
 							//To create a proper byte array msg based on the size of bytData.
-							bytTransCode = new byte[(int)bytData1.Length +14];
+							bytTransCode = new byte[bytData1.Length +14];
 				
 						//Fromation of a packet based on the Programcode.
 						bytTransCode=objProtocolManager.createTxPacket("SOH", bytData, bytData1);
@@ -486,7 +486,7 @@ namespace Honeywell.Zenvefen.PKPackage.CommunicationConventional
 							bytTransCode = new byte[14];
 						else
 							//To create a proper byte array msg based on the size of bytData.
-							bytTransCode = new byte[(int)bytData1.Length +14];
+							bytTransCode = new byte[bytData1.Length +14];
 				
 						//Fromation of a packet based on the Programcode.
 						bytTransCode=objProtocolManager.createTxPacket("SOH", bytData, bytData1);
@@ -521,7 +521,7 @@ namespace Honeywell.Zenvefen.PKPackage.CommunicationConventional
 							bytTransCode = new byte[14];
 						else
 							//To create a proper byte array msg based on the size of bytData.
-							bytTransCode = new byte[(int)bytData1.Length +14];
+							bytTransCode = new byte[bytData1.Length +14];
 				
 						//Fromation of a packet based on the Programcode.
 						bytTransCode=objProtocolManager.createTxPacket("SOH", bytData, bytData1);
@@ -556,7 +556,7 @@ namespace Honeywell.Zenvefen.PKPackage.CommunicationConventional
 							bytTransCode = new byte[14];
 						else
 							//To create a proper byte array msg based on the size of bytData.
-							bytTransCode = new byte[(int)bytData1.Length +14];
+							bytTransCode = new byte[bytData1.Length +14];
 				
 						//Fromation of a packet based on the Programcode.
 						bytTransCode=objProtocolManager.createTxPacket("SOH", bytData, bytData1);
@@ -576,7 +576,7 @@ namespace Honeywell.Zenvefen.PKPackage.CommunicationConventional
 							bytTransCode = new byte[14];
 						else
 							//To create a proper byte array msg based on the size of bytData.
-							bytTransCode = new byte[(int)bytData1.Length +14];
+							bytTransCode = new byte[bytData1.Length +14];
 				
 						//Fromation of a packet based on the Programcode.
 						bytTransCode=objProtocolManager.createTxPacket("SOH", bytData, bytData1);

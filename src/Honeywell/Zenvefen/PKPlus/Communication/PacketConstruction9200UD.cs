@@ -13,7 +13,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
             try
             {
                 int[] intxBuf = new int[5];
-                int intRetVal = (int)XmlReaderPK.readXMLForCustomData(ref intxBuf);
+                int intRetVal = XmlReaderPK.readXMLForCustomData(ref intxBuf);
                 if (intRetVal == -1)
                     return -1;
 
@@ -153,7 +153,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
             try
             {
                 int[] intxBuf = new int[9];
-                int intRetVal = (int)XmlReaderPK.readPacketLengthForPoints(ref intxBuf);
+                int intRetVal = XmlReaderPK.readPacketLengthForPoints(ref intxBuf);
                 if (intRetVal == -1)
                     return -1;
 

@@ -676,11 +676,11 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
         public static int create9600_40DACTPacket(ref byte[] byteRequest, ref FACP udtFACP, bool boolVersionFlag)
         {
             int intByteCount = 0;
-            byte[] temp = new byte[(int)Constants.ValueInt20];
-            byte[] strrings = new byte[(int)Constants.ValueInt4];
-            byte[] threeBytes = new byte[(int)Constants.ValueInt4];
-            byte[] byteArray = new byte[(int)Constants.ValueInt4];
-            byte[] tempArray = new byte[(int)Constants.ValueInt2];
+            byte[] temp = new byte[Constants.ValueInt20];
+            byte[] strrings = new byte[Constants.ValueInt4];
+            byte[] threeBytes = new byte[Constants.ValueInt4];
+            byte[] byteArray = new byte[Constants.ValueInt4];
+            byte[] tempArray = new byte[Constants.ValueInt2];
 
             try
             {
@@ -1061,10 +1061,10 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                 }
                 for (int i = 0; i < intEventCodeInputFromProtocol[1]; i++)
                 {
-                    First = strValues[i].Substring((int)Constants.Value0, (int)Constants.Value1);
-                    Second = strValues[i].Substring((int)Constants.Value1, (int)Constants.Value1);
-                    Third = strValues[i].Substring((int)Constants.Value2, (int)Constants.Value1);
-                    Fourth = strValues[i].Substring((int)Constants.Value3, (int)Constants.Value1);
+                    First = strValues[i].Substring(Constants.Value0, Constants.Value1);
+                    Second = strValues[i].Substring(Constants.Value1, Constants.Value1);
+                    Third = strValues[i].Substring(Constants.Value2, Constants.Value1);
+                    Fourth = strValues[i].Substring(Constants.Value3, Constants.Value1);
                     if ((i == 103) || (i == 104) ||
                         (i == 105) || (i == 106) ||
                         (i == 107) || (i == 108))
@@ -1170,10 +1170,10 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                 }
                 for (int i = 0; i < intEventCodeInputFromProtocol[1]; i++)
                 {
-                    First = strValues[i].Substring((int)Constants.Value0, (int)Constants.Value1);
-                    Second = strValues[i].Substring((int)Constants.Value1, (int)Constants.Value1);
-                    Third = strValues[i].Substring((int)Constants.Value2, (int)Constants.Value1);
-                    Fourth = strValues[i].Substring((int)Constants.Value3, (int)Constants.Value1);
+                    First = strValues[i].Substring(Constants.Value0, Constants.Value1);
+                    Second = strValues[i].Substring(Constants.Value1, Constants.Value1);
+                    Third = strValues[i].Substring(Constants.Value2, Constants.Value1);
+                    Fourth = strValues[i].Substring(Constants.Value3, Constants.Value1);
                     if ((i == 103) || (i == 104) ||
                         (i == 105) || (i == 106) ||
                         (i == 107) || (i == 108))
