@@ -640,14 +640,14 @@ namespace Honeywell.Zenvefen.PKPackage.CommunicationConventional
 			{
 				switch (RxPacket[12]) 
 				{
-					case 6: //ACK
+					case ProtocolManager.ACK:
 						ProtocolManager.blnACKFound = true;
 						blnReceivedACK = true;
 						blnReceivedNAK = false;
 						blnReceivedSOH = false;
 						break;
 
-					case 21: //NAK
+					case ProtocolManager.NAK:
 						blnReceivedACK = false;
 						blnReceivedNAK = true;
 						blnReceivedSOH = false;

@@ -650,7 +650,7 @@ namespace Honeywell.Zenvefen.PKPackage.CommunicationConventional
             byte[] packetheader = new byte[4];
             try
             {
-                packetheader[0] = 0x10;
+                packetheader[0] = DLE;
 
                 switch (strResponseType)
                 {
