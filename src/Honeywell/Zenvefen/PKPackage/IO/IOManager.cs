@@ -80,11 +80,11 @@ namespace Honeywell.Zenvefen.PKPackage.IO
                 }
                 fsFileStream = File.OpenRead(sFileName);
                 bfBinaryFormatter = new BinaryFormatter();
-                FACP ficerObject = (FACP)bfBinaryFormatter.Deserialize(fsFileStream);
+                FACP importedFacp = (FACP)bfBinaryFormatter.Deserialize(fsFileStream);
                 Customer custObject = (Customer)bfBinaryFormatter.Deserialize(fsFileStream);
                 fsFileStream.Close();
 
-                udtImportedList.Add(ficerObject);
+                udtImportedList.Add(importedFacp);
                 udtImportedList.Add(custObject);
             }
             catch (Exception)
@@ -125,7 +125,7 @@ namespace Honeywell.Zenvefen.PKPackage.IO
                     try
                     {
 
-                        FACP ficerObject = (FACP)bfBinaryFormatter.Deserialize(fsFileStream);
+                        FACP importedFacp = (FACP)bfBinaryFormatter.Deserialize(fsFileStream);
 
                     }
                     catch (InvalidCastException)

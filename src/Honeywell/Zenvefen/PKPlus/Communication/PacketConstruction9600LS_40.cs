@@ -677,7 +677,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
         {
             int intByteCount = 0;
             byte[] temp = new byte[Constants.ValueInt20];
-            byte[] strrings = new byte[Constants.ValueInt4];
+            byte[] bytAccountCode = new byte[Constants.ValueInt4];
             byte[] threeBytes = new byte[Constants.ValueInt4];
             byte[] byteArray = new byte[Constants.ValueInt4];
             byte[] tempArray = new byte[Constants.ValueInt2];
@@ -696,12 +696,12 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                 int communicationFormat = int.Parse(udtFACP.systemConfigData.communicatorSettings.primaryCentralStation.communictaionFormat.strFeatureValue);
                 byteRequest[intByteCount++] = (byte)Convert.ToByte(communicationFormat);
                 byteRequest[intByteCount++] = (byte)Convert.ToByte(udtFACP.systemConfigData.communicatorSettings.centralStation.reportingStyle.strFeatureValue);
-                strrings = encoding.GetBytes(udtFACP.systemConfigData.communicatorSettings.primaryCentralStation.accountCode.strFeatureValue);
-                if (strrings.Length > 0)
+                bytAccountCode = encoding.GetBytes(udtFACP.systemConfigData.communicatorSettings.primaryCentralStation.accountCode.strFeatureValue);
+                if (bytAccountCode.Length > 0)
                 {
-                    for (int i = 0; i < strrings.Length; i++)
+                    for (int i = 0; i < bytAccountCode.Length; i++)
                     {
-                        byteRequest[intByteCount++] = (byte)strrings[i];
+                        byteRequest[intByteCount++] = (byte)bytAccountCode[i];
                     }
                 }
 
@@ -729,12 +729,12 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                 int sec_communicationFormat = int.Parse(udtFACP.systemConfigData.communicatorSettings.secondaryCentralStation.communictaionFormat.strFeatureValue);
                 byteRequest[intByteCount++] = (byte)Convert.ToByte(sec_communicationFormat);
                 byteRequest[intByteCount++] = (byte)Convert.ToByte(udtFACP.systemConfigData.communicatorSettings.centralStation.reportingStyle.strFeatureValue);
-                strrings = encoding.GetBytes(udtFACP.systemConfigData.communicatorSettings.secondaryCentralStation.accountCode.strFeatureValue);
-                if (strrings.Length > 0)
+                bytAccountCode = encoding.GetBytes(udtFACP.systemConfigData.communicatorSettings.secondaryCentralStation.accountCode.strFeatureValue);
+                if (bytAccountCode.Length > 0)
                 {
-                    for (int i = 0; i < strrings.Length; i++)
+                    for (int i = 0; i < bytAccountCode.Length; i++)
                     {
-                        byteRequest[intByteCount++] = (byte)strrings[i];
+                        byteRequest[intByteCount++] = (byte)bytAccountCode[i];
                     }
                 }
 

@@ -2258,12 +2258,12 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
             int iMaxLength = 0;
             if (byteResponse != null)
                 iMaxLength = byteResponse.Length;
-            int iNorman = 0;
+            int iRecordCount = 0;
             if (iMaxLength > intUtility[1])
-                iNorman = (iMaxLength - (intUtility[0] - 1)) / intUtility[2];
+                iRecordCount = (iMaxLength - (intUtility[0] - 1)) / intUtility[2];
 
             byte[] byDummy = new byte[intUtility[2]];
-            for (int intDataLooper = 0; intDataLooper < iNorman; intDataLooper++)
+            for (int intDataLooper = 0; intDataLooper < iRecordCount; intDataLooper++)
             {
                 for (int i = 0; i < intUtility[2]; i++)
                 {
@@ -2310,12 +2310,12 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                 iMaxLength = byteResponse.Length;
             else return -1;
 
-            int iNorman = 0;
+            int iRecordCount = 0;
             if (iMaxLength > intUtility[1])
-                iNorman = (iMaxLength - (intUtility[0] - 1)) / intUtility[2];
+                iRecordCount = (iMaxLength - (intUtility[0] - 1)) / intUtility[2];
 
             byte[] byDummy = new byte[intUtility[2]];
-            for (int intDataLooper = 0; intDataLooper < iNorman; intDataLooper++)
+            for (int intDataLooper = 0; intDataLooper < iRecordCount; intDataLooper++)
             {
                 for (int i = 0; i < intUtility[2]; i++)
                 {

@@ -74,9 +74,9 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                     for (int j = 0; j < udtFACP.systemConfigData.annBus.annAddress[0].annRelay.Length; j++)
                     {
                         index++;
-                        int ban = Convert.ToInt32(byteResponse[index++].ToString());
-                        ban -= 3;
-                        udtFACP.systemConfigData.annBus.annAddress[i].annRelay[j].annStatus.strFeatureValue = ban.ToString();
+                        int iRelayStatus = Convert.ToInt32(byteResponse[index++].ToString());
+                        iRelayStatus -= 3;
+                        udtFACP.systemConfigData.annBus.annAddress[i].annRelay[j].annStatus.strFeatureValue = iRelayStatus.ToString();
                     }
                 }
                 for (int i = 0; i < udtFACP.systemConfigData.annBus.annAddress.Length; i++)

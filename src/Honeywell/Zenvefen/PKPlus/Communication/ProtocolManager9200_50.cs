@@ -13,7 +13,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
             try
             {													
 				int iTempPrint = 0;     		
-				string Annrelaysync = "";                		
+				string strLedOptionBits = "";                		
        			
 				byteRequest[index++] = Convert.ToByte(udtFACP.systemConfigData.annBus.AnnBusEnable.strFeatureValue);
                 byteRequest[index++] = Convert.ToByte(udtFACP.systemConfigData.annBus.annSGPG.annPrinterOption.strFeatureValue);
@@ -37,10 +37,10 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                     byteRequest[index++] = Convert.ToByte(udtFACP.systemConfigData.annBus.SecondaryAnnBusEnable.strFeatureValue);
                 }
 				
-                Annrelaysync = Annrelaysync + udtFACP.systemConfigData.annBus.annLedOptions.silencebuttonEnable.strFeatureValue;
-                Annrelaysync = Annrelaysync + udtFACP.systemConfigData.annBus.annLedOptions.lamptestEnable.strFeatureValue;
-                Annrelaysync = Annrelaysync + udtFACP.systemConfigData.annBus.annLedOptions.piezoEnable.strFeatureValue;
-                iTempPrint = Utility.BaseToDecimal(Annrelaysync,2);
+                strLedOptionBits = strLedOptionBits + udtFACP.systemConfigData.annBus.annLedOptions.silencebuttonEnable.strFeatureValue;
+                strLedOptionBits = strLedOptionBits + udtFACP.systemConfigData.annBus.annLedOptions.lamptestEnable.strFeatureValue;
+                strLedOptionBits = strLedOptionBits + udtFACP.systemConfigData.annBus.annLedOptions.piezoEnable.strFeatureValue;
+                iTempPrint = Utility.BaseToDecimal(strLedOptionBits,2);
                 byteRequest[index++] = Convert.ToByte(iTempPrint);
 
 

@@ -190,7 +190,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
             try
             {
                 int iPacketLen = 0;
-                bool haver22x = false;
+                bool bVersionFlag2x = false;
                 XPathNavigator xn = doc.CreateNavigator();
                 string xPath = "//CommandID[@FuntionCode='3030']/PackLen";
                 XPathExpression expr;
@@ -209,10 +209,10 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                 while (it.MoveNext())
                 {
                     xn = it.Current.Clone();
-                    haver22x = Convert.ToBoolean(xn.Value);
+                    bVersionFlag2x = Convert.ToBoolean(xn.Value);
                 }
                 Byte[] bytePacket = new Byte[iPacketLen];
-                int succFlag = PacketConstruction9200UD_40.create9200_40DACTPacket(ref bytePacket, ref udtFACP, haver22x);
+                int succFlag = PacketConstruction9200UD_40.create9200_40DACTPacket(ref bytePacket, ref udtFACP, bVersionFlag2x);
                 if (succFlag == -1)
                     return null;
                 return bytePacket;

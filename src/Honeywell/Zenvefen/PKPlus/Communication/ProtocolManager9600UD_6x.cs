@@ -845,7 +845,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                     return -2;
 
                 int     iLengthOfByte  				= 0;
-                int     MMM                         = 0;
+                int     iLedOptionBits              = 0;
                 String sStatus = "";
 
                 byte[] byteLEDStatus            = new byte[1];
@@ -873,8 +873,8 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                 //for anne25_90
                 sStatus		= Utility.GetHexStringFromBytes(byteLEDStatus);
                 sStatus = Utility.HexToDec(sStatus);
-                MMM = Convert.ToInt32(sStatus);
-                if((MMM & 0x1)>0)
+                iLedOptionBits = Convert.ToInt32(sStatus);
+                if((iLedOptionBits & 0x1)>0)
                 {
                     udtFACP.systemConfigData.annBus.annLedOptions.piezoEnable.strFeatureValue	= "1";
                 }
@@ -882,7 +882,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                 {
                     udtFACP.systemConfigData.annBus.annLedOptions.piezoEnable.strFeatureValue = "0";
                 }
-                if((MMM & 0x2)>0 )
+                if((iLedOptionBits & 0x2)>0 )
                 {
                     udtFACP.systemConfigData.annBus.annLedOptions.lamptestEnable.strFeatureValue				= "1";
                 }
@@ -890,7 +890,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                 {
                     udtFACP.systemConfigData.annBus.annLedOptions.lamptestEnable.strFeatureValue				= "0";
                 }
-                if((MMM & 0x4) >0)
+                if((iLedOptionBits & 0x4) >0)
                 {
                     udtFACP.systemConfigData.annBus.annLedOptions.silencebuttonEnable.strFeatureValue			= "1";
                 }
@@ -976,11 +976,11 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                 byteRequest[iDataLength++]													= System.Convert.ToByte(udtFACP.systemConfigData.annBus.ann80Options.silenceEnable.strFeatureValue);
                 byteRequest[iDataLength++]													= System.Convert.ToByte(udtFACP.systemConfigData.annBus.ann80Options.resetEnable.strFeatureValue);
                 byteRequest[iDataLength++]													= System.Convert.ToByte(udtFACP.systemConfigData.annBus.ann80Options.drillEnable.strFeatureValue);
-                string stdum = "";
-                stdum += udtFACP.systemConfigData.annBus.annLedOptions.silencebuttonEnable.strFeatureValue;
-                stdum += udtFACP.systemConfigData.annBus.annLedOptions.lamptestEnable.strFeatureValue;
-                stdum += udtFACP.systemConfigData.annBus.annLedOptions.piezoEnable.strFeatureValue;
-                iLedStatus = Utility.BaseToDecimal(stdum,2);
+                string strLedOptionBits = "";
+                strLedOptionBits += udtFACP.systemConfigData.annBus.annLedOptions.silencebuttonEnable.strFeatureValue;
+                strLedOptionBits += udtFACP.systemConfigData.annBus.annLedOptions.lamptestEnable.strFeatureValue;
+                strLedOptionBits += udtFACP.systemConfigData.annBus.annLedOptions.piezoEnable.strFeatureValue;
+                iLedStatus = Utility.BaseToDecimal(strLedOptionBits,2);
                 byteRequest[iDataLength++]													= 0;
                 byteRequest[iDataLength++]													= System.Convert.ToByte(iLedStatus);
 
