@@ -369,9 +369,9 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                 }
                 if (iCentralStationNumber == 1)
                 {
-                    int intt = System.Convert.ToInt32(udtFACP.systemConfigData.communicatorSettings.primaryCentralStation.communictaionFormat.strFeatureValue);
+                    int intCommunicationFormat = System.Convert.ToInt32(udtFACP.systemConfigData.communicatorSettings.primaryCentralStation.communictaionFormat.strFeatureValue);
 
-                    if (intt < 14)
+                    if (intCommunicationFormat < 14)
                     {
                         objFACPEventCodes = (FACP)udtFACP.Clone();
                         FacpManager.FillFacpWithDefaults(ref objFACPEventCodes);
@@ -391,7 +391,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                     }
                     else
                     {
-                        if (intt == 14)
+                        if (intCommunicationFormat == 14)
                         {
                         
 
@@ -399,8 +399,8 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                                 return -1;
                         }
                        
-                        else if (intt == (int)CCM.COMMUNICATOR_EVENTCODE_FORMATS.SIA_FORMAT_ONECHAR||
-                            intt == (int)CCM.COMMUNICATOR_EVENTCODE_FORMATS.SIA_FORMAT_TWOCHAR)
+                        else if (intCommunicationFormat == (int)CCM.COMMUNICATOR_EVENTCODE_FORMATS.SIA_FORMAT_ONECHAR||
+                            intCommunicationFormat == (int)CCM.COMMUNICATOR_EVENTCODE_FORMATS.SIA_FORMAT_TWOCHAR)
                         {
                             if (createPacketEventCodePrimary(ref byteRequest, ref udtFACP) != 0)
                                 return -1;
@@ -410,8 +410,8 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                 }
                 if (iCentralStationNumber == 2)
                 {
-                    int intt = System.Convert.ToInt32(udtFACP.systemConfigData.communicatorSettings.secondaryCentralStation.communictaionFormat.strFeatureValue);
-                    if (intt < 14)
+                    int intCommunicationFormat = System.Convert.ToInt32(udtFACP.systemConfigData.communicatorSettings.secondaryCentralStation.communictaionFormat.strFeatureValue);
+                    if (intCommunicationFormat < 14)
                     {
                         if (!bIsCloned4_0)
                         {
@@ -433,7 +433,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                     }
                     else
                     {
-                        if (intt == 14)
+                        if (intCommunicationFormat == 14)
                         {
                             ArrayList arrSecondaryIndex = new ArrayList();
                             FacpManager.getSecondaryEventCodeIndex(udtFACP, ref arrSecondaryIndex);
@@ -444,8 +444,8 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                             if (createContactIDPacketSecondary(ref byteRequest, ref udtFACP) != 0)
                                 return -1;
                         }
-                        else if (intt == (int)CCM.COMMUNICATOR_EVENTCODE_FORMATS.SIA_FORMAT_ONECHAR ||
-                            intt == (int)CCM.COMMUNICATOR_EVENTCODE_FORMATS.SIA_FORMAT_TWOCHAR )
+                        else if (intCommunicationFormat == (int)CCM.COMMUNICATOR_EVENTCODE_FORMATS.SIA_FORMAT_ONECHAR ||
+                            intCommunicationFormat == (int)CCM.COMMUNICATOR_EVENTCODE_FORMATS.SIA_FORMAT_TWOCHAR )
                         {
                             ArrayList arrSecondaryIndex = new ArrayList();
                             FacpManager.getSecondaryEventCodeIndex(udtFACP, ref arrSecondaryIndex);
