@@ -28,7 +28,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                             intLocalWriteCOM = comMgr.Write(byteResponseFromPack);
                             setCommFlags();
                             intPacketLength = SerialCommunicationManager.intPacketLength;
-                            //TR#61221:Added -1 check because when parameter in XML is not less than0, -1 value return and after this exception occured
+                            //Added -1 check because when parameter in XML is not less than0, -1 value return and after this exception occured
                             if (SerialCommunicationManager.intPacketLength == -1)
                                 return -1;
                             SerialCommunicationManager.isDynamicPacket = true;
@@ -45,7 +45,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                             System.Threading.Thread.Sleep(300);
                             setModemFlags();
                             intPacketLength = ModemManagerAddressable.intPacketLength;
-                            //TR#61221:Added -1 check because when parameter in XML is not less than0, -1 value return and after this exception occured
+                            //Added -1 check because when parameter in XML is not less than0, -1 value return and after this exception occured
                             if (ModemManagerAddressable.intPacketLength == -1)
                                 return -1;
                                 
@@ -121,7 +121,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                                 }
                                 case 4:
                                 {
-                                        //TR#59527; Downloading Annunciator bus packet is not processed, so wrong packet was being downloaded
+                                        //Downloading Annunciator bus packet is not processed, so wrong packet was being downloaded
                                         int iRetValue = 0;
                                         if (CustomerDetail.objPanelRevision.intPanelType == 3)
                                         {
@@ -187,7 +187,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                                     intLocalWriteCOM = comMgr.Write(byteResponseFromPack);
                                     setCommFlags();
                                     SerialCommunicationManager.intPacketLength = 15;
-                                    //TR#61221:Added -1 check because when parameter in XML is not less than0, -1 value return and after this exception occured
+                                    //Added -1 check because when parameter in XML is not less than0, -1 value return and after this exception occured
                                     if (SerialCommunicationManager.intPacketLength == -1)
                                         return -1;
                                     isReadSuccess = readResponseFromCommPort(byteResponseFromPack);
@@ -199,7 +199,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                                     System.Threading.Thread.Sleep(300);
                                     setModemFlags();
                                     ModemManagerAddressable.intPacketLength = 16;
-                                    //TR#61221:Added -1 check because when parameter in XML is not less than0, -1 value return and after this exception occured
+                                    //Added -1 check because when parameter in XML is not less than0, -1 value return and after this exception occured
                                     if (ModemManagerAddressable.intPacketLength == -1)
                                         return -1;
                                     this.intNumberofPackets = Convert.ToInt32(byteResponseFromPack.Length / 256 + 1);
@@ -216,7 +216,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                                 }
                                 isReadSuccess = checkPacketForCorrectnessAndCRC(ref byteResponseFromPanel);
                                 if (!isReadSuccess)
-                                    return -3; //TR#60030 for correct error message
+                                    return -3; //for correct error message
                                         if (byteResponseFromPanel == null || byteResponseFromPanel.Length == 0)
                                             return -1;
                                         if (byteResponseFromPanel.Length >= 15 && Convert.ToInt32(byteResponseFromPanel[12]) == 6)

@@ -9,7 +9,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 	{
         #region Clear History
 
-        //CBGP00056267:MS9600: Unable to clear history ( Needs access to panel AHJ key for custom program )
+        //MS9600: Unable to clear history ( Needs access to panel AHJ key for custom program )
         private void btnClearHistory_Click(object sender, System.EventArgs e)
         {
             try
@@ -48,7 +48,6 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     intsucceed = comMgr.Write(byteResponseFromPack);
                     setCommFlags();
                     SerialCommunicationManager.intPacketLength = 15;
-                    //Addressable Change 16-Aug-2013 PKCOMPLUS00001277
                     //This variable is common for all panels, ideally panel should returns back 13 byte response, its just workaround, this will not affect other flow.
                     //Reason : Need 15 bytes to work, changes done seperately to avoid impact to other panels and code enhancement decided for future release.
                     boolResult = readResponseFromCommPort(byteResponseFromPack);
@@ -58,7 +57,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 else if (Connectionsettings.iFlagForAddressableCommunication == (int)Connectionsettings.DownloadCommunication.MODEM)
                 {
                     //26 sep 2013
-                    if (CustomerDetail.objPanelRevision.lngPanelRevisionID == (Int32)ZenveFenPlus.PanelRevisionID.PID2 ||  Honeywell.Zenvefen.PKPlus.Communication.ModemManagerAddressable.bIsMS_9050 == true) //Bug : Orion:PKCOMPLUS00001678 ,CBG_P_00007959 24/06/2014
+                    if (CustomerDetail.objPanelRevision.lngPanelRevisionID == (Int32)ZenveFenPlus.PanelRevisionID.PID2 ||  Honeywell.Zenvefen.PKPlus.Communication.ModemManagerAddressable.bIsMS_9050 == true)
                     {
                         Honeywell.Zenvefen.PKPlus.Communication.ModemManagerAddressable.intPacketLength = 15;
                     }
@@ -69,20 +68,18 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     setModemFlags();
 
                     Int32 intSucceedValue = 0;//FCPRemoveNumberofpackets
-                    if (CustomerDetail.objPanelRevision.lngPanelRevisionID != (Int32)ZenveFenPlus.PanelRevisionID.PID2 && Honeywell.Zenvefen.PKPlus.Communication.ModemManagerAddressable.bIsMS_9050 == false) //Bug : Orion:PKCOMPLUS00001678 ,CBG_P_00007959 24/06/2014
+                    if (CustomerDetail.objPanelRevision.lngPanelRevisionID != (Int32)ZenveFenPlus.PanelRevisionID.PID2 && Honeywell.Zenvefen.PKPlus.Communication.ModemManagerAddressable.bIsMS_9050 == false)
                     {
                         //HALCYON PID2 Addressable Communication
                         //To control in Communication to Modem Manager Addressible to set number of Packets
                         intNumberofPackets = 1;
                         createPacketForModemAddressable(1, byteResponseFromPack);
                         intSucceedValue = modemWriteForSingleMessage(byteForSerialWriteAddR);
-                        //PID1600111
                         System.Threading.Thread.Sleep(100);
                     }
                     else
                     {
                       intSucceedValue =   modemWriteForSingleMessage9050(byteResponseFromPack);
-                      //PID1600111
                       System.Threading.Thread.Sleep(100);
                     }
                     boolResult = readResponseFromModem(byteResponseFromPack);
@@ -92,7 +89,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 else
                 {
                     bHistoryClearUpload = true;
-                    //CBGP00011254:After wiating for more than 30 secs it fails
+                    //After wiating for more than 30 secs it fails
                     INT_PACKETS_TO_READ = 1;
                     intsucceed = createUSBPackets(byteResponseFromPack, 1);
                     if (intsucceed == -1)
@@ -114,7 +111,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     setDisplayOnListBox(strClearHistoryFailed);
                     return;
                 }
-                //CBGP00006146I:.KPD logs are not being downloaded to KPD software.
+                //.KPD logs are not being downloaded to KPD software.
                 if (byteResponseFromPanel == null || byteResponseFromPanel.Length == 0)
                 {
                     setDisplayOnListBox(strClearHistoryFailed);
@@ -127,11 +124,9 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     return;
                 } if (byteResponseFromPanel.Length >= 15 && byteResponseFromPanel[12] == (byte)IUC.ReceiveAccessRights156)
                 {
-                    //HSP 5568
                     setDisplayOnListBox(strVerificationTimeOut);
                     return;
                 }
-                //HSP 5672
                 if (byteResponseFromPanel.Length >= 15 && byteResponseFromPanel[12] == 27)
                 {
                     setDisplayOnListBox(strPanelPasswordADDR);
@@ -161,7 +156,6 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 }
                 if (boolCallConnected || (Connectionsettings.iFlagForAddressableCommunication == (int)Connectionsettings.DownloadCommunication.SERIAL || Connectionsettings.iFlagForAddressableCommunication == (int)Connectionsettings.DownloadCommunication.USB))
                     setConnectionControlsForCommunication(true);
-                //HSP 5199
                 if (Connectionsettings.iFlagForAddressableCommunication == (int)Connectionsettings.DownloadCommunication.MODEM)
                 {
                     if (Honeywell.Zenvefen.PKPlus.Communication.ModemManagerAddressable.bTimeOutInWrite && bNoCarrierFlag)
@@ -209,7 +203,6 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
 
                 byte[] bytedata = new byte[0];
-                //HSP 5199
                 if (CustomerDetail.objPanelRevision.lngPanelRevisionID == (int)ZenveFenPlus.PanelRevisionID.PID2 || CustomerDetail.objPanelRevision.lngPanelRevisionID == (int)ZenveFenPlus.PanelRevisionID.AFP1010 || CustomerDetail.objPanelRevision.lngPanelRevisionID == (int)ZenveFenPlus.PanelRevisionID.GENESIS_E_POKE)
                 {
                     MessageBox.Show(strWalkTestNotSupported_9050, strPSTOOLS, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -234,7 +227,6 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 {
                     intsucceed = comMgr.Write(byteResponseFromPack);
                     setCommFlags();
-                    //Addressable Change 16-Aug-2013 PKCOMPLUS00001277
                     //This variable is common for all panels, ideally panel should returns back 13 byte response, its just workaround, this will not affect other flow.
                     //Reason : Need 15 bytes to work, changes done seperately to avoid impact to other panels and code enhancement decided for future release.
                     SerialCommunicationManager.intPacketLength = 15;
@@ -245,7 +237,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 else if (Connectionsettings.iFlagForAddressableCommunication == (int)Connectionsettings.DownloadCommunication.MODEM)
                 {
                     //26 sep 2013
-                    if (CustomerDetail.objPanelRevision.lngPanelRevisionID == (Int32)ZenveFenPlus.PanelRevisionID.PID2 || Honeywell.Zenvefen.PKPlus.Communication.ModemManagerAddressable.bIsMS_9050 == true) //Bug : Orion:PKCOMPLUS00001678 ,CBG_P_00007959 24/06/2014
+                    if (CustomerDetail.objPanelRevision.lngPanelRevisionID == (Int32)ZenveFenPlus.PanelRevisionID.PID2 || Honeywell.Zenvefen.PKPlus.Communication.ModemManagerAddressable.bIsMS_9050 == true)
                     {
                         Honeywell.Zenvefen.PKPlus.Communication.ModemManagerAddressable.intPacketLength = 15;
                     }
@@ -256,20 +248,18 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     setModemFlags();
 
                     Int32 intSucceedValue = 0;//FCPRemoveNumberofpackets
-                    if (CustomerDetail.objPanelRevision.lngPanelRevisionID != (Int32)ZenveFenPlus.PanelRevisionID.PID2 && Honeywell.Zenvefen.PKPlus.Communication.ModemManagerAddressable.bIsMS_9050 == false) //Bug : Orion:PKCOMPLUS00001678 ,CBG_P_00007959 24/06/2014
+                    if (CustomerDetail.objPanelRevision.lngPanelRevisionID != (Int32)ZenveFenPlus.PanelRevisionID.PID2 && Honeywell.Zenvefen.PKPlus.Communication.ModemManagerAddressable.bIsMS_9050 == false)
                     {
                         //HALCYON PID2 Addressable Communication
                         //To control in Communication to Modem Manager Addressible to set number of Packets
                         intNumberofPackets = 1;
                         createPacketForModemAddressable(1, byteResponseFromPack);
                         intSucceedValue = modemWriteForSingleMessage(byteForSerialWriteAddR);
-                        //PID1600111
                         System.Threading.Thread.Sleep(100);
                     }
                     else
                     {
                       intSucceedValue =   modemWriteForSingleMessage9050(byteResponseFromPack);
-                      //PID1600111
                       System.Threading.Thread.Sleep(100);
                     }
                     boolResult = readResponseFromModem(byteResponseFromPack);
@@ -278,7 +268,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 }
                 else
                 {
-                    //CBGP00011254:After wiating for more than 30 secs it fails
+                    //After wiating for more than 30 secs it fails
                     INT_PACKETS_TO_READ = 1;
                     intsucceed = createUSBPackets(byteResponseFromPack, 1);
                     if (intsucceed == -1)
@@ -300,7 +290,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     setDisplayOnListBox(strClearWalktestFailed);
                     return;
                 }
-                //CBGP00006146I:.KPD logs are not being downloaded to KPD software.
+                //.KPD logs are not being downloaded to KPD software.
                 if (byteResponseFromPanel == null || byteResponseFromPanel.Length == 0)
                 {
                     setDisplayOnListBox(strClearWalktestFailed);
@@ -312,11 +302,9 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     return;
                 } if (byteResponseFromPanel.Length >= 15 && byteResponseFromPanel[12] == (byte)IUC.ReceiveAccessRights156)
                 {
-                    //HSP 5568
                     setDisplayOnListBox(strVerificationTimeOut);
                     return;
                 }
-                //HSP 5672
                 if (byteResponseFromPanel.Length >= 15 && byteResponseFromPanel[12] == 27)
                 {
                     setDisplayOnListBox(strPanelPasswordADDR);
@@ -343,7 +331,6 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             {
                 if (boolCallConnected || (Connectionsettings.iFlagForAddressableCommunication == (int)Connectionsettings.DownloadCommunication.SERIAL || Connectionsettings.iFlagForAddressableCommunication == (int)Connectionsettings.DownloadCommunication.USB))
                     setConnectionControlsForCommunication(true);
-                //HSP 5199
                 if (Connectionsettings.iFlagForAddressableCommunication == (int)Connectionsettings.DownloadCommunication.MODEM)
                 {
                     if (Honeywell.Zenvefen.PKPlus.Communication.ModemManagerAddressable.bTimeOutInWrite && bNoCarrierFlag)
@@ -405,7 +392,6 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     comMgr.InitializeSerialPort();
                     intsucceed = comMgr.Write(byteResponseFromPack);
                     setCommFlags();
-                    //Addressable Change 16-Aug-2013 PKCOMPLUS00001277
                     //This variable is common for all panels, ideally panel should returns back 13 byte response, its just workaround, this will not affect other flow.
                     //Reason : Need 15 bytes to work, changes done seperately to avoid impact to other panels and code enhancement decided for future release.
                     SerialCommunicationManager.intPacketLength = 15;
@@ -416,7 +402,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 else if (Connectionsettings.iFlagForAddressableCommunication == (int)Connectionsettings.DownloadCommunication.MODEM)
                 {
                     //26 sep 2013
-                    if (CustomerDetail.objPanelRevision.lngPanelRevisionID == (Int32)ZenveFenPlus.PanelRevisionID.PID2 || Honeywell.Zenvefen.PKPlus.Communication.ModemManagerAddressable.bIsMS_9050 == true) //Bug : Orion:PKCOMPLUS00001678 ,CBG_P_00007959 24/06/2014
+                    if (CustomerDetail.objPanelRevision.lngPanelRevisionID == (Int32)ZenveFenPlus.PanelRevisionID.PID2 || Honeywell.Zenvefen.PKPlus.Communication.ModemManagerAddressable.bIsMS_9050 == true)
                     {
                         Honeywell.Zenvefen.PKPlus.Communication.ModemManagerAddressable.intPacketLength = 15;
                     }
@@ -426,20 +412,18 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     }
                     setModemFlags();
                     Int32 intSucceedValue = 0;//FCPRemoveNumberofpackets
-                    if (CustomerDetail.objPanelRevision.lngPanelRevisionID != (Int32)ZenveFenPlus.PanelRevisionID.PID2 && Honeywell.Zenvefen.PKPlus.Communication.ModemManagerAddressable.bIsMS_9050 == false) //Bug : Orion:PKCOMPLUS00001678 ,CBG_P_00007959 24/06/2014
+                    if (CustomerDetail.objPanelRevision.lngPanelRevisionID != (Int32)ZenveFenPlus.PanelRevisionID.PID2 && Honeywell.Zenvefen.PKPlus.Communication.ModemManagerAddressable.bIsMS_9050 == false)
                     {
                         //HALCYON PID2 Addressable Communication
                         //To control in Communication to Modem Manager Addressible to set number of Packets
                         intNumberofPackets = 1;
                         createPacketForModemAddressable(1, byteResponseFromPack);
                         intSucceedValue = modemWriteForSingleMessage(byteForSerialWriteAddR);
-                        //PID1600111
                         System.Threading.Thread.Sleep(100);
                     }
                     else
                     {
                       intSucceedValue =   modemWriteForSingleMessage9050(byteResponseFromPack);
-                      //PID1600111
                       System.Threading.Thread.Sleep(100);
                     }
                     boolResult = readResponseFromModem(byteResponseFromPack);
@@ -448,7 +432,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 }
                 else
                 {
-                    //CBGP00011254:After wiating for more than 30 secs it fails
+                    //After wiating for more than 30 secs it fails
                     INT_PACKETS_TO_READ = 1;
                     intsucceed = createUSBPackets(byteResponseFromPack, 1);
                     if (intsucceed == -1)
@@ -470,7 +454,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     setDisplayOnListBox(strTroubleSilenceFailed);
                     return;
                 }
-                //CBGP00006146I:.KPD logs are not being downloaded to KPD software.
+                //.KPD logs are not being downloaded to KPD software.
                 if (byteResponseFromPanel == null || byteResponseFromPanel.Length == 0)
                 {
                     setDisplayOnListBox(strTroubleSilenceFailed);
@@ -480,10 +464,8 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     setDisplayOnListBox(strTroubleSilRequestDenied);
                 else if (byteResponseFromPanel.Length >= 15 && byteResponseFromPanel[12] == (byte)IUC.ReceiveAccessRights156)
                 {
-                    //HSP 5568
                     setDisplayOnListBox(strVerificationTimeOut);
                 }
-                //HSP 5672
                 else if (byteResponseFromPanel.Length >= 15 && byteResponseFromPanel[12] == 27)
                 {
                     setDisplayOnListBox(strPanelPasswordADDR);
@@ -506,7 +488,6 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             {
                 if (boolCallConnected || (Connectionsettings.iFlagForAddressableCommunication == (int)Connectionsettings.DownloadCommunication.SERIAL || Connectionsettings.iFlagForAddressableCommunication == (int)Connectionsettings.DownloadCommunication.USB))
                     setConnectionControlsForCommunication(true);
-                //HSP 5199
                 if (Connectionsettings.iFlagForAddressableCommunication == (int)Connectionsettings.DownloadCommunication.MODEM)
                 {
                     if (Honeywell.Zenvefen.PKPlus.Communication.ModemManagerAddressable.bTimeOutInWrite && bNoCarrierFlag)
@@ -566,7 +547,6 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     comMgr.InitializeSerialPort();
                     intsucceed = comMgr.Write(byteResponseFromPack);
                     setCommFlags();
-                    //Addressable Change 16-Aug-2013 PKCOMPLUS00001277
                     //This variable is common for all panels, ideally panel should returns back 13 byte response, its just workaround, this will not affect other flow.
                     //Reason : Need 15 bytes to work, changes done seperately to avoid impact to other panels and code enhancement decided for future release.
                     SerialCommunicationManager.intPacketLength = 15;
@@ -577,7 +557,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 else if (Connectionsettings.iFlagForAddressableCommunication == (int)Connectionsettings.DownloadCommunication.MODEM)
                 {
                     //26 sep 2013
-                    if (CustomerDetail.objPanelRevision.lngPanelRevisionID == (Int32)ZenveFenPlus.PanelRevisionID.PID2 || Honeywell.Zenvefen.PKPlus.Communication.ModemManagerAddressable.bIsMS_9050 == true) //Bug : Orion:PKCOMPLUS00001678 ,CBG_P_00007959 24/06/2014
+                    if (CustomerDetail.objPanelRevision.lngPanelRevisionID == (Int32)ZenveFenPlus.PanelRevisionID.PID2 || Honeywell.Zenvefen.PKPlus.Communication.ModemManagerAddressable.bIsMS_9050 == true)
                     {
                         Honeywell.Zenvefen.PKPlus.Communication.ModemManagerAddressable.intPacketLength = 15;
                     }
@@ -588,20 +568,18 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     setModemFlags();
 
                     Int32 intSucceedValue = 0;//FCPRemoveNumberofpackets
-                    if (CustomerDetail.objPanelRevision.lngPanelRevisionID != (Int32)ZenveFenPlus.PanelRevisionID.PID2 && Honeywell.Zenvefen.PKPlus.Communication.ModemManagerAddressable.bIsMS_9050 == false) //Bug : Orion:PKCOMPLUS00001678 ,CBG_P_00007959 24/06/2014
+                    if (CustomerDetail.objPanelRevision.lngPanelRevisionID != (Int32)ZenveFenPlus.PanelRevisionID.PID2 && Honeywell.Zenvefen.PKPlus.Communication.ModemManagerAddressable.bIsMS_9050 == false)
                     {
                         //HALCYON PID2 Addressable Communication
                         //To control in Communication to Modem Manager Addressible to set number of Packets
                         intNumberofPackets = 1;
                         createPacketForModemAddressable(1, byteResponseFromPack);
                         intSucceedValue = modemWriteForSingleMessage(byteForSerialWriteAddR);
-                        //PID1600111
                         System.Threading.Thread.Sleep(100);
                     }
                     else
                     {
                       intSucceedValue =   modemWriteForSingleMessage9050(byteResponseFromPack);
-                      //PID1600111
                       System.Threading.Thread.Sleep(100);
                     }
                     boolResult = readResponseFromModem(byteResponseFromPack);
@@ -610,7 +588,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 }
                 else
                 {
-                    //CBGP00011254:After wiating for more than 30 secs it fails
+                    //After wiating for more than 30 secs it fails
                     INT_PACKETS_TO_READ = 1;
                     intsucceed = createUSBPackets(byteResponseFromPack, 1);
                     if (intsucceed == -1)
@@ -632,7 +610,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     setDisplayOnListBox(strAlarmSilencefailed);
                     return;
                 }
-                //CBGP00006146I:.KPD logs are not being downloaded to KPD software.
+                //.KPD logs are not being downloaded to KPD software.
                 if (byteResponseFromPanel == null || byteResponseFromPanel.Length == 0)
                 {
                     setDisplayOnListBox(strAlarmSilencefailed);
@@ -642,10 +620,8 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     setDisplayOnListBox("Request Denied.");
                 else if (byteResponseFromPanel.Length >= 15 && byteResponseFromPanel[12] == (byte)IUC.ReceiveAccessRights156)
                 {
-                    //HSP 5568
                     setDisplayOnListBox(strVerificationTimeOut);
                 }
-                //HSP 5672
                 else if (byteResponseFromPanel.Length >= 15 && byteResponseFromPanel[12] == 27)
                 {
                     setDisplayOnListBox(strPanelPasswordADDR);
@@ -666,7 +642,6 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             {
                 if (boolCallConnected || (Connectionsettings.iFlagForAddressableCommunication == (int)Connectionsettings.DownloadCommunication.SERIAL || Connectionsettings.iFlagForAddressableCommunication == (int)Connectionsettings.DownloadCommunication.USB))
                     setConnectionControlsForCommunication(true);
-                //HSP 5199
                 if (Connectionsettings.iFlagForAddressableCommunication == (int)Connectionsettings.DownloadCommunication.MODEM)
                 {
                     if (Honeywell.Zenvefen.PKPlus.Communication.ModemManagerAddressable.bTimeOutInWrite && bNoCarrierFlag)

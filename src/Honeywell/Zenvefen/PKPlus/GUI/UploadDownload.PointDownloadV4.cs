@@ -53,7 +53,6 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
                     intNumberofPackets = 1;
 
-                    //BUG:12624                    
                     if ((ProtocolManager.iFirmwareVer_For_Panels == (int)CONSTANTS.XP_SERIES) || (ProtocolManager.iFirmwareVer_For_Panels == (int)CONSTANTS.REMOTE_XP_SERIES))
                     {
                         ModemManagerAddressable.intPacketLength = 15;
@@ -94,7 +93,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                         return (int)CONSTANTS.FAIL;
                 }
                 //end                
-                if (byteResponseFromPanel == null)//MODIFIED FOR CR04 (1211)
+                if (byteResponseFromPanel == null)
                     return (int)CONSTANTS.FAIL;
 
                 if (byteResponseFromPanel.Length >= (int)CONSTANTS.PACKET_CHKSUM_INDEX)
@@ -138,11 +137,11 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                         return (int)CONSTANTS.FAIL;
                 }
                 else
-                    return (int)CONSTANTS.FAIL;//02-Oct-07 MODIFIED FOR CR03(1158)
+                    return (int)CONSTANTS.FAIL;
             }
-            catch (Exception) //MODIFIED FOR CR 07(1165)
+            catch (Exception)
             {
-                return (int)CONSTANTS.FAIL; //02-Oct-07 MODIFIED FOR CR03(1158)
+                return (int)CONSTANTS.FAIL;
             }
         }
 
@@ -170,7 +169,6 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 if (iReturnVal == CONSTANTS.FAIL)
                     return iReturnVal;
 
-                //BUG:12630
                 if (iReturnVal == CONSTANTS.NO_CARRIER_RECIEVED)
                     return iReturnVal;
 
@@ -294,11 +292,10 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                         }
                     }
 
-                    checkStatus = checkPacketForCorrectnessAndCRC(ref byteResponseFromPanel);//MODIFIED FOR CR03 31(1158)
+                    checkStatus = checkPacketForCorrectnessAndCRC(ref byteResponseFromPanel);
                     if (!checkStatus)
                         return -3;
 
-                    //01-Oct-07 MODIFIED FOR CR03(1158)
                     //ADDED FOR OUT OF TIOMU NOT COEMING ISSUE
                     if (byteResponseFromPanel == null || byteResponseFromPanel.Length == 0)
                     {
@@ -410,7 +407,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     }
                 }
 
-                if (byteResponseFromPanel == null)//MODIFIED FOR CR04(1211)
+                if (byteResponseFromPanel == null)
                     return (int)CONSTANTS.FAIL;
 
                 // CODE REFERED WITH 00021 IN THEATTACHED PACKET DATA...

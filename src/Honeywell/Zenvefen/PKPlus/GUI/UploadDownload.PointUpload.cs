@@ -151,7 +151,6 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                         if ( ModemManagerAddressable.intPacketLength == -1) //If error while reading XML
                             return -1;
 
-                        //Bug id---21,6-28 
                         int iResult = 0;
                         if ( ModemManagerAddressable.bIsBaudFix && ProtocolManager.iFirmwareVer_For_Panels == (int) FAS_FIRMWARE_VERSION.FAS_RELEASE_V1_3)
                         {
@@ -310,7 +309,6 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                             if (ModemManagerAddressable.intPacketLength == -1) //If error while reading XML
                                 return -1;
 
-                             //Bug id---21,6-28 
                             int iResult = 0;
                             if ( Honeywell.Zenvefen.PKPackage.GUI.CustomerDetail.objPanelRevision.lngPanelRevisionID != 4 && !ModemManagerAddressable.bIsMS_9050)
                             {
@@ -413,7 +411,6 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     if (ModemManagerAddressable.intPacketLength == -1) //If error while reading XML
                         return -1;
 
-                    //Bug id---21,6-28 
                     int iResult = 0;
                     if (ModemManagerAddressable.bIsBaudFix && ProtocolManager.iFirmwareVer_For_Panels == (int) FAS_FIRMWARE_VERSION.FAS_RELEASE_V1_3)
                     {
