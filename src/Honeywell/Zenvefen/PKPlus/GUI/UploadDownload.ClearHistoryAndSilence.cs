@@ -34,7 +34,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 }
                 this.Refresh();
                 intDownloadProgCode = DownloadProgramCode.ClearHistory;
-                strTransCode = ((Honeywell.Zenvefen.PKPlus.Communication.DownloadProgramCode)DownloadProgramCode.ClearHistory).ToString("X").TrimStart(padchar);
+                strTransCode = DownloadProgramCode.ClearHistory.ToString("X").TrimStart(padchar);
                 CommunicationHelper.FormTransactionCode(strTransCode, ref transactionCode);
                 byteResponseFromPack = pack.createTxPacket("SOH", transactionCode, bytedata);
                 if (byteResponseFromPack == null)
@@ -215,7 +215,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 //Refreshing the Page
                 this.Refresh();
                 intDownloadProgCode = DownloadProgramCode.ClearWalkTest;
-                strTransCode = ((Honeywell.Zenvefen.PKPlus.Communication.DownloadProgramCode)DownloadProgramCode.ClearWalkTest).ToString("X").TrimStart(padchar);
+                strTransCode = DownloadProgramCode.ClearWalkTest.ToString("X").TrimStart(padchar);
                 CommunicationHelper.FormTransactionCode(strTransCode, ref transactionCode);
                 byteResponseFromPack = pack.createTxPacket("SOH", transactionCode, bytedata);
                 if (byteResponseFromPack == null)
@@ -379,7 +379,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
                 byte[] bytedata = new byte[0];
                 intDownloadProgCode = DownloadProgramCode.TroubleSilence;
-                strTransCode = ((Honeywell.Zenvefen.PKPlus.Communication.DownloadProgramCode)DownloadProgramCode.TroubleSilence).ToString("X").TrimStart(padchar);
+                strTransCode = DownloadProgramCode.TroubleSilence.ToString("X").TrimStart(padchar);
                 CommunicationHelper.FormTransactionCode(strTransCode, ref transactionCode);
                 byteResponseFromPack = pack.createTxPacket("SOH", transactionCode, bytedata);
                 if (byteResponseFromPack == null)
@@ -534,7 +534,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
                 byte[] bytedata = new byte[0];
                 intDownloadProgCode = DownloadProgramCode.AlarmSilence;
-                strTransCode = ((Honeywell.Zenvefen.PKPlus.Communication.DownloadProgramCode)DownloadProgramCode.AlarmSilence).ToString("X").TrimStart(padchar);
+                strTransCode = DownloadProgramCode.AlarmSilence.ToString("X").TrimStart(padchar);
                 CommunicationHelper.FormTransactionCode(strTransCode, ref transactionCode);
                 byteResponseFromPack = pack.createTxPacket("SOH", transactionCode, bytedata);
                 if (byteResponseFromPack == null)

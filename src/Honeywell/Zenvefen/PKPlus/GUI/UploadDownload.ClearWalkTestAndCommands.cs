@@ -33,7 +33,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
                     intDownloadProgCode = DownloadProgramCode.ClearWalktestProgram;
                     strTransCode =
-                        ((DownloadProgramCode)DownloadProgramCode.ClearWalktestProgram).ToString("X").TrimStart(padchar);
+                        DownloadProgramCode.ClearWalktestProgram.ToString("X").TrimStart(padchar);
 
                     CommunicationHelper.FormTransactionCode(strTransCode, ref transactionCode);
                     byteResponseFromPack = pack.createTxPacket("SOH", transactionCode, byteParameterForPacket);

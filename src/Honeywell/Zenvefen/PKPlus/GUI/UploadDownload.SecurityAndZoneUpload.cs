@@ -22,7 +22,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 int iRetVal;
 
                 byte[] dataBytes = new byte[0];
-                strTransCode = ((Honeywell.Zenvefen.PKPlus.Communication.UploadProgramCode)intUploadProgCode).ToString("X").TrimStart(padchar);
+                strTransCode = intUploadProgCode.ToString("X").TrimStart(padchar);
 
                 int iPacketLength = XmlReaderPK.readPacketLengthSecurityData();
                 if (iPacketLength == -1) return -1;
@@ -114,7 +114,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 int iRetVal;
 
                 byte[] dataBytes = new byte[0];
-                strTransCode = ((Honeywell.Zenvefen.PKPlus.Communication.UploadProgramCode)intUploadProgCode).ToString("X").TrimStart(padchar);
+                strTransCode = intUploadProgCode.ToString("X").TrimStart(padchar);
 
                 int iPacketLength = XmlReaderPK.readPacketLengthZoneData();
                 if (iPacketLength == -1) return -1;
