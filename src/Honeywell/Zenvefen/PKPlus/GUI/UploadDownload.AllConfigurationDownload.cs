@@ -153,8 +153,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                                 }
                                 case 6:
                                 {
-                                        int iRetValue = downloadPointData();
-                                        return iRetValue;
+                                        return downloadPointData();
                                 }
                                 default:
                                         return -2;

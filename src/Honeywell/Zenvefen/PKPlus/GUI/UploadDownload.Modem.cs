@@ -576,8 +576,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
                     //No carrier
                     System.Text.ASCIIEncoding objAsciEncode1 = new System.Text.ASCIIEncoding();
-                    string finalString = objAsciEncode1.GetString(byteResponseFromPanel);
-                    setMessage(finalString);
+                    setMessage(objAsciEncode1.GetString(byteResponseFromPanel));
                     return -1;
                 }
             }

@@ -220,8 +220,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 setDisplayOnListBox(strTimeDateDataRequestDenoed);
                 return 0;
             }
-            ArrayList udtTimeDate = new ArrayList(byteResponseFromPanel);
-            pack.ParseTimeDateData(udtTimeDate);
+            pack.ParseTimeDateData(new ArrayList(byteResponseFromPanel));
             setDisplayOnListBox("Panel time and date: " + BitConverter.ToString(byteResponseFromPanel, CONSTANTS.DATA_INDEX, Math.Max(0, byteResponseFromPanel.Length - CONSTANTS.DATA_INDEX - 2)));
             return 0;
         }

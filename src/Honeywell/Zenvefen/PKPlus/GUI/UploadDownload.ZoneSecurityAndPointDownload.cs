@@ -303,13 +303,11 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 {
                     if ((CustomerDetail.objPanelRevision.intPanelType == PanelType.FACP_9600) && (ProtocolManager.iFirmwareVer_For_Panels == 5))
                     {
-                        int retVal = downloadPointData_40();
-                        return retVal;
+                        return downloadPointData_40();
                     }
                     if ((CustomerDetail.objPanelRevision.intPanelType == PanelType.FACP_9200) && (ProtocolManager.iFirmwareVer_For_Panels == 6))
                     {
-                        int retVal = downloadPointData_40();
-                        return retVal;
+                        return downloadPointData_40();
                     }
                 }
                 bool bFlag;
