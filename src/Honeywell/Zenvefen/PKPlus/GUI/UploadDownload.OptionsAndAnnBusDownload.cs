@@ -17,7 +17,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
         {
             try
             {
-                intDownloadProgCode = (DownloadProgramCode)0x3040;
+                intDownloadProgCode = DownloadProgramCode.OPTIONS_DOWNLOAD;
 
                 //Get the byte data from the tables 
                 byteResponseFromPack = pack.FormOptionPacket();
@@ -25,7 +25,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 if (byteResponseFromPack == null)
                     return -1;
 
-                strTransCode = ((DownloadProgramCode)0x3040).ToString("X").TrimStart(padchar);
+                strTransCode = DownloadProgramCode.OPTIONS_DOWNLOAD.ToString("X").TrimStart(padchar);
 
                 CommunicationHelper.FormTransactionCode(strTransCode, ref transactionCode);
 
@@ -105,7 +105,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             try
             {
                 //Get the byte data from the tables 
-                intDownloadProgCode = (DownloadProgramCode)0x30B0;
+                intDownloadProgCode = DownloadProgramCode.ANN_BUS_DOWNLOAD;
 
                 //Bytes for 4.0 panel revisions
                 if ((PKPackage.GUI.CustomerDetail.objPanelRevision.lngPanelRevisionID == 5) || (PKPackage.GUI.CustomerDetail.objPanelRevision.lngPanelRevisionID == 6))
@@ -124,7 +124,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 if (byteResponseFromPack == null)
                     return -1;
 
-                strTransCode = ((DownloadProgramCode)0x30B0).ToString("X").TrimStart(padchar);
+                strTransCode = DownloadProgramCode.ANN_BUS_DOWNLOAD.ToString("X").TrimStart(padchar);
 
                 CommunicationHelper.FormTransactionCode(strTransCode, ref transactionCode);
 

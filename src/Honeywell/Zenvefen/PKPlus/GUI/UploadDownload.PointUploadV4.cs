@@ -53,7 +53,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 						ByteForMod[0]=System.Convert.ToByte(loopbyte);
 						CommunicationHelper.setDataBytesForPointUpload_40(ref ByteForMod,intCount );
 
-						strTransCode= ((UploadProgramCode)0x2020).ToString("X").TrimStart(padchar);
+						strTransCode= UploadProgramCode.POINT_PROGRAMMING_UPLOAD.ToString("X").TrimStart(padchar);
 						CommunicationHelper.FormTransactionCode(strTransCode,ref transactionCode);
 						
 						ByteForMod=pack.createTxPacket("SOH",transactionCode,ByteForMod);
@@ -201,7 +201,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 						byte[] ByteForCustomData = new byte[3];
 						ByteForCustomData[0]=System.Convert.ToByte(9);
 
-							strTransCode= ((UploadProgramCode)0x2020).ToString("X").TrimStart(padchar);
+							strTransCode= UploadProgramCode.POINT_PROGRAMMING_UPLOAD.ToString("X").TrimStart(padchar);
 							CommunicationHelper.FormTransactionCode(strTransCode,ref transactionCode);
 							byteResponseFromPack=pack.createTxPacket("SOH",transactionCode,ByteForCustomData);
 
@@ -407,7 +407,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 						ByteForMod[0]=System.Convert.ToByte(loopbyte);
 						CommunicationHelper.setDataBytesForPointUpload_40_9600(ref ByteForMod,intCount );
 
-						strTransCode= ((UploadProgramCode)0x2020).ToString("X").TrimStart(padchar);
+						strTransCode= UploadProgramCode.POINT_PROGRAMMING_UPLOAD.ToString("X").TrimStart(padchar);
 						CommunicationHelper.FormTransactionCode(strTransCode,ref transactionCode);
 						
 						ByteForMod=pack.createTxPacket("SOH",transactionCode,ByteForMod);
@@ -562,7 +562,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 				byte[] ByteForCustomData = new byte[3];
 				ByteForCustomData[0]=System.Convert.ToByte(9);
 
-				strTransCode= ((UploadProgramCode)0x2020).ToString("X").TrimStart(padchar);
+				strTransCode= UploadProgramCode.POINT_PROGRAMMING_UPLOAD.ToString("X").TrimStart(padchar);
 				CommunicationHelper.FormTransactionCode(strTransCode,ref transactionCode);
 				byteResponseFromPack=pack.createTxPacket("SOH",transactionCode,ByteForCustomData);
 
