@@ -102,10 +102,10 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                             {
                                 case 1:
                                 {
-                                        int retURn = 0;
-                                        retURn = downloadZoneData();
+                                        int iRetValue = 0;
+                                        iRetValue = downloadZoneData();
                                         System.Threading.Thread.Sleep(200);
-                                        return retURn;
+                                        return iRetValue;
                                 }
                                 case 2:
                                 {

@@ -45,9 +45,9 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             }
             pack.loadXML(CustomerDetail.objPanelRevision.lngPanelRevisionID);
             bool boolRetValue;
-            int[] p = new int[2];
+            int[] arrProductIdLengths = new int[2];
             int packetsize = 0;
-            XmlReaderPK.readPacketLength(ref p);
+            XmlReaderPK.readPacketLength(ref arrProductIdLengths);
 
             if (CustomerDetail.boolClearSecretCode)
             {
@@ -76,7 +76,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 setDisplayOnListBox(strSendSecretCode);
                 ret = comMgr.Write(byteResponseFromPack);
                 setCommFlags();
-                SerialCommunicationManager.intPacketLength = p[0];
+                SerialCommunicationManager.intPacketLength = arrProductIdLengths[0];
                 packetsize = SerialCommunicationManager.intPacketLength;
                 boolRetValue = readResponseFromCommPort(byteResponseFromPack);
                 byteResponseFromPanel = new byte[SerialCommunicationManager.udtArrayResponse.Count];
@@ -168,7 +168,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 else if (!(CustomerDetail.objPanelRevision.lngPanelRevisionID == 4))
                 {
                     ModemManagerAddressable.bIsMS_9050 = false;
-                    ModemManagerAddressable.intPacketLength = p[1];
+                    ModemManagerAddressable.intPacketLength = arrProductIdLengths[1];
                 }
                 #endregion
 
@@ -176,7 +176,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 else if (CustomerDetail.objPanelRevision.lngPanelRevisionID == 4)
                 {
                     ModemManagerAddressable.bIsMS_9050 = true;
-                    ModemManagerAddressable.intPacketLength = p[0];
+                    ModemManagerAddressable.intPacketLength = arrProductIdLengths[0];
                 } 
                 #endregion
                 setModemFlags();
@@ -322,15 +322,15 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 int ret = 0;
                 bool boolRetValue;
                 int packetsize = 0;
-                int[] p = new int[2];
-                XmlReaderPK.readPacketLength(ref p);
+                int[] arrProductIdLengths = new int[2];
+                XmlReaderPK.readPacketLength(ref arrProductIdLengths);
                 ProtocolManager.intPanelType = CustomerDetail.objPanelRevision.intPanelType;
                 byteResponseFromPack = pack.InitializePanel(InitializeProgramCode.INITIALIZERESVERDURE, strOldSecretCode);
                 if (Connectionsettings.iFlagForAddressableCommunication == 1)
                 {
                     ret = comMgr.Write(byteResponseFromPack);
 
-                    packetsize = p[1];
+                    packetsize = arrProductIdLengths[1];
                     setCommFlags();
                     SerialCommunicationManager.intPacketLength = packetsize;
                     SerialCommunicationManager.isDynamicPacket = true;
@@ -344,11 +344,11 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     #region MS 9200 V4
                     if (CustomerDetail.objPanelRevision.lngPanelRevisionID == 4)
                     {
-                        ModemManagerAddressable.intPacketLength = p[1];
+                        ModemManagerAddressable.intPacketLength = arrProductIdLengths[1];
                     }
                     else if (ProtocolManager.iFirmwareVer_For_Panels == 1 && CustomerDetail.objPanelRevision.lngPanelRevisionID == 6)
                     {
-                        ModemManagerAddressable.intPacketLength = p[1];
+                        ModemManagerAddressable.intPacketLength = arrProductIdLengths[1];
                         ModemManagerAddressable.bIsConnectPacket = true;
                     }
                     else if (isV4Panel)
@@ -359,7 +359,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     #endregion
                     else
                     {
-                        ModemManagerAddressable.intPacketLength = p[1];
+                        ModemManagerAddressable.intPacketLength = arrProductIdLengths[1];
                     }
 
                     packetsize = ModemManagerAddressable.intPacketLength;
@@ -425,9 +425,9 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 {
                     pack.loadXML(iPanelID);
                 }
-                int[] p = new int[2];
-                XmlReaderPK.readPacketLength(ref p);
-                if (byteResponseFromPanel != null && byteResponseFromPanel.Length >= p[1])
+                int[] arrProductIdLengths = new int[2];
+                XmlReaderPK.readPacketLength(ref arrProductIdLengths);
+                if (byteResponseFromPanel != null && byteResponseFromPanel.Length >= arrProductIdLengths[1])
                 {
                     if (byteResponseFromPanel[12] == 0x15)
                     {
@@ -474,8 +474,8 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                             #endregion
                             return -1;
                         }
-                        int convertStrtoInt = Convert.ToInt32(strPanelVersion.Trim());
-                        if (convertStrtoInt > 20 && convertStrtoInt < 30)
+                        int intPanelVersion = Convert.ToInt32(strPanelVersion.Trim());
+                        if (intPanelVersion > 20 && intPanelVersion < 30)
                         {
                             //For checking firmware version
                             ret = sendProductIDforPreV4_0Panels();
@@ -483,7 +483,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
                             strPanelVersion = str2_XVersions;
                         }
-                        else if (convertStrtoInt >= 30 && convertStrtoInt < 40)
+                        else if (intPanelVersion >= 30 && intPanelVersion < 40)
                         {
                             strPanelVersion = str3_XVersions;
                         }
@@ -536,8 +536,8 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 bool boolRetValue;
                 int packetsize = 0;
                 bool isDynamicPacketSize = false;
-                int[] p = new int[2];
-                XmlReaderPK.readPacketLength(ref p);
+                int[] arrProductIdLengths = new int[2];
+                XmlReaderPK.readPacketLength(ref arrProductIdLengths);
                 setDisplayOnListBox("Sending request for product ID.");
             
                 b9050_3X_Above = false;
@@ -579,7 +579,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
                         ret = comMgr.Write(byteResponseFromPack);
 
-                        packetsize = p[1];
+                        packetsize = arrProductIdLengths[1];
                         setCommFlags();
                         SerialCommunicationManager.intPacketLength = packetsize;
                         SerialCommunicationManager.isDynamicPacket = true;
@@ -595,7 +595,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                          #region MS 9200 V4
                         if (CustomerDetail.objPanelRevision.lngPanelRevisionID == 4 || ModemManagerAddressable.bIsMS_9050)
                         {
-                            ModemManagerAddressable.intPacketLength = p[1];
+                            ModemManagerAddressable.intPacketLength = arrProductIdLengths[1];
                         }
                         else if (isV4Panel)
                         {
@@ -606,23 +606,23 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                                 ret = pack.ValidateForMS9200_3_x(byteResponseFromPanel);
                                 if (ret == 0)// When reading MS 9200 V3.X response, while connecting MS_9200_V3_x
                                 {
-                                    ModemManagerAddressable.intPacketLength = p[1];
+                                    ModemManagerAddressable.intPacketLength = arrProductIdLengths[1];
                                     isDynamicPacketSize = true;
                                 }
                                 else // When reading MS 9200 V4.X response, While connecting MS_9200_V4_x
                                 {
-                                    ModemManagerAddressable.intPacketLength = p[1] + 2;
+                                    ModemManagerAddressable.intPacketLength = arrProductIdLengths[1] + 2;
                                 }
                             }
                             else//CAT 7200 and 9600 is V4
                             {
-                                ModemManagerAddressable.intPacketLength = p[1] + 2;
+                                ModemManagerAddressable.intPacketLength = arrProductIdLengths[1] + 2;
                             }
                         } 
                         #endregion
                         else
                         {
-                            ModemManagerAddressable.intPacketLength = p[1];
+                            ModemManagerAddressable.intPacketLength = arrProductIdLengths[1];
                         }
                         packetsize = ModemManagerAddressable.intPacketLength;
                         setModemFlags();

@@ -30,7 +30,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             try
             {
                 bool boolPackChksum = false;
-                int intreadcommpackKnxLength = 0;
+                int intReplyPacketLength = 0;
 
                 //Forming variable to be passed while calling packet of Custom data
                 intDownloadProgCode = DownloadProgramCode.CUSTOM_NOUN_ADJ_DOWNLOAD;
@@ -63,7 +63,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     if (SerialCommunicationManager.intPacketLength == -1)
                         return -1;
 
-                    intreadcommpackKnxLength = SerialCommunicationManager.intPacketLength;
+                    intReplyPacketLength = SerialCommunicationManager.intPacketLength;
                     boolPackChksum = readResponseFromCommPort(byteResponseFromPack);
                     byteResponseFromPanel = new byte[SerialCommunicationManager.udtArrayResponse.Count];
                     SerialCommunicationManager.udtArrayResponse.CopyTo(byteResponseFromPanel, 0);
@@ -78,7 +78,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     if (ModemManagerAddressable.intPacketLength == -1)
                         return -1;
 
-                    intreadcommpackKnxLength = ModemManagerAddressable.intPacketLength;
+                    intReplyPacketLength = ModemManagerAddressable.intPacketLength;
                     intNumberofPackets = 1;
                     if (byteResponseFromPack != null)
                     {
@@ -245,10 +245,10 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
                         }
 
-                        int intsomeValue = pack.parseHistoryRecords(byteResponseFromPanel);
+                        int intParseStatus = pack.parseHistoryRecords(byteResponseFromPanel);
                         //Invoke cleaning.
 
-                        if (intsomeValue == 0)
+                        if (intParseStatus == 0)
                         {
 
                             try

@@ -59,7 +59,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     if (ModemManagerAddressable.intPacketLength == -1) return -1;
 
                     intNumberofPackets = 1; createPacketForModemAddressable(intNumberofPackets, byteResponseFromPack);
-                    int strRetValue = modemWriteForSingleMessage(byteForSerialWriteAddR);
+                    int iWriteResult = modemWriteForSingleMessage(byteForSerialWriteAddR);
 
                     Thread.Sleep(100);
 
@@ -151,7 +151,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     if (ModemManagerAddressable.intPacketLength == -1) return -1;
 
                     intNumberofPackets = 1; createPacketForModemAddressable(intNumberofPackets, byteRequest);
-                    int strRetValue = modemWriteForSingleMessage(byteForSerialWriteAddR);
+                    int iWriteResult = modemWriteForSingleMessage(byteForSerialWriteAddR);
 
                     Thread.Sleep(100);
 
