@@ -486,7 +486,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                                         PIN = 1605;
                                     }
 
-                                    double fl = (double)(PIN) / 930.0;
+                                    double fl = PIN / 930.0;
                                     double fd = Math.Round(fl, 2);
                                     objUploadInfn.obscurationFoot.strFeatureValue = fd.ToString();
                                 }
@@ -541,7 +541,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                                     {
                                         PAP_VALUE = 1353;
                                     }
-                                    double fl = (double)PAP_VALUE / 45.0;                                  
+                                    double fl = PAP_VALUE / 45.0;                                  
                                     sensitivity = 100 - Convert.ToInt32(fl);                                   
                                 }
                                 if (notAvailableField)

@@ -335,13 +335,11 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 }
                 foreach (int currentindex in arlEventCodeDifferIndex)
                 {
-                    int Index = (int)currentindex;
-                    dataGridEventCodes.Rows[Index].DefaultCellStyle.BackColor = Color.FromArgb(231, 173, 165);
+                    dataGridEventCodes.Rows[currentindex].DefaultCellStyle.BackColor = Color.FromArgb(231, 173, 165);
                 }
                 foreach (int currentindex in arlHeaderDifferIndexForEventCodes)
                 {
-                    int Index = (int)currentindex;
-                    dataGridEventCodes.Rows[Index].DefaultCellStyle.BackColor = Color.FromArgb(231, 173, 165);
+                    dataGridEventCodes.Rows[currentindex].DefaultCellStyle.BackColor = Color.FromArgb(231, 173, 165);
                 }
                 collapseAllEventCodes();
 
