@@ -241,7 +241,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 				dataGridModules.Columns["MNSOverride"].Visible = false;
 			}
 
-			int m_iflag = 0;
+			int iRowIndex = 0;
 			bool bFlag = true;
 			bool bNoData = true;
 			try
@@ -258,27 +258,27 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 							dataGridModules.Rows.Add(2);
 							bRowsAdded = true;
 							bNoData = false;
-							dataGridModules[0, m_iflag].Value = "File1";
-							dataGridModules[0, m_iflag + 1].Value = "File2";
-							dataGridModules.Rows[m_iflag + 1].DefaultCellStyle.BackColor = Color.FromArgb(236, 236, 236);
+							dataGridModules[0, iRowIndex].Value = "File1";
+							dataGridModules[0, iRowIndex + 1].Value = "File2";
+							dataGridModules.Rows[iRowIndex + 1].DefaultCellStyle.BackColor = Color.FromArgb(236, 236, 236);
 							System.Drawing.Font boldFont = new System.Drawing.Font(gridSystemConfig.DefaultCellStyle.Font.FontFamily, 8, FontStyle.Bold);
-							dataGridModules[1, m_iflag].Value = objFacp1.deviceConfigData.module[iCntr].LoopId.strFeatureValue;
-							dataGridModules[1, m_iflag].Style.Font = boldFont;
-							dataGridModules[1, m_iflag + 1].Value = objFacp2.deviceConfigData.module[iCntr].LoopId.strFeatureValue;
-							dataGridModules[1, m_iflag + 1].Style.Font = boldFont;
-							dataGridModules[2, m_iflag].Value = objFacp1.deviceConfigData.module[iCntr].DeviceAddress.strFeatureValueDesc;
-							dataGridModules[2, m_iflag].Style.Font = boldFont;
-							dataGridModules[2, m_iflag + 1].Value = objFacp2.deviceConfigData.module[iCntr].DeviceAddress.strFeatureValueDesc;
-							dataGridModules[2, m_iflag + 1].Style.Font = boldFont;
+							dataGridModules[1, iRowIndex].Value = objFacp1.deviceConfigData.module[iCntr].LoopId.strFeatureValue;
+							dataGridModules[1, iRowIndex].Style.Font = boldFont;
+							dataGridModules[1, iRowIndex + 1].Value = objFacp2.deviceConfigData.module[iCntr].LoopId.strFeatureValue;
+							dataGridModules[1, iRowIndex + 1].Style.Font = boldFont;
+							dataGridModules[2, iRowIndex].Value = objFacp1.deviceConfigData.module[iCntr].DeviceAddress.strFeatureValueDesc;
+							dataGridModules[2, iRowIndex].Style.Font = boldFont;
+							dataGridModules[2, iRowIndex + 1].Value = objFacp2.deviceConfigData.module[iCntr].DeviceAddress.strFeatureValueDesc;
+							dataGridModules[2, iRowIndex + 1].Style.Font = boldFont;
 							if (objFacp1.deviceConfigData.module[iCntr].DeviceAddress.strFeatureValueDesc != ""
 								&& null != objFacp1.deviceConfigData.module[iCntr].DeviceAddress.strFeatureValueDesc)
 							{
-								dataGridModules[3, m_iflag].Value = objFacp1.deviceConfigData.module[iCntr].DeviceTypeDescription.strFeatureValueDesc;
-								dataGridModules[4, m_iflag].Value = objFacp1.deviceConfigData.module[iCntr].Status.strFeatureValueDesc;
-								dataGridModules[5, m_iflag].Value = objFacp1.deviceConfigData.module[iCntr].DeviceSilenceable.strFeatureValueDesc;
-								dataGridModules[6, m_iflag].Value = objFacp1.deviceConfigData.module[iCntr].DeviceWalktestable.strFeatureValueDesc;
-								dataGridModules[7, m_iflag].Value = objFacp1.deviceConfigData.module[iCntr].PreSignalEnabled.strFeatureValueDesc;
-								dataGridModules[8, m_iflag].Value = objFacp1.deviceConfigData.module[iCntr].PASEnabled.strFeatureValueDesc;
+								dataGridModules[3, iRowIndex].Value = objFacp1.deviceConfigData.module[iCntr].DeviceTypeDescription.strFeatureValueDesc;
+								dataGridModules[4, iRowIndex].Value = objFacp1.deviceConfigData.module[iCntr].Status.strFeatureValueDesc;
+								dataGridModules[5, iRowIndex].Value = objFacp1.deviceConfigData.module[iCntr].DeviceSilenceable.strFeatureValueDesc;
+								dataGridModules[6, iRowIndex].Value = objFacp1.deviceConfigData.module[iCntr].DeviceWalktestable.strFeatureValueDesc;
+								dataGridModules[7, iRowIndex].Value = objFacp1.deviceConfigData.module[iCntr].PreSignalEnabled.strFeatureValueDesc;
+								dataGridModules[8, iRowIndex].Value = objFacp1.deviceConfigData.module[iCntr].PASEnabled.strFeatureValueDesc;
 								if (objFacp1 is Facp9050)
 								{
 									m_iCount = 10;
@@ -286,25 +286,25 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 								else
 								{
 									m_iCount = 9;
-									dataGridModules[m_iCount++, m_iflag].Value = objFacp1.deviceConfigData.module[iCntr].MNSOverride.strFeatureValueDesc;
+									dataGridModules[m_iCount++, iRowIndex].Value = objFacp1.deviceConfigData.module[iCntr].MNSOverride.strFeatureValueDesc;
 								}
-								dataGridModules[m_iCount++, m_iflag].Value = objFacp1.deviceConfigData.module[iCntr].CustomLabel.strFeatureValueDesc;
+								dataGridModules[m_iCount++, iRowIndex].Value = objFacp1.deviceConfigData.module[iCntr].CustomLabel.strFeatureValueDesc;
 
-								dataGridModules[m_iCount++, m_iflag].Value = objFacp1.deviceConfigData.module[iCntr].Zone1.strFeatureValue;
-								dataGridModules[m_iCount++, m_iflag].Value = objFacp1.deviceConfigData.module[iCntr].Zone2.strFeatureValue;
-								dataGridModules[m_iCount++, m_iflag].Value = objFacp1.deviceConfigData.module[iCntr].Zone3.strFeatureValue;
-								dataGridModules[m_iCount++, m_iflag].Value = objFacp1.deviceConfigData.module[iCntr].Zone4.strFeatureValue;
-								dataGridModules[m_iCount++, m_iflag].Value = objFacp1.deviceConfigData.module[iCntr].Zone5.strFeatureValue;
+								dataGridModules[m_iCount++, iRowIndex].Value = objFacp1.deviceConfigData.module[iCntr].Zone1.strFeatureValue;
+								dataGridModules[m_iCount++, iRowIndex].Value = objFacp1.deviceConfigData.module[iCntr].Zone2.strFeatureValue;
+								dataGridModules[m_iCount++, iRowIndex].Value = objFacp1.deviceConfigData.module[iCntr].Zone3.strFeatureValue;
+								dataGridModules[m_iCount++, iRowIndex].Value = objFacp1.deviceConfigData.module[iCntr].Zone4.strFeatureValue;
+								dataGridModules[m_iCount++, iRowIndex].Value = objFacp1.deviceConfigData.module[iCntr].Zone5.strFeatureValue;
 							}
 							if (objFacp2.deviceConfigData.module[iCntr].DeviceAddress.strFeatureValueDesc != ""
 								&& null != objFacp2.deviceConfigData.module[iCntr].DeviceAddress.strFeatureValueDesc)
 							{
-								dataGridModules[3, m_iflag + 1].Value = objFacp2.deviceConfigData.module[iCntr].DeviceTypeDescription.strFeatureValueDesc;
-								dataGridModules[4, m_iflag + 1].Value = objFacp2.deviceConfigData.module[iCntr].Status.strFeatureValueDesc;
-								dataGridModules[5, m_iflag + 1].Value = objFacp2.deviceConfigData.module[iCntr].DeviceSilenceable.strFeatureValueDesc;
-								dataGridModules[6, m_iflag + 1].Value = objFacp2.deviceConfigData.module[iCntr].DeviceWalktestable.strFeatureValueDesc;
-								dataGridModules[7, m_iflag + 1].Value = objFacp2.deviceConfigData.module[iCntr].PreSignalEnabled.strFeatureValueDesc;
-								dataGridModules[8, m_iflag + 1].Value = objFacp2.deviceConfigData.module[iCntr].PASEnabled.strFeatureValueDesc;
+								dataGridModules[3, iRowIndex + 1].Value = objFacp2.deviceConfigData.module[iCntr].DeviceTypeDescription.strFeatureValueDesc;
+								dataGridModules[4, iRowIndex + 1].Value = objFacp2.deviceConfigData.module[iCntr].Status.strFeatureValueDesc;
+								dataGridModules[5, iRowIndex + 1].Value = objFacp2.deviceConfigData.module[iCntr].DeviceSilenceable.strFeatureValueDesc;
+								dataGridModules[6, iRowIndex + 1].Value = objFacp2.deviceConfigData.module[iCntr].DeviceWalktestable.strFeatureValueDesc;
+								dataGridModules[7, iRowIndex + 1].Value = objFacp2.deviceConfigData.module[iCntr].PreSignalEnabled.strFeatureValueDesc;
+								dataGridModules[8, iRowIndex + 1].Value = objFacp2.deviceConfigData.module[iCntr].PASEnabled.strFeatureValueDesc;
 								if (objFacp1 is Facp9050)
 								{
 									m_iCount = 10;
@@ -312,15 +312,15 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 								else
 								{
 									m_iCount = 9;
-									dataGridModules[m_iCount++, m_iflag + 1].Value = objFacp2.deviceConfigData.module[iCntr].MNSOverride.strFeatureValueDesc;
+									dataGridModules[m_iCount++, iRowIndex + 1].Value = objFacp2.deviceConfigData.module[iCntr].MNSOverride.strFeatureValueDesc;
 								}
-								dataGridModules[m_iCount++, m_iflag + 1].Value = objFacp2.deviceConfigData.module[iCntr].CustomLabel.strFeatureValueDesc;
+								dataGridModules[m_iCount++, iRowIndex + 1].Value = objFacp2.deviceConfigData.module[iCntr].CustomLabel.strFeatureValueDesc;
 
-								dataGridModules[m_iCount++, m_iflag + 1].Value = objFacp2.deviceConfigData.module[iCntr].Zone1.strFeatureValue;
-								dataGridModules[m_iCount++, m_iflag + 1].Value = objFacp2.deviceConfigData.module[iCntr].Zone2.strFeatureValue;
-								dataGridModules[m_iCount++, m_iflag + 1].Value = objFacp2.deviceConfigData.module[iCntr].Zone3.strFeatureValue;
-								dataGridModules[m_iCount++, m_iflag + 1].Value = objFacp2.deviceConfigData.module[iCntr].Zone4.strFeatureValue;
-								dataGridModules[m_iCount++, m_iflag + 1].Value = objFacp2.deviceConfigData.module[iCntr].Zone5.strFeatureValue;
+								dataGridModules[m_iCount++, iRowIndex + 1].Value = objFacp2.deviceConfigData.module[iCntr].Zone1.strFeatureValue;
+								dataGridModules[m_iCount++, iRowIndex + 1].Value = objFacp2.deviceConfigData.module[iCntr].Zone2.strFeatureValue;
+								dataGridModules[m_iCount++, iRowIndex + 1].Value = objFacp2.deviceConfigData.module[iCntr].Zone3.strFeatureValue;
+								dataGridModules[m_iCount++, iRowIndex + 1].Value = objFacp2.deviceConfigData.module[iCntr].Zone4.strFeatureValue;
+								dataGridModules[m_iCount++, iRowIndex + 1].Value = objFacp2.deviceConfigData.module[iCntr].Zone5.strFeatureValue;
 							}
 							if (null != objFacp1.deviceConfigData.module[iCntr].DeviceTypeDescription.strFeatureValueDesc
 									&& null != objFacp2.deviceConfigData.module[iCntr].DeviceTypeDescription.strFeatureValueDesc)
@@ -401,31 +401,31 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 							}
 							if (bFlag)
 							{
-								arlModuleSimilarIndex.Add(m_iflag);
-								arlModuleSimilarIndex.Add(m_iflag + 1);
+								arlModuleSimilarIndex.Add(iRowIndex);
+								arlModuleSimilarIndex.Add(iRowIndex + 1);
 							}
 							else
 							{
-								arlModuleDifferIndex.Add(m_iflag);
-								arlModuleDifferIndex.Add(m_iflag + 1);
+								arlModuleDifferIndex.Add(iRowIndex);
+								arlModuleDifferIndex.Add(iRowIndex + 1);
 							}
-							m_iflag += 2;
+							iRowIndex += 2;
 						}
 					}
 					catch (System.NullReferenceException)
 					{
 						if (bRowsAdded)
 						{
-							m_iflag += 2;
+							iRowIndex += 2;
 						}
 					}
 					catch (System.IndexOutOfRangeException)
 					{
 						if (bRowsAdded)
 						{
-							arlModuleDifferIndex.Add(m_iflag);
-							arlModuleDifferIndex.Add(m_iflag + 1);
-							m_iflag += 2;
+							arlModuleDifferIndex.Add(iRowIndex);
+							arlModuleDifferIndex.Add(iRowIndex + 1);
+							iRowIndex += 2;
 						}
 					}
 				}
