@@ -81,8 +81,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 // of, say, 7/6, a control already made 125 wide becomes about 146.
                 foreach (Control ctrl in this.Controls)
                     {
-                    Control c = (Control)ctrl;
-                    c.Scale(new1.Width / old.Width, new1.Height / old.Height);
+                    ctrl.Scale(new1.Width / old.Width, new1.Height / old.Height);
                     }
 
                 // Control.Scale on the form scales the form and also its child controls by the

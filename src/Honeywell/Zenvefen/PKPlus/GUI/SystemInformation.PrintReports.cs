@@ -55,10 +55,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                         }
                         else
                         {
-                            System.DateTime systemDate = DateTime.Now;
-                            string strTemp = System.Convert.ToString(systemDate);
-
-                            string strDate = strTemp.Replace("/", "_");
+                            string strDate = System.Convert.ToString(DateTime.Now).Replace("/", "_");
                             string strDateandtime = strDate.Replace(":", "_");
 
                             switch (returnValue)
@@ -173,10 +170,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                         }
                         else
                         {
-                            System.DateTime systemDate = DateTime.Now;
-                            string strTemp = System.Convert.ToString(systemDate);
-
-                            string strDate = strTemp.Replace("/", "_");
+                            string strDate = System.Convert.ToString(DateTime.Now).Replace("/", "_");
                             string strDateandtime = strDate.Replace(":", "_");
 
                             switch (returnValue)
