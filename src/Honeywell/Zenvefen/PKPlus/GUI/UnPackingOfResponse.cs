@@ -87,18 +87,18 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             }
             byte[] buffer = new byte[4];
             int index = 12;
-            int num2 = 0;
-            while (num2 < 4)
+            int iByte = 0;
+            while (iByte < 4)
             {
-                buffer[num2] = byteResponse[index];
-                num2++;
+                buffer[iByte] = byteResponse[index];
+                iByte++;
                 index++;
             }
-            num2 = 0;
-            while (num2 < 4)
+            iByte = 0;
+            while (iByte < 4)
             {
-                strPassword = strPassword + buffer[num2].ToString();
-                num2++;
+                strPassword = strPassword + buffer[iByte].ToString();
+                iByte++;
             }
             return 0;
         }
@@ -118,24 +118,24 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 int num = Convert.ToInt32(byteResponse[11].ToString());
                 byte[] buffer = new byte[intArrayLength[4]];
                 int index = intArrayLength[0];
-                int num3 = 0;
+                int iByte = 0;
                 while (index < intArrayLength[1])
                 {
-                    buffer[num3] = byteResponse[index];
+                    buffer[iByte] = byteResponse[index];
                     index++;
-                    num3++;
+                    iByte++;
                 }
                 strPanel = encoding.GetString(buffer);
-                byte[] buffer2 = new byte[intArrayLength[3] - intArrayLength[2]];
+                byte[] byteProduct = new byte[intArrayLength[3] - intArrayLength[2]];
                 index = intArrayLength[2];
-                num3 = 0;
+                iByte = 0;
                 while (index < intArrayLength[3])
                 {
-                    buffer2[num3] = byteResponse[index];
+                    byteProduct[iByte] = byteResponse[index];
                     index++;
-                    num3++;
+                    iByte++;
                 }
-                strProduct = encoding.GetString(buffer2);
+                strProduct = encoding.GetString(byteProduct);
                 return 0;
             }
             catch (Exception)
@@ -162,21 +162,21 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             {
                 byte[] buffer = new byte[5];
                 int index = 12;
-                int num2 = 0;
-                while (num2 < 5)
+                int iByte = 0;
+                while (iByte < 5)
                 {
-                    buffer[num2] = byteResponse[index];
-                    num2++;
+                    buffer[iByte] = byteResponse[index];
+                    iByte++;
                     index++;
                 }
                 strMasterPassword = encoding.GetString(buffer);
                 byte[] buffer2 = new byte[5];
                 index = 0x11;
-                num2 = 0;
-                while (num2 < 5)
+                iByte = 0;
+                while (iByte < 5)
                 {
-                    buffer[num2] = byteResponse[index];
-                    num2++;
+                    buffer[iByte] = byteResponse[index];
+                    iByte++;
                     index++;
                 }
                 strProgPassword = encoding.GetString(buffer);

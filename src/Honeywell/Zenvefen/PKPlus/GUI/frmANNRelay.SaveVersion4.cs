@@ -280,10 +280,10 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             float resWidth = Convert.ToSingle(Screen.PrimaryScreen.Bounds.Width);
             float resHeight = Convert.ToSingle(Screen.PrimaryScreen.Bounds.Height);
 
-            float resWidthCrap = resWidth / 1024;
-            float resHeightCrap = resHeight / 768;
+            float resWidthRatio = resWidth / 1024;
+            float resHeightRatio = resHeight / 768;
 
-            if (resWidthCrap < 1.0 && resHeightCrap < 1.0)
+            if (resWidthRatio < 1.0 && resHeightRatio < 1.0)
             {
                 bIs600x800 = true;
             }
