@@ -43,11 +43,11 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             {
                 return -3;
             }
-            if (byteResponse[12] == 0x15)
+            if (byteResponse[12] == Communication.ProtocolManager.NAK)
             {
                 return -1;
             }
-            if (byteResponse[12] == 6)
+            if (byteResponse[12] == Communication.ProtocolManager.ACK)
             {
                 return 0;
             }
@@ -64,7 +64,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             {
                 return -3;
             }
-            if (byteResponse[12] == 0x15)
+            if (byteResponse[12] == Communication.ProtocolManager.NAK)
             {
                 return -1;
             }
@@ -234,7 +234,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             {
                 return -3;
             }
-            if (byteResponse[12] == 6)
+            if (byteResponse[12] == Communication.ProtocolManager.ACK)
             {
                 return 0;
             }
