@@ -155,14 +155,14 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                              // the message points at the old code. Any other value shows nothing
                              // and leaves the form open, and a non-empty reply shorter than 13
                              // bytes throws into the catch below.
-                             if (bReceivedBytes[12] == 0x06)
+                             if (bReceivedBytes[12] == Communication.ProtocolManager.ACK)
                              {
                                  MessageBox.Show("Secret Code changed at panel.","Change Secret Code",MessageBoxButtons.OK,MessageBoxIcon.Asterisk);
                                  // Keeps the PC record in step with the code the panel now holds.
                                  Panel.Security.updateSecreteCode(PKPackage.GUI.CustomerDetail.intCustId, tbxNewSecretCode.Text);
                                  Close();
                              }
-                             if (bReceivedBytes[12] == 0x15)
+                             if (bReceivedBytes[12] == Communication.ProtocolManager.NAK)
                              {
                                  MessageBox.Show("Secret code download failed.  Please check old secret code.", "Change Secret Code", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                                  Close();
