@@ -130,18 +130,18 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     // Panel path: both codes must be four characters after trimming, and the wait
                     // cursor stays until finally restores it.
                     Cursor = Cursors.WaitCursor;
-                     byte[] bTempByte = new byte[15];
+                     byte[] bRequestBytes = new byte[15];
                      // Old code first, then new: 1234 and 5678 become 12345678.
                      strSetSecretCodeString = tbxOldSecretCode.Text.Trim() + tbxNewSecretCode.Text.Trim();
                      // The request bytes returned here are passed by reference to the sender
                      // together with the reply buffer.
-                     bTempByte = pack.InitializePanel(Communication.InitializeProgramCode.ChangeSecretCode, 
+                     bRequestBytes = pack.InitializePanel(Communication.InitializeProgramCode.ChangeSecretCode, 
                          strSetSecretCodeString);
                      UploadDownload objUpldDwnld = new UploadDownload();
                      btnOk.Enabled = false;
                      // Fills bReceivedBytes with the panel's reply; a nonzero status returns at
                      // once with no message, and the form stays open.
-                     iTransmingStatus = objUpldDwnld.changeSecretCode(ref bReceivedBytes, ref bTempByte);
+                     iTransmingStatus = objUpldDwnld.changeSecretCode(ref bReceivedBytes, ref bRequestBytes);
                      if (iTransmingStatus != 0)
                      {
                          return;
