@@ -2,6 +2,6 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 {
     public static class PkPlusConstants
     {
-        public const int PKPLUS_CONSTANT_FIFTEEN = 15;
+        public const int INITIAL_PACKET_LENGTH = 15;
     }
 }

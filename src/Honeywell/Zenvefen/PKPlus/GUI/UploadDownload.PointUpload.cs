@@ -328,7 +328,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 					             Thread.Sleep(100);
 
 					         ModemManagerAddressable.isDynamicPacket = true;
-					         ModemManagerAddressable.intPacketLength = PkPlusConstants.PKPLUS_CONSTANT_FIFTEEN;
+					         ModemManagerAddressable.intPacketLength = PkPlusConstants.INITIAL_PACKET_LENGTH;
 					         bytesRead = readResponseFromModem(bytePointRequest);
 					         byteResponseFromPanel = new byte[ModemManagerAddressable.udtArrayResponse.Count];
 					         ModemManagerAddressable.udtArrayResponse.CopyTo(byteResponseFromPanel);
