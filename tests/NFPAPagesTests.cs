@@ -75,6 +75,19 @@ namespace Zenvefen.Tests
         }
 
         [Fact]
+        public void The_initiating_devices_page_shows_a_conventional_record_s_coded_waterflow_devices()
+        {
+            Conventional.FACP facp = OpenConventional();
+            facp.recordOfCompletion.sprinklerWaterflow.deviceType.conventional.strFeatureValue = "True";
+            facp.recordOfCompletion.sprinklerWaterflow.deviceType.coded.strFeatureValue = "True";
+            uctrlNFPASLCAutomaticInitiatingDevices page = new uctrlNFPASLCAutomaticInitiatingDevices();
+
+            page.fillControlsConv(ref facp);
+            Assert.True(page.chkConvDeviceSprinklerWaterflow.Checked);
+            Assert.True(page.chkCodedDeviceSprinklerWaterflow.Checked);
+        }
+
+        [Fact]
         public void The_supervisory_devices_page_serves_both_kinds_of_panel()
         {
             Addressable.FACP addressable = OpenAddressable(new Addressable.Facp9600());

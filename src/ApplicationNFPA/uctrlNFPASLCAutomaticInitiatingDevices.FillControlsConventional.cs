@@ -490,16 +490,16 @@ namespace ApplicationNFPA
                 {
                     if (objFacp.recordOfCompletion.sprinklerWaterflow.deviceType.coded.strFeatureValue == strTrue)
                     {
-                        chkConvDeviceSprinklerWaterflow.Checked = true;
+                        chkCodedDeviceSprinklerWaterflow.Checked = true;
                     }
                     else
                     {
-                        chkConvDeviceSprinklerWaterflow.Checked = false;
+                        chkCodedDeviceSprinklerWaterflow.Checked = false;
                     }
                 }
                 else
                 {
-                    chkConvDeviceSprinklerWaterflow.Checked = false;
+                    chkCodedDeviceSprinklerWaterflow.Checked = false;
                 }
                 if (objFacp.recordOfCompletion.sprinklerWaterflow.deviceType.transmitter.strFeatureValue != null && objFacp.recordOfCompletion.sprinklerWaterflow.deviceType.transmitter.strFeatureValue != "")
                 {
