@@ -88,6 +88,23 @@ namespace Zenvefen.Tests
         }
 
         [Fact]
+        public void A_record_of_completion_written_for_its_report_holds_every_section()
+        {
+            Conventional.FACP facp = OpenConventional();
+            facp.recordOfCompletion.protectedSiteInfn.sitename.strFeatureValue = "Main St. School";
+            facp.recordOfCompletion.systemSoftware.osRevisionLevel.strFeatureValue = "Rev 4.1";
+            ZoneInformation zone = new ZoneInformation();
+            zone.zoneDescription.strFeatureValue = "East stairs";
+            facp.recordOfCompletion.lstZoneInfn.Add(zone);
+            System.IO.StringWriter xml = new System.IO.StringWriter();
+
+            new System.Xml.Serialization.XmlSerializer(typeof(Conventional.FACP)).Serialize(xml, facp);
+            Assert.Contains("Main St. School", xml.ToString());
+            Assert.Contains("Rev 4.1", xml.ToString());
+            Assert.Contains("East stairs", xml.ToString());
+        }
+
+        [Fact]
         public void The_supervisory_devices_page_serves_both_kinds_of_panel()
         {
             Addressable.FACP addressable = OpenAddressable(new Addressable.Facp9600());

@@ -625,6 +625,13 @@ namespace Honeywell.Zenvefen.NFPA
             w.WriteElementString("FrequencyRoutineInspectionsValue", facpContractorInfn.contractFrequencyInspection.strFeatureValue);
             w.WriteEndElement();
             w.WriteEndElement();
+            foreach (System.Reflection.FieldInfo f in GetType().GetFields(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance))
+            {
+                if (f.FieldType != typeof(ProtectedSiteInfn) && f.FieldType != typeof(FACPContractorInfn))
+                {
+                    Honeywell.Zenvefen.PKPlus.Panel.FACP.WriteValue(w, f.Name, f.FieldType, f.GetValue(this));
+                }
+            }
         }
     }
     [Serializable]

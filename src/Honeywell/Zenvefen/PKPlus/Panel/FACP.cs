@@ -150,7 +150,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
             }
         }
 
-        private static void WriteValue(System.Xml.XmlWriter w, string strName, Type declared, object value)
+        internal static void WriteValue(System.Xml.XmlWriter w, string strName, Type declared, object value)
         {
             w.WriteStartElement(strName);
             if (value == null)
