@@ -11,6 +11,7 @@ using Honeywell.Zenvefen.PKPackage.Interfaces;
 using Honeywell.Zenvefen.PKPackage.IO;
 using Honeywell.Zenvefen.PKPackage.Panel;
 using Xunit;
+using Addressable = Honeywell.Zenvefen.PKPlus.Panel;
 
 namespace Zenvefen.Tests
 {
@@ -88,6 +89,24 @@ namespace Zenvefen.Tests
             Assert.Equal("Di", read.FirstName);
             Assert.Equal("5550101", read.PhoneNumber);
             Assert.Equal("Gym", StoredConfiguration(read.CustomerID).ConfigData.inputOutput.zone[1].zoneDescription.strFeatureValue);
+        }
+
+        [Fact]
+        public void An_addressable_file_is_imported_unless_it_holds_a_type_that_the_export_never_writes()
+        {
+            Addressable.Manager manager = new Addressable.Manager();
+            Addressable.FACP facp = Addressable.FacpObject.CreatePanelObject(1, 40);
+            facp.historyData.historyEvents.Add("ALARM ZONE 1");
+            string strPath = Path.Combine(Path.GetTempPath(), "addressable-account.bin");
+            Assert.Equal(0, manager.exportToBinaryFile(facp, new Addressable.Customer { FirstName = "Eve" }, strPath));
+            ArrayList imported = new ArrayList();
+            Assert.Equal(0, manager.importFromBinaryFile(strPath, ref imported));
+            Assert.Equal("ALARM ZONE 1", ((Addressable.FACP)imported[0]).historyData.historyEvents[0]);
+            Assert.Equal("Eve", ((Addressable.Customer)imported[1]).FirstName);
+
+            facp.historyData.historyEvents.Add(new Version(1, 0));
+            Assert.Equal(0, manager.exportToBinaryFile(facp, new Addressable.Customer(), strPath));
+            Assert.Equal(-1, manager.importFromBinaryFile(strPath, ref imported));
         }
 
         [Fact]

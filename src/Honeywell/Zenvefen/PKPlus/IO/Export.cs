@@ -3071,7 +3071,7 @@ namespace Honeywell.Zenvefen.PKPlus.IO
                 else
                 {
                     fs1 = File.OpenRead(fileNameForRead);
-                    serializer = new BinaryFormatter();
+                    serializer = new BinaryFormatter { Binder = new Honeywell.Zenvefen.PKPackage.IO.ImportBinder() };
                     Honeywell.Zenvefen.PKPlus.Panel.FACP objFacpImported = (Honeywell.Zenvefen.PKPlus.Panel.FACP)serializer.Deserialize(fs1);
                     Honeywell.Zenvefen.PKPlus.Panel.Customer objCustImported = (Honeywell.Zenvefen.PKPlus.Panel.Customer)serializer.Deserialize(fs1);                   
                     fs1.Close();
