@@ -107,6 +107,7 @@ namespace Zenvefen.Tests
             facp.historyData.historyEvents.Add(new Version(1, 0));
             Assert.Equal(0, manager.exportToBinaryFile(facp, new Addressable.Customer(), strPath));
             Assert.Equal(-1, manager.importFromBinaryFile(strPath, ref imported));
+            Assert.Equal(-1, new Addressable.FACP().ImportFromBinaryFile(strPath, ref imported));
         }
 
         [Fact]

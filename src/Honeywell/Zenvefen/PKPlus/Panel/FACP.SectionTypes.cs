@@ -60,7 +60,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                 }
 
                 fs = File.OpenRead(strFileName);
-                formatter = new BinaryFormatter();
+                formatter = new BinaryFormatter { Binder = new Honeywell.Zenvefen.PKPackage.IO.ImportBinder() };
 
                 FACP tmpZone = (FACP)formatter.Deserialize(fs);
                 fs.Close();
