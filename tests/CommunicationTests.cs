@@ -142,6 +142,32 @@ namespace Zenvefen.Tests
             Assert.Equal("10", uploaded.ConfigData.systemSetup.dayLightSavings.startMonth.strFeatureValue);
         }
 
+        // Revision 6 (9200 4.0): the setting, not a fixed 2, goes to the panel.
+        [Fact]
+        public void The_backup_reporting_setting_goes_into_the_DACT_packet()
+        {
+            byte[] Dact(string strBackup)
+            {
+                var protocol = WithFactoryDefaults(new Honeywell.Zenvefen.PKPlus.Communication.ProtocolManager9200UD_40(), 6, 2);
+                protocol.udtFACP.systemConfigData.communicatorSettings.centralStation.csBackupReporting.strFeatureValue = strBackup;
+                return protocol.createDACTDataPacket();
+            }
+            byte[] both = Dact("1"), firstAvailable = Dact("2");
+            Assert.Equal(new byte[] { 1 }, Enumerable.Range(0, both.Length).Where(i => both[i] != firstAvailable[i]).Select(i => both[i]));
+        }
+
+        static T WithFactoryDefaults<T>(T protocol, int intRevision, int intPanelType) where T : AddressableProtocol
+        {
+            DataAccessLayerFactory.CreateMissingDatabases();
+            protocol.loadXML(intRevision);
+            protocol.udtFACP = FacpObject.CreatePanelObject(intPanelType, 40);
+            protocol.udtFACP.intRevisionID = intRevision;
+            Manager manager = new Manager();
+            Assert.Equal(0, manager.getFeatureValueMap(intRevision));
+            Assert.True(manager.fillFacpWithFactoryDefaults(ref protocol.udtFACP));
+            return protocol;
+        }
+
         static void IOZoneValues(ConventionalFACP facp, int i, string strEnabled, string strFunction, string strDescription)
         {
             var zone = facp.ConfigData.inputOutput.zone[i];

@@ -217,7 +217,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                 int intsecondarytimeinterval = Int32.Parse(udtFACP.systemConfigData.communicatorSettings.secondaryCentralStation.timeInterval.strFeatureValue);
                 byteRequest[intpacketSequence++] = Convert.ToByte(intsecondarytimeinterval);
 
-                if (Convert.ToInt32(udtFACP.systemConfigData.communicatorSettings.centralStation.csBackupReporting.strFeatureValue) != 2)
+                if (Convert.ToInt32(udtFACP.systemConfigData.communicatorSettings.centralStation.csBackupReporting.strFeatureValue) > 2)
                 {
                     byteRequest[intpacketSequence++] = 2;
                 }

@@ -750,7 +750,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                 int sec_time_interval = int.Parse(udtFACP.systemConfigData.communicatorSettings.secondaryCentralStation.timeInterval.strFeatureValue);
                 byteRequest[intByteCount++] = (byte)Convert.ToByte(sec_time_interval);
 
-                if (Convert.ToInt32(udtFACP.systemConfigData.communicatorSettings.centralStation.csBackupReporting.strFeatureValue) != 2)
+                if (Convert.ToInt32(udtFACP.systemConfigData.communicatorSettings.centralStation.csBackupReporting.strFeatureValue) > 2)
                 {
                     byteRequest[intByteCount++] = (byte)2;
                 }
