@@ -156,6 +156,16 @@ namespace Zenvefen.Tests
             Assert.Equal(new byte[] { 1 }, Enumerable.Range(0, both.Length).Where(i => both[i] != firstAvailable[i]).Select(i => both[i]));
         }
 
+        [Theory]
+        [InlineData(typeof(Honeywell.Zenvefen.PKPlus.Communication.ProtocolManager9600UD_6x), 5, 1)]
+        public void The_event_code_packet_of_the_third_central_station_starts_with_its_number(System.Type protocolType, int intRevision, int intPanelType)
+        {
+            var protocol = WithFactoryDefaults((AddressableProtocol)System.Activator.CreateInstance(protocolType), intRevision, intPanelType);
+            AddressableProtocol.iEventCodeNumber = 3;
+            try { Assert.Equal(new byte[] { 3, 14 }, protocol.FormEventCodePacket().Take(2)); }
+            finally { AddressableProtocol.iEventCodeNumber = 1; }
+        }
+
         static T WithFactoryDefaults<T>(T protocol, int intRevision, int intPanelType) where T : AddressableProtocol
         {
             DataAccessLayerFactory.CreateMissingDatabases();

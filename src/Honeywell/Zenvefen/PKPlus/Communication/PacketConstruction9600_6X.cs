@@ -1305,7 +1305,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                 }
                 else if (iCentralStationNumber == 3)
                 {
-                    byteRequest[intpacketSequenceEventCode++] = 2;
+                    byteRequest[intpacketSequenceEventCode++] = 3;
                     int comFormat = Int32.Parse(udtFACP.systemConfigData.communicatorSettings.thirdCentralStation.communictaionFormat.strFeatureValue);
                     if (comFormat > 13 && comFormat < 17)
                     {
