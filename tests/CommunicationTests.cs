@@ -158,6 +158,7 @@ namespace Zenvefen.Tests
 
         [Theory]
         [InlineData(typeof(Honeywell.Zenvefen.PKPlus.Communication.ProtocolManager9600UD_6x), 5, 1)]
+        [InlineData(typeof(Honeywell.Zenvefen.PKPlus.Communication.ProtocolManager9200UD_40), 6, 2)]
         public void The_event_code_packet_of_the_third_central_station_starts_with_its_number(System.Type protocolType, int intRevision, int intPanelType)
         {
             var protocol = WithFactoryDefaults((AddressableProtocol)System.Activator.CreateInstance(protocolType), intRevision, intPanelType);

@@ -357,6 +357,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                 }
                 else if (iCentralStationNumber == 3)
                 {
+                    byteRequest[intpacketSequenceEventCode++] = 3;
                     intvalueofstring = Int32.Parse(udtFACP.systemConfigData.communicatorSettings.thirdCentralStation.communictaionFormat.strFeatureValue);
                     if (intvalueofstring < 14)
                     {
