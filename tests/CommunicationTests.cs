@@ -167,6 +167,19 @@ namespace Zenvefen.Tests
             finally { AddressableProtocol.iEventCodeNumber = 1; }
         }
 
+        // Revision 7 (9200 2.1): the sensitivity report decodes a type with the table that the download encodes it by.
+        [Fact]
+        public void A_pre_4_0_9200_detector_sensitivity_upload_decodes_the_downloaded_type()
+        {
+            var upload = new Honeywell.Zenvefen.PKPlus.Communication.ProtocolManager9200UD();
+            upload.loadXML(7);
+            upload.udtFACP = FacpObject.CreatePanelObject(2, 30);
+            byte[] response = new byte[12 + 99 * 5 + 2];
+            response[12] = (byte)Honeywell.Zenvefen.PKPlus.Communication.PacketConstruction9600_2x.changeTypeCodesFor_2_X_Version_Detectors(14);
+            upload.parseDetectorSensitity(response, 1);
+            Assert.Equal("14", upload.udtFACP.detectorSensitivity.udtDetectorSensitivityMembers[0].strDetectorType);
+        }
+
         static T WithFactoryDefaults<T>(T protocol, int intRevision, int intPanelType) where T : AddressableProtocol
         {
             DataAccessLayerFactory.CreateMissingDatabases();

@@ -152,11 +152,11 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
 
                     if(iFirmwareVer_For_Panels ==(int)PanelFirmwareVersionDL.Ver_2)
                     {
-                        utcnva = Pre_V3_0_UploadTypeCodes(utcnva);
+                        utcnva = Pre_V4_0_UploadTypeCodes(utcnva);
                     }
                     else if(iFirmwareVer_For_Panels ==(int)PanelFirmwareVersionDL.Ver_3)
                     {
-                        utcnva = Pre_V4_0_UploadTypeCodes(utcnva);
+                        utcnva = Pre_V3_0_UploadTypeCodes(utcnva);
                     }
                    udtFACP.detectorSensitivity.udtDetectorSensitivityMembers[iIndex].strDetectorType = utcnva.ToString();
 
