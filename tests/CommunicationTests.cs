@@ -180,6 +180,22 @@ namespace Zenvefen.Tests
             Assert.Equal("14", upload.udtFACP.detectorSensitivity.udtDetectorSensitivityMembers[0].strDetectorType);
         }
 
+        // Revision 6 (9200 Lite Connect): a relay setting that fails to make a byte takes one slot, and what follows stays in place.
+        [Fact]
+        public void A_relay_setting_that_is_no_byte_leaves_the_annunciator_packet_aligned()
+        {
+            byte[] AnnBus(string strRelay)
+            {
+                var protocol = WithFactoryDefaults(new Honeywell.Zenvefen.PKPlus.Communication.ProtocolManager9200_7X(), 6, 2);
+                protocol.udtFACP.systemConfigData.annBus.secondaryaAnnAddress[0].annRelay[0].annStatus = new FeatureMap { strFeatureValue = strRelay };
+                byte[] packet = new byte[2000];
+                Assert.Equal(0, protocol.createAnnBusPacket(ref packet));
+                return packet;
+            }
+            byte[] plain = AnnBus("5"), overflow = AnnBus("256");
+            Assert.Single(Enumerable.Range(0, plain.Length).Where(i => plain[i] != overflow[i]));
+        }
+
         static T WithFactoryDefaults<T>(T protocol, int intRevision, int intPanelType) where T : AddressableProtocol
         {
             DataAccessLayerFactory.CreateMissingDatabases();

@@ -905,7 +905,8 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                             {
                                 iTemp = Convert.ToInt32(udtFACP.systemConfigData.annBus.annAddress[i].annRelay[j].annStatus.strFeatureValue);
                                 iTemp += (int)EventCodeData.annunciatorData.relayConfigurationBaseValue.ZERO;
-                                byteRequest[iBytePosition++] = Convert.ToByte(iTemp);
+                                byteRequest[iBytePosition] = Convert.ToByte(iTemp);
+                                iBytePosition++;
                             }
                             catch (Exception Exe)
                             {
@@ -928,7 +929,8 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                             {
                                 iTemp = Convert.ToInt32(udtFACP.systemConfigData.annBus.secondaryaAnnAddress[i].annRelay[j].annStatus.strFeatureValue);
                                 iTemp += (int)EventCodeData.annunciatorData.relayConfigurationBaseValue.ZERO;
-                                byteRequest[iBytePosition++] = Convert.ToByte(iTemp);
+                                byteRequest[iBytePosition] = Convert.ToByte(iTemp);
+                                iBytePosition++;
                             }
                             catch (Exception Exe)
                             {
