@@ -100,6 +100,7 @@ namespace Zenvefen.Tests
             string strPath = Path.Combine(Path.GetTempPath(), "addressable-account.bin");
             Assert.Equal(0, manager.exportToBinaryFile(facp, new Addressable.Customer { FirstName = "Eve" }, strPath));
             ArrayList imported = new ArrayList();
+            Assert.Equal(1, IOManager.isConven(strPath));
             Assert.Equal(0, manager.importFromBinaryFile(strPath, ref imported));
             Assert.Equal("ALARM ZONE 1", ((Addressable.FACP)imported[0]).historyData.historyEvents[0]);
             Assert.Equal("Eve", ((Addressable.Customer)imported[1]).FirstName);
@@ -108,6 +109,7 @@ namespace Zenvefen.Tests
             Assert.Equal(0, manager.exportToBinaryFile(facp, new Addressable.Customer(), strPath));
             Assert.Equal(-1, manager.importFromBinaryFile(strPath, ref imported));
             Assert.Equal(-1, new Addressable.FACP().ImportFromBinaryFile(strPath, ref imported));
+            Assert.Equal(-1, IOManager.isConven(strPath));
         }
 
         [Fact]

@@ -79,7 +79,7 @@ namespace Honeywell.Zenvefen.PKPackage.IO
                     return -100; //"File not Found"
                 }
                 fsFileStream = File.OpenRead(sFileName);
-                bfBinaryFormatter = new BinaryFormatter();
+                bfBinaryFormatter = new BinaryFormatter { Binder = new ImportBinder() };
                 FACP importedFacp = (FACP)bfBinaryFormatter.Deserialize(fsFileStream);
                 Customer custObject = (Customer)bfBinaryFormatter.Deserialize(fsFileStream);
                 fsFileStream.Close();
@@ -121,7 +121,7 @@ namespace Honeywell.Zenvefen.PKPackage.IO
                     {
                         return -100;
                     }
-                    bfBinaryFormatter = new BinaryFormatter();
+                    bfBinaryFormatter = new BinaryFormatter { Binder = new ImportBinder() };
                     try
                     {
 
