@@ -174,6 +174,9 @@ namespace Zenvefen.Tests
             Assert.Equal("Site Name ", read.recordOfCompletion.protectedSiteInfn.sitename.strFeatureName);
             Assert.Equal(0, manager.FillNFPAIT(ref read));
             Assert.Equal("Visual", read.inspectionTesting.systemTestInspections.controlUnit.visual.strFeatureName);
+            Honeywell.Zenvefen.NFPA.NotificationAppliances appliances = read.inspectionTesting.secondaryPower.notificationAppliances;
+            Assert.Equal(new[] { "Audible", "Visible", "Speakers", "Voice Clarity" }, new[] { appliances.audible.entity.strFeatureName,
+                appliances.visible.entity.strFeatureName, appliances.speakers.entity.strFeatureName, appliances.voiceClarity.entity.strFeatureName });
         }
 
         [Fact]

@@ -311,17 +311,17 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                 objFACP.inspectionTesting.secondaryPower.notificationAppliances.visible.visual.strFeatureName = ManagerNFPA.TitleStrings.Visual;
                 objFACP.inspectionTesting.secondaryPower.notificationAppliances.visible.functional.strFeatureName = ManagerNFPA.TitleStrings.Functional;
                 objFACP.inspectionTesting.secondaryPower.notificationAppliances.visible.comments.strFeatureName = ManagerNFPA.TitleStrings.Comments;
-                objFACP.inspectionTesting.secondaryPower.notificationAppliances.visible.entity.strFeatureName = ManagerNFPA.TitleStrings.Audible;
+                objFACP.inspectionTesting.secondaryPower.notificationAppliances.visible.entity.strFeatureName = ManagerNFPA.TitleStrings.Visible;
 
-                objFACP.inspectionTesting.secondaryPower.notificationAppliances.audible.visual.strFeatureName = ManagerNFPA.TitleStrings.Visual;
-                objFACP.inspectionTesting.secondaryPower.notificationAppliances.audible.functional.strFeatureName = ManagerNFPA.TitleStrings.Functional;
-                objFACP.inspectionTesting.secondaryPower.notificationAppliances.audible.comments.strFeatureName = ManagerNFPA.TitleStrings.Comments;
-                objFACP.inspectionTesting.secondaryPower.notificationAppliances.audible.entity.strFeatureName = ManagerNFPA.TitleStrings.Audible;
+                objFACP.inspectionTesting.secondaryPower.notificationAppliances.speakers.visual.strFeatureName = ManagerNFPA.TitleStrings.Visual;
+                objFACP.inspectionTesting.secondaryPower.notificationAppliances.speakers.functional.strFeatureName = ManagerNFPA.TitleStrings.Functional;
+                objFACP.inspectionTesting.secondaryPower.notificationAppliances.speakers.comments.strFeatureName = ManagerNFPA.TitleStrings.Comments;
+                objFACP.inspectionTesting.secondaryPower.notificationAppliances.speakers.entity.strFeatureName = ManagerNFPA.TitleStrings.Speakers;
 
-                objFACP.inspectionTesting.secondaryPower.notificationAppliances.audible.visual.strFeatureName = ManagerNFPA.TitleStrings.Visual;
-                objFACP.inspectionTesting.secondaryPower.notificationAppliances.audible.functional.strFeatureName = ManagerNFPA.TitleStrings.Functional;
-                objFACP.inspectionTesting.secondaryPower.notificationAppliances.audible.comments.strFeatureName = ManagerNFPA.TitleStrings.Comments;
-                objFACP.inspectionTesting.secondaryPower.notificationAppliances.audible.entity.strFeatureName = ManagerNFPA.TitleStrings.Audible;
+                objFACP.inspectionTesting.secondaryPower.notificationAppliances.voiceClarity.visual.strFeatureName = ManagerNFPA.TitleStrings.Visual;
+                objFACP.inspectionTesting.secondaryPower.notificationAppliances.voiceClarity.functional.strFeatureName = ManagerNFPA.TitleStrings.Functional;
+                objFACP.inspectionTesting.secondaryPower.notificationAppliances.voiceClarity.comments.strFeatureName = ManagerNFPA.TitleStrings.Comments;
+                objFACP.inspectionTesting.secondaryPower.notificationAppliances.voiceClarity.entity.strFeatureName = ManagerNFPA.TitleStrings.VoiceClarity;
 
                 objFACP.inspectionTesting.secondaryPower.chargerTest.functional.strFeatureName = ManagerNFPA.TitleStrings.Functional;
                 objFACP.inspectionTesting.secondaryPower.chargerTest.comments.strFeatureName = ManagerNFPA.TitleStrings.Comments;
