@@ -239,5 +239,17 @@ namespace Zenvefen.Tests
             Assert.Equal(0, manager.getROCITDataFromDB(id, FACPType.Configuration, "Saved", ref read));
             Assert.NotEqual("Central Library", read.recordOfCompletion.protectedSiteInfn.sitename.strFeatureValue);
         }
+
+        [Fact]
+        public void A_pk_database_without_its_adjective_noun_table_is_not_reported_migrated()
+        {
+            DataAccessLayerFactory.CreateMissingDatabases();
+            string pkDatabase = System.IO.Path.GetTempFileName();
+            Manager manager = new Manager();
+            FACP facp = Panel(2, 40, 6);
+
+            Assert.ThrowsAny<System.Exception>(() => manager.PKDbMigrate(2, 40, pkDatabase, NewCustomer("Migrated"), ref facp));
+            System.IO.File.Delete(pkDatabase);
+        }
     }
 }

@@ -361,6 +361,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                         }
                         catch (Exception ex)
                         {
+                            throw ex;
                         }
                         break;
                     }
@@ -394,6 +395,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                         }
                         catch (Exception ex)
                         {
+                            throw ex;
                         }
                         break;
                     }
