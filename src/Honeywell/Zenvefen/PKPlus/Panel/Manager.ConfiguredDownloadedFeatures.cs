@@ -879,8 +879,9 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                     throw Ex;
                 }
             }
-            catch (Exception)
+            catch (Exception Ex)
             {
+                throw Ex;
             }
 
         }
