@@ -53,12 +53,17 @@ namespace Zenvefen.Tests
             typeof(UploadDownloadTestClient).GetMethod("button2_Click", Members).Invoke(client, new object[] { client, EventArgs.Empty });
         }
 
-        [Fact]
-        public void A_ticked_command_is_sent_to_the_panel_and_its_acknowledgement_read()
+        void StartPanel()
         {
             string strScript = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/panel/panel.py"));
             panel = Process.Start(new ProcessStartInfo("python3", strScript + " " + strDir + "/panel") { UseShellExecute = false });
             Thread.Sleep(700);
+        }
+
+        [Fact]
+        public void A_ticked_command_is_sent_to_the_panel_and_its_acknowledgement_read()
+        {
+            StartPanel();
 
             Execute("checkBox32");
 
@@ -88,6 +93,19 @@ namespace Zenvefen.Tests
             }
 
             Assert.Equal(answer, Comm.bytResponse);
+        }
+
+        [Fact]
+        public void A_connect_after_an_earlier_exchange_waits_for_its_own_reply()
+        {
+            StartPanel();
+            Execute("checkBox32");
+
+            typeof(UploadDownloadTestClient).GetMethod("Connect", Members).Invoke(client, new object[] { Honeywell.Zenvefen.PKPlus.Communication.InitializeProgramCode.VERIFY_SECRET_CODE, "0000" });
+            Thread.Sleep(300);
+
+            Assert.Equal("Connected", Log.Last());
+            Assert.Equal(0, Comm.objComm.BytesToRead);
         }
 
         [Fact]

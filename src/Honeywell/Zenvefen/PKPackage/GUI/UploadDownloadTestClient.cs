@@ -1241,8 +1241,9 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                 commMgr.bytRequest = commMgr.InitializePanel(initialProgramCode, strSecreteCode);
 
                 // Clearing the upload flag makes Timer_tick1 use the 100 ms interval. Zeroing the
-                // timeout and retry counters stops values left by an earlier upload or download
-                // from carrying over.
+                // timeout and retry counters, and clearing exitFlag, stops values left by an earlier
+                // upload or download from carrying over, so the wait below is for this reply.
+                commMgr.exitFlag = false;
                 CommunicationManager.blnUploadCommand = false;
                 CommunicationManager.intTimeOut = 0;
                 intRetryCount = 0;
