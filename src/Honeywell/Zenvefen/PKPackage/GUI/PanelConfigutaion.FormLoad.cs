@@ -275,7 +275,10 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                 this.btnInputOutput.PerformClick();
             }
             catch (Exception )
-            { }
+            {
+                MessageBox.Show("Unable to load configurtaion data.", "Load Panel Configuration Data", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                this.Close();
+            }
             finally
             {
                 WindowState = FormWindowState.Maximized;
