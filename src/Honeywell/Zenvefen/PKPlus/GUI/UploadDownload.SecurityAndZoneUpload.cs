@@ -155,7 +155,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
                     Thread.Sleep(100);
 
-                    bRetVal = readResponseFromModem(byteResponseFromPack);
+                    bRetVal = readResponseFromModem(byteRequest);
                     byteResponseFromPanel = new byte[ModemManagerAddressable.udtArrayResponse.Count];
                     ModemManagerAddressable.udtArrayResponse.CopyTo(byteResponseFromPanel, 0);
                     #endregion
