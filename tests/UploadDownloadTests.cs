@@ -316,6 +316,51 @@ namespace Zenvefen.Tests
             }
         }
 
+        // The connected screen's port moves to a line whose far end the test plays: request n read there gets answer(n) back.
+        static Process AnswerOnOwnLine(Func<int, byte[]> answer)
+        {
+            string strEnd = Path.Combine(Path.GetTempPath(), "zenvefen-answer-" + Guid.NewGuid().ToString("N"));
+            Process socat = Process.Start(new ProcessStartInfo("socat", "pty,raw,echo=0,link=" + strEnd + "-pc pty,raw,echo=0,link=" + strEnd + "-panel") { UseShellExecute = false });
+            for (int i = 0; i < 50 && !(File.Exists(strEnd + "-pc") && File.Exists(strEnd + "-panel")); i++)
+                Thread.Sleep(100);
+            FileStream requests = new FileStream(strEnd + "-panel", FileMode.Open, FileAccess.Read, FileShare.Write), answers = new FileStream(strEnd + "-panel", FileMode.Open, FileAccess.Write, FileShare.Read);
+            UploadDownload.comMgr.objCom.Close();
+            UploadDownload.comMgr.objCom.PortName = strEnd + "-pc";
+            UploadDownload.comMgr.objCom.Open();
+            new Thread(() =>
+            {
+                try
+                {
+                    for (int n = 1; requests.Read(new byte[4096], 0, 4096) > 0; n++)
+                    {
+                        byte[] reply = answer(n);
+                        answers.Write(reply, 0, reply.Length);
+                        answers.Flush();
+                    }
+                }
+                catch (IOException) { }
+            }) { IsBackground = true }.Start();
+            return socat;
+        }
+
+        [Fact]
+        public void An_alarm_silence_the_panel_refuses_is_shown_as_denied()
+        {
+            using (UploadDownload screen = Screen("1234"))
+            {
+                Click(screen, "btnConnectOnUpDown_Click");
+                var pack = (Honeywell.Zenvefen.PKPlus.Communication.ProtocolManager)Private(screen, "pack");
+                byte[] denial = pack.createTxPacket("SOH", new byte[] { 0x50, 0x20 }, new byte[] { Honeywell.Zenvefen.PKPlus.Communication.ProtocolManager.NAK });
+                using (Process socat = AnswerOnOwnLine(n => denial))
+                {
+                    ((CheckBox)Private(screen, "chkEnableDowPassword")).Checked = true;
+                    Click(screen, "btnAlarmSilence_Click");
+                    socat.Kill();
+                }
+                Assert.Equal("Request Denied.", Shown(screen).Last());
+            }
+        }
+
         [Fact]
         public void The_NFPA_upload_names_each_detector_by_the_type_the_panel_reports()
         {

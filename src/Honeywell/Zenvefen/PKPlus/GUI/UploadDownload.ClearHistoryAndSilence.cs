@@ -616,7 +616,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     setDisplayOnListBox(strAlarmSilencefailed);
                     return;
                 }
-                if (byteResponseFromPanel.Length >= 15 && byteResponseFromPanel[12] == 15)
+                if (byteResponseFromPanel.Length >= 15 && byteResponseFromPanel[12].ToString() == "21")
                     setDisplayOnListBox("Request Denied.");
                 else if (byteResponseFromPanel.Length >= 15 && byteResponseFromPanel[12] == (byte)IUC.ReceiveAccessRights156)
                 {
