@@ -361,6 +361,32 @@ namespace Zenvefen.Tests
             }
         }
 
+        // Each answer holds no frame, so each try of the first section fails its check; past the retries the upload stops.
+        [Fact]
+        public void A_configuration_upload_stops_retrying_a_section_whose_answers_keep_failing()
+        {
+            using (UploadDownload screen = Screen("1234"))
+            {
+                Click(screen, "btnConnectOnUpDown_Click");
+                int intRequests = 0;
+                byte[] broken = new byte[214];
+                broken[0] = 0x10;
+                using (Process socat = AnswerOnOwnLine(n =>
+                {
+                    intRequests = n;
+                    if (n == 20) // else only a closed port ends the tries
+                        typeof(UploadDownload).GetField("bIsPortClosed", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(screen, true);
+                    return broken;
+                }))
+                {
+                    ((CheckBox)Private(screen, "chkbxConfig")).Checked = ((RadioButton)Private(screen, "radAllConfiguration")).Checked = true;
+                    Click(screen, "btnUploadFromPanel_Click");
+                    socat.Kill();
+                }
+                Assert.Equal(7, intRequests);
+            }
+        }
+
         [Fact]
         public void The_NFPA_upload_names_each_detector_by_the_type_the_panel_reports()
         {

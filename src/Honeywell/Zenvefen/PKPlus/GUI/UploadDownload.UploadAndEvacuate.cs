@@ -260,8 +260,14 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                                 {
                                     break;
                                 }
+                                else if (intRetries > 5)
+                                {
+                                    intRetries = 0;
+                                    break;
+                                }
                                 else
                                 {
+                                    intRetries++;
                                     j--;
                                 }
                                
