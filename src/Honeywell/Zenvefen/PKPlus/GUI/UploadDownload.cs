@@ -75,7 +75,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     intBytesRead = SerialCommunicationManager.intPacketLength;
 
                     //read the response from serialread function
-                    bReturnCode = readResponseFromCommPort(byteResponseFromPack);
+                    bReturnCode = readResponseFromCommPort(byteRequest);
                     byteResponseFromPanel = new byte[SerialCommunicationManager.udtArrayResponse.Count];
                     SerialCommunicationManager.udtArrayResponse.CopyTo(byteResponseFromPanel);
 
@@ -94,7 +94,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     createPacketForModemAddressable(intNumberofPackets, byteRequest);
                     int iWriteReturnCode = modemWriteForSingleMessage(byteForSerialWriteAddR);
                     Thread.Sleep(100);
-                    bReturnCode = readResponseFromModem(byteResponseFromPack);
+                    bReturnCode = readResponseFromModem(byteRequest);
                     byteResponseFromPanel = new byte[ModemManagerAddressable.udtArrayResponse.Count];
                     ModemManagerAddressable.udtArrayResponse.CopyTo(byteResponseFromPanel);
 
