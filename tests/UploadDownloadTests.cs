@@ -331,9 +331,12 @@ namespace Zenvefen.Tests
             {
                 try
                 {
-                    for (int n = 1; requests.Read(new byte[4096], 0, 4096) > 0; n++)
+                    byte[] request = new byte[4096];
+                    for (int n = 1; requests.Read(request, 0, 4096) > 0; )
                     {
-                        byte[] reply = answer(n);
+                        if (request[0] != Honeywell.Zenvefen.PKPlus.Communication.ProtocolManager.DLE)
+                            continue; // the rest of a request that arrived in two reads
+                        byte[] reply = answer(n++);
                         answers.Write(reply, 0, reply.Length);
                         answers.Flush();
                     }
