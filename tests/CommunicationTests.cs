@@ -67,17 +67,19 @@ namespace Zenvefen.Tests
             Assert.False(download.checkCRC(packet));
         }
 
-        // A custom banner shorter than its twenty characters, in a 9600 6.x system packet (factory defaults of revision 5).
-        [Fact]
-        public void A_short_custom_banner_downloads_in_the_system_packet_and_uploads_back_equal()
+        // A custom banner shorter than its twenty characters, in a 9600 6.x and a 9050 4.x system packet (factory defaults of revisions 5 and 4).
+        [Theory]
+        [InlineData(5, 5, 1, typeof(Honeywell.Zenvefen.PKPlus.Communication.ProtocolManager9600UD_6x))]
+        [InlineData(4, 8, 3, typeof(Honeywell.Zenvefen.PKPlus.Communication.ProtocolManager9050_4x))]
+        public void A_short_custom_banner_downloads_in_the_system_packet_and_uploads_back_equal(int intRevision, int intProtocol, int intPanelType, System.Type protocolType)
         {
             DataAccessLayerFactory.CreateMissingDatabases();
-            var download = new Honeywell.Zenvefen.PKPlus.Communication.ProtocolManager9600UD_6x();
-            download.loadXML(5);
-            download.udtFACP = FacpObject.CreatePanelObject(1, 40);
-            download.udtFACP.intRevisionID = 5;
+            AddressableProtocol download = (AddressableProtocol)System.Activator.CreateInstance(protocolType);
+            download.loadXML(intProtocol);
+            download.udtFACP = FacpObject.CreatePanelObject(intPanelType, 40);
+            download.udtFACP.intRevisionID = intRevision;
             Manager manager = new Manager();
-            Assert.Equal(0, manager.getFeatureValueMap(5));
+            Assert.Equal(0, manager.getFeatureValueMap(intRevision));
             Assert.True(manager.fillFacpWithFactoryDefaults(ref download.udtFACP));
             GeneralSystemSettings settings = download.udtFACP.systemConfigData.generalSystemSettings;
             settings.bannerType.strFeatureValue = "1";
@@ -86,8 +88,8 @@ namespace Zenvefen.Tests
 
             byte[] data = download.FormSystemProgrammingPacket();
             Assert.NotNull(data);
-            var upload = new Honeywell.Zenvefen.PKPlus.Communication.ProtocolManager9600UD_6x();
-            upload.udtFACP = FacpObject.CreatePanelObject(1, 40);
+            AddressableProtocol upload = (AddressableProtocol)System.Activator.CreateInstance(protocolType);
+            upload.udtFACP = FacpObject.CreatePanelObject(intPanelType, 40);
             Assert.Equal(0, upload.parseSystemProgrammingData(download.createTxPacket("SOH", new byte[] { 0x20, 0x10 }, data)));
             Assert.Equal("NORTH WING", upload.udtFACP.systemConfigData.generalSystemSettings.bannerText1.strFeatureValue.TrimEnd());
             Assert.Equal("EXIT", upload.udtFACP.systemConfigData.generalSystemSettings.bannerText2.strFeatureValue.TrimEnd());
