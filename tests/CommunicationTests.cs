@@ -95,6 +95,17 @@ namespace Zenvefen.Tests
             Assert.Equal("EXIT", upload.udtFACP.systemConfigData.generalSystemSettings.bannerText2.strFeatureValue.TrimEnd());
         }
 
+        // A conventional custom data reply (a report byte, then the frame) with 12 adjectives and 3 nouns of 10 characters: 163 bytes, three packets.
+        [Fact]
+        public void A_custom_data_reply_of_twelve_adjectives_and_three_nouns_is_counted_as_three_packets()
+        {
+            byte[] data = new byte[2 + 150];
+            data[0] = 12;
+            data[1] = 3;
+            byte[] reply = new byte[] { 0 }.Concat(new ConventionalProtocol().createTxPacket("SOH", new byte[] { 0x20, 0xB0 }, data)).ToArray();
+            Assert.Equal(3, Honeywell.Zenvefen.PKPackage.GUI.UnPackingPanelResponse.parseCustomData(reply));
+        }
+
         [Fact]
         public void A_conventional_zone_download_uploads_back_equal()
         {

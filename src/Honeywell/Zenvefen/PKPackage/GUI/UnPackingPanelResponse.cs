@@ -572,7 +572,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             }
             else
             {
-                num = int.Parse(str);
+                num = Convert.ToInt32(str, 16);
             }
             if (str2.ToUpper() == "A")
             {
@@ -580,7 +580,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             }
             else
             {
-                num2 = int.Parse(str2);
+                num2 = Convert.ToInt32(str2, 16);
             }
             int num3 = ((num * 10) + (num2 * 10)) + 13;
             if (num3 < 0x40)
