@@ -251,5 +251,26 @@ namespace Zenvefen.Tests
             Assert.ThrowsAny<System.Exception>(() => manager.PKDbMigrate(2, 40, pkDatabase, NewCustomer("Migrated"), ref facp));
             System.IO.File.Delete(pkDatabase);
         }
+
+        [Fact]
+        public void A_pk_database_history_ended_by_an_empty_row_is_saved_with_the_migration()
+        {
+            DataAccessLayerFactory.CreateMissingDatabases();
+            string pkDatabase = System.IO.Path.GetTempFileName();
+            DataAccessLayerBaseClass pk = DataAccessLayerFactory.GetDataAccessLayer(DataProviderType.JETOLEDB, ConfigurationManager.AppSettings["ConnectionString"] + "Data Source=" + pkDatabase);
+            pk.ExecuteQuery("CREATE TABLE Custom_Adjective_Noun ([Adjective/Noun] TEXT, Type TEXT)");
+            pk.ExecuteQuery("CREATE TABLE U_Walktest (Walktest_entry TEXT)");
+            pk.ExecuteQuery("CREATE TABLE U_History (History_entry TEXT)");
+            pk.ExecuteQuery("INSERT INTO U_History VALUES ('HIST-ENTRY-1')");
+            pk.ExecuteQuery("INSERT INTO U_History VALUES ('')");
+            Manager manager = new Manager();
+            FACP facp = FactoryDefaults(manager);
+            Assert.Equal(0, manager.InsertDefaultTemplate(5, "Factory Default", "Yes", ref facp));
+            int id = NewCustomer("Migrated");
+
+            Assert.Equal(0, manager.PKDbMigrate(1, 40, pkDatabase, id, ref facp));
+            Assert.True(manager.UploadFilesExists(id, 1));
+            System.IO.File.Delete(pkDatabase);
+        }
     }
 }

@@ -570,7 +570,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
             {
                 if (dr["History_entry"].ToString() == "")
                 {
-                    return 0;
+                    break;
                 }
 
                 objFACP.historyData.historyEvents.Add(dr["History_entry"].ToString());
