@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using ApplicationNFPA;
@@ -221,6 +222,28 @@ namespace Zenvefen.Tests
             page.fillControlsConv(ref facp);
             page.fillControlsConv(ref facp);
             Assert.Equal(8, facp.recordOfCompletion.lstAnnunciatorNFPAInfn.Count);
+        }
+
+        [Fact]
+        public void A_record_date_the_page_cannot_read_is_reported_when_the_page_fills()
+        {
+            Addressable.FACP facp = OpenAddressable(new Addressable.Facp9200());
+            facp.recordOfCompletion.recordOfSysInstallation.infnSignOrganizationDate.date.strFeatureValue = "31/12/2020";
+            uctrlNFPARecordOfSystemInstllnOprn page = new uctrlNFPARecordOfSystemInstllnOprn();
+            string strShown = null;
+            Timer answer = new Timer { Interval = 200 };
+            answer.Tick += delegate
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToArray())
+                {
+                    strShown = box.Text;
+                    box.Close();
+                }
+            };
+            answer.Start();
+            page.fillControlsAddr(ref facp);
+            answer.Stop();
+            Assert.Equal("PS-Tools", strShown);
         }
 
         [Fact]

@@ -841,7 +841,7 @@ namespace ApplicationNFPA
         public void fillControlsAddr(ref Honeywell.Zenvefen.PKPlus.Panel.FACP objFacp)
         {
             // Any exception, such as a null link in the record path or a date that cannot be
-            // parsed, stops the fill at that statement; the empty catch swallows it and later
+            // parsed, stops the fill at that statement; the catch shows its message, and later
             // controls keep what they showed before.
             try
             {
@@ -984,6 +984,7 @@ namespace ApplicationNFPA
             }
             catch (Exception exp)
             {
+                MessageBox.Show(exp.Message, "PS-Tools", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
             finally
             {               
@@ -998,8 +999,8 @@ namespace ApplicationNFPA
         /// <summary>
         /// The same field-by-field fill as fillControlsAddr, but for the other panel family. Its
         /// recordOfCompletion must be cast to RecordOfCompletion before either half can be reached.
-        /// An object of another type throws InvalidCastException at the first cast; that is
-        /// swallowed and leaves every control unchanged.
+        /// An object of another type throws InvalidCastException at the first cast; its message
+        /// is shown and every control is left unchanged.
         /// </summary>
         public void fillControlsConv(ref Honeywell.Zenvefen.PKPackage.Panel.FACP objFacp)
         {
@@ -1132,6 +1133,7 @@ namespace ApplicationNFPA
             }
             catch (Exception exp)
             {
+                MessageBox.Show(exp.Message, "PS-Tools", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
             finally
             {
