@@ -149,6 +149,28 @@ namespace Zenvefen.Tests
         }
 
         [Fact]
+        public void The_central_station_codes_after_an_empty_one_reach_the_saved_configuration()
+        {
+            StoreConfiguration("FIRE PANEL ONE");
+            FACP objFacp = StoredConfiguration();
+            Station station = objFacp.systemConfigData.communicatorSettings.primaryCentralStation;
+            station.communictaionFormat.strFeatureValue = "1";
+            station.eventCodes[3].Active.strFeatureValue = station.eventCodes[3].Restoral.strFeatureValue = "";
+            Assert.Equal(0, new Manager().updateConfigurationData(iCustomerId, "Saved", ref objFacp));
+            SystemInformation form = OpenScreen();
+            try
+            {
+                All<DataGridView>(All<uctrlPrimaryCentralStation>(form).Single()).Single()["Active", 10].Value = "AB";
+                SaveAnsweringYes(form);
+            }
+            finally
+            {
+                form.Dispose();
+            }
+            Assert.Equal("AB", StoredConfiguration().systemConfigData.communicatorSettings.primaryCentralStation.eventCodes[10].Active.strFeatureValue);
+        }
+
+        [Fact]
         public void The_ANN_relay_dialog_stores_the_relays_of_an_ANN_RLY_module()
         {
             StoreConfiguration("FIRE PANEL ONE");

@@ -954,7 +954,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                         // "0123". An empty cell leaves the stored code unchanged.
                         if (iCommformat == 14)
                         {
-                            strEventCode = dgRow.Cells["Value"].Value.ToString();
+                            strEventCode = Convert.ToString(dgRow.Cells["Value"].Value);
                             if (strEventCode != null && strEventCode != "")
                             {
 
@@ -965,24 +965,24 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                         {
                             if (IsOneCharFormat(iCommformat))
                             {
-                                if (dgRow.Cells["Active"].Value.ToString() != null && dgRow.Cells["Active"].Value.ToString() != "")
+                                if (Convert.ToString(dgRow.Cells["Active"].Value) != null && Convert.ToString(dgRow.Cells["Active"].Value) != "")
                                 {
                                     // One-character formats store the typed character followed by
                                     // "0", so "3" is saved as "30". FillDataGrids removes that
                                     // character again when it displays the code.
-                                    objFacp.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes[iCtr].Active.strFeatureValue = dgRow.Cells["Active"].Value.ToString().Insert(1, "0");
+                                    objFacp.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes[iCtr].Active.strFeatureValue = Convert.ToString(dgRow.Cells["Active"].Value).Insert(1, "0");
                                 }
 
-                                if (dgRow.Cells["Restoral"].Value.ToString() != null && dgRow.Cells["Restoral"].Value.ToString() != "")
+                                if (Convert.ToString(dgRow.Cells["Restoral"].Value) != null && Convert.ToString(dgRow.Cells["Restoral"].Value) != "")
                                 {
-                                    objFacp.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes[iCtr].Restoral.strFeatureValue = dgRow.Cells["Restoral"].Value.ToString().Insert(1, "0");
+                                    objFacp.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes[iCtr].Restoral.strFeatureValue = Convert.ToString(dgRow.Cells["Restoral"].Value).Insert(1, "0");
                                 }
                             }
                             else
                             {
                                 // All other formats store the cell text exactly as shown.
-                                objFacp.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes[iCtr].Active.strFeatureValue = dgRow.Cells["Active"].Value.ToString();
-                                objFacp.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes[iCtr].Restoral.strFeatureValue = dgRow.Cells["Restoral"].Value.ToString();
+                                objFacp.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes[iCtr].Active.strFeatureValue = Convert.ToString(dgRow.Cells["Active"].Value);
+                                objFacp.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes[iCtr].Restoral.strFeatureValue = Convert.ToString(dgRow.Cells["Restoral"].Value);
                             }
                         }
                     }
