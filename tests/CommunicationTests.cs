@@ -193,6 +193,25 @@ namespace Zenvefen.Tests
             Assert.Equal("14", upload.udtFACP.detectorSensitivity.udtDetectorSensitivityMembers[0].strDetectorType);
         }
 
+        // An addressable reply whose first data byte is the panel's denial (NAK) carries no data.
+        [Fact]
+        public void An_addressable_upload_the_panel_denies_is_read_as_denied()
+        {
+            byte[] Denied(int iLength)
+            {
+                byte[] response = new byte[iLength];
+                response[12] = AddressableProtocol.NAK;
+                return response;
+            }
+            System.Collections.ArrayList arlTimeDate = new System.Collections.ArrayList();
+            string strCode = "", strMaster = "", strProgram = "";
+            Assert.Equal(-1, Honeywell.Zenvefen.PKPlus.GUI.UnPackingOfResponse.parseTimeDateData(Denied(20), ref arlTimeDate));
+            Assert.Empty(arlTimeDate);
+            Assert.Equal(-1, Honeywell.Zenvefen.PKPlus.GUI.UnPackingOfResponse.parsePasswordData(Denied(18), ref strCode));
+            Assert.Equal(-1, Honeywell.Zenvefen.PKPlus.GUI.UnPackingOfResponse.parseSecurityUplaod(Denied(0x60), ref strMaster, ref strProgram));
+            Assert.Equal(-1, Honeywell.Zenvefen.PKPlus.GUI.UnPackingOfResponse.parseSystemProgrammingUplaod(Denied(0xab)));
+        }
+
         // Revision 6 (9200 Lite Connect): a relay setting that fails to make a byte takes one slot, and what follows stays in place.
         [Fact]
         public void A_relay_setting_that_is_no_byte_leaves_the_annunciator_packet_aligned()

@@ -81,7 +81,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             {
                 return -3;
             }
-            if (byteResponse[12] == 15)
+            if (byteResponse[12] == Communication.ProtocolManager.NAK)
             {
                 return -1;
             }
@@ -154,7 +154,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             {
                 return -3;
             }
-            if (byteResponse[12] == 15)
+            if (byteResponse[12] == Communication.ProtocolManager.NAK)
             {
                 return -1;
             }
@@ -194,7 +194,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             {
                 return -3;
             }
-            if (byteResponse[12] == 15)
+            if (byteResponse[12] == Communication.ProtocolManager.NAK)
             {
                 return -1;
             }
@@ -211,7 +211,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             {
                 return -3;
             }
-            if (byteResponse[12] == 15)
+            if (byteResponse[12] == Communication.ProtocolManager.NAK)
             {
                 return -1;
             }
