@@ -253,7 +253,7 @@ namespace Zenvefen.Tests
         }
 
         [Fact]
-        public void A_pk_database_history_ended_by_an_empty_row_is_saved_with_the_migration()
+        public void A_pk_database_history_and_walk_test_ended_by_an_empty_row_are_saved_with_the_migration()
         {
             DataAccessLayerFactory.CreateMissingDatabases();
             string pkDatabase = System.IO.Path.GetTempFileName();
@@ -263,6 +263,8 @@ namespace Zenvefen.Tests
             pk.ExecuteQuery("CREATE TABLE U_History (History_entry TEXT)");
             pk.ExecuteQuery("INSERT INTO U_History VALUES ('HIST-ENTRY-1')");
             pk.ExecuteQuery("INSERT INTO U_History VALUES ('')");
+            pk.ExecuteQuery("INSERT INTO U_Walktest VALUES ('WALK-ENTRY-1')");
+            pk.ExecuteQuery("INSERT INTO U_Walktest VALUES ('')");
             Manager manager = new Manager();
             FACP facp = FactoryDefaults(manager);
             Assert.Equal(0, manager.InsertDefaultTemplate(5, "Factory Default", "Yes", ref facp));
@@ -270,6 +272,7 @@ namespace Zenvefen.Tests
 
             Assert.Equal(0, manager.PKDbMigrate(1, 40, pkDatabase, id, ref facp));
             Assert.True(manager.UploadFilesExists(id, 1));
+            Assert.True(manager.UploadFilesExists(id, 2));
             System.IO.File.Delete(pkDatabase);
         }
     }

@@ -544,15 +544,15 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
             {
                 if (dr["Walktest_entry"].ToString() == "")
                 {
-                    return 0;
+                    break;
                 }
 
                 objFACP.walktestData.WalktestEvents.Add(dr["Walktest_entry"].ToString());
                 ReturnVal = 1;
-                if (ReturnVal == 1)
-                {
-                    this.insertUploadinfo(nCustId, 2, objFACP);
-                }
+            }
+            if (ReturnVal == 1)
+            {
+                this.insertUploadinfo(nCustId, 2, objFACP);
             }
             return ReturnVal;
         }
