@@ -492,6 +492,39 @@ namespace Zenvefen.Tests
             File.Delete("/tmp/zenvefen-pc");
         }
 
+        // Over the modem (a /dev/ttyS name, as the screen dials only on a listed port), Clear Secret Code behind the download password hangs up after the command.
+        [Fact]
+        public void Clear_secret_code_over_the_modem_behind_the_download_password_hangs_up_after_it()
+        {
+            int intCustomerID;
+            string strModem = "/dev/ttyS-zenvefen-" + Guid.NewGuid().ToString("N");
+            using (var panel = new PanelOnPty("--conventional"))
+            using (var screen = ConventionalScreen(panel, out intCustomerID))
+            {
+                Process.Start("ln", "-sfn " + panel.ProgramEnd + " " + strModem).WaitForExit();
+                CustomerDetail.strComportForModem = strModem;
+                typeof(Upload_Download_Conventional).GetField("intCommModeFlag", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(screen, 2);
+                ((TextBox)Field(screen, "tbxPhone")).Text = "5551234";
+                ((CheckBox)Field(screen, "chkEnableDowPassword")).Checked = false;
+                var answer = new System.Windows.Forms.Timer { Interval = 200 };
+                answer.Tick += delegate
+                {
+                    foreach (downloadPassword box in Application.OpenForms.OfType<downloadPassword>().ToArray())
+                    {
+                        box.Controls.Find("tbxPassword", true)[0].Text = "000000";
+                        ((Button)box.AcceptButton).PerformClick();
+                    }
+                };
+                answer.Start();
+                Call(screen, "btnClearSecretCode_Click", screen, EventArgs.Empty);
+                answer.Stop();
+                File.Delete(strModem);
+                Assert.Contains("Secret Code Cleared.", Shown(screen));
+                Assert.False(Honeywell.Zenvefen.PKPlus.Communication.ModemManagerAddressable.objCom.IsOpen);
+            }
+            File.Delete("/tmp/zenvefen-pc");
+        }
+
         // Pasted text passes the KeyPress and Leave checks, so OK itself keeps a code that is not four digits out of the PC record.
         [Fact]
         public void A_pasted_secret_code_with_letters_is_not_saved_at_the_PC()

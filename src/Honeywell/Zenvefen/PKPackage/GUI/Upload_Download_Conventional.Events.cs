@@ -433,6 +433,8 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                         //Download data to panel
                         retVal = DownloadCommands(DownloadProgramCode.CLEAR_SECRET_CODE);
                         if (!retVal) setListBoxMessage(strPSToolsFailedDownload);
+                        //Disconnect modem
+                        if (intCommModeFlag == 2) disConnectModemForClearSecretCode();
                         return;
                     }
                     
