@@ -109,6 +109,21 @@ namespace Zenvefen.Tests
         }
 
         [Fact]
+        public void An_answered_command_leaves_no_timer_counting_the_next_commands_ticks()
+        {
+            StartPanel();
+            Execute("checkBox32");
+            Thread.Sleep(300);
+
+            // as the next command starts its wait
+            CommunicationManager.intTimeOut = 0;
+            Comm.exitFlag = false;
+            Thread.Sleep(500);
+
+            Assert.Equal(0, CommunicationManager.intTimeOut);
+        }
+
+        [Fact]
         public void A_command_the_panel_never_answers_is_resent_three_times_and_then_given_up()
         {
             Execute("checkBox33");

@@ -106,9 +106,9 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
 
         private Button btnViewPacket;
         /// <summary>
-        /// Form-level timer. Timer_tick1 changes its Interval, and Timer_tick and
-        /// AnalyzeDownloadResponse stop it. Each exchange creates its own local timer to raise the
-        /// ticks.
+        /// Form-level timer. Timer_tick1 changes its Interval, and AnalyzeDownloadResponse stops
+        /// it. Each exchange creates its own local timer to raise the ticks, and Timer_tick stops
+        /// that timer.
         /// </summary>
         private System.Timers.Timer timer = new System.Timers.Timer();
         /// <summary>
@@ -1378,10 +1378,10 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                 }
                 else
                 {
-                    // Once the limit is reached or a reply has arrived, the form-level timer is
-                    // disabled and stopped.
-                    timer.Enabled = false;
-                    timer.Stop();
+                    // Once the limit is reached or a reply has arrived, the timer that raised this
+                    // tick is disabled and stopped.
+                    ((System.Timers.Timer)sender).Enabled = false;
+                    ((System.Timers.Timer)sender).Stop();
                 }
             }
             catch (Exception ex)
