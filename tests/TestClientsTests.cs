@@ -109,6 +109,27 @@ namespace Zenvefen.Tests
         }
 
         [Fact]
+        public void A_connect_left_unanswered_and_ended_by_close_port_leaves_no_timer_reading_the_port()
+        {
+            byte[] answer = new ProtocolManager().createTxPacket("SOH", new byte[] { 0x10, 0x50 }, new byte[] { ProtocolManager.ACK });
+            using (new System.Threading.Timer(_ => typeof(UploadDownloadTestClient).GetMethod("button5_Click", Members).Invoke(client, new object[] { client, EventArgs.Empty }), null, 500, Timeout.Infinite))
+            using (SerialPort panelEnd = new SerialPort(strDir + "/panel"))
+            {
+                panelEnd.Open();
+                Comm.objComm.Open();
+                Assert.False((bool)typeof(UploadDownloadTestClient).GetMethod("Connect", Members).Invoke(client, new object[] { Honeywell.Zenvefen.PKPlus.Communication.InitializeProgramCode.VERIFY_SECRET_CODE, "0000" }));
+
+                // the port opened again as the next command starts its wait, and bytes arrive
+                Comm.objComm.Open();
+                Comm.exitFlag = false;
+                panelEnd.Write(answer, 0, answer.Length);
+                Thread.Sleep(500);
+            }
+
+            Assert.Equal(answer.Length, Comm.objComm.BytesToRead);
+        }
+
+        [Fact]
         public void An_answered_command_leaves_no_timer_counting_the_next_commands_ticks()
         {
             StartPanel();

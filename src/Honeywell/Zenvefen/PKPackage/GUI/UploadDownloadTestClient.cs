@@ -1277,6 +1277,9 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                     {
                         Application.DoEvents();
                     }
+                    // The wait is over however it ended, so the polling stops before the reply is
+                    // checked.
+                    objTimer.Stop();
                 }
 
                 try
