@@ -9,6 +9,7 @@ using System.Windows.Forms;
 using Honeywell.Zenvefen.PKPackage.CommunicationConventional;
 using Honeywell.Zenvefen.PKPackage.Data.DataAccess;
 using Honeywell.Zenvefen.PKPackage.GUI;
+using Honeywell.Zenvefen.PKPackage.Panel;
 using Xunit;
 
 namespace Zenvefen.Tests
@@ -151,6 +152,40 @@ namespace Zenvefen.Tests
 
             Assert.Equal(3, Log.Count(s => s.StartsWith("Timed out occured PK5 resending")));
             Assert.Equal("Maximum retries occured.", Log.Last());
+        }
+
+        [Fact]
+        public void A_configuration_download_from_stage_one_saves_it_as_downloaded_once_at_most()
+        {
+            // a conventional customer's saved configuration, which the first download loads once the upload/download screen has set the flag
+            Customer customer = new Customer { FirstName = "Tess", LastName = "Client", PanelType = "5/10 Zones Conv." };
+            Assert.Equal(0, customer.SaveCustomer());
+            Manager manager = new Manager();
+            FACP facp = new FACP { PanelRevisionText = "5/10 Zones Conv." };
+            facp.intRevisionID = (int)manager.getPanelRevision(facp.PanelRevisionText).lngPanelRevisionID;
+            Assert.Equal(0, manager.getData(customer.CustomerID, FACPType.FACTORY, "Factory Default", ref facp));
+            Assert.Equal(0, manager.addConfigurationData(customer.CustomerID, "Saved", ref facp));
+            CustomerDetail.intCustId = CustomerDetail.intCustomerIdForConfigure = customer.CustomerID;
+            CommunicationManager.boolFirstTimeDownload = true;
+            StartPanel();
+
+            int intSaves = 0;
+            System.Windows.Forms.Timer answer = new System.Windows.Forms.Timer { Interval = 200 };
+            answer.Tick += delegate
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Text == "Downloaded Configuration").ToArray())
+                {
+                    intSaves++;
+                    box.Controls.OfType<Button>().First(b => b.Text.Contains("OK") || b.Text.Contains("Yes")).PerformClick();
+                }
+            };
+            answer.Start();
+            Execute("checkBox19");
+            answer.Stop();
+
+            // each stage sent once; the save runs on stage 7's own reply, never again on each earlier stage's
+            Assert.Equal(7, Log.Count(s => s == "PK5 sent Config data to be downloaded."));
+            Assert.InRange(intSaves, 0, 1);
         }
     }
 }

@@ -2704,9 +2704,8 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                             {
                                 // ConfigData stages run 1 to 7 on
                                 // commMgr.intDownloadConfigDataFlag, and ExecuteCommands can
-                                // preset the starting stage. The stages are separate ifs, so after
-                                // a nested call returns, later blocks can match the counter it
-                                // left behind.
+                                // preset the starting stage. Each stage returns what its nested
+                                // call returns, so later blocks never run on this stage's reply.
                                 if (commMgr.intDownloadConfigDataFlag == 1)
                                 {
                                     // Same retry rule as uploads: empty replies retry at counts 1
@@ -2723,7 +2722,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                                                 return false;
                                             }
 
-                                            blnDownloadResult = DownloadCommands(DownloadProgramCode.ALL_PROGRAMMING_DOWNLOAD);
+                                            return DownloadCommands(DownloadProgramCode.ALL_PROGRAMMING_DOWNLOAD);
                                         }
                                         else
                                         {
@@ -2738,7 +2737,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                                         // DownloadCommands builds the request for the next stage.
                                         commMgr.WaitForResponse(ResponseByte);
                                         commMgr.intDownloadConfigDataFlag = commMgr.intDownloadConfigDataFlag + 1;
-                                        blnDownloadResult = DownloadCommands(DownloadProgramCode.ALL_PROGRAMMING_DOWNLOAD);
+                                        return DownloadCommands(DownloadProgramCode.ALL_PROGRAMMING_DOWNLOAD);
                                     }
 
                                 }
@@ -2756,7 +2755,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                                                 return false;
                                             }
 
-                                            blnDownloadResult = DownloadCommands(DownloadProgramCode.ALL_PROGRAMMING_DOWNLOAD);
+                                            return DownloadCommands(DownloadProgramCode.ALL_PROGRAMMING_DOWNLOAD);
                                         }
                                         else
                                         {
@@ -2770,7 +2769,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
 
                                         commMgr.WaitForResponse(ResponseByte);
                                         commMgr.intDownloadConfigDataFlag = commMgr.intDownloadConfigDataFlag + 1;
-                                        blnDownloadResult = DownloadCommands(DownloadProgramCode.ALL_PROGRAMMING_DOWNLOAD);
+                                        return DownloadCommands(DownloadProgramCode.ALL_PROGRAMMING_DOWNLOAD);
                                     }
 
 
@@ -2789,7 +2788,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                                                 return false;
                                             }
 
-                                            blnDownloadResult = DownloadCommands(DownloadProgramCode.ALL_PROGRAMMING_DOWNLOAD);
+                                            return DownloadCommands(DownloadProgramCode.ALL_PROGRAMMING_DOWNLOAD);
                                         }
                                         else
                                         {
@@ -2802,7 +2801,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
 
                                         commMgr.WaitForResponse(ResponseByte);
                                         commMgr.intDownloadConfigDataFlag = commMgr.intDownloadConfigDataFlag + 1;
-                                        blnDownloadResult = DownloadCommands(DownloadProgramCode.ALL_PROGRAMMING_DOWNLOAD);
+                                        return DownloadCommands(DownloadProgramCode.ALL_PROGRAMMING_DOWNLOAD);
                                     }
 
                                 }
@@ -2820,7 +2819,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                                                 return false;
                                             }
 
-                                            blnDownloadResult = DownloadCommands(DownloadProgramCode.ALL_PROGRAMMING_DOWNLOAD);
+                                            return DownloadCommands(DownloadProgramCode.ALL_PROGRAMMING_DOWNLOAD);
                                         }
                                         else
                                         {
@@ -2833,7 +2832,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
 
                                         commMgr.WaitForResponse(ResponseByte);
                                         commMgr.intDownloadConfigDataFlag = commMgr.intDownloadConfigDataFlag + 1;
-                                        blnDownloadResult = DownloadCommands(DownloadProgramCode.ALL_PROGRAMMING_DOWNLOAD);
+                                        return DownloadCommands(DownloadProgramCode.ALL_PROGRAMMING_DOWNLOAD);
                                     }
 
 
@@ -2852,7 +2851,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                                                 return false;
                                             }
 
-                                            blnDownloadResult = DownloadCommands(DownloadProgramCode.ALL_PROGRAMMING_DOWNLOAD);
+                                            return DownloadCommands(DownloadProgramCode.ALL_PROGRAMMING_DOWNLOAD);
                                         }
                                         else
                                         {
@@ -2865,7 +2864,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
 
                                         commMgr.WaitForResponse(ResponseByte);
                                         commMgr.intDownloadConfigDataFlag = commMgr.intDownloadConfigDataFlag + 1;
-                                        blnDownloadResult = DownloadCommands(DownloadProgramCode.ALL_PROGRAMMING_DOWNLOAD);
+                                        return DownloadCommands(DownloadProgramCode.ALL_PROGRAMMING_DOWNLOAD);
                                     }
 
                                 }
@@ -2883,7 +2882,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                                                 return false;
                                             }
 
-                                            blnDownloadResult = DownloadCommands(DownloadProgramCode.ALL_PROGRAMMING_DOWNLOAD);
+                                            return DownloadCommands(DownloadProgramCode.ALL_PROGRAMMING_DOWNLOAD);
                                         }
                                         else
                                         {
@@ -2896,7 +2895,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
 
                                         commMgr.WaitForResponse(ResponseByte);
                                         commMgr.intDownloadConfigDataFlag = commMgr.intDownloadConfigDataFlag + 1;
-                                        blnDownloadResult = DownloadCommands(DownloadProgramCode.ALL_PROGRAMMING_DOWNLOAD);
+                                        return DownloadCommands(DownloadProgramCode.ALL_PROGRAMMING_DOWNLOAD);
                                     }
 
                                 }
@@ -2914,7 +2913,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                                                 return false;
                                             }
 
-                                            blnDownloadResult = DownloadCommands(DownloadProgramCode.ALL_PROGRAMMING_DOWNLOAD);
+                                            return DownloadCommands(DownloadProgramCode.ALL_PROGRAMMING_DOWNLOAD);
                                         }
                                         else
                                         {
