@@ -2981,7 +2981,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                                             return false;
                                         }
 
-                                        blnDownloadResult = DownloadCommands(DownloadProgramCode.ALL_PROGRAMMING_DOWNLOAD);
+                                        return DownloadCommands(downloadProgramCode);
                                     }
                                     else
                                     {
@@ -3012,7 +3012,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                                             return false;
                                         }
 
-                                        blnDownloadResult = DownloadCommands(DownloadProgramCode.ALL_PROGRAMMING_DOWNLOAD);
+                                        return DownloadCommands(downloadProgramCode);
                                     }
                                     else
                                     {
@@ -3043,7 +3043,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                                             return false;
                                         }
 
-                                        blnDownloadResult = DownloadCommands(DownloadProgramCode.ALL_PROGRAMMING_DOWNLOAD);
+                                        return DownloadCommands(downloadProgramCode);
                                     }
                                     else
                                     {
@@ -3074,7 +3074,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                                             return false;
                                         }
 
-                                        blnDownloadResult = DownloadCommands(DownloadProgramCode.ALL_PROGRAMMING_DOWNLOAD);
+                                        return DownloadCommands(downloadProgramCode);
                                     }
                                     else
                                     {
@@ -3106,7 +3106,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                                             return false;
                                         }
 
-                                        blnDownloadResult = DownloadCommands(DownloadProgramCode.ALL_PROGRAMMING_DOWNLOAD);
+                                        return DownloadCommands(downloadProgramCode);
                                     }
                                     else
                                     {
@@ -3137,7 +3137,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                                             return false;
                                         }
 
-                                        blnDownloadResult = DownloadCommands(DownloadProgramCode.ALL_PROGRAMMING_DOWNLOAD);
+                                        return DownloadCommands(downloadProgramCode);
                                     }
                                     else
                                     {
@@ -3168,7 +3168,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                                             return false;
                                         }
 
-                                        blnDownloadResult = DownloadCommands(DownloadProgramCode.ALL_PROGRAMMING_DOWNLOAD);
+                                        return DownloadCommands(downloadProgramCode);
                                     }
                                     else
                                     {
