@@ -1688,9 +1688,8 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
 
                     #region ConfigData
                     // Configuration replies come in seven stages tracked by
-                    // commMgr.intConfigDataFlag. The stages are separate if blocks, so a stage
-                    // that advances the counter lets the next block run in the same call, on the
-                    // same ResponseByte.
+                    // commMgr.intConfigDataFlag. The stages are an else-if chain, so a reply is
+                    // handled only by the stage the counter held when it came.
                     if (filters.blnConfigData)
                     {
 
@@ -1745,7 +1744,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
 
                         }
                         // Stage 2 copies only the dact option module.
-                        if (commMgr.intConfigDataFlag == 2)
+                        else if (commMgr.intConfigDataFlag == 2)
                         {
                             if (ResponseByte.Length == 0)
                             {
@@ -1780,7 +1779,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
 
                         }
                         // Stage 3 copies annBus and annBusPrinter from the option modules.
-                        if (commMgr.intConfigDataFlag == 3)
+                        else if (commMgr.intConfigDataFlag == 3)
                         {
                             if (ResponseByte.Length == 0)
                             {
@@ -1816,7 +1815,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                         }
                         // Stage 4 copies the event codes for both the primary and the secondary
                         // central station phone.
-                        if (commMgr.intConfigDataFlag == 4)
+                        else if (commMgr.intConfigDataFlag == 4)
                         {
                             if (ResponseByte.Length == 0)
                             {
@@ -1852,7 +1851,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                         }
 
                         // Stage 5 copies the zone data.
-                        if (commMgr.intConfigDataFlag == 5)
+                        else if (commMgr.intConfigDataFlag == 5)
                         {
                             if (ResponseByte.Length == 0)
                             {
@@ -1885,7 +1884,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                             }
                         }
                         // Stage 6 copies customAdjective and customNoun.
-                        if (commMgr.intConfigDataFlag == 6)
+                        else if (commMgr.intConfigDataFlag == 6)
                         {
                             if (ResponseByte.Length == 0)
                             {
@@ -1921,7 +1920,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                         // Stage 7 copies the panel secret and maintenance codes and then saves the
                         // whole facp as the Uploaded configuration for
                         // CustomerDetail.intCustomerIdForConfigure.
-                        if (commMgr.intConfigDataFlag == 7)
+                        else if (commMgr.intConfigDataFlag == 7)
                         {
                             if (ResponseByte.Length == 0)
                             {
@@ -1992,8 +1991,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                     #region History
                     // History comes in four groups tracked by commMgr.intHistoryGroupFlag. Group n
                     // goes to historyData[n-1] and is saved with the pair (n-1, n). Like the
-                    // config stages, the blocks are separate ifs, and blnHistoryData is tested
-                    // only once on entry.
+                    // config stages, a reply is handled only by the group the counter held.
                     if (filters.blnHistoryData)
                     {
                         if (commMgr.intHistoryGroupFlag == 1)
@@ -2037,9 +2035,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
 
                                     if (intRet == 0)
                                     {
-                                        // A successful save clears the filter, but the remaining
-                                        // group blocks in this call still run, because the outer
-                                        // test has already passed.
+                                        // A successful save clears the filter.
                                         filters.blnHistoryData = false;
                                     }
                                 }
@@ -2050,7 +2046,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                                 commMgr.intHistoryGroupFlag = commMgr.intHistoryGroupFlag + 1;
                             }
                         }
-                        if (commMgr.intHistoryGroupFlag == 2)
+                        else if (commMgr.intHistoryGroupFlag == 2)
                         {
                             if (ResponseByte.Length == 0)
                             {
@@ -2091,7 +2087,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                                 commMgr.intHistoryGroupFlag = commMgr.intHistoryGroupFlag + 1;
                             }
                         }
-                        if (commMgr.intHistoryGroupFlag == 3)
+                        else if (commMgr.intHistoryGroupFlag == 3)
                         {
                             if (ResponseByte.Length == 0)
                             {
@@ -2135,7 +2131,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
 
                             }
                         }
-                        if (commMgr.intHistoryGroupFlag == 4)
+                        else if (commMgr.intHistoryGroupFlag == 4)
                         {
                             if (ResponseByte.Length == 0)
                             {
@@ -2226,7 +2222,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                                 commMgr.intWalktestGroupFlag = commMgr.intWalktestGroupFlag + 1;
                             }
                         }
-                        if (commMgr.intWalktestGroupFlag == 2)
+                        else if (commMgr.intWalktestGroupFlag == 2)
                         {
                             if (ResponseByte.Length == 0)
                             {
@@ -2262,7 +2258,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                                 commMgr.intWalktestGroupFlag = commMgr.intWalktestGroupFlag + 1;
                             }
                         }
-                        if (commMgr.intWalktestGroupFlag == 3)
+                        else if (commMgr.intWalktestGroupFlag == 3)
                         {
                             if (ResponseByte.Length == 0)
                             {
@@ -2299,7 +2295,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                                 commMgr.intWalktestGroupFlag = commMgr.intWalktestGroupFlag + 1;
                             }
                         }
-                        if (commMgr.intWalktestGroupFlag == 4)
+                        else if (commMgr.intWalktestGroupFlag == 4)
                         {
                             if (ResponseByte.Length == 0)
                             {
@@ -2389,9 +2385,9 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                                     commMgr.intSystemStatusDataFlag++;
                             }
                         }
-                        // Stage 2 repeats the copy and both saves on the same ResponseByte and
-                        // leaves the counter at 2.
-                        if (commMgr.intSystemStatusDataFlag == 2)
+                        // Stage 2 handles every later reply: it repeats the copy and both saves
+                        // and leaves the counter at 2.
+                        else if (commMgr.intSystemStatusDataFlag == 2)
                         {
                             if (ResponseByte.Length == 0)
                             {
