@@ -155,7 +155,7 @@ namespace Zenvefen.Tests
         }
 
         [Fact]
-        public void A_configuration_download_from_stage_one_saves_it_as_downloaded_once_at_most()
+        public void A_configuration_download_from_stage_one_saves_it_as_downloaded_once()
         {
             // a conventional customer's saved configuration, which the first download loads once the upload/download screen has set the flag
             Customer customer = new Customer { FirstName = "Tess", LastName = "Client", PanelType = "5/10 Zones Conv." };
@@ -183,9 +183,9 @@ namespace Zenvefen.Tests
             Execute("checkBox19");
             answer.Stop();
 
-            // each stage sent once; the save runs on stage 7's own reply, never again on each earlier stage's
-            Assert.Equal(7, Log.Count(s => s == "PK5 sent Config data to be downloaded."));
-            Assert.InRange(intSaves, 0, 1);
+            // each of the six stages sent once; the save runs once, on the last stage's reply, never again on each earlier stage's
+            Assert.Equal(6, Log.Count(s => s == "PK5 sent Config data to be downloaded."));
+            Assert.Equal(1, intSaves);
         }
     }
 }

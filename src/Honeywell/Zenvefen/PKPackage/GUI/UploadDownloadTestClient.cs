@@ -2700,8 +2700,9 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                             {
                                 // ConfigData stages run 1 to 7 on
                                 // commMgr.intDownloadConfigDataFlag, and ExecuteCommands can
-                                // preset the starting stage. Each stage returns what its nested
-                                // call returns, so later blocks never run on this stage's reply.
+                                // preset the starting stage. Stages 1 to 5 return what their
+                                // nested call returns, so later blocks never run on their reply;
+                                // stage 6 moves on to 7, which saves.
                                 if (commMgr.intDownloadConfigDataFlag == 1)
                                 {
                                     // Same retry rule as uploads: empty replies retry at counts 1
@@ -2889,9 +2890,10 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                                     else
                                     {
 
+                                        // Stage 6 is the last one sent: the counter moves on to 7,
+                                        // whose block below saves on this reply.
                                         commMgr.WaitForResponse(ResponseByte);
                                         commMgr.intDownloadConfigDataFlag = commMgr.intDownloadConfigDataFlag + 1;
-                                        return DownloadCommands(DownloadProgramCode.ALL_PROGRAMMING_DOWNLOAD);
                                     }
 
                                 }
