@@ -390,6 +390,29 @@ namespace Zenvefen.Tests
             }
         }
 
+        // Each answer is a frame whose check fails; past the retries the history and walktest uploads stop and report failure.
+        [Fact]
+        public void History_and_walktest_uploads_stop_retrying_a_packet_whose_answers_keep_failing()
+        {
+            using (UploadDownload screen = Screen("1234"))
+            {
+                Click(screen, "btnConnectOnUpDown_Click");
+                var pack = (Honeywell.Zenvefen.PKPlus.Communication.ProtocolManager)Private(screen, "pack");
+                byte[] broken = new byte[16], empty = pack.createTxPacket("SOH", new byte[] { 0x20, 0x80 }, new byte[] { 1, 0, 0 });
+                broken[0] = 0x10;
+                foreach (string strUpload in new[] { "uploadHistoryData_40", "uploadWalktestData_40" })
+                {
+                    int intRequests = 0;
+                    using (Process socat = AnswerOnOwnLine(n => (intRequests = n) < 20 ? broken : empty)) // else only an empty answer ends the tries
+                    {
+                        Assert.Equal(-1, Call(screen, strUpload));
+                        socat.Kill();
+                    }
+                    Assert.Equal(7, intRequests);
+                }
+            }
+        }
+
         [Fact]
         public void The_NFPA_upload_names_each_detector_by_the_type_the_panel_reports()
         {

@@ -195,9 +195,15 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 boolPackChksum = checkPacketForCorrectnessAndCRC(ref byteResponseFromPanel);
 
                 if (boolPackChksum == false)
-                { i--; }//repeat packet
+                {
+                    if (CommunicationHelper.intRetries > 5)
+                        return -1;
+                    CommunicationHelper.intRetries++;
+                    i--;
+                }//repeat packet
                 else
                 {
+                    CommunicationHelper.intRetries = 0;
                     if ((byteResponseFromPanel == null) || (byteResponseFromPanel.Length == 0))
                     {
                         continue;
@@ -290,6 +296,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             int intItemsNumber = 1;
             int packetCounter = 0;
             bool flag = true;
+            CommunicationHelper.intRetries = 0;
             if (pack.udtFACP.walktestData.WalktestEvents != null)
                 pack.udtFACP.walktestData.WalktestEvents.Clear();
             this.Cursor = Cursors.WaitCursor;
@@ -354,10 +361,16 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 boolPackChksum = checkPacketForCorrectnessAndCRC(ref byteResponseFromPanel);
 
                 if (boolPackChksum == false)
-                { intItemsNumber--; }//repeat packet
+                {
+                    if (CommunicationHelper.intRetries > 5)
+                        return -1;
+                    CommunicationHelper.intRetries++;
+                    intItemsNumber--;
+                }//repeat packet
 
                 else
                 {
+                    CommunicationHelper.intRetries = 0;
 
                     if ((byteResponseFromPanel == null) || (byteResponseFromPanel.Length == 0))
                     {
