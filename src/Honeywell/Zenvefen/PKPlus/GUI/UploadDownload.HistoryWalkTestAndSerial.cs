@@ -499,7 +499,6 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
         internal bool readResponseFromCommPort(byte[] byteRequest)
         {
-            timerSerial.Elapsed += new System.Timers.ElapsedEventHandler(timerSerial_Tick);
             timerSerial.Start();
             intTimerForCommRead = 800;
 
