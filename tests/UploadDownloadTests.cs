@@ -413,6 +413,21 @@ namespace Zenvefen.Tests
             }
         }
 
+        // The line to the panel is gone when evacuation is asked for: the screen says the command failed.
+        [Fact]
+        public void A_manual_evacuation_whose_line_is_gone_is_shown_as_failed()
+        {
+            using (UploadDownload screen = Screen("1234"))
+            {
+                Click(screen, "btnConnectOnUpDown_Click");
+                AnswerOnOwnLine(n => new byte[0]).Kill();
+                Thread.Sleep(500);
+                ((CheckBox)Private(screen, "chkEnableDowPassword")).Checked = true;
+                Click(screen, "btnManual_Click");
+                Assert.Equal("Manual evacuate failed.", Shown(screen).Last());
+            }
+        }
+
         [Fact]
         public void The_NFPA_upload_names_each_detector_by_the_type_the_panel_reports()
         {

@@ -538,6 +538,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             }
             catch (Exception)
             {
+                setDisplayOnListBox(strManualEvacFailed);
             }
             finally
             {
