@@ -428,6 +428,26 @@ namespace Zenvefen.Tests
             }
         }
 
+        // Point Data whose download password is not given sends nothing; the commands stay usable.
+        [Fact]
+        public void Point_data_refused_for_want_of_the_download_password_leaves_the_commands_usable()
+        {
+            using (PanelOnPty panel = new PanelOnPty("--version 4.0"))
+            using (UploadDownload screen = Screen("1234"))
+            {
+                CustomerDetail.strComportForModem = panel.ProgramEnd;
+                Click(screen, "btnConnectOnUpDown_Click");
+                string strAsked = "";
+                System.Windows.Forms.Timer answer = new System.Windows.Forms.Timer { Interval = 300 };
+                answer.Tick += delegate { foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray()) { strAsked += open.GetType().Name; open.Close(); } };
+                answer.Start();
+                Click(screen, "btnPointData_Click");
+                answer.Stop();
+                Assert.Equal("downloadPassword", strAsked);
+                Assert.True(((Button)Private(screen, "btnUploadFromPanel")).Enabled);
+            }
+        }
+
         [Fact]
         public void The_NFPA_upload_names_each_detector_by_the_type_the_panel_reports()
         {

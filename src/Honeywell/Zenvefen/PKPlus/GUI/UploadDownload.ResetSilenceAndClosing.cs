@@ -64,9 +64,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                MessageBox.Show(strPanelFirmwareMismatch, strUploadFromPanel, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                return;
            }               
-           //To disable the other buttons during COM port access
            boolManualEvacStatus = btnManual.Enabled;
-           setConnectionControlsForCommunication(false);
 
            bool bDownloadEnabled = checkForDownloadPassword();
            if (!bDownloadEnabled) return;
@@ -94,7 +92,8 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
            if (intRetVal == -1) return;
 
-
+           //To disable the other buttons during COM port access
+           setConnectionControlsForCommunication(false);
            CommunicationHelper.intRetries = 0;
            this.Refresh();
            this.Cursor = Cursors.WaitCursor;
