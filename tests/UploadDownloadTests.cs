@@ -390,9 +390,9 @@ namespace Zenvefen.Tests
             }
         }
 
-        // Each answer is a frame whose check fails; past the retries the history and walktest uploads stop and report failure.
+        // Each answer is a frame whose check fails; past the retries the history, walktest and point uploads stop and report failure.
         [Fact]
-        public void History_and_walktest_uploads_stop_retrying_a_packet_whose_answers_keep_failing()
+        public void History_walktest_and_point_uploads_stop_retrying_a_packet_whose_answers_keep_failing()
         {
             using (UploadDownload screen = Screen("1234"))
             {
@@ -400,7 +400,7 @@ namespace Zenvefen.Tests
                 var pack = (Honeywell.Zenvefen.PKPlus.Communication.ProtocolManager)Private(screen, "pack");
                 byte[] broken = new byte[16], empty = pack.createTxPacket("SOH", new byte[] { 0x20, 0x80 }, new byte[] { 1, 0, 0 });
                 broken[0] = 0x10;
-                foreach (string strUpload in new[] { "uploadHistoryData_40", "uploadWalktestData_40" })
+                foreach (string strUpload in new[] { "uploadHistoryData_40", "uploadWalktestData_40", "uploadPointData_40", "uploadPointData_40_9600" })
                 {
                     int intRequests = 0;
                     using (Process socat = AnswerOnOwnLine(n => (intRequests = n) < 20 ? broken : empty)) // else only an empty answer ends the tries

@@ -137,6 +137,9 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 							iRet1=getCorrectPointData(byteResponseFromPanel,ref byteResponseData);
 							if(iRet1==-1)
 							{
+								if(CommunicationHelper.intRetries>5)
+									return -1;
+								CommunicationHelper.intRetries++;
 								intCount--;
 								continue;
 							}
@@ -144,9 +147,13 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 							resp=pack.checkCRC(byteResponseData);
 							if(resp==false)
 							{
+								if(CommunicationHelper.intRetries>5)
+									return -1;
+								CommunicationHelper.intRetries++;
 								intCount--;
 								continue;							
 							}
+							CommunicationHelper.intRetries=0;
 							{
 							if(iRet1==0)
 							{
@@ -492,6 +499,9 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 							iRet1=getCorrectPointData(byteResponseFromPanel,ref byteResponseData);
 							if(iRet1==-1)
 							{
+								if(CommunicationHelper.intRetries>5)
+									return -1;
+								CommunicationHelper.intRetries++;
 								intCount--;
 								continue;
 							}
@@ -499,9 +509,13 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 							resp=pack.checkCRC(byteResponseData);
 							if(resp==false)
 							{
+								if(CommunicationHelper.intRetries>5)
+									return -1;
+								CommunicationHelper.intRetries++;
 								intCount--;
 								continue;							
 							}
+							CommunicationHelper.intRetries=0;
 							{
 								if(iRet1==0)
 								{
