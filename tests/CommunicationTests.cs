@@ -73,14 +73,8 @@ namespace Zenvefen.Tests
         [InlineData(4, 8, 3, typeof(Honeywell.Zenvefen.PKPlus.Communication.ProtocolManager9050_4x))]
         public void A_short_custom_banner_downloads_in_the_system_packet_and_uploads_back_equal(int intRevision, int intProtocol, int intPanelType, System.Type protocolType)
         {
-            DataAccessLayerFactory.CreateMissingDatabases();
-            AddressableProtocol download = (AddressableProtocol)System.Activator.CreateInstance(protocolType);
+            AddressableProtocol download = WithFactoryDefaults((AddressableProtocol)System.Activator.CreateInstance(protocolType), intRevision, intPanelType);
             download.loadXML(intProtocol);
-            download.udtFACP = FacpObject.CreatePanelObject(intPanelType, 40);
-            download.udtFACP.intRevisionID = intRevision;
-            Manager manager = new Manager();
-            Assert.Equal(0, manager.getFeatureValueMap(intRevision));
-            Assert.True(manager.fillFacpWithFactoryDefaults(ref download.udtFACP));
             GeneralSystemSettings settings = download.udtFACP.systemConfigData.generalSystemSettings;
             settings.bannerType.strFeatureValue = "1";
             settings.bannerText1.strFeatureValue = "NORTH WING";
