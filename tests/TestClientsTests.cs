@@ -146,6 +146,20 @@ namespace Zenvefen.Tests
         }
 
         [Fact]
+        public void The_change_code_command_sends_the_customer_s_stored_secret_code()
+        {
+            Customer customer = new Customer { FirstName = "Tess", LastName = "Client", PanelType = "5/10 Zones Conv." };
+            Assert.Equal(0, customer.SaveCustomer());
+            Assert.Equal(0, new Manager().updateSecretCode("1234", customer.CustomerID));
+            CustomerDetail.intCustId = customer.CustomerID;
+            StartPanel();
+
+            Execute("checkBox2");
+
+            Assert.StartsWith("10 1 1 FE 10 60 0 0 0 0 0 4 1 2 3 4 ", ((TextBox)Get("textBox1")).Text);
+        }
+
+        [Fact]
         public void A_command_the_panel_never_answers_is_resent_three_times_and_then_given_up()
         {
             Execute("checkBox33");

@@ -3495,7 +3495,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                     strTempSecretCode = Panel.Security.GetSecreteCode(CustomerDetail.intCustId);
                     if (strTempSecretCode != null)
                     {
-                        blnResult = Connect(InitializeProgramCode.CHANGE_SECRET_CODE, "0000");
+                        blnResult = Connect(InitializeProgramCode.CHANGE_SECRET_CODE, strTempSecretCode);
 
                         System.Text.StringBuilder objSb = fillDataPacket();
                         textBox1.Text = "";
